@@ -1,0 +1,51 @@
+using DevExpress.XtraEditors;
+using EvlaNia.PlugIn.AccessTokenProvider;
+using System;
+using System.IO;
+using System.Windows.Forms;
+
+namespace EvlaNia.Actions.ExportToBox
+{
+    public partial class LoginDialog : XtraForm
+    {
+        readonly BoxConnection m_Connection;
+
+        public LoginDialog(BoxConnection connection)
+        {
+            m_Connection = connection;
+            InitializeComponent();
+            // A fixed user data folder under temp lets each dialog reuse the same browser profile.
+            string path = Path.Combine(Path.GetTempPath(), @"MetaServer\WebView2");
+            var options = new Microsoft.Web.WebView2.Core.CoreWebView2EnvironmentOptions(null, null, null, false, null);
+            // The environment must exist before EnsureCoreWebView2Async, so the control uses this
+            // folder.
+            var env = Microsoft.Web.WebView2.Core.CoreWebView2Environment.CreateAsync(null, path, options).Result;
+            browser.EnsureCoreWebView2Async(env);
+        }
+
+        void LoginDialog_Load(object sender, EventArgs e)
+        {
+            browser.Source = new Uri(BoxConnector.LoginUrl);
+        }
+
+        void browser_NavigationCompleted(object sender, Microsoft.Web.WebView2.Core.CoreWebView2NavigationCompletedEventArgs e)
+        {
+            string url = browser.Source.ToString();
+            // Finishing on the bare authorize address closes the dialog as cancelled.
+            if ("https://app.box.com/api/oauth2/authorize" == url)
+            {
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
+            // The redirect query carries the authorisation response. Its tokens are requested, and
+            // the dialog returns OK on success and Abort otherwise.
+            if (url.StartsWith(@"https://www.oauth-redirect.example/box-login/"))
+            {
+                browser.Visible = false;
+                DialogResult = (BoxConnector.NewTokens(m_Connection, browser.Source.Query))
+                    ? DialogResult.OK
+                    : DialogResult.Abort;
+            }
+        }
+    }
+}

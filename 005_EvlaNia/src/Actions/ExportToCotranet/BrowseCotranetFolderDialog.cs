@@ -1,0 +1,146 @@
+using System;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using RaltaVik;
+
+namespace EvlaNia.Actions.ExportToCotranet
+{
+    public partial class BrowseCotranetFolderDialog : XtraForm
+    {
+        private readonly CotranetConnector m_Connector;
+        private readonly string m_Folder;
+
+        public string Folder
+        {
+            get
+            {
+                // Throws if no node is focused; CheckSettings guarantees one before OK.
+                return ((Folder)this.lstFolders.FocusedNode.Tag).Path;
+            }
+        }
+
+        public BrowseCotranetFolderDialog(
+            CotranetConnector connector,
+            string folder)
+        {
+            this.m_Connector = connector;
+            this.m_Folder = folder;
+            this.InitializeComponent();
+        }
+
+        private void BrowseCotranetFolderDialog_Load(object sender, EventArgs e)
+        {
+            // The tree is built on the first timer tick, after the form has been shown, rather
+            // than inside Load.
+            this.timerLoad.Enabled = true;
+        }
+
+        private void timerLoad_Tick(object sender, EventArgs e)
+        {
+            this.timerLoad.Enabled = false;
+            using (new WaitCursor((Control)this))
+            {
+                // Locks the current size as the minimum so the form can only be enlarged.
+                this.MinimumSize = new System.Drawing.Size(this.Size.Width, this.Size.Height);
+                this.lstFolders.Nodes.Clear();
+                DevExpress.XtraTreeList.Nodes.TreeListNode treeListNode = this.lstFolders.AppendNode(new object[1]
+                {
+            (object) CotranetConnector.RootFolder.Name
+                }, (int)this.lstFolders.RootValue, (object)CotranetConnector.RootFolder);
+                if (this.m_Connector.GetFolders((Folder)treeListNode.Tag).Length != 0)
+                {
+                    treeListNode.HasChildren = true;
+                    treeListNode.Expanded = true;
+                }
+                DevExpress.XtraTreeList.Nodes.TreeListNode parent = (DevExpress.XtraTreeList.Nodes.TreeListNode)null;
+                string[] strArray = this.m_Folder.Split(new char[1]
+                {
+            '/'
+                });
+                // "/A/B" splits into ["", "A", "B"]. Index 1 ("A") maps to the root without
+                // comparing names, and "B" is matched among the root's children. The walk stops at
+                // the first name not found, leaving focus on the deepest match.
+                int index1 = 1;
+                while (index1 < strArray.Length)
+                {
+                    if (parent == null)
+                    {
+                        parent = treeListNode;
+                    }
+                    else
+                    {
+                        bool flag = false;
+                        string strB = strArray[index1].Trim();
+                        foreach (DevExpress.XtraTreeList.Nodes.TreeListNode treeListNode2 in parent.Nodes)
+                        {
+                            if (((Folder)treeListNode2.Tag).Name == strB)
+                            {
+                                parent = treeListNode2;
+                                flag = true;
+                                break;
+                            }
+                        }
+                        if (!flag)
+                            break;
+                    }
+                    this.lstFolders.FocusedNode = parent;
+                    this.lstFolders.Update();
+                    // Expanding fires lstFolders_BeforeExpand, which loads this node's children so
+                    // the next segment can be searched in parent.Nodes.
+                    parent.Expanded = true;
+                    ++index1;
+                }
+            }
+        }
+
+        /// <summary>
+        /// Children are cleared and reloaded on every expand. Each child is marked as having
+        /// children without checking, so every node shows an expand button. On failure the node
+        /// stays empty.
+        /// </summary>
+        private void lstFolders_BeforeExpand(object sender, DevExpress.XtraTreeList.BeforeExpandEventArgs e)
+        {
+            using (new WaitCursor((Control)this))
+            {
+                ((DevExpress.XtraTreeList.NodeEventArgs)e).Node.Nodes.Clear();
+                try
+                {
+                    foreach (Folder folder in this.m_Connector.GetFolders((Folder)((DevExpress.XtraTreeList.NodeEventArgs)e).Node.Tag))
+                    {
+                        this.lstFolders.AppendNode(new object[1]
+                        {
+                           (object) folder.Name
+                        }, ((DevExpress.XtraTreeList.NodeEventArgs)e).Node, (object)folder).HasChildren = true;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show((IWin32Window)this, ex.Message, this.Text);
+                }
+            }
+        }
+
+        private void btnOK_Click(object sender, EventArgs e)
+        {
+            // Keeps the dialog open when the check below fails.
+            this.DialogResult = DialogResult.None;
+            try
+            {
+                this.CheckSettings();
+                this.DialogResult = DialogResult.OK;
+            }
+            catch (Exception ex)
+            {
+                XtraMessageBox.Show((IWin32Window)this, ex.Message, this.Text);
+            }
+        }
+
+        private void CheckSettings()
+        {
+            if (this.lstFolders.FocusedNode != null)
+                return;
+            this.lstFolders.Focus();
+            throw new Exception("Veuillez sélectionner un répertoire.");
+        }
+    }
+}

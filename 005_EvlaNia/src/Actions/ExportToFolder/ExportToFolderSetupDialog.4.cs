@@ -1,0 +1,8 @@
+using DevExpress.XtraEditors;
+
+
+namespace EvlaNia.Actions.ExportToFolder {
+public partial class ExportToFolderSetupDialog : XtraForm {
+}
+
+}

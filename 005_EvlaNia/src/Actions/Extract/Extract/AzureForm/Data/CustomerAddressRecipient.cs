@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+using EvlaNia.Actions.Extract.Extract.AzureForm.Data.Support;
+
+namespace EvlaNia.Actions.Extract.Extract.AzureForm.Data
+{
+	/// <summary>
+	/// Customer recipient name held as an inherited string value, with source spans.
+	/// </summary>
+	[Serializable]
+	public class CustomerAddressRecipient : BlockBaseWithValueString
+	{
+		public string type { get; set; }
+		public List<Span> spans { get; set; }
+	}
+}

@@ -1,0 +1,24 @@
+using System;
+using System.Collections.Generic;
+using EvlaNia.Actions.Extract.Extract.AzureForm.Data.Support;
+
+namespace EvlaNia.Actions.Extract.Extract.AzureForm.Data
+{
+    [Serializable]
+    public class Date : BlockBase
+    {
+        /// <summary>
+        /// Shows the raw date string with line breaks replaced, so the item text stays on one line.
+        /// </summary>
+        protected override string GetItemText()
+        {
+            return ReplaceNewLineChars(valueDate);
+        }
+
+        public string type { get; set; }
+
+        public string valueDate { get; set; }
+
+        public List<Span> spans { get; set; }
+    }
+}

@@ -1,0 +1,16 @@
+using System;
+using System.Collections.Generic;
+
+namespace EvlaNia.Actions.Extract.Extract.AzureForm.Data
+{
+    /// <summary>
+    /// Holds a list-typed field. The aliases sit in valueArray.
+    /// </summary>
+    [Serializable]
+    public class MerchantAliases
+    {
+        public string type { get; set; }
+
+        public List<ValueArray> valueArray { get; set; }
+    }
+}

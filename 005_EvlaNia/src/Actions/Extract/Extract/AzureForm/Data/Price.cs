@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using EvlaNia.Actions.Extract.Extract.AzureForm.Data.Support;
+
+namespace EvlaNia.Actions.Extract.Extract.AzureForm.Data
+{
+    /// <summary>
+    /// Holds the item price as a number from the number base class.
+    /// </summary>
+    [Serializable]
+    public class Price : BlockBaseWithValueNumber
+    {
+        public string type { get; set; }
+
+        public List<Span> spans { get; set; }
+    }
+}

@@ -1,0 +1,18 @@
+using System;
+using System.Collections.Generic;
+
+namespace EvlaNia.Actions.Extract.Extract.AzureForm.Data.Support
+{
+    [Serializable]
+    public class BlockBaseWithValuePhoneNumber : BlockBase
+    {
+        public string type { get; set; }
+        public string valuePhoneNumber { get; set; }
+        public List<Span> spans { get; set; }
+
+        protected override string GetItemText()
+        {
+            return ReplaceNewLineChars(valuePhoneNumber ?? content);
+        }
+    }
+}

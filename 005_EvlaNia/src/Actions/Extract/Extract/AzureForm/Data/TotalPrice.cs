@@ -1,0 +1,17 @@
+using System;
+using System.Collections.Generic;
+using Newtonsoft.Json;
+using EvlaNia.Actions.Extract.Extract.AzureForm.Data.Support;
+
+namespace EvlaNia.Actions.Extract.Extract.AzureForm.Data
+{
+    /// <summary>
+    /// Extracted line total taken as a plain number, not a currency object.
+    /// </summary>
+    [Serializable]
+    public class TotalPrice : BlockBaseWithValueNumber
+    {
+        public string type { get; set; }
+        public List<Span> spans { get; set; }
+    }
+}

@@ -1,0 +1,8 @@
+using DevExpress.XtraEditors;
+
+namespace EvlaNia.Actions.Extract.Extract.Text
+{
+	public partial class ExtractRuleExtractTextSetupDialog : XtraForm
+	{
+	}
+}

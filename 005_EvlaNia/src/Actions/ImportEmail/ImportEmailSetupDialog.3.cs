@@ -1,0 +1,6 @@
+namespace EvlaNia.Actions.ImportEmail
+{
+    public partial class ImportEmailSetupDialog : DevExpress.XtraEditors.XtraForm
+    {
+    }
+}

@@ -1,0 +1,11 @@
+namespace EvlaNia.Actions.Validate.Fields;
+
+/// <summary>
+/// Where the text cursor lands when a field gets focus.
+/// </summary>
+public enum FieldCursorInfo
+{
+	SelectAll,
+	InFront,
+	AtEnd
+}

@@ -1,0 +1,14 @@
+namespace EvlaNia.Controls;
+
+/// <summary>
+/// Image colour depth used for output.
+/// </summary>
+public enum ColorMode
+{
+	// BlackAndWhite
+	Bw,
+	// Gray Scale
+	Grayscale,
+	// full Color
+	Color
+}

@@ -1,0 +1,5 @@
+namespace CB_RestService {
+
+    namespace ServerInfoService {
+    }
+}
