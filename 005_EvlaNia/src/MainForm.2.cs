@@ -9,7 +9,6 @@ using RaltaVik;
 using RaltaVik.Database.MetaServer;
 using RaltaVik.Extensions;
 using EvlaNia.Actions;
-using EvlaNia.Actions.Error;
 using EvlaNia.Actions.Organize;
 using EvlaNia.Actions.OrganizeSkipped;
 using EvlaNia.Actions.Validate;

@@ -1,15 +1,8 @@
 using RaltaVik;
 
-using MiroNor.Interfaces.Import;
-using MiroNor.Interfaces.Organize;
-using MiroNor.Interfaces.Recognize;
-using MiroNor.Interfaces.Review;
-using MiroNor.Interfaces.Validate;
-using MiroNor.Service;
 
 using EvlaNia.Controls;
 using EvlaNia.Controls.MainView;
-using EvlaNia.Controls.MainView.AuditViewer;
 using EvlaNia.Dialogs;
 using EvlaNia.Environment;
 using EvlaNia.Modes;

@@ -1,7 +1,6 @@
 using DevExpress.XtraEditors;
 using RaltaVik;
 using EvlaNia.Dialogs;
-using EvlaNia.Metadesk;
 using EvlaNia.MetaServer;
 using System;
 using System.Drawing;

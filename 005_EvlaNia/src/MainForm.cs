@@ -13,7 +13,6 @@ using DevExpress.XtraTab;
 using EvlaNia.Controls;
 using EvlaNia.Controls.Backstage;
 using EvlaNia.Controls.MainView;
-using EvlaNia.LicenseService;
 using EvlaNia.MetaServer;
 using EvlaNia.Modes.Program;
 using EvlaNia.Modes.User;

@@ -12,7 +12,6 @@ using EvlaNia.Tasks.DbSync;
 using EvlaNia.Tasks.Files.DeleteOld;
 using EvlaNia.Tasks.RestartActions;
 using EvlaNia.Tasks.RestartServer;
-using EvlaNia.Tasks.RetryAction;
 using EvlaNia.Tasks.Trigger;
 
 

@@ -1,87 +1,49 @@
-#region Using Directives
-
-using System.IO;
-using System.Windows.Forms;
-using System.Linq;
-using RaltaVik;
+using System;
 using MiroNor;
-
-#endregion
 
 namespace EvlaNia.Actions
 {
-  public class TestFolderSettings : ISerializable
-  {
-    #region Public Properties
-
     /// <summary>
-    /// This default is also returned whenever no listed directory exists.
+    /// The test folder a workflow's setup dialogs read sample files from: the recently used
+    /// directories (the current one first, as the directory button's list keeps them) and the file
+    /// last picked there. Kept per workflow in AppSettings.
     /// </summary>
-    private string[] m_Directories = new string[] { "C:\\META-DEMO" };
-    public string[] Directories
+    public class TestFolderSettings : ISerializable
     {
-      get
-      {
-        // Only directories that exist now are returned, so the result can change between reads.
-        string[] directories = m_Directories.Where(Directory.Exists).ToArray();
-        return directories.Length == 0 ? new string[] { @"C:\META-DEMO" } : directories;
-      }
+        public Guid TypeId => new Guid("{3E0F2C71-8B5A-4D6E-A1C9-7F4B2D9E6A03}");
+        public string Label => "Test Folder";
+        public string Category => "Settings";
 
-      set => m_Directories = value;
+        public string[] Directories;
+        public string File = string.Empty;
+
+        public TestFolderSettings() : this(System.Environment.GetFolderPath(System.Environment.SpecialFolder.MyDocuments))
+        {
+        }
+
+        public TestFolderSettings(string defaultFolder)
+        {
+            Directories = new[] { defaultFolder };
+        }
+
+        public ISerializable Deserialize(TextDeserializer reader)
+        {
+            var version = reader.ReadInt32();
+            if (0 != version)
+                throw new RaltaVik.Exceptions.DeserializeException(GetType(), version);
+            var directories = reader.ReadArrayStrings();
+            return new TestFolderSettings
+            {
+                Directories = 0 < directories.Length ? directories : new TestFolderSettings().Directories,
+                File = reader.ReadString()
+            };
+        }
+
+        public void Serialize(TextSerializer writer)
+        {
+            writer.Write(0);
+            writer.Write(Directories);
+            writer.Write(File);
+        }
     }
-
-    public System.Guid TypeId => new System.Guid("{6D12A520-6F16-4011-9A3C-2286F993DE20}");
-    public string Label => "Test Folder Setup";
-    public string Category => "Settings";
-    #endregion
-
-    #region Public Fields
-
-    public string File = string.Empty;
-    #endregion
-
-    #region Public Methods
-
-    public TestFolderSettings()
-    {
-      if(m_Directories.Length >0)
-      Utilities.CreateDirectory(m_Directories[0]);
-    }
-
-    public TestFolderSettings(string directory)
-    {
-      // The given directory goes in front and the current first one is kept as a fallback.
-      if(string.Compare(directory,Directories[0], System.StringComparison.CurrentCultureIgnoreCase)!=0)
-        Directories = new string[] { directory, Directories[0] };
-      if (Directories.Length>0)
-        Utilities.CreateDirectory(Directories[0]);
-    }
-
-    public TestFolderSettings(string[] directories, string file)
-    {
-      Directories = directories;
-      File = file;
-    }
-
-    public MiroNor.ISerializable Deserialize(MiroNor.TextDeserializer reader)
-    {
-      int version = reader.ReadInt32();
-      switch (version)
-      {
-        case 0:
-          return new TestFolderSettings(reader.ReadArrayStrings(), reader.ReadString());
-      }
-      throw new RaltaVik.Exceptions.DeserializeException(GetType(), version);
-    }
-
-    public void Serialize(MiroNor.TextSerializer writer)
-    {
-      writer.Write(0);
-      // Writes the filtered list from the getter, so directories that are missing at save time are
-      // dropped.
-      writer.Write(Directories);
-      writer.Write(File);
-    }
-    #endregion
-  }
 }

@@ -1,5 +1,4 @@
 using EvlaNia.Controls.Events;
-using EvlaNia.Drawing;
 
 namespace EvlaNia.Controls;
 

@@ -6,7 +6,7 @@ using System.IO;
 using RaltaVik;
 using RaltaVik.Extensions;
 using EvlaNia.Actions.ConvertToImagePdf;
-using EvlaNia.Document.ImageFileFormat;
+using static EvlaNia.Document.ImageFileFormat;
 using EvlaNia.OcrLib;
 using EvlaNia.PdfLib;
 using EvlaNia.Text;

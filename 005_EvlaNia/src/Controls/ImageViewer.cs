@@ -6,7 +6,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using EvlaNia.Actions.Validate.Fields;
-using EvlaNia.Common.Extensions;
 using EvlaNia.Controls.Events;
 using EvlaNia.PdfLib;
 using EvlaNia.PngLib;

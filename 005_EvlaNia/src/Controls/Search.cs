@@ -11,7 +11,6 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Drawing;
 using DevExpress.XtraEditors.ViewInfo;
 using DevExpress.XtraTreeList;
-using MS.Core;
 
 namespace EvlaNia.Controls
 {

@@ -19,7 +19,6 @@ using EvlaNia.Actions.Extract.Edit.Reserve;
 using EvlaNia.Controls.MainView;
 using EvlaNia.Document;
 using EvlaNia.Environment;
-using EvlaNia.LicenseService;
 using EvlaNia.MetaServer;
 using EvlaNia.Modes.Program;
 using MiroNor;

@@ -9,7 +9,6 @@ using RaltaVik.Extensions;
 using EvlaNia.Actions.Extract.Extract.AzureForm;
 using EvlaNia.Actions.Validate;
 using EvlaNia.AzureLib;
-using EvlaNia.Common.Database.Azure;
 using EvlaNia.DebugInfo;
 using EvlaNia.MetaServer;
 

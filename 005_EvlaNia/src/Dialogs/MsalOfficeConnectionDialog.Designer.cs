@@ -2,7 +2,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using RaltaVik.Extensions;
 using EvlaNia.MetaServer;
-using EvlaNia.WorkflowDatabase;
 using EvlaNia.WorkflowService;
 using DevExpress.Utils;
 using System.Collections.Generic;

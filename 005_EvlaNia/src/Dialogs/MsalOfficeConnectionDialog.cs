@@ -7,7 +7,6 @@ using RaltaVik;
 using RaltaVik.Exceptions;
 using RaltaVik.Extensions;
 using EvlaNia.MetaServer;
-using EvlaNia.WorkflowDatabase;
 using EvlaNia.WorkflowService;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;

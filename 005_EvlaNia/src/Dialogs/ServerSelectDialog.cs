@@ -1,7 +1,5 @@
-using MS;
 using RaltaVik;
 using RaltaVik.Extensions;
-using RaltaVik.Utils;
 using MiroNor;
 using EvlaNia.Controls.Backstage;
 using EvlaNia.MetaServer;

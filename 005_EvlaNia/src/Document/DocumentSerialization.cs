@@ -3,20 +3,11 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using RaltaVik;
-using RaltaVik.Interfaces;
-using RaltaVik.OCR;
-using RaltaVik.Storages;
-using RaltaVik.MessageBoxes;
 using MiroNor;
 using EvlaNia.Actions;
-using EvlaNia.Exports;
-using EvlaNia.Document.Ocr;
 using EvlaNia.Document;
 using EvlaNia.Document.History;
-using EvlaNia.Document.Root;
 using EvlaNia.Properties;
-using EvlaNia.Document.Text.Model;
-using EvlaNia.Document.Root2PdfA;
 using RaltaVik.Exceptions;
 
 namespace EvlaNia.Document

@@ -2,10 +2,8 @@ using System;
 using System.IO;
 using Rebex.Mail;
 using RaltaVik;
-using RaltaVik.Attributes;
 using RaltaVik.Exceptions;
 using RaltaVik.Extensions;
-using T11n;
 
 namespace EvlaNia.Document
 {

@@ -1,7 +1,6 @@
 using System;
 using System.IO;
 using System.Linq;
-using RaltaVik.Attributes;
 using RaltaVik.Exceptions;
 using RaltaVik.Extensions;
 

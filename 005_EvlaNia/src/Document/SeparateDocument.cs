@@ -2,9 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using RaltaVik;
-using RaltaVik.Attributes;
 using RaltaVik.Exceptions;
-using Docs = MS.DocumentProcessing;
 
 namespace EvlaNia.Document
 {

@@ -1,9 +1,6 @@
 using System;
 using System.IO;
-using RaltaVik.Attributes;
 using RaltaVik.Exceptions;
-using T11n;
-using Docs = MS.DocumentProcessing;
 
 namespace EvlaNia.Document
 {

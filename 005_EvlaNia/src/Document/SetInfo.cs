@@ -1,5 +1,4 @@
 using System;
-using RaltaVik.Attributes;
 using RaltaVik.Exceptions;
 
 namespace EvlaNia.Document

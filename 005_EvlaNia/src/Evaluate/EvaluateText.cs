@@ -8,7 +8,6 @@ using EvlaNia.Properties;
 using EvlaNia.Document;
 using EvlaNia.Actions;
 using System.Net.Mail;
-using MS;
 using RaltaVik;
 using RaltaVik.Extensions;
 using System.Diagnostics.Contracts;

@@ -22,7 +22,6 @@ using RaltaVik.Extensions;
 
 using MiroNor;
 
-using EvlaNia.SettingsLib;
 using EvlaNia.MetaServer;
 using EvlaNia.Document;
 using EvlaNia.Evaluate;

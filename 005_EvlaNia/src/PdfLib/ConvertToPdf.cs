@@ -9,7 +9,7 @@ using RaltaVik.Extensions;
 using MiroNor;
 using EvlaNia.Actions.ImportFromFolder;
 using EvlaNia.DebugInfo;
-using EvlaNia.Document.ImageFileFormat;
+using static EvlaNia.Document.ImageFileFormat;
 using EvlaNia.Environment;
 using Newtonsoft.Json.Linq;
 using System;

@@ -12,8 +12,6 @@ using System.Text.RegularExpressions;
 using RaltaVik;
 using RaltaVik.Exceptions;
 using RaltaVik.Extensions;
-using RaltaVik.Library;
-using MS.PlugIns.Core;
 using EvlaNia.Actions;
 using EvlaNia.Actions.Extract.Extract.Mark;
 using EvlaNia.Controls;

@@ -16,12 +16,10 @@ using RaltaVik;
 using MiroNor;
 using EvlaNia.Environment;
 using EvlaNia.MetaServer;
-using EvlaNia.Spawn;
 using Rebex.Mail;
 using Rebex.Mime.Headers;
 using RaltaVik.Exceptions;
 using EvlaNia.RebexExt;
-using EvlaNia.SDKExtension;
 
 namespace EvlaNia.Actions.ConvertHtmlToPdf
 {

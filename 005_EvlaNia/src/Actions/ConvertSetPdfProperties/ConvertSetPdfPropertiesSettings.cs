@@ -2,8 +2,7 @@ using System;
 using System.Windows.Forms;
 using RaltaVik;
 using RaltaVik.Exceptions;
-using RaltaVik.Structures;
-using RaltaVik.Utilities;
+using static RaltaVik.Utilities;
 using MiroNor;
 using EvlaNia.MetaServer;
 

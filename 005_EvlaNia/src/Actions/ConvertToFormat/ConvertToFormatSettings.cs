@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using RaltaVik;
 using RaltaVik.Exceptions;
 using MiroNor;
-using EvlaNia.Actions.ConvertToFormat.Converter.Tif;
 using EvlaNia.MetaServer;
 
 namespace EvlaNia.Actions.ConvertToFormat

@@ -1,5 +1,4 @@
 using DocuWare.Platform.ServerClient;
-using EvlaNia.Actions.ConvertUsingViewingPipeline;
 using EvlaNia.Document;
 using MiroNor;
 using System;

@@ -16,8 +16,6 @@ using EvlaNia.PdfLib;
 using EvlaNia.TifLib;
 using RaltaVik;
 using RaltaVik.Exceptions;
-using RaltaVik.ProcPage;
-using RaltaVik.Utility;
 using EvlaNia.Actions.Extract.Extract;
 using EvlaNia.Actions.Extract.Extract.AzureForm;
 using EvlaNia.Actions.EditVrs;

@@ -1,7 +1,6 @@
 using RaltaVik;
 using RaltaVik.Exceptions;
 using MiroNor;
-using EvlaNia.FileTypes;
 using System;
 using System.Linq;
 using System.Windows.Forms;

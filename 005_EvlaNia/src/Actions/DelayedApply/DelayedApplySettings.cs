@@ -2,7 +2,6 @@ using EvlaNia.Actions.Validate.Fields;
 using EvlaNia.MetaServer;
 using MiroNor;
 using System;
-using MS.Attributes;
 using System.Windows.Forms;
 using RaltaVik;
 using RaltaVik.Exceptions;

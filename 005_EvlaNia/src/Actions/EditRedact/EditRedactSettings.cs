@@ -13,8 +13,6 @@ using EvlaNia.PdfLib;
 using RaltaVik;
 using RaltaVik.Exceptions;
 using RaltaVik.Extensions;
-using RaltaVik.Build;
-using RaltaVik.Maps;
 using EvlaNia.Environment;
 using CommonControls = RaltaVik.Controls;
 using PlugIn = MiroNor;

@@ -3,8 +3,6 @@ using System.Windows.Forms;
 using MiroNor;
 using RaltaVik;
 using RaltaVik.Exceptions;
-using RaltaVik.Schema;
-using RaltaVik.Utils;
 using EvlaNia.Environment;
 using EvlaNia.MetaServer;
 using EvlaNia.PdfLib;

@@ -9,7 +9,7 @@ using System.Text;
 using System.Windows.Forms;
 using RaltaVik;
 using RaltaVik.Exceptions;
-using RaltaVik.Utilities;
+using static RaltaVik.Utilities;
 using MiroNor;
 using EvlaNia.Actions.Extract;
 using EvlaNia.DebugInfo;

@@ -6,21 +6,12 @@ using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using RaltaVik;
-using RaltaVik.ConvertExt;
 using RaltaVik.Database;
 using RaltaVik.Extensions;
-using RaltaVik.VrsInterfaces.Licensing;
 using MiroNor;
 using EvlaNia.Actions.Extract.Extract;
-using EvlaNia.App;
-using EvlaNia.Dialogs.License;
 using EvlaNia.Environment;
-using EvlaNia.Extract;
-using EvlaNia.FileFormats;
-using EvlaNia.Logon;
-using EvlaNia.Profile;
-using EvlaNia.RuleProcessing;
-using EvlaNia.Server;
+using static EvlaNia.Server;
 using EvlaNia.TifLib;
 
 namespace EvlaNia.Actions.EditVrs

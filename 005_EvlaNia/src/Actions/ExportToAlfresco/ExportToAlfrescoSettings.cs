@@ -2,7 +2,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using RaltaVik;
 using RaltaVik.Exceptions;
-using EvlaNia.Actions.Postscript;
 using EvlaNia.Dialogs;
 using EvlaNia.MetaServer;
 using EvlaNia.Properties;

@@ -9,7 +9,6 @@ using System.Text;
 using System.Threading;
 using System.Web;
 using RaltaVik.Extensions;
-using EvlaNia.Actions.ExportToBox.Json;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

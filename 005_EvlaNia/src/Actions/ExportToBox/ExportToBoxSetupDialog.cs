@@ -15,7 +15,6 @@ using DevExpress.XtraTreeList.Nodes;
 using RaltaVik;
 using RaltaVik.Extensions;
 using MiroNor;
-using EvlaNia.Common.Extensions;
 using EvlaNia.Controls;
 using EvlaNia.DebugInfo;
 using EvlaNia.Dialogs;

@@ -1,5 +1,4 @@
 using DevExpress.XtraEditors;
-using EvlaNia.PlugIn.AccessTokenProvider;
 using System;
 using System.IO;
 using System.Windows.Forms;

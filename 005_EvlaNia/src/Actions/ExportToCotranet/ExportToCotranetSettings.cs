@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using RaltaVik;
 using RaltaVik.Exceptions;
-using RaltaVik.Extensions.System;
 using MiroNor;
 using EvlaNia.Dialogs;
 using EvlaNia.MetaServer;

@@ -7,7 +7,6 @@ using EvlaNia.Office;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using EvlaNia.Actions.Export.Setup;
 using EvlaNia.Actions.ExportToFolder.Formatter;
 using EvlaNia.Actions.ImportEmail;
 using EvlaNia.Controls;
@@ -24,8 +23,6 @@ using Rebex.Net;
 using System;
 using System.Linq;
 using System.Windows.Forms;
-using EvlaNia.Options;
-using RaltaVik.APIs.ThirdParty.Microsoft.Graph;
 
 namespace EvlaNia.Actions.ExportToEmail;
 

@@ -8,7 +8,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using RaltaVik.Extensions;
-using EvlaNia.Common.Extensions;
 using EvlaNia.Controls;
 using EvlaNia.Dialogs;
 using EvlaNia.Text;

@@ -7,7 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using RaltaVik;
 using RaltaVik.Extensions;
-using RaltaVik.GuiFramework;
 using MiroNor;
 using EvlaNia.Actions.ExportToFolder.Destination;
 using EvlaNia.Actions.ExportToFolder.Formatter;

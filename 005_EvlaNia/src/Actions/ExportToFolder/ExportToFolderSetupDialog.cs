@@ -9,7 +9,6 @@ using RaltaVik;
 using RaltaVik.Extensions;
 using EvlaNia.Document;
 using EvlaNia.Actions.ExportToFolder.Formatter;
-using EvlaNia.Actions.ExportToFolder.Formatter.Document.Custom;
 using EvlaNia.Actions.ExportToFolder.Formatter.File.Custom;
 using EvlaNia.Dialogs;
 using EvlaNia.Evaluate.Values;

@@ -5,7 +5,6 @@ using EvlaNia.Actions.ExportToRestApi.Dialogs;
 using EvlaNia.DebugInfo;
 using EvlaNia.Evaluate;
 using EvlaNia.Evaluate.Values;
-using EvlaNia.Help;
 using System;
 using System.Collections.Generic;
 using System.IO;

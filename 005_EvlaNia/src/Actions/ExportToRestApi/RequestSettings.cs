@@ -1,5 +1,4 @@
 using RaltaVik;
-using MS.DesignType.Tokens;
 using MiroNor;
 using EvlaNia.Actions.ExportToFolder.Formatter;
 using EvlaNia.Actions.ExportToRestApi.Dialogs;
@@ -7,7 +6,6 @@ using EvlaNia.MetaServer;
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using EvlaNia.Client;
 using EvlaNia.Document;
 
 namespace EvlaNia.Actions.ExportToRestApi

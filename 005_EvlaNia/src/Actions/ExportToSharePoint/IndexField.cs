@@ -1,7 +1,6 @@
 using System;
 using System.ComponentModel;
 using System.Xml;
-using EvlaNia.SharePointCopy;
 
 namespace EvlaNia.Actions.ExportToSharePoint
 {

@@ -1,10 +1,6 @@
 using RaltaVik.Extensions;
 using EvlaNia;
 using EvlaNia.DebugInfo;
-using EvlaNia.SharePointCopy;
-using EvlaNia.SharePointDws;
-using EvlaNia.SharePointLists;
-using EvlaNia.SharePointSiteData;
 using System;
 using System.Collections.Generic;
 using System.Linq;

@@ -6,7 +6,6 @@ using DevExpress.XtraEditors.Repository;
 using RaltaVik.Extensions;
 using MiroNor;
 using EvlaNia.Actions.ExportToFolder;
-using EvlaNia.Actions.ImportFromWorkflow;
 using EvlaNia.Controls;
 using EvlaNia.Document;
 using EvlaNia.Evaluate;

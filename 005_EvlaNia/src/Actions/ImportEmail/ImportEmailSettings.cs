@@ -1,11 +1,9 @@
-using MS;
 using RaltaVik;
 using RaltaVik.Exceptions;
 using MiroNor;
 using EvlaNia.Actions.ConvertHtmlToPdf;
 using EvlaNia.Actions.ConvertToImagePdf;
 using EvlaNia.Actions.ImportFromFolder;
-using EvlaNia.Data;
 using EvlaNia.Document;
 using EvlaNia.MetaServer;
 using System;

@@ -1,6 +1,5 @@
 using System;
 using RaltaVik;
-using RaltaVik.Controls;
 using RaltaVik.Exceptions;
 using MiroNor;
 using EvlaNia.MetaServer;

@@ -9,9 +9,6 @@ using EvlaNia.Dialogs;
 using DevExpress.Spreadsheet;
 using Newtonsoft.Json.Linq;
 using System.Security.Cryptography;
-using EvlaNia.Services;
-using EvlaNia.DocuWare.ServList;
-using EvlaNia.Dialogs.MS_Database_Services;
 using RaltaVik.Extensions;
 using System.Web.Services.Protocols;
 

@@ -1,5 +1,4 @@
 using RaltaVik;
-using RaltaVik.AppExtensions;
 using RaltaVik.Exceptions;
 using MiroNor;
 using EvlaNia.Actions.ConvertToImagePdf;

@@ -2,10 +2,8 @@ namespace EvlaNia.Actions.ImportedFile
 {
 	using RaltaVik;
 	using RaltaVik.Exceptions;
-	using RaltaVik.MSDocument;
 	using MiroNor;
 	using EvlaNia.Dialogs;
-	using EvlaNia.Resources;
 	using System;
 
 	/// <summary>

@@ -6,7 +6,6 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
-using MS.Web.Users;
 using RaltaVik;
 using DevExpress.Utils.Menu;
 using RaltaVik.Extensions;

@@ -1,4 +1,3 @@
-using MS.Attributes;
 using RaltaVik;
 using RaltaVik.Exceptions;
 using EvlaNia.Actions.Validate.Fields;

@@ -8,7 +8,6 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Views.WinExplorer;
 using RaltaVik.Extensions;
-using EvlaNia.Actions.Utilities.Categorize;
 using EvlaNia.Actions.Validate.Fields;
 using EvlaNia.Controls;
 using EvlaNia.Controls.Organizer;

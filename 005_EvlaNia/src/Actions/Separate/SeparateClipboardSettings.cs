@@ -1,7 +1,6 @@
 using System;
 using RaltaVik.Exceptions;
 using MiroNor;
-using RaltaVik.Localization;
 using EvlaNia.Properties;
 
 namespace EvlaNia.Actions.Separate

@@ -20,18 +20,13 @@ using EvlaNia.Controls;
 using EvlaNia.DebugInfo;
 using EvlaNia.Dialogs;
 using EvlaNia.Document;
-using EvlaNia.Dump.FlagDataSerializer;
 using EvlaNia.Environment;
 using EvlaNia.Evaluate;
-using EvlaNia.External;
-using EvlaNia.Field;
-using EvlaNia.Forms;
 using EvlaNia.MetaServer;
 using EvlaNia.PdfLib.Exceptions;
 using RaltaVik;
 using RaltaVik.Database;
 using RaltaVik.Extensions;
-using EvlaNia.Scripting;
 using SelectionMode = MiroNor.SelectionMode;
 
 namespace EvlaNia.Actions.Separate

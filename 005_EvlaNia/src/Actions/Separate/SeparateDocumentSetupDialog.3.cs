@@ -13,14 +13,7 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using RaltaVik;
-using RaltaVik.Data;
-using RaltaVik.Dialogs;
-using RaltaVik.Enumerators;
 using RaltaVik.Extensions;
-using RaltaVik.Security;
-using RaltaVik.UI;
-using RaltaVik.Utils;
-using RaltaVik.XtraForms;
 using MiroNor;
 using EvlaNia.Actions.Extract;
 using EvlaNia.Actions.Extract.Edit.CalcDate;
@@ -55,19 +48,11 @@ using EvlaNia.Actions.Extract.Format.Text;
 using EvlaNia.Controls;
 using EvlaNia.DebugInfo;
 using EvlaNia.Dialogs;
-using EvlaNia.DocuWare;
 using EvlaNia.Document;
 using EvlaNia.Environment;
 using EvlaNia.Evaluate;
-using EvlaNia.Intellix;
 using EvlaNia.MetaServer;
-using EvlaNia.OmniPage;
 using EvlaNia.Properties;
-using EvlaNia.Reporting;
-using EvlaNia.Reporting.Invoice;
-using EvlaNia.Reporting.SendTo;
-using EvlaNia.WayFinder;
-using EvlaNia.Web.ReportArchive;
 
 namespace EvlaNia.Actions.Separate
 {

@@ -13,9 +13,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraBars;
 using DevExpress.XtraEditors.Controls;
 using EvlaNia.Actions.Extract;
-using EvlaNia.Fingerprints;
 using EvlaNia.Text;
-using EvlaNia.Html;
 
 namespace EvlaNia.Actions.Separate
 {

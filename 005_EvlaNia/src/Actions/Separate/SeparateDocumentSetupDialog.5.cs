@@ -3,7 +3,6 @@ using EvlaNia.Environment;
 using EvlaNia.DebugInfo;
 using EvlaNia.Document;
 using RaltaVik;
-using EvlaNia.FileSystem;
 using DevExpress.XtraEditors.Controls;
 using EvlaNia;
 using EvlaNia.AzureLib;

@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 using RaltaVik;
-using EvlaNia.LicenseService;
 using EvlaNia.MetaServer;
 using EvlaNia.Modes.Program;
 

@@ -15,7 +15,6 @@ namespace EvlaNia.Controls.MainView
   using EvlaNia.Dialogs;
   using EvlaNia.Document;
   using EvlaNia.Environment;
-  using EvlaNia.LicenseService;
   using EvlaNia.MetaServer;
   using EvlaNia.Modes.Program;
   using EvlaNia.Properties;

@@ -10,7 +10,6 @@ using EvlaNia;
 using EvlaNia.Controls;
 using EvlaNia.Modes.Program;
 using MiroNor;
-using EvlaNia.LicenseService;
 using EvlaNia.MetaServer;
 
 namespace EvlaNia.Controls.MainView

@@ -15,8 +15,6 @@ using DevExpress.XtraTreeList.Nodes;
 using RaltaVik;
 using EvlaNia.Modes.Program;
 using RaltaVik.Extensions;
-using EvlaNia.MetaFileService;
-using EvlaNia.Controls.CommonView;
 using System.Reflection;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.Utils;

@@ -17,7 +17,6 @@ using MiroNor;
 using EvlaNia.Actions.EmailAlert;
 using EvlaNia.Dialogs;
 using EvlaNia.Environment;
-using EvlaNia.LicenseService;
 using EvlaNia.MetaServer;
 using EvlaNia.Modes.Program;
 using EvlaNia.Properties;
@@ -29,9 +28,7 @@ using EvlaNia.Tasks.DbSync;
 using EvlaNia.Tasks.Files.DeleteOld;
 using EvlaNia.Tasks.RestartActions;
 using EvlaNia.Tasks.RestartServer;
-using EvlaNia.Tasks.RetryAction;
 using EvlaNia.Tasks.Trigger;
-using EvlaNia.Tasks.Workflow;
 using EvlaNia.WorkflowService;
 
 namespace EvlaNia.Controls.MainView

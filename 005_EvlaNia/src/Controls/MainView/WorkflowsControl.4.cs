@@ -23,7 +23,6 @@ namespace EvlaNia.Controls.MainView
     using RaltaVik.Extensions;
     using EvlaNia;
     using EvlaNia.Actions;
-    using EvlaNia.Actions.Import;
     using EvlaNia.WorkflowService;
     using EvlaNia.MetaServer;
     using EvlaNia.Actions.EmailAlert;

@@ -16,7 +16,6 @@ using EvlaNia.MetaServer;
 using EvlaNia.Environment;
 using EvlaNia.Modes.Program;
 using RaltaVik;
-using EvlaNia.LicenseService;
 
 namespace EvlaNia.Controls.MainView
 {

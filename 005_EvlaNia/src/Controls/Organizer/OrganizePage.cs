@@ -1,6 +1,6 @@
 using EvlaNia.Actions;
 using EvlaNia.Document;
-using EvlaNia.Document.ImageFileFormat;
+using static EvlaNia.Document.ImageFileFormat;
 using System;
 using System.Collections.Generic;
 using System.Drawing;

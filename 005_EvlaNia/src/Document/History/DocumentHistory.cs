@@ -2,8 +2,6 @@ using System;
 using System.Windows.Forms;
 using RaltaVik;
 using RaltaVik.Exceptions;
-using RaltaVik.OCR;
-using RaltaVik.Translation;
 using EvlaNia.Actions;
 using MiroNor;
 

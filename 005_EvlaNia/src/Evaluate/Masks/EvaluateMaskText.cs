@@ -5,7 +5,6 @@ using RaltaVik;
 using RaltaVik.Extensions;
 using EvlaNia.Actions;
 using EvlaNia.Document;
-using EvlaNia.Patterns;
 using EvlaNia.Text;
 
 namespace EvlaNia.Evaluate.Masks

@@ -1,7 +1,6 @@
 using RaltaVik.Extensions;
 using EvlaNia.Actions.ExportToFolder.Formatter;
 using EvlaNia.Document;
-using EvlaNia.Maintenance;
 using EvlaNia.MetaServer;
 using EvlaNia.Text;
 using System;

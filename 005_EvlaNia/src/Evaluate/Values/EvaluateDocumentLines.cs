@@ -3,18 +3,11 @@ using System.Globalization;
 using System.IO;
 
 using RaltaVik.Extensions;
-using MS.Security;
 using EvlaNia.Text;
 using EvlaNia.Actions;
 using EvlaNia.Actions.ExportToFolder.Formatter;
 using EvlaNia.Document;
-using EvlaNia.MetaExtractionData;
 using EvlaNia.MetaServer;
-using EvlaNia.Options;
-using EvlaNia.PlugInBase;
-using EvlaNia.Products.Evaluate;
-using EvlaNia.Products.MetaWorkflow;
-using EvlaNia.Sets;
 
 
 namespace EvlaNia.Evaluate.Values

@@ -5,8 +5,6 @@ using EvlaNia.Actions;
 using EvlaNia.Actions.ExportToFolder.Formatter;
 using EvlaNia.Document;
 using EvlaNia.MetaServer;
-using EvlaNia.PlugInBase;
-using EvlaNia.Products.Evaluate;
 
 namespace EvlaNia.Evaluate.Values
 {

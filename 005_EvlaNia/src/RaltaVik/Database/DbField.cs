@@ -66,7 +66,7 @@ namespace RaltaVik.Database
         public DbField(string name) : this(name, typeof(string), "", -1, false) {
         }
 
-        public DbField(Extract.AzureForm.AzureFormField azureField) : this(azureField.AzureName, azureField.DisplayName,
+        public DbField(EvlaNia.Actions.Extract.Extract.AzureForm.AzureFormField azureField) : this(azureField.AzureName, azureField.DisplayName,
             typeof(string), "", -1, false) {
         }
 

@@ -1,22 +1,16 @@
 using System;
 using System.Collections.Generic;
 using System.Data.OleDb;
-using MetaServer2Net;
 using RaltaVik.Database.Azure;
 using RaltaVik.Database.Odbc;
 using RaltaVik.Extensions;
-using RaltaVik.Utils;
 using MiroNor;
-using MiroNor.Properties;
 using EvlaNia;
 using EvlaNia.AzureLib;
-using EvlaNia.BaseJob;
 using EvlaNia.Dialogs;
-using EvlaNia.Documents;
 using RaltaVik.Database.MetaServer;
 using System.IO;
 using RaltaVik.Exceptions;
-using RaltaVik.Utils.Extensions;
 
 namespace RaltaVik.Database
 {

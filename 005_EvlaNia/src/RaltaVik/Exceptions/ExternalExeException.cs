@@ -3,7 +3,6 @@ using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 using MiroNor;
 using EvlaNia.Common.Exceptions;
-using EvlaNia.BaseJob;
 
 namespace RaltaVik.Exceptions
 {

@@ -8,10 +8,6 @@ using System.Xml;
 using RaltaVik.Extensions;
 using EvlaNia.Common;
 using EvlaNia.DebugInfo;
-using EvlaNia.SP.Copy;
-using EvlaNia.SP.Dws;
-using EvlaNia.SP.Lists;
-using EvlaNia.SP.SiteData;
 using EvlaNia.Text;
 
 namespace EvlaNia.SharePoint.Basic

@@ -8,7 +8,6 @@ using System.Threading;
 using System.Threading.Tasks;
 using RaltaVik.Extensions;
 using EvlaNia.DebugInfo;
-using EvlaNia.SP.Copy;
 using EvlaNia.Text;
 
 namespace EvlaNia.SharePoint.Modern;

@@ -8,11 +8,6 @@ using RaltaVik;
 using RaltaVik.Exceptions;
 
 using EvlaNia.MetaServer;
-using EvlaNia.Tasks.DbCleanup.Sort;
-using EvlaNia.Tasks.DbCleanup.ReplaceText;
-using EvlaNia.Tasks.DbCleanup.RemoveSpaces;
-using EvlaNia.Tasks.DbCleanup.DeleteRecords;
-using EvlaNia.Tasks.DbCleanup.DeleteDuplicates;
 
 namespace EvlaNia.Tasks.DbCleanup
 {

@@ -34,8 +34,6 @@ using EvlaNia.Actions.Extract.Extract;
 using EvlaNia.Actions.Extract.Extract.AzureForm;
 using EvlaNia.Actions.Extract.Extract.AzureForm.Classifier;
 using EvlaNia.AzureLib;
-using EvlaNia.Common.Database.Azure;
-using EvlaNia.Dialogs.Azure;
 using AzureResource = EvlaNia.MetaServer.AzureResource;
 
 namespace EvlaNia.Tasks.DbSync

@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Text.RegularExpressions;
 using DevExpress.XtraEditors;
-using MS;
 using RaltaVik;
 using RaltaVik.Exceptions;
 using MiroNor;

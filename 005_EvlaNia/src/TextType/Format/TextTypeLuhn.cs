@@ -4,7 +4,6 @@ using System.Linq;
 using System.Text.RegularExpressions;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
-using MS;
 using RaltaVik;
 using RaltaVik.Exceptions;
 using MiroNor;

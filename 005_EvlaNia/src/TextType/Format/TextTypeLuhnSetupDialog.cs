@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
-using MS;
 using RaltaVik;
 using RaltaVik.Extensions;
 using EvlaNia.Properties;

@@ -1,5 +1,4 @@
 using RaltaVik.Exceptions;
-using MS.Rebex_Plus;
 using MiroNor;
 using EvlaNia.Actions.ExportToRestApi.Controls;
 using EvlaNia.DebugInfo;

@@ -8,7 +8,6 @@ using EvlaNia.Controls;
 using EvlaNia.Document;
 using EvlaNia.Evaluate;
 using EvlaNia.Evaluate.Values;
-using EvlaNia.Format;
 using EvlaNia.MetaServer;
 
 namespace EvlaNia.Actions.Extract.Extract

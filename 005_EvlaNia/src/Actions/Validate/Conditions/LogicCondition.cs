@@ -6,7 +6,6 @@ using System.Reflection.Emit;
 using System.Windows.Forms;
 using MiroNor;
 using RaltaVik.Exceptions;
-using EvlaNia.Build.Forms;
 
 namespace EvlaNia.Actions.Validate.Conditions
 {

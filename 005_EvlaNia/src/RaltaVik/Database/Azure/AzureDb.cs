@@ -1,5 +1,4 @@
 using System;
-using MiroNor.Actions;
 
 namespace RaltaVik.Database.Azure
 {

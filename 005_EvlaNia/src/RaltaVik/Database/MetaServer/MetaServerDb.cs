@@ -1,6 +1,5 @@
 using System;
 using RaltaVik.Database.Json;
-using MiroNor.Actions;
 
 namespace RaltaVik.Database.MetaServer
 {

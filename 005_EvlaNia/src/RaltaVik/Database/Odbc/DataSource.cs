@@ -83,7 +83,7 @@ namespace RaltaVik.Database.Odbc
 
         public string FindString(SqlFormat sqlFormat, DbTableName table, bool filter, DbField[] filterFields, int[] filterTypes, string[] filterValues, DbField recordField, string recordFieldValue, DbSearchSettings searchSettings, FindCount count, DbField[] fields)
         {
-            int maxiRecords = FindCount.Unique == count ? MaxiRecords : (FindCount.Multiple == count ? 2 : ((FindCount.Maxi == count ? MaxiRecords : 0)));
+            int maxiRecords = FindCount.Exact == count ? MaxiRecords : (FindCount.Multiple == count ? 2 : ((FindCount.Maxi == count ? MaxiRecords : 0)));
             m_CaseFormat = sqlFormat.CaseFormat;
             if (BracketFormat.Square == sqlFormat.BracketFormat)
             {
@@ -100,7 +100,7 @@ namespace RaltaVik.Database.Odbc
             string where = "WHERE 1=1 ";
             if (0 < maxiRecords)
             {
-                where = WhereFilter(filter ? filterFields : null, filterTypes, filterValues, FindCount.Unique == count ? Where(recordField, "=", recordFieldValue) : WhereStarts(recordField, recordFieldValue, searchSettings));
+                where = WhereFilter(filter ? filterFields : null, filterTypes, filterValues, FindCount.Exact == count ? Where(recordField, "=", recordFieldValue) : WhereStarts(recordField, recordFieldValue, searchSettings));
             }
             string orderBy = string.Empty;
             if (recordField != null)

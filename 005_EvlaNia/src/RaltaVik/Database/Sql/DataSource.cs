@@ -64,7 +64,7 @@ namespace RaltaVik.Database.Sql
 				DbField recordField, string recordFieldValue, DbSearchSettings searchSettings,
 				FindCount count, DbField[] fields )
 		{
-			int maxiRecords = ( FindCount.Instant == count ? MaxiRecords :
+			int maxiRecords = ( FindCount.Exact == count ? MaxiRecords :
 					( FindCount.Multiple == count ? 2 :
 					( FindCount.Maxi == count ? MaxiRecords : 0 ) ) );
 
@@ -88,7 +88,7 @@ namespace RaltaVik.Database.Sql
 			if ( 0 < maxiRecords )
 			{
 				@where = WhereFilter( filter ? filterFields : null, filterTypes, filterValues,
-						( FindCount.Instant == count ? Where( recordField, "=", recordFieldValue ) :
+						( FindCount.Exact == count ? Where( recordField, "=", recordFieldValue ) :
 						WhereStarts( recordField, recordFieldValue, searchSettings ) ) );
 			}
 

@@ -1,5 +1,6 @@
 using RaltaVik.Extensions;
 using EvlaNia.DebugInfo;
+using Common = RaltaVik;
 using System;
 using System.Collections.Generic;
 using System.Data;

@@ -127,6 +127,14 @@ namespace RaltaVik.Database.SqlMetaServer
             return string.IsNullOrEmpty(m_MetaServerUrl) ? MetaServerSqlManager.Instance.SqlFind(m_ConnectionGuid, table, filter, filterFields, filterTypes, filterValues, recordField, recordFieldValue, searchSettings, count, fields) : Server.SqlFind(m_MetaServerUrl, m_ConnectionGuid, m_ConnectionSettings, table, filter, filterFields, filterTypes, filterValues, recordField, recordFieldValue, searchSettings, count, fields);
         }
 
+        /// <summary>
+        /// Records are only read through the meta server's SQL connections; none is written back.
+        /// </summary>
+        public void UpdateDb(DbTableName table, DbField recordField, string recordFieldValue, System.Collections.Generic.Dictionary<string, string> mappedValues, DbField imageField, string imageFileName, string[] dateFormat)
+        {
+            throw new NotSupportedException();
+        }
+
         public string[] GetProcedureNames()
         {
             return m_ProcedureNames;

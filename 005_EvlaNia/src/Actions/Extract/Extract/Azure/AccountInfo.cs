@@ -6,22 +6,17 @@ using System.Windows.Forms;
 using DevExpress.XtraBars;
 using RaltaVik;
 using RaltaVik.Database;
-using RaltaVik.Exceptions.DeveloperErrors;
-using RaltaVik.Http;
 using EvlaNia.Activation;
 using EvlaNia.DebugInfo;
-using EvlaNia.DebugInfo.Settings.Log;
 using EvlaNia.Document;
 using EvlaNia.Evaluate;
 using EvlaNia.MetaServer;
-using EvlaNia.Security;
 using EvlaNia.Text;
 using EvlaNia.Actions.EditVrs;
 using MiroNor;
 using Newtonsoft.Json;
 using WorkflowAction = EvlaNia.MetaServer.Communication.WorkflowAction;
 using DevExpress.XtraEditors;
-using EvlaNia.Communication.Google;
 using System.Globalization;
 
 namespace EvlaNia.Actions.Extract.Extract.Azure

@@ -2,7 +2,6 @@ using System;
 using System.Drawing;
 using System.Drawing.Imaging;
 using MiroNor;
-using EvlaNia.Image;
 using RaltaVik.Exceptions;
 using EvlaNia.Actions.Extract.Extract.AzureForm;
 

@@ -1,4 +1,3 @@
-using EvlaNia.PlugIn;
 using MiroNor;
 using System;
 using RaltaVik.Exceptions;

@@ -1,7 +1,6 @@
 using System.Linq;
 using System.ComponentModel.DataAnnotations;
 using System.Collections.Generic;
-using EvlaNia.AzureLib;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Converters;
 

@@ -1,11 +1,7 @@
-using EvlaNia.PlugIn;
 using MiroNor;
 using System;
 using RaltaVik.Exceptions;
-using EvlaNia.DrawingLib;
-using EvlaNia.ImageLib;
 using EvlaNia.PdfLib;
-using EvlaNia.ActionLib;
 using EvlaNia.AzureLib;
 using EvlaNia.DebugInfo;
 using EvlaNia.MetaServer;

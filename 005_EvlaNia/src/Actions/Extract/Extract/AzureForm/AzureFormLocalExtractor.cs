@@ -10,7 +10,6 @@ using EvlaNia.Activation;
 using EvlaNia.Evaluate;
 using EvlaNia.AzureLib;
 using System.Linq;
-using EvlaNia.Actions.Import.Import.Azure;
 using static EvlaNia.ActionLib.ActionConstants;
 using static EvlaNia.FieldLib.FieldConstants;
 using RaltaVik.Extensions;

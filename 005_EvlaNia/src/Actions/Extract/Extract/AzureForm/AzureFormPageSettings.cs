@@ -1,11 +1,9 @@
-using EvlaNia.PlugIn;
 using MiroNor;
 using System;
 using System.Collections.Generic;
 using RaltaVik.Exceptions;
 using EvlaNia.Controls;
 using EvlaNia.AzureLib;
-using EvlaNia.ActionLib;
 
 namespace EvlaNia.Actions.Extract.Extract.AzureForm
 {

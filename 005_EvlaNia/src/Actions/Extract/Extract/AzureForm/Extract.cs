@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Resources;
-using RaltaVik.Utility;
 using Img = System.Drawing.Image;
 using PixFormat = System.Drawing.Imaging.PixelFormat;
 using MiroNor;

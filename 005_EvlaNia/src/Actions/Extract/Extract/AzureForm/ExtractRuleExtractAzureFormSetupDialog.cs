@@ -4,7 +4,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 using RaltaVik;
 using RaltaVik.Database;
-using RaltaVik.Events;
 using RaltaVik.Extensions;
 using EvlaNia.AzureLib;
 using EvlaNia.Controls;

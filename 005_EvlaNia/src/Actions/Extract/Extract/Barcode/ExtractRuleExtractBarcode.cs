@@ -15,7 +15,6 @@ using EvlaNia.PdfLib;
 using EvlaNia.Text;
 using EvlaNia.Actions.EditVrs;
 using EvlaNia.Environment;
-using EvlaNia.DebugInfo.Data;
 using System.Linq;
 using System.Diagnostics;
 using MiroNor;

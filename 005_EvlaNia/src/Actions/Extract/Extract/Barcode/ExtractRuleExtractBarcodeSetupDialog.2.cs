@@ -19,11 +19,9 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Nodes;
 
 using RaltaVik;
-using RaltaVik.Controls;
 using RaltaVik.Database;
 using RaltaVik.Extensions;
 
-using EvlaNia.Backup.Server;
 using EvlaNia.Dialogs;
 using EvlaNia.Document;
 using EvlaNia.Evaluate;

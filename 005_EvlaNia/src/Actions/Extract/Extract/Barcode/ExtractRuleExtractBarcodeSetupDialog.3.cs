@@ -7,9 +7,6 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.DXErrorProvider;
 using ZendeTo;
-using EvlaNia.Actions.Extract.Extract.Barcode.Properties;
-using EvlaNia.Actions.Extract.Extract.Candidate;
-using EvlaNia.PlugIns;
 
 #endregion
 

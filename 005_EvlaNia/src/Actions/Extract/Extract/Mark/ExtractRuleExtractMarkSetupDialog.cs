@@ -7,7 +7,6 @@ using DevExpress.XtraPrinting;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using RaltaVik;
-using RaltaVik.Dialogs;
 using RaltaVik.Extensions;
 using EvlaNia.Actions.Extract.Extract.Mark;
 using EvlaNia.Controls;

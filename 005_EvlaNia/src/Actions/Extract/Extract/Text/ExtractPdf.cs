@@ -1,12 +1,10 @@
 using System;
 using RaltaVik;
 using RaltaVik.Exceptions;
-using RaltaVik.Serialize;
 using MiroNor;
 using EvlaNia.Controls;
 using EvlaNia.Document;
 using EvlaNia.OcrLib;
-using EvlaNia.Serialize;
 
 namespace EvlaNia.Actions.Extract.Extract.Text
 {

@@ -1,15 +1,10 @@
-using MetaServer.AwsLibrary;
 using RaltaVik;
 using RaltaVik.Extensions;
 using RaltaVik;
-using RaltaVik.N3Tier;
 using RaltaVik.Database;
 using RaltaVik;
 using RaltaVik.Extensions;
 using EvlaNia.Document; 
-using EvlaNia.Extract.Data;
-using EvlaNia.Settings.ColumnSets;
-using EvlaNia.Settings.Validation;
 using System;
 using System.Collections.Generic;
 using System.IO;

@@ -4,10 +4,8 @@ using System.IO;
 using System.Text;
 using RaltaVik;
 using RaltaVik.Exceptions;
-using RaltaVik.Serialize;
 using MiroNor;
 using EvlaNia.OcrLib;
-using EvlaNia.Serialize;
 using EvlaNia.Text;
 
 namespace EvlaNia.Actions.Extract.Extract.Text

@@ -1,5 +1,4 @@
 using Microsoft.Win32;
-using RaltaVik.Utils;
 using MiroNor;
 using System;
 

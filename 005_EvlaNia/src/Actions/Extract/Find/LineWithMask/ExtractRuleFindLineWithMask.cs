@@ -2,7 +2,7 @@ using RaltaVik;
 using RaltaVik.Database;
 using RaltaVik.Exceptions;
 using RaltaVik.Extensions;
-using RaltaVik.SelectLines;
+using static RaltaVik.SelectLines;
 using MiroNor;
 using EvlaNia.Activation;
 using EvlaNia.DebugInfo;

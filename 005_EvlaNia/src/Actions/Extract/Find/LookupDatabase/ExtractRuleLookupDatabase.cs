@@ -288,7 +288,7 @@ namespace EvlaNia.Actions.Extract.Find.LookupDatabase
 
       private void Find(RaltaVik.Database.DbConnection connection, Document.WfDocument document, DbField[] filterFields, int[] filterTypes, string[] filterValues, DbField lookupField, Block lookupValue, string value, DbField[] fields, DbField[] mappedFields)
       {
-         var dbRecords = connection.Find(Db.Table, Db.FilterTable.Filter, filterFields, filterTypes, filterValues, lookupField, value, new DbSearchSettings { SearchMethod = DbSearchMethod.Contains == SearchMethod ? RaltaVik.Database.DbSearchMethod.Contains : RaltaVik.Database.DbSearchMethod.StartsWith, HideDecimals = HideDecimals, DigitsAfterDecimal = DigitsAfterDecimal }, DbSearchMethod.IsEqual == SearchMethod ? FindCount.Maxi : FindCount.Multi, fields);
+         var dbRecords = connection.Find(Db.Table, Db.FilterTable.Filter, filterFields, filterTypes, filterValues, lookupField, value, new DbSearchSettings { SearchMethod = DbSearchMethod.Contains == SearchMethod ? RaltaVik.Database.DbSearchMethod.Contains : RaltaVik.Database.DbSearchMethod.StartsWith, HideDecimals = HideDecimals, DigitsAfterDecimal = DigitsAfterDecimal }, DbSearchMethod.IsEqual == SearchMethod ? FindCount.Maxi : FindCount.Multiple, fields);
          int start = -1;
          int end = -1;
          // A single hit is used whatever MatchType says. Match.Skip leaves start at -1 when there

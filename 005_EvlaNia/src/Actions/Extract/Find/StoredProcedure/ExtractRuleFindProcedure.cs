@@ -8,7 +8,6 @@ using RaltaVik;
 using RaltaVik.Exceptions;
 using MiroNor;
 using EvlaNia.Actions.Extract.Find.StoredProcedure.DbType;
-using EvlaNia.Database;
 using EvlaNia.DebugInfo;
 using EvlaNia.Document;
 using EvlaNia.Evaluate;

@@ -12,7 +12,6 @@ using MiroNor;
 using EvlaNia.DebugInfo;
 using EvlaNia.Text;
 using EvlaNia.MetaServer;
-using EvlaNia.SecureDatabase;
 using EvlaNia.Evaluate;
 using EvlaNia.Document;
 using EvlaNia.Activation;

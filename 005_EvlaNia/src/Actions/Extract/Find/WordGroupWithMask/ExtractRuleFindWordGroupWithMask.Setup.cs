@@ -1,8 +1,6 @@
-using MS;
 using RaltaVik;
 using RaltaVik.Database;
 using RaltaVik.Extensions;
-using EvlaNia.Actions.Index.ExcelMapping;
 using EvlaNia.Controls;
 using EvlaNia.Dialogs;
 using EvlaNia.Document;

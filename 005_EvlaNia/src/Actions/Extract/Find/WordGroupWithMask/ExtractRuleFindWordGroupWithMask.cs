@@ -1,7 +1,7 @@
 namespace EvlaNia.Actions.Extract.Find.WordGroupWithMask
 {
   using RaltaVik;
-  using RaltaVik.CustomCharacterMask;
+  using static RaltaVik.CustomCharacterMask;
   using RaltaVik.Database;
   using RaltaVik.Exceptions;
   using RaltaVik.Extensions;

@@ -10,7 +10,6 @@ using RaltaVik.Database;
 using RaltaVik.Exceptions;
 using RaltaVik.Extensions;
 using MiroNor;
-using EvlaNia.Action;
 using EvlaNia.Activation;
 using EvlaNia.DebugInfo;
 using EvlaNia.Document;

@@ -1,16 +1,13 @@
 using RaltaVik;
-using RaltaVik.Compatibility;
 using RaltaVik.Database;
 using RaltaVik.Exceptions;
 using RaltaVik.Extensions;
 using MiroNor;
 using EvlaNia.Activation;
 using EvlaNia.Actions.Extract.Format.CSV.Types;
-using EvlaNia.Actions.Extract.Format.CSV.Types.CSV;
 using EvlaNia.Actions.Extract.Format.CSV.Types.DateTime;
 using EvlaNia.Actions.Extract.Format.CSV.Types.ExcelHyperlink;
 using EvlaNia.Actions.Extract.Format.CSV.Types.Number;
-using EvlaNia.Actions.Extract.Format.CSV.Types.Text;
 using EvlaNia.DebugInfo;
 using EvlaNia.Document;
 using EvlaNia.Evaluate;

@@ -1,11 +1,9 @@
 using RaltaVik;
 using RaltaVik.Extensions;
 using EvlaNia.Actions.Extract.Format.CSV.Types;
-using EvlaNia.Actions.Extract.Format.CSV.Types.CSV;
 using EvlaNia.Actions.Extract.Format.CSV.Types.DateTime;
 using EvlaNia.Actions.Extract.Format.CSV.Types.ExcelHyperlink;
 using EvlaNia.Actions.Extract.Format.CSV.Types.Number;
-using EvlaNia.Actions.Extract.Format.CSV.Types.Text;
 using EvlaNia.MetaServer;
 using System;
 using System.ComponentModel;

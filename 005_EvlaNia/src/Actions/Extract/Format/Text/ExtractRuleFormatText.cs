@@ -2,7 +2,6 @@ using RaltaVik;
 using RaltaVik.Database;
 using RaltaVik.Exceptions;
 using RaltaVik.Extensions;
-using RaltaVik.Utils;
 using MiroNor;
 using EvlaNia.Activation;
 using EvlaNia.DebugInfo;
@@ -11,7 +10,6 @@ using EvlaNia.Evaluate;
 using EvlaNia.Evaluate.Formats;
 using EvlaNia.Evaluate.Masks;
 using EvlaNia.MetaServer;
-using EvlaNia.Process;
 using EvlaNia.Text;
 using System;
 

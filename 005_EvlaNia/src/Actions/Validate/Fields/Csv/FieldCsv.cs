@@ -7,7 +7,6 @@ using DevExpress.XtraTreeList;
 using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using MiroNor;
-using EvlaNia.Actions.Extract.Format.CSV.Types.Text;
 using EvlaNia.Actions.Validate.Fields.Csv.Column;
 using EvlaNia.Actions.Validate.Fields.Database;
 using EvlaNia.Actions.Validate.Fields.Date;

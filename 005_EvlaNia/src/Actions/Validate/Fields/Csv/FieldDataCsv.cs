@@ -1,5 +1,4 @@
 using MiroNor;
-using EvlaNia.Event;
 using EvlaNia.Text;
 using System;
 using System.ComponentModel;

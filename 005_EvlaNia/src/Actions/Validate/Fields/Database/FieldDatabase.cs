@@ -5,7 +5,6 @@ using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using System.Data.SqlClient;
-using EvlaNia.Database;
 using EvlaNia.Document;
 using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;

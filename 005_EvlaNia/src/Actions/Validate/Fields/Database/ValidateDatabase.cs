@@ -19,7 +19,6 @@ using RaltaVik;
 using RaltaVik.Database;
 using RaltaVik.Exceptions;
 using RaltaVik.Extensions;
-using RaltaVik.Utility;
 using MiroNor;
 
 namespace EvlaNia.Actions.Validate.Fields.Database
@@ -504,7 +503,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
         {
             // Only FindCount.Multiple (0) maps to the library's Single; Maxi maps to Multiple. The
             // blacklist is applied after the search, so fewer rows than requested can come back.
-            return FilterBlacklist(fieldValues, blacklistSettings, fieldId, connectionSettings.Find(db, filterValues, value, searchSettings, count == 0 ? RaltaVik.Database.FindCount.Single : RaltaVik.Database.FindCount.Multiple));
+            return FilterBlacklist(fieldValues, blacklistSettings, fieldId, connectionSettings.Find(db, filterValues, value, searchSettings, count == 0 ? RaltaVik.Database.FindCount.Exact : RaltaVik.Database.FindCount.Multiple));
         }
 
         public DbRecords FilterMatchingRecords(DbRecords records, IDictionary<Guid, FieldValue> fieldValues, int[] filterTypes, string[] filterValues, string value, DbSearchSettings searchSettings)

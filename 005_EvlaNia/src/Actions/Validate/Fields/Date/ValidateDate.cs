@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using EvlaNia.Controls;
 using EvlaNia.MetaServer;
-using EvlaNia.Database;
 using EvlaNia.Document;
 using EvlaNia.Evaluate;
 using EvlaNia.Evaluate.Formats;

@@ -3,7 +3,6 @@ using System.Diagnostics.CodeAnalysis;
 using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
-using EvlaNia.Common.Extensions;
 using EvlaNia.Document;
 using EvlaNia.Text;
 

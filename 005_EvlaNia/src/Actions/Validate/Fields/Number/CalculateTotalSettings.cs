@@ -3,7 +3,6 @@ using RaltaVik.Exceptions;
 using RaltaVik.Extensions;
 using MiroNor;
 using EvlaNia.Actions.Extract.Format.CSV.Types;
-using EvlaNia.Actions.Validate.Fields.Number.Dialogs;
 using EvlaNia.Document;
 using System;
 using System.Collections.Generic;

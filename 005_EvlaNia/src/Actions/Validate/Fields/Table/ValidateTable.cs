@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using DevExpress.XtraRichEdit;
 
 using RaltaVik;
-using EvlaNia.Configuration;
 using MetaServer = EvlaNia.MetaServer;
 using Document = EvlaNia.Document;
 using Text = EvlaNia.Text;

@@ -16,7 +16,6 @@ using EvlaNia.OcrLib;
 using EvlaNia.Actions.Validate.Fields.Text;
 using EvlaNia.TextType.Format;
 using EvlaNia.Properties;
-using EvlaNia.TableHighlight;
 
 namespace EvlaNia.Actions.Validate.Fields.Text
 {

@@ -7,7 +7,6 @@ using System.Text;
 using System.Diagnostics;
 using System.Windows.Forms;
 using EvlaNia.Text;
-using EvlaNia.Formula;
 using EvlaNia.Document;
 using EvlaNia.Controls;
 using DevExpress.XtraEditors;
@@ -15,7 +14,6 @@ using EvlaNia.MetaServer;
 using System.ComponentModel;
 using EvlaNia.Evaluate.Values;
 using System.Collections.Generic;
-using EvlaNia.Actions.ExportToFolder.FileType;
 
 namespace EvlaNia.Actions.ExportToFolder.Formatter.File.Custom
 {

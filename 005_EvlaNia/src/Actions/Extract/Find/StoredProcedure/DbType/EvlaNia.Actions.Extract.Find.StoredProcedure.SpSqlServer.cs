@@ -55,7 +55,7 @@ namespace EvlaNia.Actions.Extract.Find.StoredProcedure.DbType
             int     timeout
         )
         {
-            return new SqlProcConnector
+            return new SqlConnector
             (
                 logDirectory,
                 serverUrl,

@@ -8,8 +8,6 @@ using RaltaVik.Database.Odbc;
 using RaltaVik.Extensions;
 using MiroNor;
 using EvlaNia.Actions.ExportToDatabase;
-using EvlaNia.Actions.Validate.Fields.Csv.Columns;
-using EvlaNia.Actions.Validate.Fields.Csv.Columns.Database;
 using EvlaNia.Controls;
 using EvlaNia.Dialogs;
 using EvlaNia.MetaServer;

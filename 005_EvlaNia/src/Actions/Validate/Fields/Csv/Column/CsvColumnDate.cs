@@ -4,7 +4,6 @@ using RaltaVik.Extensions;
 using MiroNor;
 using EvlaNia.Actions.Validate.Fields.Date;
 using EvlaNia.Document;
-using EvlaNia.Document.Fields;
 using EvlaNia.Evaluate;
 using EvlaNia.Evaluate.Formats;
 using EvlaNia.MetaServer;

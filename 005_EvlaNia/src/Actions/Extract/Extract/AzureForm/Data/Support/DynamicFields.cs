@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
-using MS.PlugIn;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 

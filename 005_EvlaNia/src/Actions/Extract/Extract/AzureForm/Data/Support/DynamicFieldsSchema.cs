@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Text;
-using MS.PlugIn;
 using Newtonsoft.Json.Linq;
 
 namespace EvlaNia.Actions.Extract.Extract.AzureForm.Data.Support
