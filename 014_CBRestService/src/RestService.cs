@@ -196,12 +196,18 @@ namespace CB_RestService {
 
         #region Webhooks
 
+        /// <summary>
+        /// Folder of the webhooks' and requests' files (setting TestRestDirectory of the host's config)
+        /// </summary>
+        private static string TestRestDirectory =>
+            System.Configuration.ConfigurationManager.AppSettings["TestRestDirectory"] ?? @"\\uploads.example\Share\Temp\Test Rest";
+
         public void DocumentFailed( Stream data ) {
-            Parse( data, 2, @"\\uploads.example\Share\Temp\Test Rest\Webhooks\Failed" );
+            Parse( data, 2, Path.Combine( TestRestDirectory, "Webhooks", "Failed" ) );
         }
 
         public void DocumentProcessed( Stream data ) {
-            Parse( data, 1, @"\\uploads.example\Share\Temp\Test Rest\Webhooks\Processed" );
+            Parse( data, 1, Path.Combine( TestRestDirectory, "Webhooks", "Processed" ) );
         }
 
         #endregion
@@ -232,7 +238,7 @@ namespace CB_RestService {
 
             //-----------------------------------------------------------------------------------------------------
             // Save the input file (will be useful for debugging)
-            string sDirectory = @"\\uploads.example\Share\Temp\Test Rest\Requests";
+            string sDirectory = Path.Combine( TestRestDirectory, "Requests" );
             Directory.CreateDirectory( sDirectory );
 
             using ( FileStream fs = new FileStream( Path.Combine( sDirectory, string.Format( "Request {0}.txt", mode ) ),
@@ -444,7 +450,7 @@ namespace CB_RestService {
             if ( string.IsNullOrEmpty( sharedDirectory ) ) {
                 ThrowError( "Directory does not exist: " + sharedDirectory, HttpStatusCode.NotFound );
             }
-            if ( Directory.Exists( sharedDirectory ) ) {
+            if ( !Directory.Exists( sharedDirectory ) ) {
                 Directory.CreateDirectory( sharedDirectory );
             }
             string seondaryDirectory = string.Empty;
