@@ -7,7 +7,7 @@ using System.Globalization;
 using System.Threading;
 using System.Drawing;
 
-namespace DordaDor
+namespace DordaDor.Settings
 {
     /// <summary>
     /// Writes values as length-prefixed UTF-8 records, each ended by CR LF; compound values become

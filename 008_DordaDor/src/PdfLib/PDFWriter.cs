@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Diagnostics;
 using System.Drawing;
 using System.Drawing.Imaging;
 using System.IO;
@@ -13,8 +14,9 @@ namespace DordaDor.PdfLib
     public class PdfWriter : IDisposable
     {
         // ReSharper disable once InconsistentNaming
-        [DllImport("kernel32.dll")]
-        public static extern ulong GetTickCount64();
+        // The milliseconds since boot, as kernel32's GetTickCount64 gives them on Windows; the
+        // monotonic clock behind Stopwatch counts from boot too, and Mono has no kernel32.
+        public static ulong GetTickCount64() => (ulong)(Stopwatch.GetTimestamp() / (Stopwatch.Frequency / 1000));
 
         private readonly Stream m_Output;
 
@@ -95,7 +97,7 @@ namespace DordaDor.PdfLib
             // Alpha is dropped by converting to 24-bit RGB, because the page is written with
             // DeviceRGB or DeviceGray only.
             if (PixelFormat.Format32bppArgb == image.PixelFormat)
-                imageCopy = ((Bitmap)image).ToPixelFormat(PixelFormat.Format24bppRgb);
+                imageCopy = BitmapExt.ToPixelFormat((Bitmap)image, PixelFormat.Format24bppRgb);
 
             using (var ms = new MemoryStream())
             {
