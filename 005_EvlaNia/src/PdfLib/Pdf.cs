@@ -2048,7 +2048,7 @@ namespace EvlaNia.PdfLib {
 
             var jpgFileName = Path.Combine(directory, Guid.NewGuid() + ".jpg");
 
-            var inFileName = Path.Combine(directory, "Document.CBDordaDor");
+            var inFileName = Path.Combine(directory, "Document.ZALSANORAnyCPU");
             JObject pdfJSon = new JObject(
                 new JProperty("Processing", "RasterizePage"),
                 new JProperty("Version", 2), // To be able to handle changes in the code much later
@@ -2062,12 +2062,12 @@ namespace EvlaNia.PdfLib {
                 new JProperty("JpgFileName", jpgFileName));
             File.WriteAllText(inFileName, pdfJSon.ToString());
 
-            var resultFileName = Path.Combine(directory, "Results.CBDordaDor");
+            var resultFileName = Path.Combine(directory, "Results.ZALSANORAnyCPU");
             // An old result file is deleted first, so that a failure cannot report a stale result.
             Utilities.DeleteFile(resultFileName);
 
             // The helper gets the mode "1" followed by the directory relative to the temp path. It
-            // reads Document.CBDordaDor from there and reports failures in Results.CBDordaDor.
+            // reads Document.ZALSANORAnyCPU from there and reports failures in Results.ZALSANORAnyCPU.
             var arguments = "1" + directory.Substring(temp.Length);
             using (var process = new Process{
                 StartInfo = {
