@@ -40,9 +40,9 @@ namespace DordaDor
                 }
                 commandLine = commandLine.Trim();
                 // The first argument character picks the base folder: '0' selects the fixed data
-                // folder, anything else the user temp folder. The folder name starts at index 2,
-                // after the selector and one separator.
-                var temporaryPath = Path.Combine((commandLine[0] == '0') ? ModuleDataDataDirectory("MetaServer") : Path.GetTempPath(), commandLine.Substring(2));
+                // folder, anything else the user temp folder. The folder name follows the selector
+                // and the separator that callers leave in front of it (none where the temp path ends in one).
+                var temporaryPath = Path.Combine((commandLine[0] == '0') ? ModuleDataDataDirectory("MetaServer") : Path.GetTempPath(), commandLine.Substring(1).TrimStart('\\', '/'));
                 try {
                     var documentFilename = Path.Combine(temporaryPath, "Document.ZALSANORAnyCPU");
                     var documentActionSettings = JObject.Parse(File.ReadAllText(documentFilename));
