@@ -3,13 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.ServiceModel;
-using EvlaNia.Actions.DocumentRepository;
 using EvlaNia.Actions.Extract.Extract.AzureForm;
 using EvlaNia.AzureLib;
 using EvlaNia.DebugInfo;
 using EvlaNia.LicenseService;
-using EvlaNia.Settings.Basic.Groups;
-using EvlaNia.Settings.Basic.RenneTra;
 using EvlaNia.TransferService;
 using EvlaNia.WorkflowService;
 using AzureFormModel = EvlaNia.Actions.Extract.Extract.AzureForm.AzureFormModel;
@@ -22,7 +19,7 @@ using EvlaNia.Environment;
 
 namespace EvlaNia
 {
-  namespace RenneTra
+  namespace MetaServer
   {
     /// <summary>
     /// Stateless gateway: every call builds a fresh WCF client, points it at the service under
@@ -60,7 +57,7 @@ namespace EvlaNia
 
       /// <summary>
       /// Central error hook for every call. Logging failures are swallowed so they never replace
-      /// the real error. Only an unreachable endpoint is translated into RenneTraNotFoundException,
+      /// the real error. Only an unreachable endpoint is translated into MetaServerNotFoundException,
       /// which is then thrown instead of the caller's rethrow. Every other exception returns here,
       /// and the caller rethrows the original.
       /// </summary>
@@ -72,7 +69,7 @@ namespace EvlaNia
         // Because this throws, callers that otherwise swallow errors (ADGroupNames) still
         // propagate a not-found server to their caller.
         if (exc is EndpointNotFoundException)
-          throw new RenneTraNotFoundException(exc);
+          throw new MetaServerNotFoundException(exc);
       }
 
 #endregion
@@ -1053,7 +1050,7 @@ namespace EvlaNia
       /// Collects the caller's own domain groups on the client and sends them with userName to the
       /// server, which returns the resulting group names. Server failures are logged and produce an
       /// empty array instead of an exception. The exception is a missing endpoint, which
-      /// HandleException still turns into RenneTraNotFoundException.
+      /// HandleException still turns into MetaServerNotFoundException.
       /// </summary>
       public static string[] ADGroupNames(string serverUrl, string userName)
       {
@@ -1174,13 +1171,13 @@ namespace EvlaNia
       /// Unlike the other calls, failures here are neither logged nor rethrown. Any error,
       /// including an unreachable server, yields an empty array.
       /// </summary>
-      public static string[] UserRenneTraGroups(string serverUrl, string userName)
+      public static string[] UserMetaServerGroups(string serverUrl, string userName)
       {
         WorkflowServiceClient workflowClient = new WorkflowServiceClient();
         try
         {
           workflowClient.Endpoint.Address = new EndpointAddress(WorkflowServiceUrl(serverUrl));
-          var user_groupNames = workflowClient.UserRenneTraGroups(userName);
+          var user_groupNames = workflowClient.UserMetaServerGroups(userName);
           workflowClient.Close();
 
           return user_groupNames;
@@ -1192,39 +1189,39 @@ namespace EvlaNia
         }
       }
 
-      public static RemoteRenneTraGroups
-        RenneTraGroups(string serverUrl)
+      public static RemoteMetaServerGroups
+        MetaServerGroups(string serverUrl)
       {
         WorkflowServiceClient workflowClient = new WorkflowServiceClient();
         try
         {
           workflowClient.Endpoint.Address = new EndpointAddress(WorkflowServiceUrl(serverUrl));
-          var renneTraGroups = workflowClient.RenneTraGroups();
+          var metaServerGroups = workflowClient.MetaServerGroups();
           workflowClient.Close();
 
-          return renneTraGroups;
+          return metaServerGroups;
         }
         catch (Exception exc)
         {
           workflowClient.Abort();
-          HandleException(exc, "RenneTraGroups");
+          HandleException(exc, "MetaServerGroups");
           throw;
         }
       }
 
-      public static void SetRenneTraGroups(string serverUrl, RemoteRenneTraGroups renneTraGroups)
+      public static void SetMetaServerGroups(string serverUrl, RemoteMetaServerGroups metaServerGroups)
       {
         WorkflowServiceClient workflowClient = new WorkflowServiceClient();
         try
         {
           workflowClient.Endpoint.Address = new EndpointAddress(WorkflowServiceUrl(serverUrl));
-          workflowClient.SetRenneTraGroups(renneTraGroups);
+          workflowClient.SetMetaServerGroups(metaServerGroups);
           workflowClient.Close();
         }
         catch (Exception exc)
         {
           workflowClient.Abort();
-          HandleException(exc, "SetRenneTraGroups");
+          HandleException(exc, "SetMetaServerGroups");
           throw;
         }
       }
