@@ -850,7 +850,11 @@ namespace ActivationShared
         {
             None,
             Default,
-            FromSettings
+            FromSettings,
+            // The server's names for the first two.
+            NoProxy = None,
+            DirectConnection = None,
+            use_system_ie_proxy = Default
         }
 
         private static bool ValidateRemoteCertificate(object sender, X509Certificate cert, X509Chain chain,
