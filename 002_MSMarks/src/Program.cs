@@ -52,7 +52,7 @@ internal class
             // '0' selects the MetaServer area, anything else the temporary path. An empty command
             // line throws here, giving exit code 1 and no result file.
             var directory = '0' == commandLine[0]
-                ? MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.MetaServer, "MetaServer", "")
+                ? MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ModuleDataDataDirectory, "MetaServer", "")
                 : Path.GetTempPath();
             // Substring(2) skips the selector and one separator, so "0 Job1" gives folder Job1
             // under the MetaServer area.

@@ -60,7 +60,7 @@ namespace MS_Text
                 // so the second character is skipped as a separator.
                 if (inputWord[0] == '0')
                 {
-                    exeWorkingDir = Path.Combine(MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.x45MetaServer, "MetaServer", ""), inputWord.Substring(2));
+                    exeWorkingDir = Path.Combine(MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ModuleDataDataDirectory, "MetaServer", ""), inputWord.Substring(2));
                 }
                 else
                 {

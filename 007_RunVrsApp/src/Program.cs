@@ -759,7 +759,7 @@ namespace RunVrsApp
 
                         // When the PdfMrcConvertAll.txt flag file exists, the page list stays
                         // empty and no page selection is done.
-                        string convertAllFlagFile = Path.Combine(MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ProgramData, "MetaServer", ""), "PdfMrcConvertAll.txt");
+                        string convertAllFlagFile = Path.Combine(MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ModuleDataDataDirectory, "MetaServer", ""), "PdfMrcConvertAll.txt");
                         string pageList = string.Empty;
                         if (!File.Exists(convertAllFlagFile))
                         {

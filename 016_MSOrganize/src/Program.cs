@@ -58,7 +58,7 @@ namespace MS_Organize
                 // example, "0 Job" puts Job under the MetaServer user folder, and any other first
                 // character puts it under the temp path. An empty argument throws here, before any
                 // results path exists, so only the exit code reports it.
-                string documentActionTempDirectory = Path.Combine((('0' == arg[0]) ? EvlaNia.Environment.MsEnvironment.GetSpecialName(EvlaNia.Environment.MsEnvironment.SpecialName.MetaServerUser, "MetaServer", "") : Path.GetTempPath()), arg.Substring(2));
+                string documentActionTempDirectory = Path.Combine((('0' == arg[0]) ? EvlaNia.Environment.MsEnvironment.GetSpecialName(EvlaNia.Environment.MsEnvironment.SpecialName.ModuleDataDataDirectory, "MetaServer", "") : Path.GetTempPath()), arg.Substring(2));
                 // From here on, failures are also written to the results file in the job folder.
                 try
                 {

@@ -33,7 +33,7 @@ namespace MS_Organize
 
         public static void Apply(string documentActionTempDirectory, string label, TextDeserializer reader)
         {
-            MetaServerDbManager temp_Database = new MetaServerDbManager(Path.Combine(MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.MetaServer, "MetaServer", ""), "DB"));
+            MetaServerDbManager temp_Database = new MetaServerDbManager(Path.Combine(MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ModuleDataDataDirectory, "MetaServer", ""), "DB"));
 
             int version = reader.ReadInt32();
 

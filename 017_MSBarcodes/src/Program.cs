@@ -42,7 +42,7 @@ class Program
             // The first argument character picks the base folder: '0' means the MetaServer folder,
             // anything else the temp folder. Characters from index 2 on name the job subfolder, so
             // an argument shorter than two characters throws here or below.
-            string folder = '0' == commandLine[0] ? MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.MetaServer, "MetaServer", "") : Path.GetTempPath();
+            string folder = '0' == commandLine[0] ? MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ModuleDataDataDirectory, "MetaServer", "") : Path.GetTempPath();
             string folderPath = Path.Combine(folder, commandLine.Substring(2));
             try
             {

@@ -263,7 +263,7 @@ namespace RaltaVik
         /// <summary>
         /// Remove a directory, and its parents, if empty, up to 1 level below rootDirectory
         /// </summary>
-        public static void DeleteDirectory(string rootDirectory, string directory, bool onlyIfEmpty)
+        public static void DeleteDirectory(string rootDirectory, string directory, bool onlyIfEmpty = false)
         {
             if (Directory.Exists(directory))
             {
@@ -693,6 +693,11 @@ namespace RaltaVik
                 list.Add(item);
             }
         }
+
+        /// <summary>
+        /// The places of the values in MemoryUsage's array.
+        /// </summary>
+        public enum MemoryStatistics { TotalInUse, TotalAvailable, TotalCommitted, TotalMemory, InUse, PeakUsed }
 
         public static ulong[] MemoryUsage()
         {
