@@ -1819,6 +1819,20 @@ namespace EvlaNia.Evaluate
 			}
 		}
 
+		/// <summary>
+		/// Degrees, minutes and seconds with the hemisphere letter: hemispheres[0] for a positive
+		/// value, hemispheres[1] for a negative one, e.g. 50.8503 gives 50°51'1.08"N.
+		/// </summary>
+		protected static string CoordinateToString(double value, string[] hemispheres)
+		{
+			var hemisphere = value < 0 ? hemispheres[1] : hemispheres[0];
+			value = Math.Abs(value);
+			var degrees = (int)value;
+			var minutes = (int)((value - degrees) * 60);
+			var seconds = Math.Round(((value - degrees) * 60 - minutes) * 60, 2);
+			return string.Format(CultureInfo.InvariantCulture, "{0}°{1}'{2}\"{3}", degrees, minutes, seconds, hemisphere);
+		}
+
 		protected static string ConvertLongitude(string format, double value)
 		{
 			switch (format)

@@ -44,7 +44,7 @@ namespace EvlaNia.Actions.ExportToFolder
 
             // Disk and FTP destinations use different file-name syntaxes, so all three file-name
             // editors are switched together to keep them consistent.
-            EvaluateText.SyntaxType syntax = k ? EvaluateText.SyntaxType.SenseitveFile_NIs_CSeitve : EvaluateText.SyntaxType.SenseitveFile;
+            EvaluateText.SyntaxType syntax = k ? EvaluateText.SyntaxType.UnixPath : EvaluateText.SyntaxType.WindowsPath;
             txtFileFileName.Syntax = txtDIndexFileName.Syntax = txtFIndexFileName.Syntax = syntax;
         }
 

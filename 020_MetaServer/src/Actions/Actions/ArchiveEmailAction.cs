@@ -45,7 +45,7 @@ namespace MetaServer.Actions.Actions
                     if (ImapDestination.ArchiveMode.ArchiveKeepOriginal == destination.Archive && !Document.Email.Archived)
                     {
                         string archiveFolder = destination.Folder;
-                        string subfolder = new EvlaNia.Evaluate.Values.EvaluateEmail(destination.Subfolder, EvlaNia.Evaluate.EvaluateText.SyntaxType.Common).Evaluate(ServerInfo, Document).Text(true);
+                        string subfolder = new EvlaNia.Evaluate.Values.EvaluateEmail(destination.Subfolder, EvlaNia.Evaluate.EvaluateText.SyntaxType.Text).Evaluate(ServerInfo, Document).Text(true);
                         if (!string.IsNullOrWhiteSpace(subfolder))
                         {
                             archiveFolder = Path.Combine(archiveFolder, subfolder);

@@ -73,11 +73,11 @@ namespace MetaServer.Actions.Actions
                 }
 
                 // Upload
-                EvaluateDocument evaluateFolder = new EvaluateDocument(null, EvaluateText.SyntaxType.Standard);
+                EvaluateDocument evaluateFolder = new EvaluateDocument(null, EvaluateText.SyntaxType.UnixPath);
                 // The evaluated sub-folder is appended to the configured folder; for example
                 // "Inbox" and "2024" give "Inbox/2024".
                 string path = evaluateFolder.Evaluate(m_Settings.DocumentFolder, ServerInfo, Document, null, new SeparatePageInfo { PageIndex = -1, PageSizeCm = new SizeF(21.0f, 29.7f) }).Text(false);
-                EvaluateFileFileName evaluateFileName = new EvaluateFileFileName(m_Settings.FileName, EvaluateText.SyntaxType.Profile);
+                EvaluateFileFileName evaluateFileName = new EvaluateFileFileName(m_Settings.FileName, EvaluateText.SyntaxType.UnixPath);
                 string remoteDirectory = m_Settings.FolderPath;
                 if (! string.IsNullOrEmpty(path)) {
                     remoteDirectory += "/" + path;

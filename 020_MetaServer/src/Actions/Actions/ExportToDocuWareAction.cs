@@ -221,7 +221,7 @@ namespace MetaServer.Actions.Actions
         /// </summary>
         private void EvaluateFileNames(IEnumerable<SelectedFile> selectedFiles)
         {
-            EvaluateFileFileName exportFileNameFormat = new EvaluateFileFileName(m_Settings.DocumentName, EvaluateText.SyntaxType.Profile);
+            EvaluateFileFileName exportFileNameFormat = new EvaluateFileFileName(m_Settings.DocumentName, EvaluateText.SyntaxType.UnixPath);
             List<string> exportFileNames = new List<string>();
             foreach (SelectedFile selectedFile in selectedFiles) {
 

@@ -159,7 +159,7 @@ namespace MetaServer.Actions.Actions
         List<SelectedFile> selectedFiles = new DocumentSelection(Document, DocumentEmailDirectory, DocumentCreatedFilesDirectory, SetCreatedFilesDirectory, DocumentProcessedDirectory).SelectedFiles(fileSource, m_Settings.FileSourceLabels);
         using (IDestination destination = new DestDisk())
         {
-          m_EvaluateFIndexFileName = new EvaluateFIndexFileName(m_Settings.FileFileIndexFileName, EvlaNia.Evaluate.EvaluateText.SyntaxType.FileName);
+          m_EvaluateFIndexFileName = new EvaluateFIndexFileName(m_Settings.FileFileIndexFileName, EvlaNia.Evaluate.EvaluateText.SyntaxType.WindowsPathNoLevel);
           ExportDiskFileIndex(selectedFiles, destination, TagToValue(m_Settings.FileIndexDiskDirectory).TrimPathLevels("\\"));
         }
       }
@@ -260,7 +260,7 @@ namespace MetaServer.Actions.Actions
       // kept for body evaluation and for the index's indexed file.
       if (m_Settings.FileAttach && 0 < selectedFiles.Count)
       {
-        m_EvaluateAttachmentName = new EvaluateFileFileName(m_Settings.FileFileName, EvlaNia.Evaluate.EvaluateText.SyntaxType.HTML);
+        m_EvaluateAttachmentName = new EvaluateFileFileName(m_Settings.FileFileName, EvlaNia.Evaluate.EvaluateText.SyntaxType.Text);
 
         foreach (SelectedFile selectedFile in selectedFiles)
         {
@@ -313,7 +313,7 @@ namespace MetaServer.Actions.Actions
           mailMessage.CC.Add(new Rebex.Mime.Headers.MailAddress(nameValue[0], nameValue[1]));
         }
 
-        EvaluateEmail subject = new EvaluateEmail(m_Settings.Subject, EvlaNia.Evaluate.EvaluateText.SyntaxType.HTML);
+        EvaluateEmail subject = new EvaluateEmail(m_Settings.Subject, EvlaNia.Evaluate.EvaluateText.SyntaxType.Text);
         mailMessage.Subject = subject.Evaluate(ServerInfo, Document).Text(true);
 
         List<string> textBody = new List<string>();
@@ -415,10 +415,10 @@ namespace MetaServer.Actions.Actions
 
         int selectedFileCount = selectedFiles.Count;
         if (m_Settings.TextHeader.Length != 0)
-          textBody.Add(new EvaluateDIndexHeader(m_Settings.TextHeader, EvlaNia.Evaluate.EvaluateText.SyntaxType.HTML).Evaluate(".TXT", ServerInfo, Document, selectedFileCount).Text("\r\n", "", " "));
+          textBody.Add(new EvaluateDIndexHeader(m_Settings.TextHeader, EvlaNia.Evaluate.EvaluateText.SyntaxType.Text).Evaluate(".TXT", ServerInfo, Document, selectedFileCount).Text("\r\n", "", " "));
 
         if (m_Settings.HtmlHeader.Length != 0)
-          htmlBody.Add(new EvaluateDIndexHeaderWithImage(m_Settings.HtmlHeader, EvlaNia.Evaluate.EvaluateText.SyntaxType.HTML).Evaluate(".HTML", ServerInfo, Document, selectedFileCount, pageThumbnail, imageTag).Text("<br>\r\n", "", " "));
+          htmlBody.Add(new EvaluateDIndexHeaderWithImage(m_Settings.HtmlHeader, EvlaNia.Evaluate.EvaluateText.SyntaxType.Text).Evaluate(".HTML", ServerInfo, Document, selectedFileCount, pageThumbnail, imageTag).Text("<br>\r\n", "", " "));
 
         // Attachments are added between the header and content evaluations, but the bodies are
         // joined only at the end, so the order in which they are added does not affect the text.
@@ -428,7 +428,7 @@ namespace MetaServer.Actions.Actions
         SelectedFile indexedFile = null;
         if (m_Settings.FileAttachIndex && 0 < selectedFiles.Count)
         {
-          m_EvaluateAttachmentIndexName = new EvaluateFIndexFileName(m_Settings.FileIndexFileName, EvlaNia.Evaluate.EvaluateText.SyntaxType.HTML);
+          m_EvaluateAttachmentIndexName = new EvaluateFIndexFileName(m_Settings.FileIndexFileName, EvlaNia.Evaluate.EvaluateText.SyntaxType.Text);
           indexedFile = selectedFiles[0];
           // The index is built from the renamed attachment copies when attaching, so it lists the
           // names the recipient sees.
@@ -437,16 +437,16 @@ namespace MetaServer.Actions.Actions
         }
 
         if (m_Settings.TextContent.Length != 0)
-          textBody.Add(new EvaluateAIndexContent(m_Settings.TextContent, EvlaNia.Evaluate.EvaluateText.SyntaxType.HTML).Evaluate(".TXT", false, ServerInfo, Document, indexedFile).Text("\r\n", "", " "));
+          textBody.Add(new EvaluateAIndexContent(m_Settings.TextContent, EvlaNia.Evaluate.EvaluateText.SyntaxType.Text).Evaluate(".TXT", false, ServerInfo, Document, indexedFile).Text("\r\n", "", " "));
 
         if (m_Settings.HtmlContent.Length != 0)
-          htmlBody.Add(new EvaluateAIndexContentWithImage(m_Settings.HtmlContent, EvlaNia.Evaluate.EvaluateText.SyntaxType.HTML).Evaluate(".HTML", m_Settings.HtmlContentRaw, ServerInfo, Document, indexedFile, pageThumbnail, imageTag).Text("<br>\r\n", "", " "));
+          htmlBody.Add(new EvaluateAIndexContentWithImage(m_Settings.HtmlContent, EvlaNia.Evaluate.EvaluateText.SyntaxType.Text).Evaluate(".HTML", m_Settings.HtmlContentRaw, ServerInfo, Document, indexedFile, pageThumbnail, imageTag).Text("<br>\r\n", "", " "));
 
         if (m_Settings.TextFooter.Length != 0)
-          textBody.Add(new EvaluateDIndexHeader(m_Settings.TextFooter, EvlaNia.Evaluate.EvaluateText.SyntaxType.HTML).Evaluate(".TXT", ServerInfo, Document, selectedFileCount).Text("\r\n", "", " "));
+          textBody.Add(new EvaluateDIndexHeader(m_Settings.TextFooter, EvlaNia.Evaluate.EvaluateText.SyntaxType.Text).Evaluate(".TXT", ServerInfo, Document, selectedFileCount).Text("\r\n", "", " "));
 
         if (m_Settings.HtmlFooter.Length != 0)
-          htmlBody.Add(new EvaluateDIndexHeaderWithImage(m_Settings.HtmlFooter, EvlaNia.Evaluate.EvaluateText.SyntaxType.HTML).Evaluate(".HTML", ServerInfo, Document, selectedFileCount, pageThumbnail, imageTag).Text("<br>\r\n", "", " "));
+          htmlBody.Add(new EvaluateDIndexHeaderWithImage(m_Settings.HtmlFooter, EvlaNia.Evaluate.EvaluateText.SyntaxType.Text).Evaluate(".HTML", ServerInfo, Document, selectedFileCount, pageThumbnail, imageTag).Text("<br>\r\n", "", " "));
 
         mailMessage.BodyText = string.Join("", textBody);
         mailMessage.BodyHtml = string.Join("", htmlBody);

@@ -117,7 +117,7 @@ namespace MetaServer.Actions.Actions
         {
             // This fixed format makes the export name from the source file name and file type
             // extension, not from the settings.
-            EvaluateFileFileName exportFileNameFormat = new EvaluateFileFileName(["", "SoFN", "", "FTEx"], EvaluateText.SyntaxType.Profile);
+            EvaluateFileFileName exportFileNameFormat = new EvaluateFileFileName(["", "SoFN", "", "FTEx"], EvaluateText.SyntaxType.UnixPath);
             List<string> exportFileNames = new List<string>();
 
             foreach (SelectedFile selectedFile in selectedFiles) {

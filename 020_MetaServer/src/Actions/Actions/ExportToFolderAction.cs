@@ -121,7 +121,7 @@ namespace MetaServer.Actions.Actions
                         // always true.
                         if (0 < m_Settings.FileSource)
                         {
-                            m_EvaluateFileFileName = new EvaluateFileFileName(m_Settings.FileFileName, EvaluateText.SyntaxType.Ftp);
+                            m_EvaluateFileFileName = new EvaluateFileFileName(m_Settings.FileFileName, EvaluateText.SyntaxType.UnixPath);
                             // Field values are trimmed of path levels with '/' as the FTP
                             // separator. An empty result makes the whole action end here with
                             // offset 1, and no index files are written.
@@ -141,7 +141,7 @@ namespace MetaServer.Actions.Actions
                         {
                             if (m_Settings.DocCreateIndex)
                             {
-                                m_EvaluateDIndexFileName = new EvaluateDIndexFileName(m_Settings.DocIndexFileName, EvaluateText.SyntaxType.Ftp);
+                                m_EvaluateDIndexFileName = new EvaluateDIndexFileName(m_Settings.DocIndexFileName, EvaluateText.SyntaxType.UnixPath);
 
                                 string tempFileName = Path.Combine(DocumentActionTempDirectory, "EmailIndex.Temp");
                                 ExportFtpDocIndex(selectedFiles, destination, Document.FieldValues.GetValue(m_Settings.DocIndexFtpDirectory), tempFileName);
@@ -149,7 +149,7 @@ namespace MetaServer.Actions.Actions
 
                             if (m_Settings.FileCreateIndex)
                             {
-                                m_EvaluateFIndexFileName = new EvaluateFIndexFileName(m_Settings.FileIndexFileName, EvaluateText.SyntaxType.Ftp);
+                                m_EvaluateFIndexFileName = new EvaluateFIndexFileName(m_Settings.FileIndexFileName, EvaluateText.SyntaxType.UnixPath);
 
                                 string tempFileName = Path.Combine(DocumentActionTempDirectory, "FileIndex.Temp");
                                 ExportFtpFileIndex(selectedFiles, destination, Document.FieldValues.GetValue(m_Settings.FileIndexFtpDirectory), tempFileName);
@@ -243,7 +243,7 @@ namespace MetaServer.Actions.Actions
                         {
                             if (0 < m_Settings.FileSource)
                             {
-                                m_EvaluateFileFileName = new EvaluateFileFileName(m_Settings.FileFileName, EvaluateText.SyntaxType.Disk);
+                                m_EvaluateFileFileName = new EvaluateFileFileName(m_Settings.FileFileName, EvaluateText.SyntaxType.WindowsPath);
                                 string directory = Document.FieldValues.GetValue(m_Settings.FileDiskDirectory, includeListTags: true).TrimPathLevels("\\");
                                 if (string.IsNullOrEmpty(directory))
                                 {
@@ -338,14 +338,14 @@ namespace MetaServer.Actions.Actions
                             {
                                 if (m_Settings.DocCreateIndex)
                                 {
-                                    m_EvaluateDIndexFileName = new EvaluateDIndexFileName(m_Settings.DocIndexFileName, EvaluateText.SyntaxType.Disk);
+                                    m_EvaluateDIndexFileName = new EvaluateDIndexFileName(m_Settings.DocIndexFileName, EvaluateText.SyntaxType.WindowsPath);
                                     ExportDiskDocIndex(selectedFiles, destination, 
                                         Document.FieldValues.GetValue(m_Settings.DocIndexDiskDirectory).TrimPathLevels("\\"));
                                 }
 
                                 if (m_Settings.FileCreateIndex)
                                 {
-                                    m_EvaluateFIndexFileName = new EvaluateFIndexFileName(m_Settings.FileIndexFileName, EvaluateText.SyntaxType.Disk);
+                                    m_EvaluateFIndexFileName = new EvaluateFIndexFileName(m_Settings.FileIndexFileName, EvaluateText.SyntaxType.WindowsPath);
                                     ExportDiskFileIndex(selectedFiles, destination,
                                         Document.FieldValues.GetValue(m_Settings.FileIndexDiskDirectory).TrimPathLevels("\\"));
                                 }

@@ -142,7 +142,7 @@ namespace MetaServer.Actions.Actions
     /// </summary>
     private void EvaluateFileNames(IEnumerable<SelectedFile> selectedFiles)
     {
-      EvaluateFileFileName exportFileName = new EvaluateFileFileName(new[] { "", "SoFN", "", "FTEx" }, EvaluateText.SyntaxType.sxLocale);
+      EvaluateFileFileName exportFileName = new EvaluateFileFileName(new[] { "", "SoFN", "", "FTEx" }, EvaluateText.SyntaxType.UnixPath);
       List<string> exportFilePaths = new List<string>();
       foreach (SelectedFile selectedFile in selectedFiles)
       {

@@ -126,7 +126,7 @@ namespace MetaServer.Actions.Actions
 			// the caller skips sending.
 			if (0 < message.To.Count)
 			{
-				var subject = new EvaluateEmail(m_Settings.Subject, EvaluateText.SyntaxType.MS).Evaluate(ServerInfo, Document);
+				var subject = new EvaluateEmail(m_Settings.Subject, EvaluateText.SyntaxType.Text).Evaluate(ServerInfo, Document);
 				message.Subject = subject.Text(true);
 
 				// The original date is used when present; otherwise the current time is used.

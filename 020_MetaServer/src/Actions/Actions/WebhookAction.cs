@@ -98,7 +98,7 @@ namespace MetaServer.Actions.Actions
         /// </summary>
         private void EvaluateFileNames(IEnumerable<SelectedFile> selectedFiles)
         {
-            EvaluateFileFileName e = new EvaluateFileFileName(["", "SoFN", "", "FTEx"], EvaluateText.SyntaxType.DocuWare);
+            EvaluateFileFileName e = new EvaluateFileFileName(["", "SoFN", "", "FTEx"], EvaluateText.SyntaxType.UnixPath);
             foreach (SelectedFile sf in selectedFiles)
             {
                 string a;
@@ -256,7 +256,7 @@ namespace MetaServer.Actions.Actions
         /// </summary>
         private static IDictionary<string, string> MappedValues(ServerInfo serverInfo, WfDocument document, IDictionary<string, string[]> fieldMapping)
         {
-            EvaluateDocument ed = new(null, EvaluateText.SyntaxType.Native);
+            EvaluateDocument ed = new(null, EvaluateText.SyntaxType.Text);
             SelectedFile sf = document.LastExportFile;
             IDictionary<string, string> mv = new Dictionary<string, string>();
             foreach (KeyValuePair<string, string[]> kvp in fieldMapping)

@@ -160,11 +160,11 @@ namespace RenneTra.Actions.Actions
 			// evaluated against it.
 			if (Document.ErrorMessage.StartsWith("Task failed: "))
 			{
-				message.Subject = new EvaluateTask(m_Settings.Subject, EvaluateText.SyntaxType.DocDbCs)
+				message.Subject = new EvaluateTask(m_Settings.Subject, EvaluateText.SyntaxType.Text)
 					.Evaluate(ServerInfo, new TaskDefinition(Document.ErrorMessage.Substring("Task failed: ".Length))).Text();
 			}
 			else
-				message.Subject = new EvaluateEmail(m_Settings.Subject, EvaluateText.SyntaxType.DocDbCs).Evaluate(ServerInfo, Document).Text();
+				message.Subject = new EvaluateEmail(m_Settings.Subject, EvaluateText.SyntaxType.Text).Evaluate(ServerInfo, Document).Text();
 
 			string action = String.Empty;
 			// The action name is taken from the last history entry only when there is more than
@@ -190,7 +190,7 @@ namespace RenneTra.Actions.Actions
 
 		private void EvaluateFileNames(IEnumerable<SelectedFile> selectedFiles)
 		{
-			var evaluateFileName = new EvaluateFileFileName(new string[] { "", "SoFN", "", "FTEx" }, EvaluateText.SyntaxType.FtEx);
+			var evaluateFileName = new EvaluateFileFileName(new string[] { "", "SoFN", "", "FTEx" }, EvaluateText.SyntaxType.UnixPath);
 			List<String> exportFileNames = new List<String>(); // since no export is done to file system
 			foreach (SelectedFile selectedFile in selectedFiles)
 			{
@@ -276,7 +276,7 @@ namespace RenneTra.Actions.Actions
 			{
 				Date = new MailDateTime(t),
 				From = new MailAddressCollection { new MailAddress(settings.From, settings.FromName) },
-				Subject = new EvaluateTask(settings.Subject, EvaluateText.SyntaxType.DocDbCs).Evaluate(serverInfo, task).Text()
+				Subject = new EvaluateTask(settings.Subject, EvaluateText.SyntaxType.Text).Evaluate(serverInfo, task).Text()
 			};
 
 			foreach (var item in settings.To.Split(';'))
