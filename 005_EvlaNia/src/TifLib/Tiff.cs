@@ -272,9 +272,15 @@ namespace EvlaNia.TifLib
 		/// </summary>
 		public void Save(string fileName, int jpegQuality)
 		{
-			var bitmap = PixelFormat.Format1bppIndexed == Bitmap.PixelFormat || PixelFormat.Format32bppArgb == Bitmap.PixelFormat
-				? Bitmap
-				: Bitmap.Clone(new Rectangle(0, 0, Bitmap.Width, Bitmap.Height), PixelFormat.Format32bppArgb);
+			var bitmap = Bitmap;
+			if (PixelFormat.Format1bppIndexed != Bitmap.PixelFormat && PixelFormat.Format32bppArgb != Bitmap.PixelFormat)
+			{
+				bitmap = new Bitmap(Bitmap.Width, Bitmap.Height, PixelFormat.Format32bppArgb);
+				using (var graphics = Graphics.FromImage(bitmap))
+				{
+					graphics.DrawImage(Bitmap, 0, 0, Bitmap.Width, Bitmap.Height);
+				}
+			}
 			try
 			{
 				bitmap.SetResolution(Dpi, Dpi);
