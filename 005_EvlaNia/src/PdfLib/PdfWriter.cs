@@ -10,6 +10,7 @@ using System.Runtime.InteropServices;
 using System.Security.Cryptography;
 using System.Text;
 using static RaltaVik.BitmapExt;
+using ColorMode = RaltaVik.BitmapExt.ColorMode;
 
 namespace EvlaNia.PdfLib
 {
