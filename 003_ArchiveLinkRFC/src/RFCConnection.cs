@@ -23,8 +23,8 @@ namespace ArchiveLinkRFC
             this.Password = Pwd;
             this.Client = rfc.Client;
             this.Language = rfc.Language;
-            this.GatewayHost = rfc.MessageServerHost;
-            this.GatewayService = rfc.MessageServerService;
+            this.GatewayHost = rfc.GatewayHost;
+            this.GatewayService = rfc.GatewayService;
         }
 
         override public string Name { get; set; }

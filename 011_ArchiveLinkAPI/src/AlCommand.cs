@@ -88,7 +88,7 @@ namespace ArchiveLinkAPI
             try
             {
 
-                HttpWebResponse xResponse = (HttpWebResponse)xRequest.GetResponse();
+                using HttpWebResponse xResponse = (HttpWebResponse)xRequest.GetResponse();
                 xResult.setValues(xResponse);
 
                 // A response with status 200 but Content-Length 0 is still rejected. A length of
@@ -217,7 +217,7 @@ namespace ArchiveLinkAPI
                 xBodyStream.Close();
                 xRequestStream.Close();
 
-                HttpWebResponse xResponse = (HttpWebResponse)xRequest.GetResponse();
+                using HttpWebResponse xResponse = (HttpWebResponse)xRequest.GetResponse();
 
 
                 // Only 200 counts as success. Other 2xx codes go to setValues and are raised as
@@ -341,7 +341,7 @@ namespace ArchiveLinkAPI
                 // Closing the request stream finishes the body. GetResponse must come after it.
                 xRequestStream.Close();
 
-                HttpWebResponse xResponse = (HttpWebResponse)xRequest.GetResponse();
+                using HttpWebResponse xResponse = (HttpWebResponse)xRequest.GetResponse();
 
 
                 // Create counts as successful only with 201 Created. Any other 2xx status,
@@ -445,7 +445,7 @@ namespace ArchiveLinkAPI
                 xDataStream.Close();
                 xRequestStream.Close();
 
-                HttpWebResponse xResponse = (HttpWebResponse)xRequest.GetResponse();
+                using HttpWebResponse xResponse = (HttpWebResponse)xRequest.GetResponse();
 
                 // There is no status check here. Non-2xx codes reach the catch block as
                 // WebException, and the result of a 2xx response is discarded when the method
@@ -543,7 +543,7 @@ namespace ArchiveLinkAPI
                 // bytes written equals ContentLength.
                 xBodyStream.CopyTo(xRequest.GetRequestStream());
 
-                HttpWebResponse xResponse = (HttpWebResponse)xRequest.GetResponse();
+                using HttpWebResponse xResponse = (HttpWebResponse)xRequest.GetResponse();
 
                 xResult.setValues(xResponse);
             }
@@ -909,7 +909,7 @@ namespace ArchiveLinkAPI
                 xDataStream.Close();
                 xRequestStream.Close();
 
-                HttpWebResponse xResponse = (HttpWebResponse)xRequest.GetResponse();
+                using HttpWebResponse xResponse = (HttpWebResponse)xRequest.GetResponse();
 
                 xResult.setValues(xResponse);
             }
@@ -1081,7 +1081,7 @@ namespace ArchiveLinkAPI
 
                 xBodyStream.CopyTo(xRequest.GetRequestStream());
 
-                HttpWebResponse xResponse = (HttpWebResponse)xRequest.GetResponse();
+                using HttpWebResponse xResponse = (HttpWebResponse)xRequest.GetResponse();
 
                 xResult.setValues(xResponse);
             }
@@ -1157,7 +1157,7 @@ namespace ArchiveLinkAPI
                 xRequest.Method = "GET";
                 xRequest.Timeout = -1;
 
-                HttpWebResponse xResponse = (HttpWebResponse)xRequest.GetResponse();
+                using HttpWebResponse xResponse = (HttpWebResponse)xRequest.GetResponse();
 
                 xResult.setValues(xResponse);
             }

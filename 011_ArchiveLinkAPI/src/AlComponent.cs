@@ -119,7 +119,7 @@ namespace ArchiveLinkAPI
 
             var List = new HttpMultipartParser.MultipartFormDataParser (ResponseStream);
             var FilePartVector = List.Files;
-            if (FilePartVector != null || FilePartVector.Count > 0) {
+            if (FilePartVector != null && FilePartVector.Count > 0) {
                 foreach (var vv in FilePartVector) {
                     // Every part overwrites this component's fields, so the last part wins.
                     FromFilePart (vv);
@@ -161,6 +161,7 @@ namespace ArchiveLinkAPI
             using (var fs = new System.IO.FileStream (fileName, System.IO.FileMode.Create, System.IO.FileAccess.Write, System.IO.FileShare.ReadWrite)) {
                 ResponseStream.CopyTo (fs);
             }
+            ResponseStream.Close ();
         }
 
 

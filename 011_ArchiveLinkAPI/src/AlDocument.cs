@@ -107,7 +107,7 @@ namespace ArchiveLinkAPI
             var List = new HttpMultipartParser.MultipartFormDataParser (ResponseStream);
             var FilePartVector = List.Files;
 
-            if (FilePartVector != null || FilePartVector.Count > 0) {
+            if (FilePartVector != null && FilePartVector.Count > 0) {
                 foreach (var vv in FilePartVector) {
                     ComponentList.Add (new AlComponent (this, vv));
                 }
@@ -154,7 +154,7 @@ namespace ArchiveLinkAPI
 
             var List = new HttpMultipartParser.MultipartFormDataParser (ResponseStream);
             var FilePartVector = List.Files;
-            if (FilePartVector != null || FilePartVector.Count > 0) {
+            if (FilePartVector != null && FilePartVector.Count > 0) {
                 foreach (var vv in FilePartVector) {
                     ComponentList.Add (new AlComponent (this, vv));
                 }

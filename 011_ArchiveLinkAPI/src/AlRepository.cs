@@ -62,8 +62,8 @@ namespace ArchiveLinkAPI
             if (SectionGroup == null) return;
             ConfigurationSectionCollection SectionCollection = SectionGroup.Sections;
             if (SectionCollection != null) {
-                foreach (ConfigurationSection section in SectionCollection) {
-                    var Section = ConfigurationSectionExtensions.GetSection (section.SectionInformation.SectionName);
+                foreach (string key in SectionCollection.Keys) {
+                    var Section = ConfigurationSectionExtensions.GetSection ("repositories/" + key);
                     if (Section != null) {
                         var nvc = ConfigurationSectionExtensions.GetAs<System.Collections.Specialized.NameValueCollection> (Section);
                         if (nvc != null && nvc.AllKeys.Contains ("url")) {
@@ -106,8 +106,8 @@ namespace ArchiveLinkAPI
             if (SectionGroup != null) {
                 ConfigurationSectionCollection SectionCollection = SectionGroup.Sections;
                 if (SectionCollection != null) {
-                    foreach (ConfigurationSection section in SectionCollection) {
-                        var Section = ConfigurationSectionExtensions.GetSection (section.SectionInformation.SectionName);
+                    foreach (string key in SectionCollection.Keys) {
+                        var Section = ConfigurationSectionExtensions.GetSection ("repositories/" + key);
                         if (Section != null) {
                             var nvc = ConfigurationSectionExtensions.GetAs<System.Collections.Specialized.NameValueCollection> (Section);
                             if (nvc != null) {
@@ -155,8 +155,8 @@ namespace ArchiveLinkAPI
             if (SectionGroup != null) {
                 ConfigurationSectionCollection SectionCollection = SectionGroup.Sections;
                 if (SectionCollection != null) {
-                    foreach (ConfigurationSection section in SectionCollection) {
-                        string SectionName = section.SectionInformation.SectionName;
+                    foreach (string key in SectionCollection.Keys) {
+                        string SectionName = "repositories/" + key;
                         var Section = ConfigurationSectionExtensions.GetSection (SectionName);
                         if (Section != null && SectionName.Equals (configProfile, StringComparison.InvariantCultureIgnoreCase)) {
                             var nvc = ConfigurationSectionExtensions.GetAs<System.Collections.Specialized.NameValueCollection> (Section);

@@ -21,7 +21,7 @@ namespace ArchiveLinkAPI
 
         internal static ConfigurationSection GetSection(string sectionName)
         {
-            return config.GetSection(sectionName);
+            return ArchiveLinkCommon.ConfigurationSectionExtensions.ReadSection(config, sectionName);
         }
 
         /// <summary>

@@ -119,7 +119,7 @@ namespace ArchiveLinkCommon
         /// Each profile is stored as a section named by the Base32 form of its Name, under a group
         /// named after SectionName. A profile with the same name is replaced.
         /// </summary>
-        public static void SaveConfig(ConfigObject configObject)
+        public static void SaveConfig(this ConfigObject configObject)
         {
             var pairs = configObject.ToNameValueCollection();
             string sectionName = configObject.SectionName;
@@ -225,7 +225,29 @@ namespace ArchiveLinkCommon
         }
 
 
-        public static string[] GetConfigNames(string SectionName)
+        /// <summary>
+        /// Mono hands back the sections of legacy handlers empty (no type, no raw XML, no name);
+        /// such a section is rebuilt from its declaration and its element in the file.
+        /// </summary>
+        public static ConfigurationSection ReadSection(System.Configuration.Configuration config, string sectionPath)
+        {
+            var section = config.GetSection(sectionPath);
+            if (section == null || section.SectionInformation.Type != null)
+                return section;
+
+            var doc = new XmlDocument();
+            doc.Load(config.FilePath);
+            string[] path = sectionPath.Split('/');
+            var declaration = doc.SelectSingleNode("/configuration/configSections/sectionGroup[@name='" + path[0] + "']/section[@name='" + path[1] + "']") as XmlElement;
+            var data = doc.SelectSingleNode("/configuration/" + path[0] + "/" + path[1]);
+            var rebuilt = new DefaultSection();
+            rebuilt.SectionInformation.Type = declaration?.GetAttribute("type");
+            if (data != null)
+                rebuilt.SectionInformation.SetRawXml(data.OuterXml);
+            return rebuilt;
+        }
+
+        public static string[] GetConfigNames(this string SectionName)
         {
 
             var config = OpenConfig();
@@ -243,9 +265,9 @@ namespace ArchiveLinkCommon
 
 
             // Sections with no Name key are skipped.
-            foreach (var key in sections)
+            foreach (string key in sections.Keys)
             {
-                var nvc = GetAs<NameValueCollection>((ConfigurationSection)key);
+                var nvc = GetAs<NameValueCollection>(ReadSection(config, SectionName + "/" + key));
                 if (nvc != null && nvc.AllKeys.Contains("Name"))
                 {
                     configNames.Add(FromBase32(nvc["Name"]));
@@ -255,7 +277,7 @@ namespace ArchiveLinkCommon
             return configNames.ToArray();
         }
 
-        public static NameValueCollection GetConfigByName(string SectionName, string ProfileName)
+        public static NameValueCollection GetConfigByName(this string SectionName, string ProfileName)
         {
 
             var config = OpenConfig();
@@ -269,9 +291,9 @@ namespace ArchiveLinkCommon
             if (sections == null)
                 return null;
 
-            foreach (var key in sections)
+            foreach (string key in sections.Keys)
             {
-                var nvc = GetAs<NameValueCollection>((ConfigurationSection)key);
+                var nvc = GetAs<NameValueCollection>(ReadSection(config, SectionName + "/" + key));
                 if (nvc != null && nvc.AllKeys.Contains("Name"))
                 {
                     // An ordinal, case-sensitive match against the decoded Name; the first match

@@ -669,7 +669,7 @@ namespace ArchiveLink
 
             try
             {
-                BDSBarcodeCheck.Table table = (TableSpec == 2) ? BDSBarcodeCheck.Table.TEMPORARY : BDSBarcodeCheck.Table.PERMANENT;
+                BDSBarcodeCheck.Table table = (TableSpec == 2) ? BDSBarcodeCheck.Table.BDS_BAR_EX : BDSBarcodeCheck.Table.BDS_BAR_IN;
                 return new BDSBarcodeCheck(rfcDestination).checkBarcode(table, Barcode) ? 1 : 0;
             }
             catch (Exception e)
