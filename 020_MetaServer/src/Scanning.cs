@@ -4,11 +4,8 @@ using System.Collections.Generic;
 using System.Web;
 using MiroNor;
 using EvlaNia;
-using EvlaNia.DocumentFormat;
-using EvlaNia.MetaDoc;
-using EvlaNia.MetaDoc.DataObjects;
-using RaltaVik.Constants;
 using RaltaVik.Exceptions;
+using MetaServer.Managers;
 
 namespace MetaServer
 {

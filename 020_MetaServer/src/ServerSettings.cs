@@ -170,7 +170,7 @@ namespace MetaServer
 		{
 			get
 			{
-				return Read(nameof(ServerDrive), "C:");
+				return Read(nameof(ServerDrive), MsEnvironment.Drive);
 			}
 			set
 			{

@@ -18,10 +18,11 @@ namespace MetaServer.Actions
 		readonly string DocumentProcessedDirectory;
 
 		/// <summary>
-		/// The three directories are stored as given and combined with file names later; nothing
-		/// checks that they exist.
+		/// The email, created files and processed directories are stored as given and combined with
+		/// file names later; nothing checks that they exist. The set's created files directory is not
+		/// read.
 		/// </summary>
-		internal DocumentSelection(EvlaNia.Document.WfDocument document, string documentEmailDirectory, string documentCreatedFilesDirectory, string documentProcessedDirectory)
+		internal DocumentSelection(EvlaNia.Document.WfDocument document, string documentEmailDirectory, string documentCreatedFilesDirectory, string setCreatedFilesDirectory, string documentProcessedDirectory)
 		{
 			Document = document;
 			DocumentEmailDirectory = documentEmailDirectory;

@@ -1,6 +1,5 @@
 using MetaServer.Actions;
 using EvlaNia.DebugInfo;
-using Logging;
 using System.Threading;
 using System;
 

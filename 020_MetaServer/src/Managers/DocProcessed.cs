@@ -1,7 +1,7 @@
 using System;
 using MiroNor;
 using EvlaNia.Document;
-using EvlaNia.Document.Validated;
+using static EvlaNia.Document.Validated;
 using RaltaVik.Exceptions;
 
 namespace MetaServer.Managers

@@ -959,7 +959,7 @@ namespace MetaServer.Managers
     {
       lock (m_Queues.Lock)
       {
-        var remaining = m_Queues.ProcessDocuments(workflowId, keepTimeStamp, delete ? ProcessingType.Delete : ProcessingType.Reload, documentCount, out var documents, out processedCount);
+        var remaining = m_Queues.ProcessDocuments(workflowId, keepTimeStamp, delete ? ProcessingType.Delete : ProcessingType.ReloadWorkflow, documentCount, out var documents, out processedCount);
         if (!delete)
           this.ReloadWorkflow(documents, WorkflowManager.Instance.ActiveWorkflow(workflowId));
         processedCount = documents.Count;
@@ -1308,7 +1308,7 @@ namespace MetaServer.Managers
 
     private void RestartQueues(String[] actionQueues)
     {
-      var queueProgresses = WorkflowManager.Instance.QueueStatuses(restartOnly: false);
+      var queueProgresses = WorkflowManager.Instance.QueueStatuses(importersOnly: false);
       foreach (var queueProgress in queueProgresses)
         if (actionQueues.Contains(queueProgress.Description) && (queueProgress.Status == QueueProgress.QueueStatus.RestartableError))
           try

@@ -1050,7 +1050,7 @@ namespace MetaServer.Managers
 					}
 				}
 			}
-			if ( ProcessingType.Discard == processing )
+			if ( ProcessingType.Delete == processing )
 			{
 				foreach ( var document in documents )
 				{
@@ -2356,7 +2356,7 @@ namespace MetaServer.Managers
 						out DocumentProcessing processingRequest)
 						&& processingRequest.KeepTimeStamp > document.WorkflowDefinition.TimeStamp)
 					{
-						if (ProcessingType.Discard == processingRequest.Processing)
+						if (ProcessingType.Delete == processingRequest.Processing)
 						{
 							// Documents with pending actions are discarded
 							if (!isLastState)

@@ -2,7 +2,6 @@ using MiroNor;
 using System;
 using System.IO;
 using System.Collections.Generic;
-using Logging;
 using RaltaVik.Exceptions;
 using RaltaVik;
 

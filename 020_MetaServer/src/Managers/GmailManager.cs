@@ -43,9 +43,7 @@ namespace MetaServer.Managers
 
                 return m_Instance;
             }
-	        // The setter ignores the value and always clears the instance, allowing a new one to
-	        // be constructed.
-	        set { m_Instance = null; }
+	        set { m_Instance = value; }
         }
 
         private readonly object m_InstanceLock = new object();

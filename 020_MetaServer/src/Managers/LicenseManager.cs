@@ -3,15 +3,12 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using ActivationShared;
-using ActivationShared.XmlStructures;
 using RaltaVik;
-using RaltaVik.Constants;
 using RaltaVik.Exceptions;
 using RaltaVik.Extensions;
 using EvlaNia.Activation;
 using Newtonsoft.Json;
 using MetaServer.Environment;
-using MetaServer.AdditionalCode;
 
 namespace MetaServer.Managers
 {
@@ -36,7 +33,7 @@ namespace MetaServer.Managers
         private readonly String m_LicenseFileName = null;
 
         private IDictionary<EvlaNia.Activation.LicenseInfo.MsModule, ModuleLicenseInfo> m_ModulesLicenseInfo = null;
-        private readonly List<Services.RemoteUserInfo> m_ActiveUsers = new List<MetaServer.Services.RemoteUserInfo>();
+        private readonly List<Services.RemoteUserInfo> m_ActiveUsers = new List<Services.RemoteUserInfo>();
         private string m_ActivatedComputerId = null;
 
         #region Manager Members

@@ -35,7 +35,7 @@ namespace MetaServer.Managers
                 }
                 return m_Instance;
             }
-            set { m_Instance = null; }  // Required for unit tests.
+            set { m_Instance = value; }  // Required for unit tests.
         }
 
         #endregion

@@ -16,6 +16,7 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Text;
+using DebugInfo = EvlaNia.DebugInfo;
 
 namespace MetaServer.Managers
 {
@@ -381,7 +382,7 @@ namespace MetaServer.Managers
 
         internal void LoadTasks()
         {
-            var wfm = WorkflowManager.Instance;
+            var wfm = WorkflowManager.InstanceOrNull;
             DateTime workflowStartedOnLocal = wfm == null ? DateTime.Now : WorkflowManager.Instance.StartedOnUtc.ToLocalTime();
             DateTime started = DateTime.Now;
 

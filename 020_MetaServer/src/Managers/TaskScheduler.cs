@@ -1,12 +1,12 @@
 using MetaServer.Actions.Actions;
 using MetaServer.Actions;
-using MetaServer.Actions.Error;
 using RaltaVik;
 using System;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Threading;
+using EvlaNia.MetaServer;
 
 namespace MetaServer.Managers;
 
@@ -90,7 +90,7 @@ class TaskScheduler : IAction
 						var licenseStatus = LicenseManager.Instance.LicenseStatus(EvlaNia.Activation.LicenseInfo.MsModule.TaskScheduler);
 						if (licenseStatus != LicenseManager.Status.Licensed)
 						{
-							var message = licenseStatus == LicenseManager.Status.Unlicensed
+							var message = licenseStatus == LicenseManager.Status.NotLicensed
 							? $"Module {Label} is not licensed"
 								: $"Module {Label} has expired";
 
@@ -215,7 +215,7 @@ class TaskScheduler : IAction
 		}
 
 		using var process = new Process();
-		process.StartInfo.FileName = @"C:\Program Files (x86)\CaptureBites\Programs\MetaServer\MetaService.exe";
+		process.StartInfo.FileName = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles), @"DorreNia\Programs\MetaServer\MetaService.exe");
 		process.StartInfo.Arguments = "/i";
 		process.StartInfo.WindowStyle = ProcessWindowStyle.Hidden;
 		process.Start();

@@ -445,6 +445,11 @@ namespace MetaServer.Managers
         }
 
         /// <summary>
+        /// The singleton instance, or null while none is created.
+        /// </summary>
+        internal static WorkflowManager InstanceOrNull => m_Instance;
+
+        /// <summary>
         /// The server underscore data directory.
         /// </summary>
         internal static string DataDirectory

@@ -1,4 +1,3 @@
-using RaltaVik.Messaging;
 using EvlaNia;
 using System.ServiceModel;
 using MetaServer.Environment;

@@ -4,11 +4,8 @@ using System.ServiceModel;
 using System.Web;
 using RaltaVik;
 using RaltaVik.Exceptions;
-using RaltaVik.Messaging;
-using RaltaVik.Security.ActiveDirectory;
 using EvlaNia.Document;
 using EvlaNia.MetaServer;
-using EvlaNia.MetaServer.AsyncResponse;
 
 namespace MetaServer.Services
 {

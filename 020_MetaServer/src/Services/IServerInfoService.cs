@@ -1,9 +1,7 @@
 using System.ServiceModel;
-using EvlaNia.Database;
 using RaltaVik.Database;
 using EvlaNia;
 using MetaServer.Managers;
-using RaltaVik.Messaging;
 
 namespace MetaServer.Services
 {

@@ -1,9 +1,6 @@
-using RaltaVik.Messaging;
 using MetaServer.Managers;
 using System.ServiceModel;
-using static MetaServer.Dynamsoft.WebTwainService;
 using MetaServer.Environment;
-using Dynamsoft;
 using RaltaVik;
 
 namespace MetaServer.Services

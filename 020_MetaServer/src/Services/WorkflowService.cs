@@ -1,12 +1,10 @@
 using MetaServer.Managers;
 using RaltaVik;
 using RaltaVik.Exceptions;
-using RaltaVik.Functions;
 using EvlaNia;
 using EvlaNia.Document;
 using EvlaNia.Document.History;
 using EvlaNia.DebugInfo;
-using EvlaNia.Document.Fields;
 using EvlaNia.MetaServer;
 using EvlaNia.Office;
 using System;
@@ -226,7 +224,7 @@ namespace MetaServer.Services
     {
       try
       {
-        return OfficeManager.Instance.NonMsalOfficeUsers();
+        return EvlaNia.Office.OfficeManager.Instance.NonMsalOfficeUsers();
       }
       catch (Exception e)
       {
@@ -253,7 +251,7 @@ namespace MetaServer.Services
             return GmailManager.Instance.UserInfo(userName);
 
           case "Office":
-            return OfficeManager.Instance.UserInfo(userName, mode);
+            return EvlaNia.Office.OfficeManager.Instance.UserInfo(userName, mode);
 
           case "SharePoint":
             return SharePointManager.Instance.UserInfo(userName, mode);
@@ -291,7 +289,7 @@ namespace MetaServer.Services
             break;
 
           case "Office":
-            OfficeManager.Instance.SaveUserInfo(userName, userBytes, mode);
+            EvlaNia.Office.OfficeManager.Instance.SaveUserInfo(userName, userBytes, mode);
             break;
 
           case "SharePoint":

@@ -3,12 +3,11 @@ using System.Globalization;
 using System.IO;
 using MetaServer.Managers;
 using MiroNor;
-using EvlaNia.Action.ProgramSequence;
 using EvlaNia.Actions.ArchiveEmail;
 using EvlaNia.Actions.ImportEmail;
 using EvlaNia.Activation;
 using EvlaNia.Document;
-using EvlaNia.Document.Validated;
+using static EvlaNia.Document.Validated;
 using EvlaNia.MetaServer;
 using EvlaNia.RebexExt;
 

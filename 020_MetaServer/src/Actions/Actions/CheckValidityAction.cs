@@ -8,7 +8,7 @@ using RaltaVik.Exceptions;
 using RaltaVik.Extensions;
 using MiroNor;
 using EvlaNia;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Actions;
 using EvlaNia.Actions.CheckValidity;
 using EvlaNia.Actions.ConvertToFastPdf;

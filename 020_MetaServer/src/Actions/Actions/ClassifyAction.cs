@@ -1,7 +1,7 @@
 using MetaServer.Managers;
 using EvlaNia.Actions.Classify;
 using EvlaNia;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.DebugInfo;
 using EvlaNia.Document;
 using EvlaNia.MetaServer;

@@ -7,7 +7,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using EvoPdf;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Actions.ConvertHtmlToPdf;
 using EvlaNia.DebugInfo;
 using EvlaNia.Document;

@@ -4,7 +4,7 @@ using System;
 using RaltaVik;
 using RaltaVik.Extensions;
 using EvlaNia;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Actions.ConvertPdfProperties;
 using EvlaNia.Document;
 using EvlaNia.MetaServer;

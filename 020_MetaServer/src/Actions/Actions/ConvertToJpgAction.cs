@@ -1,6 +1,6 @@
 using EvlaNia.Actions;
 using EvlaNia.Actions.ConvertToJpg;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Document;
 using EvlaNia.MetaServer;
 using MetaServer.Managers;

@@ -1,7 +1,7 @@
 using RaltaVik;
 using EvlaNia.Actions;
 using EvlaNia.Actions.ConvertToMultipageTif;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Document;
 using EvlaNia.MetaServer;
 using MetaServer.Managers;

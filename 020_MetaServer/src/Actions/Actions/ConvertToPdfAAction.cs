@@ -1,6 +1,6 @@
 using EvlaNia.Actions;
 using EvlaNia.Actions.ConvertToPdfA;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.DebugInfo;
 using EvlaNia.Document;
 using EvlaNia.MetaServer;

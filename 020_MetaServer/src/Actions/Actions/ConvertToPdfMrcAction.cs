@@ -1,10 +1,10 @@
 using System;
 using System.Threading;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Actions;
 using EvlaNia.Actions.ConvertToPdfMrc;
 using EvlaNia.Document;
-using EvlaNia.Document.ImageFileFormat;
+using static EvlaNia.Document.ImageFileFormat;
 using EvlaNia.MetaServer;
 using EvlaNia.PdfLib;
 using MetaServer.Environment;
@@ -41,7 +41,7 @@ namespace MetaServer.Actions.Actions
 
                 // The engine state is created lazily on first use, with a worker folder named from
                 // the current managed thread id, so each thread gets its own folder.
-                m_PdfMrcEngineState = m_PdfMrcEngineState ?? new PdfMrcEngineState { WorkerJobFolder = MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ConvertToPdfMrc, Thread.CurrentThread.ManagedThreadId.ToString()) };
+                m_PdfMrcEngineState = m_PdfMrcEngineState ?? new PdfMrcEngineState { WorkerJobFolder = MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.MSQueueTempDirectory, Thread.CurrentThread.ManagedThreadId.ToString()) };
 
                 settings.ApplyEditPdfMrc
                 (

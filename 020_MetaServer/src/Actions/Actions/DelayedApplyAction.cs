@@ -1,7 +1,7 @@
 using System;
 using MetaServer.Managers;
 using EvlaNia;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Actions;
 using EvlaNia.Actions.DelayedApply;
 using EvlaNia.Document;

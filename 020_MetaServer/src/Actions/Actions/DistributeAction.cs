@@ -1,6 +1,6 @@
 using EvlaNia.Actions;
 using EvlaNia.Actions.Distribute;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Document;
 using EvlaNia.MetaServer;
 using RaltaVik;

@@ -2,7 +2,7 @@ using MetaServer.Managers;
 using RaltaVik;
 using EvlaNia;
 using EvlaNia.Actions.DownloadUrl;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Document;
 using EvlaNia.MetaServer;
 using System;

@@ -1,7 +1,7 @@
 using DevExpress.Pdf;
 using EvlaNia.Actions;
 using EvlaNia.Actions.EditDeletePage;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Document;
 using EvlaNia.MetaServer;
 using EvlaNia.Text;

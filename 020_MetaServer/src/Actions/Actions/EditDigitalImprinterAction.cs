@@ -1,9 +1,9 @@
 using System;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Actions;
 using EvlaNia.Actions.EditDigitalImprinter;
 using EvlaNia.Document;
-using EvlaNia.Document.ImageFileFormat;
+using static EvlaNia.Document.ImageFileFormat;
 using EvlaNia.MetaServer;
 using EvlaNia.PdfLib;
 using MetaServer.Managers;

@@ -1,4 +1,4 @@
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Actions;
 using EvlaNia.Actions.EditScalePage;
 using EvlaNia.Document;

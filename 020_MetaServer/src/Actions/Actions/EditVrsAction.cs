@@ -1,12 +1,10 @@
 using MetaServer.Environment;
 using RaltaVik.Extensions;
-using EvlaNia.Action.ProgramSequence;
 using EvlaNia.Actions.EditVrs;
 using EvlaNia.Activation;
 using EvlaNia.DebugInfo;
 using EvlaNia.Document;
-using EvlaNia.Document.Validated;
-using EvlaNia.ImageManipulation.ImageMagick.CLWandConsole;
+using static EvlaNia.Document.Validated;
 using EvlaNia.MetaServer;
 using System.IO;
 using EditVrsSettings = EvlaNia.Actions.EditVrs.EditVrsSettings;

@@ -4,7 +4,7 @@ using System.IO;
 using System.Linq;
 using RaltaVik;
 using RaltaVik.Extensions;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Actions;
 using EvlaNia.Actions.ExportToAlfresco;
 using EvlaNia.Actions.ExportToFolder.Formatter;

@@ -8,7 +8,7 @@ using RaltaVik;
 using RaltaVik.Extensions;
 using EvlaNia.Actions;
 using EvlaNia.Actions.ExportToFolder.Formatter;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.DebugInfo;
 using EvlaNia.Document;
 using EvlaNia.Evaluate;

@@ -5,7 +5,7 @@ using RaltaVik.Database;
 using RaltaVik.Extensions;
 using EvlaNia.Actions.ExportToDatabase;
 using EvlaNia.Actions.ExportToFolder.Formatter;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Common.Exceptions;
 using EvlaNia.DebugInfo;
 using EvlaNia.Document;

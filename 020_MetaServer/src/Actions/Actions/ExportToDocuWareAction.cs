@@ -10,7 +10,7 @@ using EvlaNia.Actions;
 using EvlaNia.Actions.ExportToDocuWare;
 using EvlaNia.Actions.ExportToFolder.Formatter;
 using EvlaNia.Actions.Validate;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Common.Exceptions;
 using EvlaNia.Document;
 using EvlaNia.Evaluate;

@@ -2,7 +2,7 @@ using EvlaNia.Actions;
 using EvlaNia.Actions.ExportToEnadoc;
 using EvlaNia.Actions.ExportToFolder.Formatter;
 using EvlaNia.Actions.Validate;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.DebugInfo;
 using EvlaNia.Document;
 using EvlaNia.Evaluate.Values;

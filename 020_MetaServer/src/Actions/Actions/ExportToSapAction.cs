@@ -3,7 +3,7 @@ using System.IO;
 using RaltaVik.Extensions;
 using System.Linq;
 using EvlaNia.Actions.ExportToSap;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.DebugInfo;
 using EvlaNia.Document;
 using EvlaNia.Evaluate.Values;

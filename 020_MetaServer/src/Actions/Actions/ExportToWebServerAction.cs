@@ -9,7 +9,7 @@ using EvlaNia.Actions.ExportToWebServer.WebServer.Ape;
 using EvlaNia.Actions.ExportToWebServer.WebServer.Gouw7;
 using EvlaNia.Actions.ExportToWebServer.WebServer.InProces;
 using EvlaNia.Actions.ExportToWebServer.WebServer.Zaaksysteem;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Evaluate;
 using EvlaNia.Evaluate.Values;
 using MetaServer.Managers;

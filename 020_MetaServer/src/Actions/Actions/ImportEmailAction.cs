@@ -14,7 +14,6 @@ using EvlaNia.Document;
 using EvlaNia.Environment;
 using EvlaNia.MetaServer;
 using EvlaNia.Office;
-using EvlaNia.RarLib;
 using EvlaNia.RebexExt;
 using System;
 using System.Collections.Generic;

@@ -9,7 +9,6 @@ using System.Threading;
 using System.Xml;
 
 using MetaServer.Actions.Actions.Exceptions;
-using MetaServer.Base.Config;
 using MetaServer.Managers;
 
 using RaltaVik;
@@ -19,10 +18,10 @@ using EvlaNia;
 using EvlaNia.Activation;
 using EvlaNia.Actions;
 using EvlaNia.Actions.EmailAlert;
-using EvlaNia.Actions.FromToMappingField;
 using EvlaNia.Actions.ImportFromFolder;
 using EvlaNia.Document;
 using EvlaNia.MetaServer;
+using DebugInfo = EvlaNia.DebugInfo;
 
 namespace MetaServer.Actions.Actions
 {

@@ -4,7 +4,7 @@ using MiroNor;
 using EvlaNia;
 using EvlaNia.Actions;
 using EvlaNia.Actions.ImportedFile;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.DebugInfo;
 using EvlaNia.MetaServer;
 using Newtonsoft.Json;

@@ -27,7 +27,7 @@ namespace MetaServer.Actions.Actions {
         private readonly int m_PasswordProtectedPdfPageCount;
 
         public PreprocessAction(ServerInfo serverInfo, QueueProgress queueStatus, int delayMilliseconds, RefBoolean pause) : base(new PreprocessSettings(), serverInfo, queueStatus, delayMilliseconds, pause, LicenseInfo.MsModule.Preprocess) {
-            String serverFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), @"DorreNia\Programs\MetaServer");
+            String serverFolder = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles), @"DorreNia\Programs\MetaServer");
             m_InvalidPdfFileName = Path.Combine(serverFolder, "Invalid File.pdf");
             m_InvalidPdfPageCount = Pdf.FilePageCount(m_InvalidPdfFileName);
             m_PasswordProtectedPdfFileName = Path.Combine(serverFolder, "Password Protected File.pdf");

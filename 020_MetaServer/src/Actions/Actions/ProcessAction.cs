@@ -4,7 +4,6 @@ using System.Linq;
 using MetaServer.Environment;
 using MetaServer.Managers;
 using MetaServer.Services;
-using MiroNor.Actions;
 using EvlaNia;
 using EvlaNia.Actions;
 using EvlaNia.DebugInfo;
@@ -15,7 +14,6 @@ using RaltaVik;
 using EvlaNia.MetaServer;
 using MiroNor;
 using RaltaVik.Extensions;
-using RaltaVik.Messaging;
 using MetaServer.Actions.Actions.Exceptions;
 
 namespace MetaServer.Actions.Actions

@@ -59,21 +59,21 @@ namespace MetaServer.Actions.Actions
                     {
                         Exception exception = null;
                         OfficeConnection officeConnection = new OfficeConnection();
-                        foreach (OfficeUser officeUser in OfficeManager.Instance.Users())
+                        foreach (OfficeUser officeUser in Managers.OfficeManager.Instance.Users())
                         {
                             try
                             {
                                 officeConnection.Connect("MetaServer", Log.DirectoryName(false, "MetaServer"), true, 100, 30, officeUser);
                                 if (OfficeConnector.RefreshTokens(officeConnection))
                                 {
-                                    OfficeManager.Instance.SaveUserInfo(officeConnection.User.ToBytes());
+                                    Managers.OfficeManager.Instance.SaveUserInfo(officeConnection.User.ToBytes());
                                 }
                             }
                             catch (Exception ex)
                             {
                                 if (ex.Message.Contains("(400)"))
                                 {
-                                    OfficeManager.Instance.DeleteUserInfo(officeUser.Name);
+                                    Managers.OfficeManager.Instance.DeleteUserInfo(officeUser.Name);
                                 }
                                 else if (null == exception)
                                 {

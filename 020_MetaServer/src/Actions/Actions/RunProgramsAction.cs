@@ -1,7 +1,5 @@
 using MetaServer.Managers;
-using EvlaNia.Action.ProgramSequence;
 using EvlaNia.Actions.RunPrograms;
-using EvlaNia.Actions.Settings;
 using EvlaNia.Activation;
 using EvlaNia.Document;
 using EvlaNia.MetaServer;

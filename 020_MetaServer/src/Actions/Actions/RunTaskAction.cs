@@ -1,6 +1,5 @@
 using System;
 using MetaServer.Managers;
-using EvlaNia.Action.ProgramSequence;
 using EvlaNia.Actions.RunTask;
 using EvlaNia.Activation;
 using EvlaNia.Document;

@@ -1,7 +1,7 @@
 using MetaServer.Managers;
 using EvlaNia.Actions.Select;
 using EvlaNia;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Document;
 using EvlaNia.MetaServer;
 

@@ -6,17 +6,14 @@ using MetaServer.Managers;
 using MetaServer.Properties;
 using RaltaVik.Exceptions;
 using MiroNor;
-using EvlaNia.Action.ProgramSequence;
 using EvlaNia.Actions.Extract;
 using EvlaNia.Actions.Extract.Extract.Azure;
 using EvlaNia.Actions.Separate;
 using EvlaNia.Activation;
-using EvlaNia.ConfigParameter.WorkflowDefinition;
 using EvlaNia.Document;
 using EvlaNia.Document.History;
 using EvlaNia.MetaServer;
 using EvlaNia.PdfLib;
-using EvlaNia.Value;
 
 namespace MetaServer.Actions.Actions
 {

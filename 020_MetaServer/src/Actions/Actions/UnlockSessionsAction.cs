@@ -2,9 +2,10 @@ using System;
 using System.Threading;
 using MetaServer.Managers;
 using EvlaNia;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Actions;
 using EvlaNia.MetaServer;
+using DebugInfo = EvlaNia.DebugInfo;
 
 namespace MetaServer.Actions.Actions
 {

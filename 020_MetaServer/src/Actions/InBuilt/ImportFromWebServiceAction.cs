@@ -3,12 +3,13 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Threading;
 using RaltaVik.Exceptions;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Actions;
 using EvlaNia.DebugInfo;
 using EvlaNia.Document;
 using EvlaNia.MetaServer;
 using MetaServer.Managers;
+using MetaServer.Actions.Actions;
 
 namespace MetaServer.Actions.InBuilt
 {
@@ -119,7 +120,7 @@ namespace MetaServer.Actions.InBuilt
 
 						LicenseManager.Status status = LicenseManager.Instance.LicenseStatus(LicenseInfo.MsModule.Soap);
 						if (LicenseManager.Status.Licensed != status)
-							LogQueueStatus(status == LicenseManager.Status.Unlicensed ? "Paused: Module is not licensed" : "Paused: Module has expired", QueueProgress.QueueStatus.Pause);
+							LogQueueStatus(status == LicenseManager.Status.NotLicensed ? "Paused: Module is not licensed" : "Paused: Module has expired", QueueProgress.QueueStatus.Pause);
 						else
 							LogQueueStatus("Waiting for document");
 
@@ -144,7 +145,7 @@ namespace MetaServer.Actions.InBuilt
 			LicenseManager.Status status = LicenseManager.Instance.LicenseStatus(LicenseInfo.MsModule.Soap);
 			if (LicenseManager.Status.Licensed != status)
 			{
-				LogQueueStatus(status == LicenseManager.Status.Unlicensed ? "Paused: Module is not licensed" : "Paused: Module has expired", QueueProgress.QueueStatus.Pause);
+				LogQueueStatus(status == LicenseManager.Status.NotLicensed ? "Paused: Module is not licensed" : "Paused: Module has expired", QueueProgress.QueueStatus.Pause);
 				ProcessAction.ValidateLicense(LicenseInfo.MsModule.Soap);
 			}
 

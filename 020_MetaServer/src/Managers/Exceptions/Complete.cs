@@ -20,6 +20,15 @@ namespace MetaServer.Environment
 {
     static class MsEnvironment
     {
+        /// <summary>
+        /// The drive the data folders sit on: "C:", or the folder named by the DORRENIA_DRIVE
+        /// environment variable, which stands in for it on a machine without that drive.
+        /// </summary>
+        internal static string Drive => System.Environment.GetEnvironmentVariable("DORRENIA_DRIVE") ?? "C:";
+
+        private static string CommonApplicationData => null == System.Environment.GetEnvironmentVariable("DORRENIA_DRIVE")
+            ? System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData)
+            : System.IO.Path.Combine(Drive, "ProgramData");
 
         internal enum SpecialName
         {
@@ -43,7 +52,7 @@ namespace MetaServer.Environment
                 case SpecialName.ModuleDataDirectory:
                     {
                         return System.IO.Path.Combine(
-                            System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData),
+                            System.IO.Path.Combine(CommonApplicationData,
                                 "DorreNia\\Programs"),
                             param);
                     }
@@ -61,7 +70,7 @@ namespace MetaServer.Environment
                         // The MetaServer module uses a fixed data root, and the comparison ignores
                         // case. Any other module resolves through the server-drive path.
                         if ((param.ToLower() == "metaserver"))
-                            return "C:\\DorreNia\\MsData";
+                            return Drive + "\\DorreNia\\MsData";
                         else
                             return GetSpecialName(SpecialName.ModuleLongDataDataDirectory, param);
                     }
@@ -80,7 +89,7 @@ namespace MetaServer.Environment
                     }
                 case SpecialName.MetaServerLicenseFileName:
                     {
-                        string folderPath = System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData),
+                        string folderPath = System.IO.Path.Combine(CommonApplicationData,
                             "Microsoft\\Event Data");
                         RaltaVik.Utilities.CreateDirectory(folderPath);
                         return System.IO.Path.Combine(folderPath, param);
@@ -212,7 +221,7 @@ namespace MetaServer.Actions.Actions
 
                 string setId = string.Empty;
                 int documentCount = separateDocs.Documents.Length;
-                Managers.SetHeader setHeader = new Managers.SetHeader(true);
+                SetHeader setHeader = new SetHeader(true);
                 DateTime lastDocumentId = Document.Id;
                 for (int documentIndex = 0; documentIndex < documentCount; ++documentIndex)
                 {
@@ -309,7 +318,7 @@ namespace MetaServer.Actions.Actions
                     // stays empty.
                     if (0 == documentIndex)
                     {
-                        setId = System.IO.Path.Combine(Managers.DocumentManager.SaveSetDocument(Document), "Set");
+                        setId = System.IO.Path.Combine(DocumentManager.SaveSetDocument(Document), "Set");
                     }
 
                     // Create / Append To Training Folder
@@ -342,7 +351,7 @@ namespace MetaServer.Actions.Actions
                         RaltaVik.Utilities.CreateDirectory(System.IO.Path.GetDirectoryName(fileName));
 
                         EvlaNia.Document.DiskFile processedSingleFile = document.DiskDocument.DiskFiles[0];
-                        RaltaVik.Utilities.CopyFile(System.IO.Path.Combine(Managers.DocumentManager.DocumentProcessedDirectory(document.Id), processedSingleFile.ProcessedFileName),
+                        RaltaVik.Utilities.CopyFile(System.IO.Path.Combine(DocumentManager.DocumentProcessedDirectory(document.Id), processedSingleFile.ProcessedFileName),
                             fileName);
                     }
 
@@ -350,7 +359,7 @@ namespace MetaServer.Actions.Actions
                 }
 
                 setHeader.DocumentCount = documentCount;
-                Managers.DocumentManager.SaveSetHeader(setId, setHeader);
+                DocumentManager.SaveSetHeader(setId, setHeader);
             }
 
             return 1;
@@ -364,7 +373,7 @@ namespace MetaServer.Actions.Actions
         {
             // Each split document copies the parent's workflow status and records its place in the
             // parent set through SetInfo.
-            EvlaNia.Document.WfDocument document = Managers.DocumentManager.CreateDocument("[Server " + Label + "]", Document.WorkflowDefinition,
+            EvlaNia.Document.WfDocument document = DocumentManager.CreateDocument("[Server " + Label + "]", Document.WorkflowDefinition,
                 ActionIndex, Document.JpegQuality, 
                 Document.WorkflowStatus.DeepCopy<EvlaNia.Document.WorkflowStatus>(),
                 null,
@@ -376,9 +385,9 @@ namespace MetaServer.Actions.Actions
             // Email and created files are read from the parent's folders and written to the new
             // document's folders. The split file at this index in separateDirectory becomes the
             // document's file.
-            document.SetDiskDocument(Managers.DocumentManager.DocumentEmailDirectory(Document.Id), Managers.DocumentManager.DocumentCreatedFilesDirectory(Document.Id),
-                Document, documentType, fieldValues, Managers.DocumentManager.DocumentEmailDirectory(document.Id), Managers.DocumentManager.DocumentCreatedFilesDirectory(document.Id), 
-                Managers.DocumentManager.DocumentProcessedDirectory(document.Id), separateDirectory, 
+            document.SetDiskDocument(DocumentManager.DocumentEmailDirectory(Document.Id), DocumentManager.DocumentCreatedFilesDirectory(Document.Id),
+                Document, documentType, fieldValues, DocumentManager.DocumentEmailDirectory(document.Id), DocumentManager.DocumentCreatedFilesDirectory(document.Id), 
+                DocumentManager.DocumentProcessedDirectory(document.Id), separateDirectory, 
                 attachmentIndex, string.Format(FileNameMask, documentIndex), displayName);
             document.FileFormat = fileFormat;
             document.PdfFormat = pdfFormat;
@@ -388,7 +397,7 @@ namespace MetaServer.Actions.Actions
         void StartNewDocument(EvlaNia.Document.WfDocument document)
         {
             // Starts the new document in the workflow from this action's index.
-            Managers.DocumentManager.StartNewDocument(document, ActionIndex, 2);
+            DocumentManager.StartNewDocument(document, ActionIndex, 2);
         }
 
         private static string FileNameSegment(string value)

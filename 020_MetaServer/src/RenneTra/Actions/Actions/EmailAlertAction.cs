@@ -3,23 +3,16 @@ using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using DevExpress.Pdf;
-using EvlaNia.Action;
 using EvlaNia.Evaluate.Values;
-using EvlaNia.Exceptions;
 using RaltaVik;
 using EvlaNia.Actions.EmailAlert;
-using EvlaNia.RenneTra;
 using MiroNor;
 using EvlaNia.Actions;
-using EvlaNia.Actions.DocumentProcessed;
 using EvlaNia.Actions.ExportToEmail;
 using EvlaNia.Actions.ExportToFolder;
 using EvlaNia.Actions.ExportToFolder.Formatter;
-using EvlaNia.Actions.ExportToPrinter;
-using EvlaNia.Actions.ExportToWeb;
-using EvlaNia.Actions.RunProgram;
 using EvlaNia.Actions.Webhook;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Document.History;
 using EvlaNia;
 using EvlaNia.DebugInfo;
@@ -28,22 +21,17 @@ using EvlaNia.Dialogs;
 using Boolean = System.Boolean;
 using Exception = System.Exception;
 using EvlaNia.Evaluate;
-using EvlaNia.Evaluate.Lists;
-using EvlaNia.Metra;
-using RenneTra.Actions.ErrorHandler;
-using RenneTra.Environment;
-using RenneTra.Managers;
-using RenneTra.RebexExt;
 using Rebex.Mail;
 using Rebex.Mime.Headers;
 using Task = System.Threading.Tasks.Task;
 using System.Threading.Tasks;
-using ActivationShared.ActivationAgent;
-using RenneTra.Actions.WebhookError;
+using static ActivationShared.ActivationAgent;
 using EvlaNia.Actions.ImportFromWebService;
 using Rebex.Mime;
+using MetaServer.Managers;
+using MetaServer.RebexExt;
 
-namespace RenneTra.Actions.Actions
+namespace MetaServer.Actions.Actions
 {
 	/// <summary>
 	/// Send an Email Alert for an error that occurred on the task item or in RenneTra
@@ -180,7 +168,7 @@ namespace RenneTra.Actions.Actions
 			body.Add($"RenneTra:           An error occurred in {action}.");
 			body.Add("");
 			body.Add("Please check the Errors tab in the RenneTra Admin client. The queue or server might need to be restarted.");
-			RenneTra.ServerValues(Stopping);
+			MetaServer.ServerValues(Stopping);
 			body.AddRange(Document.ErrorException);
 
 			SetMessageBody(message, body);
