@@ -686,7 +686,7 @@ namespace MetaServer.Managers
       //-----
       var fileDirectory = Path.Combine(watchedDirectory, documentInfo.SubDirectory);
       foreach (var fileName in documentInfo.FileNames)
-        Utilities.DeleteFile(Extract.ExtractData.FileName(Path.Combine(fileDirectory, fileName)));
+        Utilities.DeleteFile(EvlaNia.Actions.Extract.Extract.ExtractData.FileName(Path.Combine(fileDirectory, fileName)));
       //-----
       if (!archiveFile)
       {

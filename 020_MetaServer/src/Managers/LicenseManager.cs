@@ -196,16 +196,14 @@ namespace MetaServer.Managers
                 if (null == m_ModulesLicenseInfo) return Status.NotLicensed;
                 switch (module)
                 {
-                    case LicenseInfo.MsModule.None: return Status.Licensed;
-                    case LicenseInfo.MsModule.DemoMode:
-                    case LicenseInfo.MsModule.MSE:
-                    case LicenseInfo.MsModule.MSBC:
-                    case LicenseInfo.MsModule.MSWS:
-                    case LicenseInfo.MsModule.MSWEB:
+                    case LicenseInfo.MsModule.None:
+                    case LicenseInfo.MsModule.NoneFree: return Status.Licensed;
+                    default:
+                        // A module the license data does not hold was never licensed.
+                        if (!m_ModulesLicenseInfo.TryGetValue(module, out var moduleInfo) || null == moduleInfo) return Status.NotLicensed;
                         // A future expiration means Licensed. A past but set expiration means
                         // Expired. DateTime.MinValue means the module was never licensed.
-                        return (DateTime.Now.Date < m_ModulesLicenseInfo[module].Expiration) ? Status.Licensed : (DateTime.MinValue < m_ModulesLicenseInfo[module].Expiration) ? Status.Expired : Status.NotLicensed;
-                    default: throw new ArgumentException("LicenseStatus", module.ToString());
+                        return (DateTime.Now.Date < moduleInfo.Expiration) ? Status.Licensed : (DateTime.MinValue < moduleInfo.Expiration) ? Status.Expired : Status.NotLicensed;
                 }
             }
         }
@@ -214,19 +212,9 @@ namespace MetaServer.Managers
         {
             lock (this)
             {
-                switch (module)
-                {
-                    case LicenseInfo.MsModule.DemoMode:
-                    case LicenseInfo.MsModule.MSE:
-                    case LicenseInfo.MsModule.MSBC:
-                    case LicenseInfo.MsModule.MSWS:
-                    case LicenseInfo.MsModule.MSWEB:
-                    case LicenseInfo.MsModule.SRvr:
-                        // An expired or missing license gives zero seats, which blocks new
-                        // connects.
-                        return (null != m_ModulesLicenseInfo && DateTime.Now.Date < m_ModulesLicenseInfo[module].Expiration) ? m_ModulesLicenseInfo[module].Count : 0;
-                    default: throw new ArgumentException("LicenseCount", module.ToString());
-                }
+                // An expired or missing license, or a module the license data does not hold, gives
+                // zero, which blocks new connects.
+                return (null != m_ModulesLicenseInfo && m_ModulesLicenseInfo.TryGetValue(module, out var moduleInfo) && null != moduleInfo && DateTime.Now.Date < moduleInfo.Expiration) ? moduleInfo.Count : 0;
             }
         }
 
@@ -299,7 +287,7 @@ namespace MetaServer.Managers
                 string log_time_stamp = string.Empty;
                 if (File.Exists(m_LicenseFileName))
                 {
-                    ActivationAgent.DecryptLicFileContents(File.ReadAllText(m_LicenseFileName), ref log_license_string);
+                    ActivationAgent.DecryptLicFileContents(File.ReadAllText(m_LicenseFileName), out log_license_string);
                     // The decrypted text starts with a 25-character timestamp in the format
                     // "yyyy-MM-dd HH-mm-ss-fffff", followed by the license JSON.
                     log_time_stamp = log_license_string.Substring(0, 25);

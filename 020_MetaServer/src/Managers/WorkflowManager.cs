@@ -70,6 +70,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Management;
+using MetaServer.Actions.InBuilt;
 
 namespace MetaServer.Managers
 {

@@ -13,7 +13,6 @@ using Rebex.Net;
 using static RaltaVik.Database.DbField;
 using MetaServer.Actions.Actions.Exceptions;
 using EvlaNia.Document;
-using static MetaServer.Services.ServerInstance;
 using System.Runtime.Remoting.Contexts;
 using System.ServiceModel.Description;
 

@@ -21,6 +21,7 @@ using Google.Apis.Oauth2.v2;
 using Google.Apis.Oauth2.v2.Data;
 using Google.Apis.Services;
 using ISerializable = MiroNor.ISerializable;
+using MetaServer.Actions.InBuilt;
 
 namespace MetaServer.Services
 {

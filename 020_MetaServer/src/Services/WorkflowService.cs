@@ -19,7 +19,6 @@ using EvlaNia.SharePoint;
 using EvlaNia.Actions;
 using MiroNor;
 using EvlaNia.AzureLib;
-using static EvlaNia.Services.WorkflowService;
 using EvlaNia.Environment;
 
 namespace MetaServer.Services

@@ -27,6 +27,7 @@ using Rebex.Mail;
 using Block = EvlaNia.Text.Block;
 using Image = System.Drawing.Image;
 using SmtpServer = EvlaNia.Document.SmtpServer;
+using EvlaNia.Activation;
 
 namespace MetaServer.Actions.Actions
 {

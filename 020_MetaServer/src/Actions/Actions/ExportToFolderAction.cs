@@ -21,6 +21,7 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net;
+using EvlaNia.Evaluate;
 
 namespace MetaServer.Actions.Actions
 {

@@ -11,6 +11,7 @@ using MiroNor;
 using MetaServer.Managers;
 using ArchivingScenario = MiroNor.ArchivingScenario;
 using RaltaVik.Exceptions;
+using EvlaNia.Activation;
 
 namespace MetaServer.Actions.Actions
 {

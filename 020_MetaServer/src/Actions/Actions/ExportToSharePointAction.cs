@@ -19,6 +19,7 @@ using EvlaNia.SharePoint.Modern;
 using EvlaNia.Text;
 using MetaServer.Managers;
 using ContentType = EvlaNia.SharePoint.ContentType;
+using EvlaNia.Activation;
 
 namespace MetaServer.Actions.Actions
 {

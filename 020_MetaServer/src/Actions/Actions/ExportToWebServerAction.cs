@@ -14,6 +14,7 @@ using EvlaNia.Evaluate;
 using EvlaNia.Evaluate.Values;
 using MetaServer.Managers;
 using MiroNor;
+using EvlaNia.Activation;
 
 namespace MetaServer.Actions.Actions
 {

@@ -11,6 +11,7 @@ using EvlaNia.MetaServer;
 using EvlaNia.Text;
 using System;
 using MetaServer.Managers;
+using EvlaNia.Activation;
 
 namespace MetaServer.Actions.Actions
 {

@@ -10,6 +10,7 @@ using EvlaNia.Document;
 using EvlaNia.MetaServer;
 using MetaServer.Managers;
 using MetaServer.Actions.Actions;
+using EvlaNia.Activation;
 
 namespace MetaServer.Actions.InBuilt
 {

@@ -30,6 +30,7 @@ using EvlaNia.Actions.ImportFromWebService;
 using Rebex.Mime;
 using MetaServer.Managers;
 using MetaServer.RebexExt;
+using EvlaNia.MetaServer;
 
 namespace MetaServer.Actions.Actions
 {
