@@ -67,8 +67,9 @@ namespace MetaServer.Environment
                     }
                 case SpecialName.ModuleDataDataDirectory:
                     {
-                        // The MetaServer module uses a fixed data root on Drive, and the comparison ignores
-                        // case. Any other module resolves through the server-drive path.
+                        // The MetaServer module uses a fixed data root on Drive, and the
+                        // comparison ignores case. Any other module resolves through the
+                        // server-drive path.
                         if ((param.ToLower() == "metaserver"))
                             return Drive + "\\DorreNia\\MsData";
                         else
