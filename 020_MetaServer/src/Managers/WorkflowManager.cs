@@ -70,6 +70,7 @@ using System.IO;
 using System.Linq;
 using System.Threading;
 using System.Management;
+using MetaServer.Actions.InBuilt;
 
 namespace MetaServer.Managers
 {
@@ -443,6 +444,11 @@ namespace MetaServer.Managers
             }
             set => m_Instance = value;
         }
+
+        /// <summary>
+        /// The singleton instance, or null while none is created.
+        /// </summary>
+        internal static WorkflowManager InstanceOrNull => m_Instance;
 
         /// <summary>
         /// The server underscore data directory.

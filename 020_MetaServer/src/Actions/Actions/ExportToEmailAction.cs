@@ -3,10 +3,9 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.IO;
 using System.Linq;
-using ActivationShared.ActivationAgent;
+using static ActivationShared.ActivationAgent;
 using MetaServer.Environment;
 using MetaServer.Managers;
-using MS;
 using RaltaVik;
 using RaltaVik.Extensions;
 using MiroNor;
@@ -16,7 +15,7 @@ using EvlaNia.Actions.ExportToEmail.Formatter.Attachment.Custom;
 using EvlaNia.Actions.ExportToFolder;
 using EvlaNia.Actions.ExportToFolder.Destination;
 using EvlaNia.Actions.ExportToFolder.Formatter;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Dialogs;
 using EvlaNia.Document;
 using EvlaNia.Evaluate;
@@ -28,6 +27,7 @@ using Rebex.Mail;
 using Block = EvlaNia.Text.Block;
 using Image = System.Drawing.Image;
 using SmtpServer = EvlaNia.Document.SmtpServer;
+using EvlaNia.Activation;
 
 namespace MetaServer.Actions.Actions
 {

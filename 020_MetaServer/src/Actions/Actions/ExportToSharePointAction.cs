@@ -8,11 +8,10 @@ using RaltaVik.Extensions;
 using EvlaNia.Actions;
 using EvlaNia.Actions.ExportToFolder.Formatter;
 using EvlaNia.Actions.ExportToSharePoint;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.DebugInfo;
 using EvlaNia.Evaluate;
 using EvlaNia.Evaluate.Values;
-using EvlaNia.Facility.CSV;
 using EvlaNia.MetaServer;
 using EvlaNia.SharePoint;
 using EvlaNia.SharePoint.Basic;
@@ -20,6 +19,7 @@ using EvlaNia.SharePoint.Modern;
 using EvlaNia.Text;
 using MetaServer.Managers;
 using ContentType = EvlaNia.SharePoint.ContentType;
+using EvlaNia.Activation;
 
 namespace MetaServer.Actions.Actions
 {

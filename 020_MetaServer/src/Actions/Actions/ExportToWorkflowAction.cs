@@ -3,15 +3,15 @@ using RaltaVik.Extensions;
 using EvlaNia;
 using EvlaNia.Actions.ExportToFolder.Formatter;
 using EvlaNia.Actions.ExportToWorkflow;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Document;
 using EvlaNia.Evaluate;
 using EvlaNia.Evaluate.Values;
 using EvlaNia.MetaServer;
-using EvlaNia.Metaworkflow.Migration;
 using EvlaNia.Text;
 using System;
 using MetaServer.Managers;
+using EvlaNia.Activation;
 
 namespace MetaServer.Actions.Actions
 {
