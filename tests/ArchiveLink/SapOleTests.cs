@@ -125,6 +125,17 @@ namespace Tests.ArchiveLink
         }
 
         [Fact]
+        public void DmsDocumentIsCreatedAndRelatedOnCommit()
+        {
+            var result = new BapiDocumentCreate2(f.Connect()).Create(new DocumentData { DocumentType = "DRW", Description = "drawing" },
+                null, new List<DocumentObjectLink> { new DocumentObjectLink { ObjectType = "BUS2012", ObjectKey = "4500000001" } });
+            Assert.Equal("DRW", result.DocumentType);
+            Assert.Contains($"100\tDRW\t{result.DocumentNumber}\t00\t000\tdrawing\t", f.Table("DRAW"));
+            Assert.Contains($"100\tA008\tBUS2012\t4500000001\tDMS_PCD1\tDRW{result.DocumentNumber.PadLeft(25)}00000", f.Table("SRGBTBREL"));
+            Assert.Throws<Exception>(() => new BapiDocumentCreate2(f.Connect()).Create(new DocumentData { DocumentType = "" }));
+        }
+
+        [Fact]
         public void DoesBarcodeExistsReadsTheBarcodeTables()
         {
             File.AppendAllText(Path.Combine(f.Dir, "sap", "localhost_00", "BDS_BAR_IN.tab"), "100\tO'NEIL-7\tBUS2081\t5100000002\tZINVOICE\n");

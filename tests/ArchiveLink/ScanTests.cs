@@ -46,6 +46,11 @@ namespace Tests.ArchiveLink
             Assert.Equal("Invalid Licence Key", refused.Message);
             Assert.StartsWith("4711_", Path.GetFileName(Directory.GetFiles(Path.Combine(watch, "error")).Single()));
             Assert.True(File.Exists(pdf));
+
+            // A first part without barcode is never linked.
+            string unmarked = f.BarcodePdf(Path.Combine("watch", "loose_20240101_120000.pdf"), null, "4712");
+            var noBarcode = await Assert.ThrowsAsync<Exception>(() => new ScanProcessor(new SAPOle(), profile).ProcessFileAsync(unmarked));
+            Assert.StartsWith("document ~OPB::barcode,1~_", noBarcode.Message);
         }
 
         [Fact]

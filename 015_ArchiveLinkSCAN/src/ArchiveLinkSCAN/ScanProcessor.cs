@@ -54,13 +54,13 @@ namespace ArchiveLinkSCAN
             var result = splitter.Split(filePath, Path.Combine(Path.GetDirectoryName(filePath), "split"));
             foreach (var item in result)
             {
-                processFile(item.FilePath);
+                processFile(item.FilePath, item.ObjectKey);
             }
             // The source PDF is moved only after every part has linked; a failing part rethrows
             // and leaves the source in the watch folder for the next cycle.
             MoveFile(_profile.WatchDirectory, filePath, _profile.ProcessedFolder);
         }
-        private void processFile(string filePath)
+        private void processFile(string filePath, string splitKey = null)
         {
             string fileName = Path.GetFileName(filePath);
             string contrep = _profile.ContRep;
@@ -72,7 +72,7 @@ namespace ArchiveLinkSCAN
                 string sapObjectArt = _profile.SapObject;
                 string description = _profile.Description;
                 // Object ID für SAP per Dateinamen erzeugen
-                string objectKey = GetObjectKey(fileName);
+                string objectKey = splitKey ?? GetObjectKey(fileName);
                 // This key is what a split part carries when no barcode was read; it must not be
                 // linked to SAP.
                 if(objectKey.Equals("~OPB::barcode,1~", StringComparison.InvariantCultureIgnoreCase))
