@@ -1,13 +1,15 @@
 // Stand-in for an SAP content server (the HTTP ArchiveLink protocol: serverInfo, create, update,
 // append, get, docGet, info, delete, putCert), bound to 127.0.0.1. Documents are folders
 // <store>/<contRep>/<docId>, components are files in them with a ".meta" file beside each
-// (content type, created, modified). Start: ContentServer.exe <port> <store folder> <contRep>[,<contRep>...]
+// (content type, created, modified). putCert keeps a repository's client certificate, and signed
+// requests (secKey) to it are verified against that certificate. Start: ContentServer.exe <port> <store folder> <contRep>[,<contRep>...]
 using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
-using System.Security.Cryptography.Pkcs;
+using Org.BouncyCastle.Cms;
+using Org.BouncyCastle.X509;
 using System.Text;
 using System.Threading;
 using System.Web;
@@ -81,8 +83,7 @@ namespace ContentServer
                 {
                     string contRep = q["contRep"];
                     if (!repositories.Contains(contRep)) throw new Failure(404, "unknown content repository " + contRep);
-                    if (q["secKey"] != null && !File.Exists(Path.Combine(store, contRep + ".cer")))
-                        throw new Failure(401, "no certificate known for " + contRep);
+                    if (q["secKey"] != null) CheckSignature(contRep, method, q);
                     if (command == "putCert" && method == "PUT") PutCert(contRep, context.Request, response);
                     else
                     {
@@ -131,15 +132,52 @@ namespace ContentServer
             Send(response, 200, "text/plain", Encoding.ASCII.GetBytes(text.ToString()));
         }
 
-        /// <summary>The body is a PKCS#7 signed message carrying the client certificate; the certificate is kept for the repository.</summary>
+        /// <summary>The body is a PKCS#7 message signed with the client certificate it carries; that certificate is kept for the repository.</summary>
         void PutCert(string contRep, HttpListenerRequest request, HttpListenerResponse response)
         {
-            var cms = new SignedCms();
-            try { cms.Decode(Body(request)); }
+            X509Certificate certificate = null;
+            try
+            {
+                var cms = new CmsSignedData(Body(request));
+                foreach (SignerInformation signer in cms.GetSignerInfos().GetSigners())
+                    foreach (X509Certificate c in cms.GetCertificates("Collection").GetMatches(signer.SignerID))
+                        if (signer.Verify(c)) certificate = c;
+            }
             catch (Exception e) { throw new Failure(400, "no PKCS#7 signed data: " + e.Message); }
-            if (cms.Certificates.Count == 0) throw new Failure(400, "no certificate in the signed data");
-            File.WriteAllBytes(Path.Combine(store, contRep + ".cer"), cms.Certificates[0].RawData);
+            if (certificate == null) throw new Failure(400, "the signed data carries no certificate that verifies it");
+            File.WriteAllBytes(Path.Combine(store, contRep + ".cer"), certificate.GetEncoded());
             Send(response, 200, null, new byte[0]);
+        }
+
+        /// <summary>
+        /// secKey is a detached signature over the escaped values of contRep, docId, compId (not on
+        /// POST), accessMode, docProt, authId and expiration, as far as the request carries them.
+        /// </summary>
+        void CheckSignature(string contRep, string method, System.Collections.Specialized.NameValueCollection q)
+        {
+            string file = Path.Combine(store, contRep + ".cer");
+            if (!File.Exists(file)) throw new Failure(401, "no certificate known for " + contRep);
+            if (string.CompareOrdinal(q["expiration"] ?? "", DateTime.UtcNow.ToString("yyyyMMddHHmmss")) < 0) throw new Failure(401, "signature expired");
+            string text = string.Concat(new[] { "contRep", "docId", "compId", "accessMode", "docProt", "authId", "expiration" }
+                .Where(k => q[k] != null && !(k == "compId" && method == "POST")).Select(k => Escape(q[k])));
+            bool valid;
+            try
+            {
+                var cms = new CmsSignedData(new CmsProcessableByteArray(Encoding.ASCII.GetBytes(text)), Convert.FromBase64String(q["secKey"]));
+                X509Certificate certificate = new X509CertificateParser().ReadCertificate(File.ReadAllBytes(file));
+                valid = cms.GetSignerInfos().GetSigners().Cast<SignerInformation>().Any(s => s.Verify(certificate));
+            }
+            catch (Exception) { valid = false; }
+            if (!valid) throw new Failure(401, "signature does not verify");
+        }
+
+        /// <summary>URL encoding with upper-case hex, as the client signs the values.</summary>
+        static string Escape(string value)
+        {
+            char[] c = HttpUtility.UrlEncode(value, Encoding.UTF8).ToCharArray();
+            for (int i = 0; i < c.Length - 2; i++)
+                if (c[i] == '%') { c[i + 1] = char.ToUpper(c[i + 1]); c[i + 2] = char.ToUpper(c[i + 2]); }
+            return new string(c);
         }
 
         void Create(string doc, string compId, HttpListenerRequest request, HttpListenerResponse response)

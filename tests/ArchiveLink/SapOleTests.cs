@@ -156,14 +156,18 @@ namespace Tests.ArchiveLink
             var client = new AlClient(s1.URI) { UseSecurity = s1.Signature, ProtocolVersion = s1.Protocol };
             f.MakeClientCertificate();
             AlRepository repo = client.GetRepository("S1");
-            AlDocument unsigned = repo.GetDocument();
-            unsigned.GetComponent().DataFile = f.NewFile("signed.txt", "signed");
-            Assert.Equal(401, Assert.Throws<AlCommandException>(() => unsigned.CreatePut()).Result.Status);
+            AlDocument doc = repo.GetDocument();
+            doc.GetComponent().DataFile = f.NewFile("signed.txt", "signed");
+            Assert.Equal(401, Assert.Throws<AlCommandException>(() => doc.CreatePut()).Result.Status);
 
             repo.PutCert();
             Assert.Equal("Sent", repo.CertificateStatus);
             Assert.True(File.Exists(Path.Combine(f.Dir, "store", "S1.cer")));
-            unsigned.CreatePut();
+            doc.CreatePut();
+            AlComponent signedRead = repo.GetDocument(doc.ID).GetComponent("data");
+            client.TempDir = f.Dir;
+            signedRead.Get();
+            Assert.Equal("signed", File.ReadAllText(signedRead.DataFile));
         }
     }
 }
