@@ -10,7 +10,6 @@ using EvlaNia.LicenseService;
 using EvlaNia.TransferService;
 using EvlaNia.WorkflowService;
 using AzureFormModel = EvlaNia.Actions.Extract.Extract.AzureForm.AzureFormModel;
-using EvlaNia.ServerInfoService;
 using RemoteWorkflow = EvlaNia.WorkflowService.RemoteWorkflow;
 using RemoteDocument = EvlaNia.WorkflowService.RemoteDocument;
 using System.Security.Principal;
