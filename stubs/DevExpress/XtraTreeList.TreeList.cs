@@ -426,6 +426,7 @@ namespace DevExpress.XtraTreeList
         }
 
         protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Sync(); }
+        protected override void OnResize(EventArgs e) { base.OnResize(e); if (OptionsView.AutoWidth) LayoutChanged(); }
 
         /// <summary>The text shown for a node's value in a column: GetNodeDisplayValue's say, then the column's editor and format.</summary>
         public string GetDisplayText(TreeListNode node, object column)
@@ -461,6 +462,12 @@ namespace DevExpress.XtraTreeList
                     foreach (var c in cols) view.Columns.Add(c.Caption, c.Width);
                 }
                 else for (int i = 0; i < cols.Count; i++) { view.Columns[i].Text = cols[i].Caption; view.Columns[i].Width = cols[i].Width; }
+                if (OptionsView.AutoWidth && cols.Count > 0)
+                {
+                    // The columns share the list's width in proportion to their own widths.
+                    int total = cols.Sum(c => c.Width), room = view.ClientSize.Width - 4;
+                    for (int i = 0; i < cols.Count && total > 0 && room > 0; i++) view.Columns[i].Width = Math.Max(cols[i].MinWidth, cols[i].Width * room / total);
+                }
                 view.HeaderStyle = OptionsView.ShowColumns ? ColumnHeaderStyle.Nonclickable : ColumnHeaderStyle.None;
                 view.CheckBoxes = OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Check;
                 view.MultiSelect = OptionsSelection.MultiSelect;
