@@ -143,8 +143,10 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     /// <summary>The ribbon: quick access toolbar, page tabs and, in each page, its groups' item links.</summary>
-    public class RibbonControl : Control
+    public class RibbonControl : Control, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         readonly ToolStrip toolbarStrip = new ToolStrip { Dock = DockStyle.Top, GripStyle = ToolStripGripStyle.Hidden };
         readonly TabControl tabs = new TabControl { Dock = DockStyle.Fill };
         RibbonPage selectedPage;

@@ -504,8 +504,10 @@ namespace DevExpress.XtraBars
         }
     }
 
-    public class PopupMenuBase : Component
+    public class PopupMenuBase : Component, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public PopupMenuBase() { LinksPersistInfo = new LinksInfo(ItemLinks); }
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public LinksInfo LinksPersistInfo { get; }
@@ -549,8 +551,10 @@ namespace DevExpress.XtraBars
     }
 
     /// <summary>A panel of controls shown as a drop-down window at a screen point.</summary>
-    public class PopupControlContainer : Panel
+    public class PopupControlContainer : Panel, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         ToolStripDropDown dropDown;
         XtraEditors.Controls.BorderStyles borderStyle;
         public PopupControlContainer() { Visible = false; }
@@ -588,8 +592,10 @@ namespace DevExpress.XtraBars
         public void HidePopup() { if (dropDown != null && dropDown.Visible) dropDown.Close(); }
     }
 
-    public class BarAndDockingController : Component
+    public class BarAndDockingController : Component, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public BarAndDockingController() { }
         public BarAndDockingController(IContainer container) { container?.Add(this); }
         public Ribbon.RibbonAppearances AppearancesRibbon { get; } = new Ribbon.RibbonAppearances();

@@ -214,8 +214,10 @@ namespace DevExpress.XtraEditors.Repository
 
     /// <summary>An editor's settings and events. Editors share the events of their repository item: the editor raises them,
     /// and an item set on a tree-list column or bar item creates the in-place editor (CreateEditor).</summary>
-    public class RepositoryItem : Component
+    public class RepositoryItem : Component, ISupportInitialize
     {
+        public void BeginInit() { }
+        public void EndInit() { }
         bool readOnly;
         internal event EventHandler PropertiesChanged;
         protected void OnPropertiesChanged() => PropertiesChanged?.Invoke(this, EventArgs.Empty);
@@ -312,8 +314,6 @@ namespace DevExpress.XtraEditors.Repository
         public event MouseEventHandler MouseUp;
         public event CancelEventHandler QueryPopUp;
         public event EventHandler SelectedIndexChanged;
-        public void BeginInit() { }
-        public void EndInit() { }
         internal bool HasDrawItem => DrawItem != null;
         internal void RaiseDrawItem(object editor, ListBoxDrawItemEventArgs e) => DrawItem?.Invoke(editor, e);
         internal void RaiseKeyPress(object editor, KeyPressEventArgs e) => KeyPress?.Invoke(editor, e);

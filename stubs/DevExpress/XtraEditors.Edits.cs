@@ -846,8 +846,10 @@ namespace DevExpress.XtraEditors
 
     public enum HotTrackSelectMode { SelectItemOnHover, SelectItemOnClick, SelectItemOnHotTrack, SelectItemOnHotTrackEx }
 
-    public class BaseListBoxControl : ListBox
+    public class BaseListBoxControl : ListBox, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         ToolTipController toolTipController;
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public SuperToolTip SuperTip { get; set; }

@@ -20,8 +20,10 @@ namespace DevExpress.XtraGrid
 
     public class ViewRepositoryCollection : DXCollection<BaseView> { }
 
-    public class GridControl : Control
+    public class GridControl : Control, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         internal readonly ListView List = new ListView { Dock = DockStyle.Fill, View = View.LargeIcon, HideSelection = false, MultiSelect = true };
         object dataSource;
         BaseView mainView;
@@ -89,8 +91,10 @@ namespace DevExpress.XtraGrid.Columns
 
 namespace DevExpress.XtraGrid.Views.Base
 {
-    public class BaseView : Component
+    public class BaseView : Component, ISupportInitialize
     {
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         public virtual GridControl GridControl { get; set; }
         public string Name { get; set; }
     }

@@ -54,8 +54,10 @@ namespace DevExpress.XtraTab
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public class XtraTabControl : TabControl, IXtraTab
+    public class XtraTabControl : TabControl, IXtraTab, System.ComponentModel.ISupportInitialize
     {
+        void System.ComponentModel.ISupportInitialize.BeginInit() { }
+        void System.ComponentModel.ISupportInitialize.EndInit() { }
         DefaultBoolean showTabHeader = DefaultBoolean.Default;
         XtraTabPage lastPage;
         bool showing;
