@@ -121,7 +121,7 @@ namespace DevExpress.XtraTab
         {
             base.OnSelectedIndexChanged(e);
             var page = SelectedTabPage;
-            if (page == lastPage || (showing && page == null)) return;
+            if (showing || page == lastPage) return;
             var prev = lastPage;
             lastPage = page;
             SelectedPageChanged?.Invoke(this, new TabPageChangedEventArgs(prev, page));
