@@ -3,7 +3,7 @@ using System.IO;
 using RaltaVik.Extensions;
 using System.Linq;
 using EvlaNia.Actions.ExportToSap;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.DebugInfo;
 using EvlaNia.Document;
 using EvlaNia.Evaluate.Values;
@@ -11,6 +11,7 @@ using MiroNor;
 using MetaServer.Managers;
 using ArchivingScenario = MiroNor.ArchivingScenario;
 using RaltaVik.Exceptions;
+using EvlaNia.Activation;
 
 namespace MetaServer.Actions.Actions
 {

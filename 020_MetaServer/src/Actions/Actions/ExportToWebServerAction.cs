@@ -9,11 +9,12 @@ using EvlaNia.Actions.ExportToWebServer.WebServer.Ape;
 using EvlaNia.Actions.ExportToWebServer.WebServer.Gouw7;
 using EvlaNia.Actions.ExportToWebServer.WebServer.InProces;
 using EvlaNia.Actions.ExportToWebServer.WebServer.Zaaksysteem;
-using EvlaNia.Activation.LicenseInfo;
+using static EvlaNia.Activation.LicenseInfo;
 using EvlaNia.Evaluate;
 using EvlaNia.Evaluate.Values;
 using MetaServer.Managers;
 using MiroNor;
+using EvlaNia.Activation;
 
 namespace MetaServer.Actions.Actions
 {
