@@ -594,14 +594,14 @@ namespace RunVrsApp
                                     if (isJpegOutput)
                                     {
                                         ConvertToPdf.ToPdf("MS_RunVrsApp", documentActionTempDirectory, "",
-                                            new[] { prepVrsPlusProcessImageFileName }, new[] { EvlaNia.Document.ImageFileFormat.Format.COLOR_JPG },
+                                            new[] { prepVrsPlusProcessImageFileName }, new[] { EvlaNia.Document.ImageFileFormat.Format.Jpg },
                                             new string[0], new ImportPageSetupSettings
                                             { ImageJpegQuality = rasterizeResult.JpegQuality }, documentPdf);
                                     }
                                     else
                                     {
                                         ConvertToPdf.ToPdf("MS_RunVrsApp", documentActionTempDirectory, "",
-                                            new[] { prepVrsPlusProcessImageFileName }, new[] { EvlaNia.Document.ImageFileFormat.Format.COLOR_TIF },
+                                            new[] { prepVrsPlusProcessImageFileName }, new[] { EvlaNia.Document.ImageFileFormat.Format.Tif },
                                             new string[0], new ImportPageSetupSettings(), documentPdf);
                                     }
                                 }

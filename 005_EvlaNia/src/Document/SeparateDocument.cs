@@ -23,7 +23,7 @@ namespace EvlaNia.Document
     public String Name = String.Empty;
     public String Extension = String.Empty;
     public ImageFileFormat.Format FileFormat = ImageFileFormat.Format.Unknown;
-    public ImageFileFormat.PdfFormat PdfFormat = ImageFileFormat.PdfFormat.Default;
+    public ImageFileFormat.PdfFormat PdfFormat = ImageFileFormat.PdfFormat.Unknown;
     public Int32[] PageIndexes = new Int32[0];
     public int[] PageIndexesAfterPageProcessing = new int[0];
     public Int32[] Rotations = new Int32[0];

@@ -282,9 +282,9 @@ namespace EvlaNia.Actions.Extract.Extract.Azure
                 // AcroForm and XFA files count as text PDFs. Any other type is marked
                 // Undetermined.
                 document.PdfFormat = PdfType.Image == pdfType ? ImageFileFormat.PdfFormat.Image
-                 : PdfType.ImageWithText == pdfType ? ImageFileFormat.PdfFormat.ImageText
+                 : PdfType.ImageWithText == pdfType ? ImageFileFormat.PdfFormat.ImageWithText
                  : PdfType.Text == pdfType ? ImageFileFormat.PdfFormat.Text
-                 : PdfType.AcroForm == pdfType ? ImageFileFormat.PdfFormat.Text : PdfType.Xfa == pdfType ? ImageFileFormat.PdfFormat.Text : ImageFileFormat.PdfFormat.Undetermined;
+                 : PdfType.AcroForm == pdfType ? ImageFileFormat.PdfFormat.Text : PdfType.Xfa == pdfType ? ImageFileFormat.PdfFormat.Text : ImageFileFormat.PdfFormat.Unknown;
             }
         }
 

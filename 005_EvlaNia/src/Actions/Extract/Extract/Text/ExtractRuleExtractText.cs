@@ -294,7 +294,7 @@ namespace EvlaNia.Actions.Extract.Extract.Text
                                      PdfLib.PdfType.ImageWithText == t ? Document.ImageFileFormat.PdfFormat.ImageWithText :
                                      PdfLib.PdfType.Text == t ? Document.ImageFileFormat.PdfFormat.Text : 
                                      PdfLib.PdfType.AcroForm == t ? Document.ImageFileFormat.PdfFormat.Text : 
-                                     PdfLib.PdfType.Xfa == t ? Document.ImageFileFormat.PdfFormat.Text : Document.ImageFileFormat.PdfFormat.None;
+                                     PdfLib.PdfType.Xfa == t ? Document.ImageFileFormat.PdfFormat.Text : Document.ImageFileFormat.PdfFormat.Unknown;
                 }
             }
 
