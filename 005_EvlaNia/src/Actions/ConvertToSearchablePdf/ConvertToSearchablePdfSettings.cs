@@ -389,7 +389,7 @@ namespace EvlaNia.Actions.ConvertToSearchablePdf
                         out totalNumberPages, out errorMessage, out inputImageInfo, parallelMode);
                 }
 
-                if (AzureResourceSettings.AzureResourceType.DocIntelligence == AzureResourceType)
+                if (AzureResourceSettings.AzureResourceType.DocumentIntelligence == AzureResourceType)
                 {
                     // DocIntelligence needs a single-page file. That file already exists after
                     // deskew. In parallel mode the page is not exported here.

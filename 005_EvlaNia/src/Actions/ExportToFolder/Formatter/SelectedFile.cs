@@ -14,6 +14,9 @@ namespace EvlaNia.Actions.ExportToFolder.Formatter
     /// </summary>
     public class SelectedFile : ISerializable
     {
+        public Guid TypeId => new Guid("{C8A41E5D-2B7F-4C90-9D36-E05F1A7B3C68}");
+        public string Label => "Selected File";
+        public string Category => "Settings";
         public string ImportFileLabel = string.Empty;
         private readonly string m_ImportDirectory = string.Empty;
         private readonly string m_ImportSubDirectory = string.Empty;
