@@ -53,6 +53,11 @@ namespace EvlaNia.PdfLib
         private readonly byte[] m_EncryptedOwner = new byte[0];
         private readonly byte[] m_EncryptionKey = new byte[0];
         private readonly byte[] m_EncryptedUser = new byte[0];
+        /// <summary>
+        /// Passwords go into the key as PDFDocEncoding bytes, which match Latin-1 for the characters
+        /// a password holds.
+        /// </summary>
+        private static readonly Encoding EncodingPdfPassword = Encoding.GetEncoding("ISO-8859-1");
         private readonly uint m_UserPermissions;
         private readonly string m_Title = string.Empty;
         private readonly string m_Author = string.Empty;
@@ -64,8 +69,9 @@ namespace EvlaNia.PdfLib
         /// </summary>
         public static readonly List<String> ReservedPropertyNames = new List<string>(new String[] { "Author", "Keywords", "CreationDate", "Creator", "ModDate", "Producer", "Subject", "Title", "Trapped" });
 
-        [DllImport("kernel32.dll", EntryPoint = "GetTickCount64")]
-        public static extern UInt64 GetTickCount64();
+        // The milliseconds since boot, as kernel32's GetTickCount64 gives them on Windows; the
+        // monotonic clock behind Stopwatch counts from boot too, and Mono has no kernel32.
+        public static UInt64 GetTickCount64() => (UInt64)(System.Diagnostics.Stopwatch.GetTimestamp() / (System.Diagnostics.Stopwatch.Frequency / 1000));
 
         /// <summary>
         /// Creates or truncates the file and writes the header and the Info object at once. The
@@ -117,16 +123,16 @@ namespace EvlaNia.PdfLib
 
                 // The starting value sets bits 7-8 and 13-32 and leaves every permission bit
                 // clear, so only flags in Allowed grant rights. Example: Print alone gives
-                // 0xFFFFF2C0.
+                // 0xFFFFF0C4.
                 m_UserPermissions = 0xFFFFF0C0 /* Reserved bits */;
-                if ((Access.Annotations & m_Settings.Allowed) != 0) m_UserPermissions |= 4;
-                if ((Access.Assemble & m_Settings.Allowed) != 0) m_UserPermissions |= 2048 | 4 /* bits 3-4 must be set when bit 11 set */;
-                if ((Access.Extract & m_Settings.Allowed) != 0) m_UserPermissions |= 8;
-                if ((Access.ExtractAccess & m_Settings.Allowed) != 0) m_UserPermissions |= 16;
-                if ((Access.FillIn & m_Settings.Allowed) != 0) m_UserPermissions |= 32;
-                if ((Access.Modify & m_Settings.Allowed) != 0) m_UserPermissions |= 256;
-                if ((Access.Print & m_Settings.Allowed) != 0) m_UserPermissions |= 512;
-                if ((Access.PrintFull & m_Settings.Allowed) != 0) m_UserPermissions |= 1024;
+                if ((PdfSettings.Permissions.Print & m_Settings.Allowed) != 0) m_UserPermissions |= 4;
+                if ((PdfSettings.Permissions.PrintHiRes & m_Settings.Allowed) != 0) m_UserPermissions |= 2048 | 4 /* bits 3-4 must be set when bit 11 set */;
+                if ((PdfSettings.Permissions.Change & m_Settings.Allowed) != 0) m_UserPermissions |= 8;
+                if ((PdfSettings.Permissions.Copy & m_Settings.Allowed) != 0) m_UserPermissions |= 16;
+                if ((PdfSettings.Permissions.Comment & m_Settings.Allowed) != 0) m_UserPermissions |= 32;
+                if ((PdfSettings.Permissions.FillForms & m_Settings.Allowed) != 0) m_UserPermissions |= 256;
+                if ((PdfSettings.Permissions.ContentAccessible & m_Settings.Allowed) != 0) m_UserPermissions |= 512;
+                if ((PdfSettings.Permissions.Assemble & m_Settings.Allowed) != 0) m_UserPermissions |= 1024;
 
                 // Generate O and U
                 m_EncryptedOwner = EncryptedOwner(ownerEncodedPassword, userEncodedPassword);

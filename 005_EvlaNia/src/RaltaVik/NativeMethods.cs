@@ -15,8 +15,9 @@ namespace RaltaVik
 
         #region External Native Methods
 
-        [DllImport("kernel32.dll")]
-        public static extern UInt64 GetTickCount64();
+        // The milliseconds since boot, as kernel32's GetTickCount64 gives them on Windows; the
+        // monotonic clock behind Stopwatch counts from boot too, and Mono has no kernel32.
+        public static UInt64 GetTickCount64() => (UInt64)(System.Diagnostics.Stopwatch.GetTimestamp() / (System.Diagnostics.Stopwatch.Frequency / 1000));
 
         [DllImport("user32.dll")]
         public static extern IntPtr GetFocus();

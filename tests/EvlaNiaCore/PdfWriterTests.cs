@@ -1,0 +1,47 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Text;
+using EvlaNia.PdfLib;
+using EvlaNia.TifLib;
+using Xunit;
+
+namespace Tests.EvlaNiaCore
+{
+    public class PdfWriterTests
+    {
+        [Fact]
+        public void TiffPageBecomesAPdfPageWithItsJpegStreamAndPermissions()
+        {
+            var tifFileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".tif");
+            var pdfFileName = Path.ChangeExtension(tifFileName, ".pdf");
+            try
+            {
+                using (var bitmap = new Bitmap(150, 100, PixelFormat.Format24bppRgb))
+                {
+                    bitmap.SetResolution(150, 150);
+                    Tiff.FromImage(bitmap).Save(tifFileName, 80);
+                }
+
+                var settings = new PdfSettings { OwnerPassword = "owner", Allowed = PdfSettings.Permissions.Print };
+                using (var writer = new PdfWriter(pdfFileName, settings))
+                {
+                    writer.WriteTiff(tifFileName);
+                }
+
+                var pdf = Encoding.ASCII.GetString(File.ReadAllBytes(pdfFileName));
+                Assert.StartsWith("%PDF-", pdf);
+                Assert.Contains("/DCTDecode", pdf);
+                Assert.Contains("/Width 150", pdf);
+                // Print alone sets permission bit 3 (4) over the reserved bits: 0xFFFFF0C4.
+                Assert.Contains("/P " + unchecked((int)0xFFFFF0C4), pdf);
+            }
+            finally
+            {
+                File.Delete(tifFileName);
+                File.Delete(pdfFileName);
+            }
+        }
+    }
+}
