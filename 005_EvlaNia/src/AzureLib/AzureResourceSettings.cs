@@ -15,7 +15,7 @@ namespace EvlaNia.AzureLib
     /// </summary>
     public class AzureResourceSettings : ISerializable
     {
-        public enum AzureResourceType { Unavailable, DocumentIntelligence, Vision, Language, ContentUnderstanding }
+        public enum AzureResourceType { Unavailable, DocumentIntelligence, Vision, Language, ContentUnderstanding, Doc2Pdf1 = DocumentIntelligence }
 
         public const string MessagePleaseSelectAzureResource = "Please select an Azure resource.";
 

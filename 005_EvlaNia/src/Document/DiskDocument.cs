@@ -22,14 +22,19 @@ namespace EvlaNia.Document
     {
       FromFolder,
       Email,
-      FromService
+      FromService,
+      // The names the server's actions and queues give these values.
+      Folder = FromFolder, Local = FromFolder, Scanner = FromFolder, Import = FromFolder, Preexisting = FromFolder,
+      FileSystem = FromService, DocuWare = FromService, Outlook = Email
     }
 
     public enum DocumentType
     {
       Imported,
       Body,
-      Attachment
+      Attachment,
+      // The names the server's queues and import actions give these values.
+      Original = Imported, Set = Imported, MsgFile = Imported, Email = Body, MsgEmail = Body, Attachments = Attachment
     };
 
     /// <summary>

@@ -24,7 +24,11 @@ namespace EvlaNia.Document
     {
       Valid = 1, // Body "1" Config value "1"
       NoValid = 2, // Body "0" Config value "2"
-      None = 3 // No data in database field Config value "3"
+      None = 3, // No data in database field Config value "3"
+      // The names the import, preprocess and archive actions give these values.
+      AllFilesConditionMet = Valid, All = Valid,
+      SomeFilesConditionMet = NoValid, SuccessfulOnly = NoValid, AttachmentsOnly = NoValid,
+      NoFileConditionMet = None, AttachmentsIgnored = None
     }
     /// <summary>
     /// Decides how FromServer reads the record: 0 for records from stored versions 3 to 5, 1 for

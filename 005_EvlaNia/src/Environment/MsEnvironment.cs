@@ -20,6 +20,17 @@ namespace EvlaNia.Environment
       public static readonly Guid Downloads = new Guid("374DE290-123F-4565-9164-39C4925E467B");
     }
 
+    /// <summary>
+    /// The drive the data folders sit on: "C:", or the folder named by the DORRENIA_DRIVE
+    /// environment variable, which stands in for it on a machine without that drive (as the
+    /// server's own MsEnvironment reads it).
+    /// </summary>
+    internal static string Drive => System.Environment.GetEnvironmentVariable("DORRENIA_DRIVE") ?? "C:";
+
+    private static string CommonApplicationData => null == System.Environment.GetEnvironmentVariable("DORRENIA_DRIVE")
+      ? System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData)
+      : System.IO.Path.Combine(Drive, "ProgramData");
+
     public enum SpecialName
     {
       ModuleDataDirectory,
@@ -41,11 +52,11 @@ namespace EvlaNia.Environment
       switch (folder)
       {
         case SpecialName.ModuleDataDirectory:
-          return System.IO.Path.Combine(System.IO.Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.CommonApplicationData), @"DorreNia\Programs"), param);
+          return System.IO.Path.Combine(System.IO.Path.Combine(CommonApplicationData, @"DorreNia\Programs"), param);
         case SpecialName.ModuleDataDataDirectory:
           // The module name "metaserver", in any case, maps to a fixed drive folder instead of the
           // common application data tree.
-          return ("metaserver" == param.ToLower()) ? "C:\\DorreNia\\MsData" : System.IO.Path.Combine(GetSpecialName(SpecialName.ModuleDataDirectory, param), @"Data");
+          return ("metaserver" == param.ToLower()) ? Drive + "\\DorreNia\\MsData" : System.IO.Path.Combine(GetSpecialName(SpecialName.ModuleDataDirectory, param), @"Data");
         case SpecialName.ModuleTempDirectory:
           var moduleTempDirectory = System.IO.Path.Combine(System.IO.Path.GetTempPath(), param);
           Utilities.CreateDirectory(moduleTempDirectory);
@@ -76,7 +87,7 @@ namespace EvlaNia.Environment
           // folder.
           if (string.IsNullOrEmpty(path))
           {
-            path = @"C:\DorreNia\Downloads";
+            path = Drive + @"\DorreNia\Downloads";
           }
           else if (!string.IsNullOrEmpty(param))
           {

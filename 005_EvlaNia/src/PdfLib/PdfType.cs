@@ -11,6 +11,15 @@ namespace EvlaNia.PdfLib
         Image,
         ImageWithText,
         AcroForm,
-        Xfa
+        Xfa,
+
+        // The names the server's actions give these values. Each action turns them into
+        // ImageFileFormat.PdfFormat as the extract rules do (Image, ImageWithText, and Text for
+        // the other three); which name stands for which value follows from those mappings.
+        First = Image, Second = ImageWithText, Third = Text, Fourth = AcroForm, Fifth = Xfa,
+        Exact = Image, Approximate = ImageWithText, Searchable = Text, SearchableExact = AcroForm, SearchableApproximate = Xfa,
+        pdf = Image, nonStandard = ImageWithText, pdfA = Text, pdfX = AcroForm, pdfE = Xfa,
+        Editable = ImageWithText, PdfA = Text, PdfAImage = AcroForm, PdfAEditable = Xfa,
+        Normal = Image, ImageOnly = ImageWithText, XfaImage = Text, XfaImageX = AcroForm
     }
 }
