@@ -368,7 +368,7 @@ namespace MS_Organize
 
                                     currentRuleLabel = rule.Label;
                                     // rule.Apply needs the page size in cm
-                                    SizeF pageSize = pdfDocumentProcessor.PageSize(iPage);
+                                    SizeF pageSize = pdfDocumentProcessor.PageSizePt(iPage);
                                     // PDF page sizes are in points, at 72 per inch. For example,
                                     // 595 pt / 72 * 2.54 gives about 20.99 cm.
                                     SizeF pageSizeCm = new SizeF(pageSize.Width / 72.0f * (float)2.54, pageSize.Height / 72.0f * (float)2.54);
