@@ -38,7 +38,7 @@ namespace EvlaNia.PdfLib
         PasswordAttemptsLimit = m_Passwords.Length;
         // Loading raises PasswordRequested once per attempt, and the handler picks the password
         // for each attempt.
-        LoadDocument(fileName);
+        base.LoadDocument(fileName);
         Password = m_Password;
         var producer = Document.Producer;
         // Documents produced by OmniPage OCR are flagged here so callers can normalize them; a

@@ -45,7 +45,7 @@ namespace DevExpress.Pdf
         internal PdfPage AddNewPage(PdfRectangle mediaBox)
         {
             SharpPage page = Inner.AddPage();
-            page.Elements["/MediaBox"] = new PdfSharp.Pdf.PdfRectangle(new PdfSharp.Drawing.XRect(mediaBox.Left, mediaBox.Bottom, mediaBox.Width, mediaBox.Height));
+            page.MediaBox = new PdfSharp.Pdf.PdfRectangle(new PdfSharp.Drawing.XRect(mediaBox.Left, mediaBox.Bottom, mediaBox.Width, mediaBox.Height));
             var result = new PdfPage(this, page);
             m_Pages.Add(result);
             Changed();
