@@ -17,6 +17,15 @@ namespace DevExpress.Office
         private static readonly object Lock = new object();
         private static readonly string Profile = Path.Combine(Path.GetTempPath(), "DevExpress.Docs.LibreOffice." + Process.GetCurrentProcess().Id);
 
+        static LibreOffice()
+        {
+            // One LibreOffice profile a process, so that processes converting at once do not share one; removed at exit.
+            AppDomain.CurrentDomain.ProcessExit += (sender, e) =>
+            {
+                try { if (Directory.Exists(Profile)) Directory.Delete(Profile, true); } catch (IOException) { } catch (UnauthorizedAccessException) { }
+            };
+        }
+
         /// <summary>Converts the file into the folder ("pdf", "odt", "ods"...) and returns the new file's path.</summary>
         public static string Convert(string source, string format, string folder, string inputFilter = null)
         {
