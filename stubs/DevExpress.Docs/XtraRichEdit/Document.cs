@@ -42,7 +42,11 @@ namespace DevExpress.XtraRichEdit.API.Native
                 throw new NotSupportedException("Only HTML content is appended to an HTML document before it is changed.");
             string html = File.ReadAllText(fileName);
             Match body = Regex.Match(html, @"<body[^>]*>(.*)</body>", RegexOptions.IgnoreCase | RegexOptions.Singleline);
-            m_AppendedHtml += body.Success ? body.Groups[1].Value : html;
+            // Relative links (pictures saved beside the appended file) are made absolute, as the joined text is
+            // written beside the loaded file.
+            string folder = new Uri(Path.GetDirectoryName(Path.GetFullPath(fileName)) + Path.DirectorySeparatorChar).AbsoluteUri;
+            m_AppendedHtml += Regex.Replace(body.Success ? body.Groups[1].Value : html, @"(\bsrc\s*=\s*[""'])(?![a-zA-Z][a-zA-Z0-9+.-]*:|/)",
+                match => match.Groups[1].Value + folder, RegexOptions.IgnoreCase);
         }
 
         public void BeginUpdate() { }
