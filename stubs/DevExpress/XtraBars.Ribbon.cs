@@ -253,9 +253,9 @@ namespace DevExpress.XtraBars.Ribbon
                     var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
                     foreach (var group in page.Groups.Where(g => g.Visible))
                     {
-                        var box = new GroupBox { Text = group.Text, AutoSize = true, Enabled = group.Enabled, Tag = group };
-                        var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, AutoSize = true };
+                        var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow };
                         group.ItemLinks.Fill(strip.Items, false);
+                        var box = new GroupBox { Text = group.Text, Enabled = group.Enabled, Tag = group, Size = new Size(Math.Max(80, strip.PreferredSize.Width + 16), 64) };
                         box.Controls.Add(strip);
                         flow.Controls.Add(box);
                     }

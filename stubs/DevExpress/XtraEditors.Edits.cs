@@ -247,7 +247,7 @@ namespace DevExpress.XtraEditors
             foreach (var b in p.Buttons)
             {
                 if (!b.Visible || ShowsOwnButton(b)) continue;
-                var c = new Button { Text = Glyph(b), Width = b.Width > 0 ? b.Width : 20, Height = Math.Max(16, Height - 2), Enabled = b.Enabled, Margin = Padding.Empty, Image = b.ImageOptions?.Image };
+                var c = new Button { Text = Glyph(b), Width = b.Width > 0 ? b.Width : 22, Height = Math.Max(16, Height - 2), Enabled = b.Enabled, Margin = Padding.Empty, Padding = Padding.Empty, Image = b.ImageOptions?.Image };
                 var button = b;
                 c.MouseDown += (s, e) => { if (e.Button == MouseButtons.Left) PerformButtonPressed(button); };
                 c.Click += (s, e) => PerformButtonClick(button);

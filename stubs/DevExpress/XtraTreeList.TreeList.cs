@@ -32,6 +32,8 @@ namespace DevExpress.XtraTreeList
         bool syncing, dirty;
         ToolTipController toolTipController;
         XtraEditors.Controls.BorderStyles borderStyle;
+        string activeFilter = "";
+        (TreeListColumn Column, HashSet<string> Values) filter;
 
         public TreeList()
         {
@@ -42,7 +44,7 @@ namespace DevExpress.XtraTreeList
             OptionsView.Changed += (s, e) => LayoutChanged();
             view.SelectedIndexChanged += (s, e) => TakeViewSelection();
             view.ItemCheck += ViewItemCheck;
-            view.ColumnClick += (s, e) => { };
+            view.ColumnClick += (s, e) => ColumnHeaderClicked(e.Column);
             view.ColumnWidthChanged += (s, e) =>
             {
                 if (syncing || e.ColumnIndex >= shownColumns.Count) return;
@@ -85,7 +87,18 @@ namespace DevExpress.XtraTreeList
         public int TreeLevelWidth { get; set; } = 18;
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public object RootValue { get; set; } = 0;
-        public string ActiveFilterString { get; set; } = "";
+        /// <summary>The filter, in the criteria form the filter popup writes: "[Field] = 'value'", "[Field] In ('a', 'b')",
+        /// "[Field] Is Null"; empty: no filter. Nodes whose value (or a child's) fails it are not shown.</summary>
+        public string ActiveFilterString
+        {
+            get => activeFilter;
+            set
+            {
+                activeFilter = value ?? "";
+                filter = ParseFilter(activeFilter);
+                LayoutChanged();
+            }
+        }
         public TreeListState State { get; private set; } = TreeListState.Regular;
         public bool HasFocus => ContainsFocus;
         public BaseEdit ActiveEditor { get; private set; }
@@ -390,7 +403,7 @@ namespace DevExpress.XtraTreeList
 
         List<TreeListNode> VisibleNodes()
         {
-            if (visibleCache == null) visibleCache = Walk(Sorted(Nodes), true).Where(n => n.Visible && (n.ParentNode == null || AllVisible(n.ParentNode))).ToList();
+            if (visibleCache == null) visibleCache = Walk(Sorted(Nodes), true).Where(n => n.Visible && (n.ParentNode == null || AllVisible(n.ParentNode)) && PassesFilter(n)).ToList();
             return visibleCache;
         }
 
@@ -602,6 +615,24 @@ namespace DevExpress.XtraTreeList
             if (hit.Node == focusedNode && hit.Column != null) ShowEditor();
         }
 
+        /// <summary>A header click sorts by the column (when it allows sorting) and reaches the code as a click on the header.</summary>
+        void ColumnHeaderClicked(int index)
+        {
+            if (index < 0 || index >= shownColumns.Count) return;
+            var column = shownColumns[index];
+            if (column.OptionsColumn.AllowSort)
+            {
+                var next = column.SortOrder == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
+                foreach (var c in Columns) c.SortOrder = SortOrder.None;
+                column.SortOrder = next;
+                LayoutChanged();
+            }
+            int x = 4;
+            for (int i = 0; i < index; i++) x += view.Columns[i].Width;
+            var p = PointToClient(view.PointToScreen(new Point(x, 2)));
+            OnMouseClick(new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
+        }
+
         void ViewDoubleClicked(MouseEventArgs e)
         {
             var hit = CalcHitInfo(PointToClient(view.PointToScreen(e.Location)));
@@ -722,23 +753,51 @@ namespace DevExpress.XtraTreeList
             return sb.ToString();
         }
 
-        /// <summary>Lists the column's distinct shown values; picking one keeps only the nodes showing it.</summary>
+        (TreeListColumn, HashSet<string>) ParseFilter(string text)
+        {
+            var m = System.Text.RegularExpressions.Regex.Match(text ?? "", @"^\s*\[([^\]]+)\]\s*(=\s*'((?:[^']|'')*)'|In\s*\((.*)\)|Is Null)\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            if (!m.Success) return (null, null);
+            var column = Columns[m.Groups[1].Value];
+            var values = new HashSet<string>();
+            if (m.Groups[3].Success) values.Add(m.Groups[3].Value.Replace("''", "'"));
+            else if (m.Groups[4].Success)
+                foreach (System.Text.RegularExpressions.Match v in System.Text.RegularExpressions.Regex.Matches(m.Groups[4].Value, "'((?:[^']|'')*)'")) values.Add(v.Groups[1].Value.Replace("''", "'"));
+            else values.Add("");
+            return (column, values);
+        }
+
+        bool PassesFilter(TreeListNode node)
+        {
+            if (filter.Column == null) return true;
+            if (filter.Values.Contains(Convert.ToString(node.GetValue(filter.Column)) ?? "")) return true;
+            return Walk(node.Nodes, false).Any(c => filter.Values.Contains(Convert.ToString(c.GetValue(filter.Column)) ?? ""));
+        }
+
+        static string Quote(string v) => "'" + v.Replace("'", "''") + "'";
+
+        /// <summary>A popup listing the column's distinct values to tick; OK filters the list to the ticked values.</summary>
         public void ShowFilterPopup(TreeListColumn column)
         {
-            var menu = new ContextMenuStrip();
-            menu.Items.Add("(All)", null, (s, e) => { foreach (var n in All()) n.Visible = true; ActiveFilterString = ""; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); });
-            foreach (var value in All().Select(n => GetDisplayText(n, column)).Distinct().OrderBy(v => v).Take(50))
+            if (column == null) return;
+            var values = All().Select(n => Convert.ToString(n.GetValue(column)) ?? "").Distinct().OrderBy(v => v).ToList();
+            var current = filter.Column == column ? filter.Values : null;
+            var form = new Form { FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Text = column.Caption, Size = new Size(220, 260), Location = MousePosition };
+            var list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
+            foreach (var v in values) list.Items.Add(v, current == null || current.Contains(v));
+            var ok = new Button { Text = "OK", Dock = DockStyle.Bottom };
+            ok.Click += (s, e) =>
             {
-                var v = value;
-                menu.Items.Add(v, null, (s, e) =>
-                {
-                    foreach (var n in All()) n.Visible = GetDisplayText(n, column) == v;
-                    ActiveFilterString = $"[{column.FieldName}] = '{v.Replace("'", "''")}'";
-                    ColumnFilterChanged?.Invoke(this, EventArgs.Empty);
-                });
-            }
-            var hit = PointToClient(MousePosition);
-            menu.Show(this, hit);
+                var picked = list.CheckedItems.Cast<string>().ToList();
+                string text = picked.Count == values.Count || picked.Count == 0 ? "" : picked.Count == 1 ? $"[{column.FieldName}] = {Quote(picked[0])}"
+                    : $"[{column.FieldName}] In ({string.Join(", ", picked.Select(Quote))})";
+                if (text != activeFilter) { ActiveFilterString = text; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
+                form.Close();
+            };
+            form.Controls.Add(list);
+            form.Controls.Add(ok);
+            form.Deactivate += (s, e) => form.Close();
+            FilterPopupExcelCustomizeTemplate?.Invoke(this, new FilterPopupExcelCustomizeTemplateEventArgs { Template = list });
+            form.Show(FindForm());
         }
         #endregion
     }
