@@ -401,6 +401,17 @@ namespace DevExpress.XtraEditors
 
         protected override bool ShowsOwnButton(EditorButton b) => IsDropDownKind(b);
 
+        /// <summary>Setting the text chooses the item showing it, or else takes the text as the value.</summary>
+        public override string Text
+        {
+            get => base.Text;
+            set
+            {
+                var item = Properties.Items.Cast<object>().FirstOrDefault(i => i?.ToString() == value);
+                EditValue = item ?? value;
+            }
+        }
+
         public int SelectedIndex
         {
             get => IndexOfValue(EditValue);

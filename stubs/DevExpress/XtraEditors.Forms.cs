@@ -119,7 +119,12 @@ namespace DevExpress.XtraEditors
             Panel2 = new SplitGroupPanel();
             split.Panel1.Controls.Add(Panel1);
             split.Panel2.Controls.Add(Panel2);
-            split.SplitterMoved += (s, e) => { SplitterMoved?.Invoke(this, EventArgs.Empty); SplitterPositionChanged?.Invoke(this, EventArgs.Empty); };
+            split.SplitterMoved += (s, e) =>
+            {
+                if (split.Capture || Applies(position)) position = -1;
+                SplitterMoved?.Invoke(this, EventArgs.Empty);
+                SplitterPositionChanged?.Invoke(this, EventArgs.Empty);
+            };
             Controls.Add(split);
             split.FixedPanel = System.Windows.Forms.FixedPanel.Panel1;
         }
@@ -142,17 +147,34 @@ namespace DevExpress.XtraEditors
         }
 
         int Extent => Horizontal ? split.Width : split.Height;
+        int position = -1;
 
+        /// <summary>Size of the fixed panel; kept when the control is still too small for it and applied when it grows.</summary>
         public int SplitterPosition
         {
-            get => fixedPanel == SplitFixedPanel.Panel2 ? Extent - split.SplitterDistance - split.SplitterWidth : split.SplitterDistance;
+            get
+            {
+                int actual = fixedPanel == SplitFixedPanel.Panel2 ? Extent - split.SplitterDistance - split.SplitterWidth : split.SplitterDistance;
+                return position >= 0 && !Applies(position) ? position : actual;
+            }
             set
             {
-                int d = fixedPanel == SplitFixedPanel.Panel2 ? Extent - value - split.SplitterWidth : value;
-                try { if (d > 0) split.SplitterDistance = d; } catch (InvalidOperationException) { } catch (ArgumentException) { }
+                position = value;
+                Apply();
                 SplitterPositionChanged?.Invoke(this, EventArgs.Empty);
             }
         }
+
+        int Distance(int pos) => fixedPanel == SplitFixedPanel.Panel2 ? Extent - pos - split.SplitterWidth : pos;
+        bool Applies(int pos) { int d = Distance(pos); return d >= split.Panel1MinSize && d <= Extent - split.Panel2MinSize - split.SplitterWidth; }
+
+        void Apply()
+        {
+            if (position < 0 || !Applies(position)) return;
+            try { split.SplitterDistance = Distance(position); } catch (InvalidOperationException) { } catch (ArgumentException) { }
+        }
+
+        protected override void OnSizeChanged(EventArgs e) { base.OnSizeChanged(e); Apply(); }
 
         public SplitPanelVisibility PanelVisibility
         {
@@ -288,8 +310,8 @@ namespace DevExpress.XtraEditors
 
     public enum DropDownArrowStyle { Default, Show, Hide, SplitButton, ShowFocusOut, Hidden }
 
-    /// <summary>Button with a drop-down part: a press on the arrow (the right 16 pixels, or the whole button when
-    /// there is no split) shows its DropDownControl (a PopupMenu or a PopupControlContainer) below the button.</summary>
+    /// <summary>Button with a drop-down part: a press on the arrow (the right 16 pixels; the whole button with the Show
+    /// style) shows its DropDownControl (a PopupMenu or a PopupControlContainer) below the button.</summary>
     public class DropDownButton : SimpleButton
     {
         const int ArrowWidth = 16;
@@ -301,8 +323,9 @@ namespace DevExpress.XtraEditors
 
         protected override void OnMouseDown(MouseEventArgs e)
         {
-            bool arrow = DropDownArrowStyle == DropDownArrowStyle.Hide || DropDownArrowStyle == DropDownArrowStyle.Hidden
-                ? false : DropDownArrowStyle != DropDownArrowStyle.SplitButton || e.X >= Width - ArrowWidth;
+            // Show: the whole button opens the drop-down; Hide/Hidden: it only clicks; otherwise (split) the arrow part opens it.
+            bool arrow = DropDownArrowStyle == DropDownArrowStyle.Show
+                || (DropDownArrowStyle != DropDownArrowStyle.Hide && DropDownArrowStyle != DropDownArrowStyle.Hidden && e.X >= Width - ArrowWidth);
             if (arrow && DropDownControl != null && e.Button == MouseButtons.Left)
             {
                 ShowDropDown();

@@ -29,7 +29,7 @@ namespace DevExpress.XtraTreeList
         TreeListColumn focusedColumn;
         object dataSource;
         int nextId, lockCount;
-        bool syncing, dirty;
+        bool syncing, dirty, focusedByPress;
         ToolTipController toolTipController;
         XtraEditors.Controls.BorderStyles borderStyle;
         string activeFilter = "";
@@ -352,6 +352,13 @@ namespace DevExpress.XtraTreeList
         {
             if (syncing) return;
             var picked = view.SelectedIndices.Cast<int>().Where(i => i < shown.Count).Select(i => shown[i]).ToList();
+            var before = focusedNode;
+            TakePicked(picked);
+            if (focusedNode != before && MouseButtons != MouseButtons.None) focusedByPress = true;
+        }
+
+        void TakePicked(List<TreeListNode> picked)
+        {
             if (view.FocusedItem != null && view.FocusedItem.Selected && view.FocusedItem.Index < shown.Count)
             {
                 var f = shown[view.FocusedItem.Index];
@@ -612,6 +619,8 @@ namespace DevExpress.XtraTreeList
                 if (e.X < glyphRight) { hit.Node.Expanded = !hit.Node.Expanded; return; }
             }
             if (hit.Column != null && hit.Column.OptionsColumn.AllowFocus) focusedColumn = hit.Column;
+            // A click that moved the focus only focuses; a click on the focused node opens its editor.
+            if (focusedByPress) { focusedByPress = false; return; }
             if (hit.Node == focusedNode && hit.Column != null) ShowEditor();
         }
 
