@@ -2,5 +2,5 @@
 // System.Drawing.Printing.PaperKind (settings hold the name).
 namespace DevExpress.Drawing.Printing
 {
-    public enum DXPaperKind { Custom = 0, Letter = 1, Tabloid = 3, Ledger = 4, Legal = 5, A3 = 8, A4 = 9, A5 = 11 }
+    public enum DXPaperKind { Letter = 1, Ledger = 4, Legal = 5, A3 = 8, A4 = 9 }
 }

@@ -12,7 +12,6 @@ namespace DevExpress.Utils.Menu
 
     public class DXMenuItem : IDXMenuItem
     {
-        public DXMenuItem() { }
         public DXMenuItem(string caption) { Caption = caption; }
         public DXMenuItem(string caption, EventHandler click) { Caption = caption; Click += click; }
         public string Caption { get; set; }
@@ -34,7 +33,6 @@ namespace DevExpress.Utils.Menu
 
     public class DXSubMenuItem : DXMenuItem
     {
-        public DXSubMenuItem() { }
         public DXSubMenuItem(string caption) : base(caption) { }
         public DXMenuItemCollection Items { get; } = new DXMenuItemCollection();
 
@@ -94,11 +92,7 @@ namespace DevExpress.Utils.Drawing
         public virtual void CalcObjectBounds(ObjectInfoArgs e) { }
     }
 
-    public class GroupObjectPainter : ObjectPainter
-    {
-        public GroupObjectPainter() { }
-        public GroupObjectPainter(IPanelControlOwner owner) { }
-    }
+    public class GroupObjectPainter : ObjectPainter { }
 
     /// <summary>Owner of a group painter (the group control).</summary>
     public interface IPanelControlOwner { }
@@ -144,7 +138,6 @@ namespace DevExpress.LookAndFeel
         public UserLookAndFeel ActiveLookAndFeel => UseDefaultLookAndFeel && this != Default ? Default : this;
         public ActiveLookAndFeelStyle ActiveStyle => (ActiveLookAndFeelStyle)Enum.Parse(typeof(ActiveLookAndFeelStyle), ActiveLookAndFeel.Style.ToString());
         public string ActiveSvgPaletteName { get; set; } = "";
-        public string ActiveSkinName => ActiveLookAndFeel.SkinName;
         public bool CompactUIModeForced { get; set; }
         public bool UseDefaultLookAndFeel { get; set; } = true;
         public string SkinName { get => skinName; set { skinName = value; StyleChanged?.Invoke(this, EventArgs.Empty); } }

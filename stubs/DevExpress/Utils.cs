@@ -293,8 +293,6 @@ namespace DevExpress.Utils.Taskbar
     /// <summary>Windows taskbar helper; the overlay icon only holds its value.</summary>
     public class TaskbarAssistant : Component
     {
-        public TaskbarAssistant() { }
-        public TaskbarAssistant(IContainer container) { container?.Add(this); }
         public Image OverlayIcon { get; set; }
         public Control ParentControl { get; set; }
     }

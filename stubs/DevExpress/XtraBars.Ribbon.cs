@@ -48,7 +48,6 @@ namespace DevExpress.XtraBars.Ribbon
         string text = "";
         bool visible = true, enabled = true;
         public RibbonPageGroup() { ItemLinks.Changed += (s, e) => Ribbon?.Rebuild(); }
-        public RibbonPageGroup(string text) : this() { this.text = text; }
         public RibbonPageGroupAlignment Alignment { get; set; }
         public bool AllowTextClipping { get; set; } = true;
         public DefaultBoolean CaptionButtonVisible { get; set; }
@@ -69,7 +68,6 @@ namespace DevExpress.XtraBars.Ribbon
         internal RibbonPageGroupCollection(RibbonPage page) { this.page = page; }
         protected override void InsertItem(int index, RibbonPageGroup item) { item.Page = page; base.InsertItem(index, item); }
         protected override void OnChanged() { base.OnChanged(); page.Ribbon?.Rebuild(); }
-        public RibbonPageGroup GetGroupByName(string name) => this.FirstOrDefault(g => g.Name == name);
     }
 
     public class RibbonPage : Component
@@ -77,7 +75,6 @@ namespace DevExpress.XtraBars.Ribbon
         string text = "";
         bool visible = true;
         public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
-        public RibbonPage(string text) : this() { this.text = text; }
         public RibbonPageGroupCollection Groups { get; }
         public RibbonPageImageOptions ImageOptions { get; } = new RibbonPageImageOptions();
         public string Name { get; set; } = "";
@@ -93,7 +90,6 @@ namespace DevExpress.XtraBars.Ribbon
         internal RibbonPageCollection(RibbonControl ribbon) { this.ribbon = ribbon; }
         protected override void InsertItem(int index, RibbonPage item) { item.Ribbon = ribbon; base.InsertItem(index, item); }
         protected override void OnChanged() { base.OnChanged(); ribbon.Rebuild(); }
-        public RibbonPage this[string text] => this.FirstOrDefault(p => p.Text == text);
     }
 
     public class RibbonPageChangingEventArgs : CancelEventArgs

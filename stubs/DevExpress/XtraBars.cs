@@ -197,8 +197,6 @@ namespace DevExpress.XtraBars
 
     public class BarCheckItem : BarBaseButtonItem
     {
-        public BarCheckItem() { }
-        public BarCheckItem(BarManager manager, bool isChecked) { manager?.Items.Add(this); Checked = isChecked; }
         public override bool CanDown => true;
         public bool Checked { get => Down; set => Down = value; }
         public event ItemClickEventHandler CheckedChanged;
@@ -394,7 +392,6 @@ namespace DevExpress.XtraBars
     public class Bar
     {
         public Bar() { LinksPersistInfo = new LinksInfo(ItemLinks); ItemLinks.Changed += (s, e) => Manager?.RefreshBars(); }
-        public Bar(BarManager manager, string name) : this() { BarName = name; Text = name; manager?.Bars.Add(this); }
         public BarManager Manager { get; internal set; }
         public string BarName { get; set; }
         public string Text { get; set; }
@@ -467,7 +464,6 @@ namespace DevExpress.XtraBars
         public XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new XtraEditors.Repository.RepositoryItemCollection();
         public bool ShowScreenTipsInMenus { get; set; }
         public ToolTipController ToolTipController { get; set; }
-        public object Controller { get; set; }
 
         public Control Form
         {
@@ -514,8 +510,6 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public string Name { get; set; }
         public object Tag { get; set; }
-        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         internal void Fill(ToolStripItemCollection target) => ItemLinks.Fill(target);
     }
 
@@ -527,7 +521,6 @@ namespace DevExpress.XtraBars
         public PopupMenu(IContainer container) { container?.Add(this); }
         public PopupMenu(BarManager manager) { Manager = manager; }
         public Ribbon.RibbonControl Ribbon { get; set; }
-        public bool Visible => menu != null && menu.Visible;
         public event CancelEventHandler BeforePopup;
         public event EventHandler CloseUp;
         public event EventHandler Popup;
@@ -561,7 +554,6 @@ namespace DevExpress.XtraBars
         public PopupControlContainer(IContainer container) : this() { }
         public BarManager Manager { get; set; }
         public Size FormMinimumSize { get; set; }
-        public Ribbon.RibbonControl Ribbon { get; set; }
         public event EventHandler<CancelEventArgs> BeforePopup;
         public event EventHandler<EventArgs> Popup;
         public event EventHandler CloseUp;
@@ -596,15 +588,12 @@ namespace DevExpress.XtraBars
     {
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
-        public BarAndDockingController() { }
-        public BarAndDockingController(IContainer container) { container?.Add(this); }
         public Ribbon.RibbonAppearances AppearancesRibbon { get; } = new Ribbon.RibbonAppearances();
         public Docking2010.DockingProperties PropertiesDocking { get; } = new Docking2010.DockingProperties();
     }
 
     public class DefaultBarAndDockingController : Component
     {
-        public DefaultBarAndDockingController() { }
         public DefaultBarAndDockingController(IContainer container) { container?.Add(this); }
         public BarAndDockingController Controller { get; } = new BarAndDockingController();
     }

@@ -106,7 +106,6 @@ namespace DevExpress.XtraEditors.Controls
     {
         public OpenLinkEventArgs(object link) { EditValue = link; }
         public object EditValue { get; set; }
-        public bool Handled { get; set; }
     }
 
     public delegate void OpenLinkEventHandler(object sender, OpenLinkEventArgs e);
@@ -119,12 +118,7 @@ namespace DevExpress.XtraEditors.Controls
 
     public delegate void BeforeShowMenuEventHandler(object sender, BeforeShowMenuEventArgs e);
 
-    public class ComboBoxItem
-    {
-        public ComboBoxItem(object value) { Value = value; }
-        public object Value { get; set; }
-        public override string ToString() => Value?.ToString() ?? "";
-    }
+    public class ComboBoxItem { }
 
     /// <summary>A combo box's items (a CollectionBase, as the code casts it); tells the editor when it changes.</summary>
     public class ComboBoxItemCollection : CollectionBase
@@ -136,8 +130,6 @@ namespace DevExpress.XtraEditors.Controls
         public void AddRange(IEnumerable items) { foreach (var i in items) List.Add(i); }
         public void Insert(int index, object item) => List.Insert(index, item);
         public int IndexOf(object item) => List.IndexOf(item);
-        public bool Contains(object item) => List.Contains(item);
-        public void Remove(object item) => List.Remove(item);
         public object[] ToArray() { var a = new object[Count]; List.CopyTo(a, 0); return a; }
         protected override void OnInsertComplete(int index, object value) => Changed?.Invoke(this, EventArgs.Empty);
         protected override void OnRemoveComplete(int index, object value) => Changed?.Invoke(this, EventArgs.Empty);
@@ -151,8 +143,6 @@ namespace DevExpress.XtraEditors.Controls
     {
         CheckState checkState;
         internal event EventHandler Changed;
-        public CheckedListBoxItem() { }
-        public CheckedListBoxItem(object value) { Value = value; }
         public CheckedListBoxItem(object value, string description) { Value = value; Description = description; }
         public CheckedListBoxItem(object value, string description, CheckState checkState) : this(value, description) { this.checkState = checkState; }
         public object Value { get; set; }
@@ -198,7 +188,6 @@ namespace DevExpress.XtraEditors.Mask
     {
         readonly Dictionary<string, object> values = new Dictionary<string, object>();
         public void Set(string name, object value) { values[name] = value; }
-        public object Get(string name) => values.TryGetValue(name, out var v) ? v : null;
     }
 }
 
@@ -251,7 +240,6 @@ namespace DevExpress.XtraEditors.Repository
     public class ContextImageOptions : ImageOptions
     {
         public ContextImageAlignment Alignment { get; set; }
-        public Image Image { get; set; }
     }
 
     public class RepositoryItemTextEdit : RepositoryItem
@@ -378,11 +366,8 @@ namespace DevExpress.XtraEditors.Repository
     {
         public ContentAlignment PictureAlignment { get; set; } = ContentAlignment.MiddleCenter;
         public CameraMenuItemVisibility ShowCameraMenuItem { get; set; }
-        public PictureSizeMode SizeMode { get; set; }
         public override BaseEdit CreateEditor() => new PictureEdit(this);
     }
-
-    public enum PictureSizeMode { Clip, Stretch, Zoom, StretchHorizontal, StretchVertical, Squeeze }
 
     public class RepositoryItemRadioGroup : RepositoryItem
     {
@@ -407,13 +392,11 @@ namespace DevExpress.XtraEditors.Repository
     {
         public int Minimum { get; set; }
         public int Maximum { get; set; } = 100;
-        public bool ShowTitle { get; set; }
         public override BaseEdit CreateEditor() => new ProgressBarControl(this);
     }
 
     public class RepositoryItemMarqueeProgressBar : RepositoryItem
     {
-        public int MarqueeAnimationSpeed { get; set; } = 100;
         public override BaseEdit CreateEditor() => new MarqueeProgressBarControl(this);
     }
 

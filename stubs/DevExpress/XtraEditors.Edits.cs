@@ -155,7 +155,6 @@ namespace DevExpress.XtraEditors
         public string SelectedText { get => MaskBox?.SelectedText ?? ""; set { if (MaskBox != null) MaskBox.SelectedText = value; } }
         public int SelectionStart { get => MaskBox?.SelectionStart ?? 0; set { if (MaskBox != null) MaskBox.SelectionStart = value; } }
         public int SelectionLength { get => MaskBox?.SelectionLength ?? 0; set { if (MaskBox != null) MaskBox.SelectionLength = value; } }
-        public void SelectAll() => MaskBox?.SelectAll();
 
         protected override void UpdateControl(object value)
         {
@@ -861,10 +860,6 @@ namespace DevExpress.XtraEditors
     {
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
-        ToolTipController toolTipController;
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public SuperToolTip SuperTip { get; set; }
-        public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; value?.Serve(this); } }
         public int ItemCount => base.Items.Count;
     }
 

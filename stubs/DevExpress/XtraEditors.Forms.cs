@@ -3,6 +3,7 @@
 using System;
 using System.ComponentModel;
 using System.Drawing;
+using System.Linq;
 using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors.Controls;
@@ -20,7 +21,6 @@ namespace DevExpress.XtraEditors
     {
         public XtraForm() { IconOptions = new FormIconOptions(this); }
         public FormIconOptions IconOptions { get; }
-        public LookAndFeel.UserLookAndFeel LookAndFeel { get; } = new LookAndFeel.UserLookAndFeel();
 
         public Size MaximumClientSize
         {
@@ -81,7 +81,7 @@ namespace DevExpress.XtraEditors
     }
 
     /// <summary>Panel with a caption bar showing its Text.</summary>
-    public class GroupControl : PanelControl
+    public class GroupControl : PanelControl, Utils.Drawing.IPanelControlOwner
     {
         const int CaptionHeight = 20;
         public GroupControl() { Padding = new Padding(2, CaptionHeight + 2, 2, 2); }
@@ -194,11 +194,8 @@ namespace DevExpress.XtraEditors
     {
         LabelAutoSizeMode autoSizeMode;
         BorderStyles borderStyle;
-        ToolTipController toolTipController;
         public LabelControl() { AutoSize = true; }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public SuperToolTip SuperTip { get; set; }
-        public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; value?.Serve(this); } }
         public new LabelAutoSizeMode AutoSizeMode
         {
             get => autoSizeMode;
@@ -352,7 +349,7 @@ namespace DevExpress.XtraEditors
 
     public class XtraMessageShowingArgs : EventArgs
     {
-        public XtraMessageShowingArgs(Form form) { MessageBoxForm = form; }
+        internal XtraMessageShowingArgs(Form form) { MessageBoxForm = form; }
         public Form MessageBoxForm { get; }
     }
 
@@ -360,25 +357,70 @@ namespace DevExpress.XtraEditors
     {
         public string Caption { get; set; }
         public string Text { get; set; }
-        public MessageBoxButtons Buttons { get; set; }
         public event EventHandler<XtraMessageShowingArgs> Showing;
-        internal bool HasShowing => Showing != null;
+        internal void RaiseShowing(Form form) => Showing?.Invoke(this, new XtraMessageShowingArgs(form));
     }
 
-    /// <summary>Message box: hands on to the WinForms MessageBox.</summary>
+    /// <summary>Message box: a small XtraForm with the text and the buttons asked for, whose labels come from
+    /// Localizer.Active; Showing (of XtraMessageBoxArgs) gets the form before it is shown.</summary>
     public static class XtraMessageBox
     {
-        public static DialogResult Show(string text) => MessageBox.Show(text);
-        public static DialogResult Show(string text, string caption) => MessageBox.Show(text, caption);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(text, caption, buttons);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(text, caption, buttons, icon);
-        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(text, caption, buttons, icon, defaultButton);
-        public static DialogResult Show(IWin32Window owner, string text) => MessageBox.Show(owner, text);
-        public static DialogResult Show(IWin32Window owner, string text, string caption) => MessageBox.Show(owner, text, caption);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => MessageBox.Show(owner, text, caption, buttons);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => MessageBox.Show(owner, text, caption, buttons, icon);
-        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => MessageBox.Show(owner, text, caption, buttons, icon, defaultButton);
-        public static DialogResult Show(XtraMessageBoxArgs args) => MessageBox.Show(args.Text, args.Caption, args.Buttons);
+        public static DialogResult Show(string text) => Show(null, text, "", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
+        public static DialogResult Show(string text, string caption) => Show(null, text, caption, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons) => Show(null, text, caption, buttons, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => Show(null, text, caption, buttons, icon, MessageBoxDefaultButton.Button1);
+        public static DialogResult Show(string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton) => Show(null, text, caption, buttons, icon, defaultButton);
+        public static DialogResult Show(IWin32Window owner, string text) => Show(owner, text, "", MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
+        public static DialogResult Show(IWin32Window owner, string text, string caption) => Show(owner, text, caption, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons) => Show(owner, text, caption, buttons, MessageBoxIcon.None, MessageBoxDefaultButton.Button1);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon) => Show(owner, text, caption, buttons, icon, MessageBoxDefaultButton.Button1);
+        public static DialogResult Show(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+            => Run(owner, text, caption, buttons, icon, defaultButton, null);
+        public static DialogResult Show(XtraMessageBoxArgs args) => Run(null, args.Text, args.Caption, MessageBoxButtons.OK, MessageBoxIcon.None, MessageBoxDefaultButton.Button1, args);
+
+        static DialogResult Run(IWin32Window owner, string text, string caption, MessageBoxButtons buttons, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton, XtraMessageBoxArgs args)
+        {
+            using (var form = new XtraForm { Text = caption ?? "", FormBorderStyle = FormBorderStyle.FixedDialog, MinimizeBox = false, MaximizeBox = false, ShowInTaskbar = false, StartPosition = owner == null ? FormStartPosition.CenterScreen : FormStartPosition.CenterParent, AutoSize = true, AutoSizeMode = AutoSizeMode.GrowAndShrink, Padding = new Padding(12) })
+            {
+                var layout = new TableLayoutPanel { AutoSize = true, ColumnCount = 2, Dock = DockStyle.Fill };
+                var image = icon == MessageBoxIcon.Error ? SystemIcons.Error : icon == MessageBoxIcon.Warning ? SystemIcons.Warning : icon == MessageBoxIcon.Question ? SystemIcons.Question : icon == MessageBoxIcon.Information ? SystemIcons.Information : null;
+                layout.Controls.Add(new PictureBox { Image = image?.ToBitmap(), Size = image == null ? Size.Empty : new Size(36, 36), Margin = new Padding(0, 0, 8, 0) }, 0, 0);
+                layout.Controls.Add(new Label { Text = text ?? "", AutoSize = true, MaximumSize = new Size(480, 0), Margin = new Padding(0, 4, 0, 12) }, 1, 0);
+                var row = new FlowLayoutPanel { AutoSize = true, FlowDirection = FlowDirection.RightToLeft, Dock = DockStyle.Fill };
+                var results = buttons == MessageBoxButtons.OKCancel ? new[] { DialogResult.OK, DialogResult.Cancel }
+                    : buttons == MessageBoxButtons.YesNo ? new[] { DialogResult.Yes, DialogResult.No }
+                    : buttons == MessageBoxButtons.YesNoCancel ? new[] { DialogResult.Yes, DialogResult.No, DialogResult.Cancel }
+                    : buttons == MessageBoxButtons.RetryCancel ? new[] { DialogResult.Retry, DialogResult.Cancel }
+                    : buttons == MessageBoxButtons.AbortRetryIgnore ? new[] { DialogResult.Abort, DialogResult.Retry, DialogResult.Ignore }
+                    : new[] { DialogResult.OK };
+                var controls = new SimpleButton[results.Length];
+                for (int i = 0; i < results.Length; i++) controls[i] = new SimpleButton { Text = Label(results[i]), DialogResult = results[i], AutoSize = true, MinimumSize = new Size(75, 23) };
+                foreach (var b in controls.Reverse()) row.Controls.Add(b);
+                layout.Controls.Add(row, 0, 1);
+                layout.SetColumnSpan(row, 2);
+                form.Controls.Add(layout);
+                int d = defaultButton == MessageBoxDefaultButton.Button3 ? 2 : defaultButton == MessageBoxDefaultButton.Button2 ? 1 : 0;
+                form.AcceptButton = controls[Math.Min(d, controls.Length - 1)];
+                form.ActiveControl = controls[Math.Min(d, controls.Length - 1)];
+                var cancel = controls.FirstOrDefault(b => b.DialogResult == DialogResult.Cancel) ?? (controls.Length == 1 ? controls[0] : null);
+                if (cancel != null) form.CancelButton = cancel;
+                args?.RaiseShowing(form);
+                return owner == null ? form.ShowDialog() : form.ShowDialog(owner);
+            }
+        }
+
+        static string Label(DialogResult result)
+        {
+            var l = Localizer.Active;
+            switch (result)
+            {
+                case DialogResult.OK: return l.GetLocalizedString(StringId.XtraMessageBoxOkButtonText);
+                case DialogResult.Cancel: return l.GetLocalizedString(StringId.XtraMessageBoxCancelButtonText);
+                case DialogResult.Yes: return l.GetLocalizedString(StringId.XtraMessageBoxYesButtonText);
+                case DialogResult.No: return l.GetLocalizedString(StringId.XtraMessageBoxNoButtonText);
+                default: return result.ToString();
+            }
+        }
     }
 }
 

@@ -80,7 +80,6 @@ namespace DevExpress.XtraGrid.Columns
     {
         public string FieldName { get; set; }
         public string Caption { get; set; }
-        public bool Visible { get; set; } = true;
     }
 
     public class GridColumnCollection : DXCollection<GridColumn>
@@ -162,7 +161,6 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
     {
         public Graphics Graphics { get; set; }
         public int RowHandle { get; set; }
-        public bool Handled { get; set; }
     }
 
     public delegate void WinExplorerViewCustomDrawItemEventHandler(object sender, WinExplorerViewCustomDrawItemEventArgs e);

@@ -42,14 +42,9 @@ namespace DevExpress.XtraTab
         internal XtraTabPageCollection(XtraTabControl owner) { this.owner = owner; }
         public int Count => list.Count;
         public XtraTabPage this[int index] => list[index];
-        public XtraTabPage Add(string text) { var p = new XtraTabPage { Text = text }; Add(p); return p; }
         public void Add(XtraTabPage page) { if (list.Contains(page)) return; page.Owner = owner; list.Add(page); owner.ShowPages(); }
         public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) Add(p); }
-        public void Insert(int index, XtraTabPage page) { page.Owner = owner; list.Insert(index, page); owner.ShowPages(); }
-        public void Remove(XtraTabPage page) { if (list.Remove(page)) { page.Owner = null; owner.ShowPages(); } }
-        public void Clear() { list.Clear(); owner.ShowPages(); }
         public int IndexOf(XtraTabPage page) => list.IndexOf(page);
-        public bool Contains(XtraTabPage page) => list.Contains(page);
         public IEnumerator<XtraTabPage> GetEnumerator() => list.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -194,6 +189,5 @@ namespace DevExpress.XtraTab.Registrator
         readonly Dictionary<string, BaseViewInfoRegistrator> styles = new Dictionary<string, BaseViewInfoRegistrator>();
         public static PaintStyleCollection DefaultPaintStyles { get; } = new PaintStyleCollection();
         public void Add(BaseViewInfoRegistrator registrator) => styles[registrator.ViewName] = registrator;
-        public BaseViewInfoRegistrator this[string viewName] => styles.TryGetValue(viewName, out var r) ? r : null;
     }
 }

@@ -98,13 +98,6 @@ namespace DevExpress.XtraTreeList.Columns
         public TreeListColumn this[int index] => index >= 0 && index < list.Count ? list[index] : null;
         public TreeListColumn this[string fieldName] => list.FirstOrDefault(c => c.FieldName == fieldName);
 
-        public TreeListColumn Add()
-        {
-            var c = new TreeListColumn();
-            Add(c);
-            return c;
-        }
-
         public void Add(TreeListColumn column)
         {
             if (column.Owner == this) return;
@@ -114,11 +107,9 @@ namespace DevExpress.XtraTreeList.Columns
         }
 
         public void AddRange(TreeListColumn[] columns) { foreach (var c in columns) Add(c); }
-        public void Remove(TreeListColumn column) { if (list.Remove(column)) { column.Owner = null; TreeList.LayoutChanged(); } }
         public void Clear() { foreach (var c in list) c.Owner = null; list.Clear(); TreeList.LayoutChanged(); }
         public int IndexOf(TreeListColumn column) => list.IndexOf(column);
         public TreeListColumn ColumnByName(string name) => list.FirstOrDefault(c => c.Name == name);
-        public TreeListColumn ColumnByFieldName(string fieldName) => this[fieldName];
         public IEnumerator<TreeListColumn> GetEnumerator() => list.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -165,19 +156,15 @@ namespace DevExpress.XtraTreeList.Nodes
         }
 
         public bool Checked { get => isChecked; set { isChecked = value; TreeList.NodeChanged(this); } }
-        public CheckState CheckState { get => isChecked ? CheckState.Checked : CheckState.Unchecked; set => Checked = value == CheckState.Checked; }
         public bool Visible { get => visible; set { visible = value; TreeList.LayoutChanged(); } }
         public bool Selected
         {
             get => TreeList.Selection.Contains(this);
             set { if (value) TreeList.Selection.Add(this); else TreeList.Selection.Remove(this); }
         }
-        public bool Focused => TreeList.FocusedNode == this;
 
-        public void Expand() => Expanded = true;
         public void Expand(bool recursive) { Expanded = true; if (recursive) foreach (var n in Nodes) n.Expand(true); }
         public void ExpandAll() => Expand(true);
-        public void Collapse() => Expanded = false;
 
         public object this[object columnID]
         {
@@ -219,8 +206,6 @@ namespace DevExpress.XtraTreeList.Nodes
             values.Clear();
             if (data != null) values.AddRange(data);
         }
-
-        public string GetDisplayText(object columnID) => TreeList.GetDisplayText(this, TreeList.ResolveColumn(columnID));
     }
 
     public class TreeListNodes : IEnumerable<TreeListNode>
@@ -231,8 +216,6 @@ namespace DevExpress.XtraTreeList.Nodes
         public TreeListNode ParentNode { get; }
         public int Count => list.Count;
         public TreeListNode this[int index] => list[index];
-        public TreeListNode FirstNode => list.Count > 0 ? list[0] : null;
-        public TreeListNode LastNode => list.Count > 0 ? list[list.Count - 1] : null;
         public int IndexOf(TreeListNode node) => list.IndexOf(node);
         public void Remove(TreeListNode node) => treeList.DeleteNode(node);
         public void Clear()
@@ -240,8 +223,6 @@ namespace DevExpress.XtraTreeList.Nodes
             if (ParentNode == null) treeList.ClearNodes();
             else foreach (var n in list.ToArray()) treeList.DeleteNode(n);
         }
-
-        public TreeListNode Add(object nodeData) => treeList.AppendNode(nodeData, ParentNode);
 
         internal void Insert(int index, TreeListNode node) => list.Insert(Math.Max(0, Math.Min(index, list.Count)), node);
         internal void Append(TreeListNode node) => list.Add(node);
@@ -334,7 +315,6 @@ namespace DevExpress.XtraTreeList
         public TreeListNode this[int index] => list[index];
         public bool Contains(TreeListNode node) => list.Contains(node);
         public void Add(TreeListNode node) { if (node != null && !list.Contains(node)) { list.Add(node); treeList.SelectionChangedInternal(); } }
-        public void Add(IEnumerable<TreeListNode> nodes) { foreach (var n in nodes) Add(n); }
         public void Remove(TreeListNode node) { if (list.Remove(node)) treeList.SelectionChangedInternal(); }
         public void Clear() { if (list.Count == 0) return; list.Clear(); treeList.SelectionChangedInternal(); }
         internal void Set(IEnumerable<TreeListNode> nodes)
@@ -354,8 +334,6 @@ namespace DevExpress.XtraTreeList
         public TreeListColumn Column { get; internal set; }
         public HitInfoType HitInfoType { get; internal set; } = HitInfoType.Empty;
         public Point MousePoint { get; internal set; }
-        public bool InRow => Node != null;
-        public bool InRowCell => HitInfoType == HitInfoType.Cell;
     }
 
     public class NodeEventArgs : EventArgs
@@ -449,7 +427,6 @@ namespace DevExpress.XtraTreeList
         public TreeListColumn Column { get; set; }
         public Utils.Drawing.ObjectInfoArgs ObjectArgs { get; set; }
         public Utils.Drawing.ObjectPainter Painter { get; set; }
-        public bool Handled { get; set; }
     }
 
     public delegate void CustomDrawColumnHeaderEventHandler(object sender, CustomDrawColumnHeaderEventArgs e);
@@ -481,7 +458,6 @@ namespace DevExpress.XtraTreeList.ViewInfo
     public class ColumnInfo : Utils.Drawing.ObjectInfoArgs
     {
         public Utils.Drawing.DrawElementInfoCollection InnerElements { get; } = new Utils.Drawing.DrawElementInfoCollection();
-        public TreeListColumn Column { get; set; }
     }
 
     public class RowInfo

@@ -226,16 +226,7 @@ namespace DevExpress.XtraTreeList
             LayoutChanged();
         }
 
-        public void MoveNode(TreeListNode node, TreeListNode newParent)
-        {
-            (node.ParentNode?.Nodes ?? Nodes).Detach(node);
-            node.ParentNode = newParent;
-            (newParent?.Nodes ?? Nodes).Append(node);
-            LayoutChanged();
-        }
-
         public void ExpandAll() { BeginUpdate(); foreach (var n in All().ToList()) n.Expanded = true; EndUpdate(); }
-        public void CollapseAll() { BeginUpdate(); foreach (var n in All().ToList()) n.Expanded = false; EndUpdate(); }
 
         internal bool RaiseBeforeExpand(TreeListNode node)
         {
@@ -346,7 +337,6 @@ namespace DevExpress.XtraTreeList
             if (i > 0) FocusedNode = v[i - 1];
         }
 
-        public void MoveFirst() => FocusedNode = VisibleNodes().FirstOrDefault();
 
         void TakeViewSelection()
         {
