@@ -219,6 +219,17 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
         public event ButtonPressedEventHandler ButtonClick;
+
+        /// <summary>A button's shortcut, pressed in the editor, clicks the button.</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Handled || !(base.Properties is RepositoryItemButtonEdit p)) return;
+            var button = p.Buttons.FirstOrDefault(b => b.Visible && b.Enabled && b.Shortcut != null && b.Shortcut.Key != Keys.None && b.Shortcut.Key == e.KeyData);
+            if (button == null) return;
+            PerformButtonClick(button);
+            e.Handled = e.SuppressKeyPress = true;
+        }
         public event ButtonPressedEventHandler ButtonPressed;
 
         /// <summary>Buttons the hosted control shows itself (a combo's or spin's own arrows) are not drawn again.</summary>
