@@ -417,7 +417,13 @@ namespace DevExpress.XtraTreeList
         public XtraEditors.ViewInfo.BaseEditViewInfo EditViewInfo { get; set; }
         public bool Handled { get; set; }
         public TreeListNode Node { get; set; }
-        public void DefaultDraw() { Handled = true; }
+        /// <summary>Draws the cell's background and text with the Appearance.</summary>
+        public void DefaultDraw()
+        {
+            Appearance.FillRectangle(Cache, Bounds);
+            TextRenderer.DrawText(Cache.Graphics, CellText ?? "", Appearance.Font, Rectangle.Inflate(Bounds, -2, 0), Appearance.GetForeColor(), TextFormatFlags.VerticalCenter | TextFormatFlags.Left | TextFormatFlags.EndEllipsis);
+            Handled = true;
+        }
     }
 
     public delegate void CustomDrawNodeCellEventHandler(object sender, CustomDrawNodeCellEventArgs e);

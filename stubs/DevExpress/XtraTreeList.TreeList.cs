@@ -44,6 +44,9 @@ namespace DevExpress.XtraTreeList
             OptionsView.Changed += (s, e) => LayoutChanged();
             view.SelectedIndexChanged += (s, e) => TakeViewSelection();
             view.ItemCheck += ViewItemCheck;
+            view.DrawColumnHeader += (s, e) => e.DrawDefault = true;
+            view.DrawItem += (s, e) => e.DrawDefault = false;
+            view.DrawSubItem += DrawCell;
             view.ColumnClick += (s, e) => ColumnHeaderClicked(e.Column);
             view.ColumnWidthChanged += (s, e) =>
             {
@@ -480,6 +483,7 @@ namespace DevExpress.XtraTreeList
                 }
                 view.HeaderStyle = OptionsView.ShowColumns ? ColumnHeaderStyle.Nonclickable : ColumnHeaderStyle.None;
                 view.CheckBoxes = OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Check;
+                view.OwnerDraw = CustomDrawNodeCell != null;
                 view.MultiSelect = OptionsSelection.MultiSelect;
                 view.Items.Clear();
                 shown.Clear();
@@ -513,6 +517,26 @@ namespace DevExpress.XtraTreeList
             }
             finally { syncing = false; }
             SyncViewSelection();
+        }
+
+        /// <summary>Cells are drawn by the code's CustomDrawNodeCell when it has one; what it leaves is drawn as usual.</summary>
+        void DrawCell(object sender, DrawListViewSubItemEventArgs e)
+        {
+            if (e.ItemIndex < 0 || e.ItemIndex >= shown.Count || e.ColumnIndex >= shownColumns.Count) { e.DrawDefault = true; return; }
+            var node = shown[e.ItemIndex];
+            var column = shownColumns[e.ColumnIndex];
+            bool selected = e.Item.Selected;
+            var args = new CustomDrawNodeCellEventArgs
+            {
+                Bounds = e.Bounds, Cache = new Utils.Drawing.GraphicsCache(e.Graphics), CellText = e.SubItem.Text, CellValue = node.GetValue(column),
+                Column = column, Node = node,
+                EditViewInfo = new XtraEditors.ViewInfo.TextEditViewInfo { Bounds = e.Bounds, MaskBoxRect = Rectangle.Inflate(e.Bounds, -2, 0) },
+            };
+            args.Appearance.BackColor = selected ? SystemColors.Highlight : e.SubItem.BackColor;
+            args.Appearance.ForeColor = selected ? SystemColors.HighlightText : e.SubItem.ForeColor;
+            args.Appearance.Font = e.SubItem.Font ?? view.Font;
+            CustomDrawNodeCell?.Invoke(this, args);
+            if (!args.Handled) args.DefaultDraw();
         }
 
         void BuildViewInfo(List<TreeListColumn> cols)
