@@ -23,10 +23,26 @@ namespace DevExpress.Utils
 
     public class AppearanceObject
     {
-        public Color BackColor { get; set; }
+        Color backColor, foreColor;
+        Font font = Control.DefaultFont;
+        internal event EventHandler Changed;
+        public Color BackColor { get => backColor; set { backColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public Color BorderColor { get; set; }
-        public Font Font { get; set; } = Control.DefaultFont;
-        public Color ForeColor { get; set; }
+        public Font Font { get => font; set { font = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public Color ForeColor { get => foreColor; set { foreColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
+
+        /// <summary>Shows the set colours and font on a control, now and whenever they change.</summary>
+        internal void Bind(Control target)
+        {
+            void apply()
+            {
+                if (!backColor.IsEmpty) target.BackColor = backColor;
+                if (!foreColor.IsEmpty) target.ForeColor = foreColor;
+                if (font != null && font != Control.DefaultFont) target.Font = font;
+            }
+            Changed += (s, e) => apply();
+            apply();
+        }
         public Image Image { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();

@@ -86,6 +86,7 @@ namespace DevExpress.XtraEditors
             c.DoubleClick += (s, e) => OnDoubleClick(e);
             c.GotFocus += (s, e) => properties.RaiseEnter(this);
             c.LostFocus += (s, e) => properties.RaiseLeave(this);
+            properties.Appearance.Bind(c);
             Controls.Add(c);
         }
 
@@ -100,6 +101,9 @@ namespace DevExpress.XtraEditors
             base.OnGotFocus(e);
             if (Inner != null && Inner.CanFocus) Inner.Focus();
         }
+
+        protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); if (Inner != null) Inner.BackColor = BackColor; }
+        protected override void OnForeColorChanged(EventArgs e) { base.OnForeColorChanged(e); if (Inner != null) Inner.ForeColor = ForeColor; }
 
         public override string Text
         {

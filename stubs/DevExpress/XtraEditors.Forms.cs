@@ -77,7 +77,7 @@ namespace DevExpress.XtraEditors
             get => borderStyle;
             set { borderStyle = value; base.BorderStyle = value == BorderStyles.NoBorder ? System.Windows.Forms.BorderStyle.None : System.Windows.Forms.BorderStyle.FixedSingle; }
         }
-        public PanelControl() { BorderStyle = BorderStyles.Default; }
+        public PanelControl() { BorderStyle = BorderStyles.Default; Appearance.Bind(this); }
     }
 
     /// <summary>Panel with a caption bar showing its Text.</summary>
@@ -194,7 +194,7 @@ namespace DevExpress.XtraEditors
     {
         LabelAutoSizeMode autoSizeMode;
         BorderStyles borderStyle;
-        public LabelControl() { AutoSize = true; }
+        public LabelControl() { AutoSize = true; Appearance.Bind(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public new LabelAutoSizeMode AutoSizeMode
         {
@@ -257,7 +257,7 @@ namespace DevExpress.XtraEditors
     public class BaseButton : Button
     {
         ToolTipController toolTipController;
-        public BaseButton() { ImageOptions = new SimpleButtonImageOptions(this); }
+        public BaseButton() { ImageOptions = new SimpleButtonImageOptions(this); Appearance.Bind(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
