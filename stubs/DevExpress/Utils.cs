@@ -36,7 +36,8 @@ namespace DevExpress.Utils
         {
             void apply()
             {
-                if (!backColor.IsEmpty) target.BackColor = backColor;
+                // Controls that cannot be see-through keep their own colour for a transparent one.
+                if (!backColor.IsEmpty && (backColor.A == 255 || target is Label || target is Panel || target is ButtonBase)) target.BackColor = backColor;
                 if (!foreColor.IsEmpty) target.ForeColor = foreColor;
                 if (font != null && font != Control.DefaultFont) target.Font = font;
             }

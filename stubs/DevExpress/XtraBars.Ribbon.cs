@@ -152,6 +152,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             Manager = new RibbonBarManager(this);
             Items = new RibbonBarItems(Manager);
+            Manager.Items = Items;
             Pages = new RibbonPageCollection(this);
             Toolbar = new RibbonQuickAccessToolbar(this);
             Dock = DockStyle.Top;

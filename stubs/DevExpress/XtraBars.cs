@@ -457,7 +457,7 @@ namespace DevExpress.XtraBars
 
         public Bars Bars { get; }
         public BarDockControls DockControls { get; } = new BarDockControls();
-        public BarItems Items { get; }
+        public BarItems Items { get; internal set; }
         public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
         public int MaxItemId { get; set; }

@@ -54,7 +54,7 @@ namespace DevExpress.XtraTab
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         DefaultBoolean showTabHeader = DefaultBoolean.Default;
-        XtraTabPage lastPage;
+        XtraTabPage lastPage, pendingPage;
         bool showing;
 
         public XtraTabControl() { TabPages = new XtraTabPageCollection(this); }
@@ -83,7 +83,13 @@ namespace DevExpress.XtraTab
         public XtraTabPage SelectedTabPage
         {
             get => SelectedTab as XtraTabPage;
-            set { if (value != null && !base.TabPages.Contains(value)) return; SelectedTab = value; }
+            set
+            {
+                // The designer names the selected page before it adds the pages: it is chosen once shown.
+                if (value != null && !base.TabPages.Contains(value)) { pendingPage = value; return; }
+                pendingPage = null;
+                SelectedTab = value;
+            }
         }
 
         public int SelectedTabPageIndex
@@ -104,7 +110,8 @@ namespace DevExpress.XtraTab
                     SuspendLayout();
                     base.TabPages.Clear();
                     foreach (var p in wanted) base.TabPages.Add(p);
-                    if (selected != null && wanted.Contains(selected)) SelectedTab = selected;
+                    if (pendingPage != null && wanted.Contains(pendingPage)) { SelectedTab = pendingPage; pendingPage = null; }
+                    else if (selected != null && wanted.Contains(selected)) SelectedTab = selected;
                     ResumeLayout();
                 }
             }
