@@ -240,9 +240,10 @@ namespace DevExpress.XtraBars.Ribbon
             try
             {
                 var keep = SelectedPage;
-                toolbarStrip.Items.Clear();
+                BarItemLinkCollection.Reset(toolbarStrip.Items);
                 Toolbar.ItemLinks.Fill(toolbarStrip.Items, false);
                 toolbarStrip.Visible = toolbarStrip.Items.Count > 0;
+                foreach (TabPage old in tabs.TabPages.Cast<TabPage>().ToList()) old.Dispose();
                 tabs.TabPages.Clear();
                 foreach (var page in Pages.Where(p => p.Visible))
                 {
@@ -278,7 +279,7 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public RibbonControl Ribbon { get; set; }
         public bool ShowSizeGrip { get => strip.SizingGrip; set => strip.SizingGrip = value; }
-        void Rebuild() { strip.Items.Clear(); ItemLinks.Fill(strip.Items, false); }
+        void Rebuild() { BarItemLinkCollection.Reset(strip.Items); ItemLinks.Fill(strip.Items, false); }
     }
 
     public class RibbonForm : XtraEditors.XtraForm

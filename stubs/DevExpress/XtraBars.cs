@@ -180,7 +180,7 @@ namespace DevExpress.XtraBars
             if (DropDownControl == null || (ButtonStyle != BarButtonStyle.DropDown && ButtonStyle != BarButtonStyle.CheckDropDown)) return base.CreateView(link, inMenu);
             var split = new ToolStripSplitButton();
             split.ButtonClick += (s, e) => OnClick(link, null);
-            split.DropDownOpening += (s, e) => { split.DropDownItems.Clear(); DropDownControl.Fill(split.DropDownItems); };
+            split.DropDownOpening += (s, e) => { BarItemLinkCollection.Reset(split.DropDownItems); DropDownControl.Fill(split.DropDownItems); };
             split.DropDownItems.Add(new ToolStripSeparator());
             return Track(split, link);
         }
@@ -274,7 +274,7 @@ namespace DevExpress.XtraBars
         {
             ToolStripDropDownItem view = inMenu ? new ToolStripMenuItem() : (ToolStripDropDownItem)new ToolStripDropDownButton();
             view.DropDownItems.Add(new ToolStripSeparator());
-            view.DropDownOpening += (s, e) => { view.DropDownItems.Clear(); ItemLinks.Fill(view.DropDownItems); };
+            view.DropDownOpening += (s, e) => { BarItemLinkCollection.Reset(view.DropDownItems); ItemLinks.Fill(view.DropDownItems); };
             return Track(view, link);
         }
     }
@@ -326,6 +326,13 @@ namespace DevExpress.XtraBars
         }
         public void Remove(BarItemLink link) { if (list.Remove(link)) Changed?.Invoke(this, EventArgs.Empty); }
         public void Clear() { list.Clear(); Changed?.Invoke(this, EventArgs.Empty); }
+
+        /// <summary>Empties a WinForms item list, letting go of its items.</summary>
+        internal static void Reset(ToolStripItemCollection items)
+        {
+            foreach (var i in items.Cast<ToolStripItem>().ToList()) i.Dispose();
+            items.Clear();
+        }
 
         /// <summary>Adds the visible links to a WinForms item list.</summary>
         internal void Fill(ToolStripItemCollection target, bool inMenu = true)
@@ -431,7 +438,7 @@ namespace DevExpress.XtraBars
         internal void ShowBars(IEnumerable<Bar> bars)
         {
             SuspendLayout();
-            Controls.Clear();
+            foreach (var old in Controls.Cast<Control>().ToList()) old.Dispose();
             int height = 0;
             foreach (var bar in bars.Reverse())
             {
@@ -476,7 +483,8 @@ namespace DevExpress.XtraBars
             }
         }
 
-        internal int GetNewItemId() => Math.Max(MaxItemId, Items.Where(i => i != null).Select(i => i.Id + 1).DefaultIfEmpty(0).Max()) is int id ? (MaxItemId = id + 1) - 1 : 0;
+        /// <summary>The next free item id (MaxItemId is the next id to give).</summary>
+        internal int GetNewItemId() => MaxItemId++;
 
         void FormKeyDown(object sender, KeyEventArgs e)
         {
@@ -531,6 +539,7 @@ namespace DevExpress.XtraBars
             BeforePopup?.Invoke(this, args);
             if (args.Cancel) return;
             HidePopup();
+            menu?.Dispose();
             menu = new ContextMenuStrip();
             Fill(menu.Items);
             menu.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
