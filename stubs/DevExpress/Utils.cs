@@ -237,21 +237,25 @@ namespace DevExpress.Utils
         public ToolTipType ToolTipType { get; set; }
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
 
-        /// <summary>Called by controls whose ToolTipController is this one.</summary>
-        public void Serve(Control control)
+        /// <summary>Called by controls whose ToolTipController is this one; surface is the part that gets the mouse
+        /// (the control itself, or the native control it hosts).</summary>
+        internal void Serve(Control control, Control surface = null)
         {
-            if (control == null || !served.Add(control)) return;
-            control.MouseMove += (s, e) =>
+            surface = surface ?? control;
+            if (control == null || !served.Add(surface)) return;
+            surface.MouseMove += (s, e) =>
             {
+                SelectedControl = control;
                 if (GetActiveObjectInfo == null) return;
-                var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, e.Location);
+                var p = control.PointToClient(surface.PointToScreen(e.Location));
+                var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, p);
                 GetActiveObjectInfo(this, args);
-                if (args.Info == null) { lastObject = null; tip.Hide(control); return; }
+                if (args.Info == null) { lastObject = null; tip.Hide(surface); return; }
                 if (Equals(args.Info.Object, lastObject)) return;
                 lastObject = args.Info.Object;
-                tip.Show(args.Info.Text, control, e.Location.X + 12, e.Location.Y + 18);
+                tip.Show(args.Info.Text, surface, e.Location.X + 12, e.Location.Y + 18);
             };
-            control.MouseLeave += (s, e) => { lastObject = null; tip.Hide(control); };
+            surface.MouseLeave += (s, e) => { lastObject = null; tip.Hide(surface); };
         }
 
         public void ShowHint(string text, Point screenPoint)

@@ -52,7 +52,17 @@ namespace DevExpress.XtraEditors
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
         ToolTipController toolTipController;
-        public SuperToolTip SuperTip { get; set; }
+        SuperToolTip superTip;
+
+        /// <summary>The tool tip shared by the controls' SuperTip and ToolTip texts.</summary>
+        internal static readonly ToolTip Hints = new ToolTip();
+
+        public SuperToolTip SuperTip
+        {
+            get => superTip;
+            set { superTip = value; Hints.SetToolTip(this, value?.ToString()); foreach (Control c in Controls) Hints.SetToolTip(c, value?.ToString()); }
+        }
+
         public ToolTipController ToolTipController
         {
             get => toolTipController;
@@ -257,15 +267,17 @@ namespace DevExpress.XtraEditors
     public class BaseButton : Button
     {
         ToolTipController toolTipController;
+        SuperToolTip superTip;
+        string toolTip;
         public BaseButton() { ImageOptions = new SimpleButtonImageOptions(this); Appearance.Bind(this); }
         public AppearanceObject Appearance { get; } = new AppearanceObject();
         public AppearanceObject AppearanceDisabled { get; } = new AppearanceObject();
         public AppearanceObject AppearanceHovered { get; } = new AppearanceObject();
         public AppearanceObject AppearancePressed { get; } = new AppearanceObject();
         public SimpleButtonImageOptions ImageOptions { get; }
-        public SuperToolTip SuperTip { get; set; }
+        public SuperToolTip SuperTip { get => superTip; set { superTip = value; BaseControl.Hints.SetToolTip(this, value?.ToString() ?? toolTip); } }
         public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; value?.Serve(this); } }
-        public string ToolTip { get; set; }
+        public string ToolTip { get => toolTip; set { toolTip = value; BaseControl.Hints.SetToolTip(this, superTip?.ToString() ?? value); } }
     }
 
     public class SimpleButton : BaseButton

@@ -43,7 +43,8 @@ namespace DevExpress.XtraGrid
         }
 
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
-        public ToolTipController ToolTipController { get; set; }
+        ToolTipController toolTipController;
+        public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; value?.Serve(this, List); } }
         public override bool AllowDrop { get => List.AllowDrop; set => List.AllowDrop = value; }
 
         public BaseView MainView

@@ -116,7 +116,7 @@ namespace DevExpress.XtraTreeList
         public ToolTipController ToolTipController
         {
             get => toolTipController;
-            set { toolTipController = value; value?.Serve(view); }
+            set { toolTipController = value; value?.Serve(this, view); }
         }
         #endregion
 
