@@ -43,7 +43,8 @@ namespace DevExpress.XtraGrid
         }
 
         public ViewRepositoryCollection ViewCollection { get; } = new ViewRepositoryCollection();
-        public ToolTipController ToolTipController { get; set; }
+        ToolTipController toolTipController;
+        public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; value?.Serve(this, List); } }
         public override bool AllowDrop { get => List.AllowDrop; set => List.AllowDrop = value; }
 
         public BaseView MainView
@@ -80,7 +81,6 @@ namespace DevExpress.XtraGrid.Columns
     {
         public string FieldName { get; set; }
         public string Caption { get; set; }
-        public bool Visible { get; set; } = true;
     }
 
     public class GridColumnCollection : DXCollection<GridColumn>
@@ -162,7 +162,6 @@ namespace DevExpress.XtraGrid.Views.WinExplorer
     {
         public Graphics Graphics { get; set; }
         public int RowHandle { get; set; }
-        public bool Handled { get; set; }
     }
 
     public delegate void WinExplorerViewCustomDrawItemEventHandler(object sender, WinExplorerViewCustomDrawItemEventArgs e);

@@ -42,14 +42,9 @@ namespace DevExpress.XtraTab
         internal XtraTabPageCollection(XtraTabControl owner) { this.owner = owner; }
         public int Count => list.Count;
         public XtraTabPage this[int index] => list[index];
-        public XtraTabPage Add(string text) { var p = new XtraTabPage { Text = text }; Add(p); return p; }
         public void Add(XtraTabPage page) { if (list.Contains(page)) return; page.Owner = owner; list.Add(page); owner.ShowPages(); }
         public void AddRange(XtraTabPage[] pages) { foreach (var p in pages) Add(p); }
-        public void Insert(int index, XtraTabPage page) { page.Owner = owner; list.Insert(index, page); owner.ShowPages(); }
-        public void Remove(XtraTabPage page) { if (list.Remove(page)) { page.Owner = null; owner.ShowPages(); } }
-        public void Clear() { list.Clear(); owner.ShowPages(); }
         public int IndexOf(XtraTabPage page) => list.IndexOf(page);
-        public bool Contains(XtraTabPage page) => list.Contains(page);
         public IEnumerator<XtraTabPage> GetEnumerator() => list.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
@@ -59,7 +54,7 @@ namespace DevExpress.XtraTab
         void System.ComponentModel.ISupportInitialize.BeginInit() { }
         void System.ComponentModel.ISupportInitialize.EndInit() { }
         DefaultBoolean showTabHeader = DefaultBoolean.Default;
-        XtraTabPage lastPage;
+        XtraTabPage lastPage, pendingPage;
         bool showing;
 
         public XtraTabControl() { TabPages = new XtraTabPageCollection(this); }
@@ -88,7 +83,13 @@ namespace DevExpress.XtraTab
         public XtraTabPage SelectedTabPage
         {
             get => SelectedTab as XtraTabPage;
-            set { if (value != null && !base.TabPages.Contains(value)) return; SelectedTab = value; }
+            set
+            {
+                // The designer names the selected page before it adds the pages: it is chosen once shown.
+                if (value != null && !base.TabPages.Contains(value)) { pendingPage = value; return; }
+                pendingPage = null;
+                SelectedTab = value;
+            }
         }
 
         public int SelectedTabPageIndex
@@ -109,7 +110,8 @@ namespace DevExpress.XtraTab
                     SuspendLayout();
                     base.TabPages.Clear();
                     foreach (var p in wanted) base.TabPages.Add(p);
-                    if (selected != null && wanted.Contains(selected)) SelectedTab = selected;
+                    if (pendingPage != null && wanted.Contains(pendingPage)) { SelectedTab = pendingPage; pendingPage = null; }
+                    else if (selected != null && wanted.Contains(selected)) SelectedTab = selected;
                     ResumeLayout();
                 }
             }
@@ -194,6 +196,5 @@ namespace DevExpress.XtraTab.Registrator
         readonly Dictionary<string, BaseViewInfoRegistrator> styles = new Dictionary<string, BaseViewInfoRegistrator>();
         public static PaintStyleCollection DefaultPaintStyles { get; } = new PaintStyleCollection();
         public void Add(BaseViewInfoRegistrator registrator) => styles[registrator.ViewName] = registrator;
-        public BaseViewInfoRegistrator this[string viewName] => styles.TryGetValue(viewName, out var r) ? r : null;
     }
 }
