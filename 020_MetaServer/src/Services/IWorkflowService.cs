@@ -35,7 +35,6 @@ using Google.Apis.Auth.OAuth2;
 using Google.Apis.Auth.OAuth2.Flows;
 using Google.Apis.Auth.OAuth2.Responses;
 using System.Management;
-using Google.Apis.Drive.v3;
 using EvlaNia.Plugins;
 using EvlaNia.DebugInfo;
 using MetaServer.Actions.Actions.Imports.ImportFromGoogle;
