@@ -79,18 +79,18 @@ namespace Rebex
 
         public void LogConnect(Uri uri) => m_Writer()?.Write(LogLevel.Info, m_Source, "Info", "Connecting to " + uri);
 
-        public void LogClient(byte[] buffer, int offset, int count) => Log("Command", buffer, offset, count);
+        public void LogClient(byte[] buffer, int offset, int count) => Log("Command", buffer, offset, count, true);
 
-        public void LogServer(byte[] buffer, int offset, int count) => Log("Response", buffer, offset, count);
+        public void LogServer(byte[] buffer, int offset, int count) => Log("Response", buffer, offset, count, false);
 
-        private void Log(string area, byte[] buffer, int offset, int count)
+        private void Log(string area, byte[] buffer, int offset, int count, bool client)
         {
             var writer = m_Writer();
             if (writer == null)
                 return;
             // Secrets (passwords, tokens) that MailKit marks are not written.
             var text = new StringBuilder(Encoding.UTF8.GetString(buffer, offset, count));
-            var secrets = AuthenticationSecretDetector?.DetectSecrets(buffer, offset, count);
+            var secrets = client ? AuthenticationSecretDetector?.DetectSecrets(buffer, offset, count) : null;
             if (secrets != null)
                 foreach (var secret in secrets)
                     for (int i = secret.StartIndex - offset; i < secret.StartIndex - offset + secret.Length && i < text.Length; i++)
