@@ -54,9 +54,9 @@ namespace EvoPdf
     public abstract class HtmlConverter
     {
         /// <summary>Seconds a page may take to render.</summary>
-        public int NavigationTimeout { get; set; } = 120;
-        public int HtmlViewerWidth { get; set; }
-        public int HtmlViewerHeight { get; set; }
+        private const int NavigationTimeout = 120;
+        protected readonly int HtmlViewerWidth;
+        protected readonly int HtmlViewerHeight;
         public string LicenseKey { get; set; }
         public bool JavaScriptEnabled { get; set; } = true;
 
@@ -100,7 +100,7 @@ namespace EvoPdf
             {
                 var output = process.StandardOutput.ReadToEndAsync();
                 var error = process.StandardError.ReadToEndAsync();
-                if (!process.WaitForExit(Math.Max(1, NavigationTimeout) * 1000))
+                if (!process.WaitForExit(NavigationTimeout * 1000))
                 {
                     try { process.Kill(); } catch (InvalidOperationException) { }
                     throw new Exception($"Conversion of {url} timed out after {NavigationTimeout} s.");

@@ -1,5 +1,4 @@
 // Stand-in for Rebex.IO's file system items: one entry of a remote directory listing.
-using System;
 using System.Collections.ObjectModel;
 
 namespace Rebex.IO
@@ -7,12 +6,7 @@ namespace Rebex.IO
     public class FileSystemItem
     {
         public string Name { get; internal set; }
-        public string Path { get; internal set; }
         public bool IsDirectory { get; internal set; }
-        public bool IsFile { get; internal set; }
-        public bool IsSymlink { get; internal set; }
-        public long Length { get; internal set; }
-        public DateTime? LastWriteTime { get; internal set; }
     }
 
     public class FileSystemItemCollection<T> : Collection<T> where T : FileSystemItem

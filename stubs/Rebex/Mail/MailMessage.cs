@@ -14,13 +14,6 @@ namespace Rebex.Mail
         OutlookMsg = 1
     }
 
-    public enum MailPriority
-    {
-        Low = 5,
-        Normal = 3,
-        High = 1
-    }
-
     /// <summary>A part of a message held in memory: an attachment or a linked resource.</summary>
     public abstract class MailPart
     {
@@ -32,11 +25,7 @@ namespace Rebex.Mail
 
         public Stream GetContentStream() => new MemoryStream(Content, false);
 
-        public long GetContentLength() => Content.LongLength;
-
         public void Save(string path) => File.WriteAllBytes(path, Content);
-
-        public void Save(Stream output) => output.Write(Content, 0, Content.Length);
 
         internal void Read(MimeKit.MimePart part)
         {
@@ -72,15 +61,7 @@ namespace Rebex.Mail
 
         public string MimeType => MediaType;
 
-        public Attachment()
-        {
-        }
-
-        public Attachment(string path) : this(path, Path.GetFileName(path))
-        {
-        }
-
-        public Attachment(string path, string displayName) : this(path, displayName, MimeKit.MimeTypes.GetMimeType(displayName ?? path))
+        internal Attachment()
         {
         }
 
@@ -91,23 +72,11 @@ namespace Rebex.Mail
             FileName = displayName;
             MediaType = string.IsNullOrEmpty(mediaType) ? "application/octet-stream" : mediaType;
         }
-
-        public Attachment(Stream content, string displayName, string mediaType)
-        {
-            using (var stream = new MemoryStream())
-            {
-                content.CopyTo(stream);
-                Content = stream.ToArray();
-            }
-            DisplayName = displayName;
-            FileName = displayName;
-            MediaType = string.IsNullOrEmpty(mediaType) ? "application/octet-stream" : mediaType;
-        }
     }
 
     public class LinkedResource : MailPart
     {
-        public LinkedResource()
+        internal LinkedResource()
         {
         }
 
@@ -133,13 +102,10 @@ namespace Rebex.Mail
         public MailAddressCollection From { get; set; } = new MailAddressCollection();
         public MailAddressCollection To { get; set; } = new MailAddressCollection();
         public MailAddressCollection CC { get; set; } = new MailAddressCollection();
-        public MailAddressCollection Bcc { get; set; } = new MailAddressCollection();
-        public MailAddressCollection ReplyTo { get; set; } = new MailAddressCollection();
         public string Subject { get; set; } = string.Empty;
         public string BodyText { get; set; } = string.Empty;
         public string BodyHtml { get; set; } = string.Empty;
         public MessageId MessageId { get; set; }
-        public MailPriority Priority { get; set; } = MailPriority.Normal;
         public MimeHeaderCollection Headers { get; } = new MimeHeaderCollection();
         public AttachmentCollection Attachments { get; } = new AttachmentCollection();
         public LinkedResourceCollection Resources { get; } = new LinkedResourceCollection();
@@ -149,28 +115,18 @@ namespace Rebex.Mail
 
         public void Load(string path)
         {
+            MimeKit.MimeMessage message;
             using (var stream = File.OpenRead(path))
-                Load(stream);
-        }
+                message = MimeKit.MimeMessage.Load(stream);
 
-        public void Load(Stream input)
-        {
-            Read(MimeKit.MimeMessage.Load(input));
-        }
-
-        internal void Read(MimeKit.MimeMessage message)
-        {
             Date = message.Date == DateTimeOffset.MinValue ? null : new MailDateTime(message.Date);
             From = MailAddressCollection.FromMimeKit(message.From);
             To = MailAddressCollection.FromMimeKit(message.To);
             CC = MailAddressCollection.FromMimeKit(message.Cc);
-            Bcc = MailAddressCollection.FromMimeKit(message.Bcc);
-            ReplyTo = MailAddressCollection.FromMimeKit(message.ReplyTo);
             Subject = message.Subject ?? string.Empty;
             BodyText = message.TextBody ?? string.Empty;
             BodyHtml = message.HtmlBody ?? string.Empty;
             MessageId = string.IsNullOrEmpty(message.MessageId) ? null : new MessageId(message.MessageId);
-            Priority = message.Priority == MimeKit.MessagePriority.Urgent ? MailPriority.High : message.Priority == MimeKit.MessagePriority.NonUrgent ? MailPriority.Low : MailPriority.Normal;
 
             Attachments.Clear();
             foreach (var entity in message.Attachments)
@@ -211,13 +167,10 @@ namespace Rebex.Mail
             From.CopyTo(message.From);
             To.CopyTo(message.To);
             CC.CopyTo(message.Cc);
-            Bcc.CopyTo(message.Bcc);
-            ReplyTo.CopyTo(message.ReplyTo);
             message.Subject = Subject ?? string.Empty;
             message.Date = Date?.Value ?? DateTimeOffset.Now;
             if (MessageId != null)
                 message.MessageId = MessageId.Id;
-            message.Priority = Priority == MailPriority.High ? MimeKit.MessagePriority.Urgent : Priority == MailPriority.Low ? MimeKit.MessagePriority.NonUrgent : MimeKit.MessagePriority.Normal;
             foreach (var header in Headers)
                 message.Headers.Add(header.Key, header.Value);
 
@@ -253,18 +206,10 @@ namespace Rebex.Mail
             return message;
         }
 
-        public void Save(string path) => Save(path, MailFormat.Mime);
-
         public void Save(string path, MailFormat format)
         {
-            using (var stream = File.Create(path))
-                Save(stream, format);
-        }
-
-        public void Save(Stream output, MailFormat format)
-        {
             // No Outlook .msg writer is to be had: every format is written as MIME.
-            ToMimeKit().WriteTo(output);
+            ToMimeKit().WriteTo(path);
         }
     }
 }

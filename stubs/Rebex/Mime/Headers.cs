@@ -40,23 +40,6 @@ namespace Rebex.Mime.Headers
 
     public class MailAddressCollection : Collection<MailAddress>
     {
-        public MailAddressCollection()
-        {
-        }
-
-        public MailAddressCollection(string addresses)
-        {
-            foreach (var address in Parse(addresses))
-                Add(address);
-        }
-
-        internal static IEnumerable<MailAddress> Parse(string addresses)
-        {
-            if (!string.IsNullOrWhiteSpace(addresses) && MimeKit.InternetAddressList.TryParse(addresses, out var list))
-                return FromMimeKit(list);
-            return Enumerable.Empty<MailAddress>();
-        }
-
         internal static MailAddressCollection FromMimeKit(MimeKit.InternetAddressList list)
         {
             var collection = new MailAddressCollection();
@@ -89,9 +72,6 @@ namespace Rebex.Mime.Headers
         }
 
         public DateTime LocalTime => m_Value.LocalDateTime;
-        public DateTime UniversalTime => m_Value.UtcDateTime;
-        public DateTime OriginalTime => m_Value.DateTime;
-        public TimeSpan OriginalOffset => m_Value.Offset;
 
         internal DateTimeOffset Value => m_Value;
 
@@ -100,22 +80,11 @@ namespace Rebex.Mime.Headers
 
     public class ContentType
     {
-        public string MediaType { get; set; }
-        public string CharSet { get; set; }
-        public string Boundary { get; set; }
+        public string MediaType { get; }
 
         public ContentType(string mediaType)
         {
-            if (MimeKit.ContentType.TryParse(mediaType ?? "application/octet-stream", out var parsed))
-            {
-                MediaType = parsed.MimeType;
-                CharSet = parsed.Charset;
-                Boundary = parsed.Boundary;
-            }
-            else
-            {
-                MediaType = mediaType;
-            }
+            MediaType = MimeKit.ContentType.TryParse(mediaType ?? "application/octet-stream", out var parsed) ? parsed.MimeType : mediaType;
         }
 
         public override string ToString() => MediaType;
@@ -123,9 +92,7 @@ namespace Rebex.Mime.Headers
 
     public class ContentDisposition
     {
-        public string Disposition { get; set; }
-        public string FileName { get; set; }
-        public bool Inline => string.Equals(Disposition, "inline", StringComparison.OrdinalIgnoreCase);
+        public string Disposition { get; }
 
         public ContentDisposition(string disposition)
         {
@@ -167,10 +134,6 @@ namespace Rebex.Mime.Headers
         private readonly List<KeyValuePair<string, string>> m_Headers = new List<KeyValuePair<string, string>>();
 
         public void Add(string name, string value) => m_Headers.Add(new KeyValuePair<string, string>(name, value));
-
-        public int Count => m_Headers.Count;
-
-        public string this[string name] => m_Headers.Where(h => string.Equals(h.Key, name, StringComparison.OrdinalIgnoreCase)).Select(h => h.Value).FirstOrDefault();
 
         public IEnumerator<KeyValuePair<string, string>> GetEnumerator() => m_Headers.GetEnumerator();
 

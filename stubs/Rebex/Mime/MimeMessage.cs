@@ -60,9 +60,7 @@ namespace Rebex.Mime
         public MailAddressCollection From { get; set; } = new MailAddressCollection();
         public MailAddressCollection To { get; set; } = new MailAddressCollection();
         public MailAddressCollection CC { get; set; } = new MailAddressCollection();
-        public MailAddressCollection Bcc { get; set; } = new MailAddressCollection();
         public string Subject { get; set; }
-        public MailDateTime Date { get; set; }
 
         internal MimeKit.MimeMessage ToMimeKitMessage()
         {
@@ -70,10 +68,7 @@ namespace Rebex.Mime
             From.CopyTo(message.From);
             To.CopyTo(message.To);
             CC.CopyTo(message.Cc);
-            Bcc.CopyTo(message.Bcc);
             message.Subject = Subject ?? string.Empty;
-            if (Date != null)
-                message.Date = Date.Value;
             foreach (var header in Headers)
                 message.Headers.Add(header.Key, header.Value);
             var body = new MimeKit.Multipart(SubType(ContentType?.MediaType, "mixed"));
@@ -82,7 +77,5 @@ namespace Rebex.Mime
             message.Body = body;
             return message;
         }
-
-        public void Save(string path) => ToMimeKitMessage().WriteTo(path);
     }
 }

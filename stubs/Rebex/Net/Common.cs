@@ -65,17 +65,6 @@ namespace Rebex.Net
         public bool BypassProxyOnLocal { get; set; }
         public string[] BypassList { get; set; } = new string[0];
 
-        public Proxy()
-        {
-        }
-
-        public Proxy(ProxyType proxyType, string host, int port)
-        {
-            ProxyType = proxyType;
-            Host = host;
-            Port = port;
-        }
-
         internal bool Bypasses(string host)
         {
             if (BypassProxyOnLocal && (host.IndexOf('.') < 0 || host == "localhost" || IPAddress.TryParse(host, out var ip) && IPAddress.IsLoopback(ip)))
@@ -151,7 +140,7 @@ namespace Rebex.Net
         internal SslCertificateValidationEventArgs(string serverName, X509Certificate certificate, X509Chain chain, SslPolicyErrors errors)
         {
             ServerName = serverName;
-            CertificateChain = new Rebex.Security.Certificates.CertificateChain(certificate, chain, errors);
+            CertificateChain = new Rebex.Security.Certificates.CertificateChain(errors);
         }
 
         public void Accept() => Accepted = true;
@@ -218,37 +207,28 @@ namespace Rebex.Security.Certificates
     {
         None = 0,
         AllowUnknownCa = 0x100,
-        IgnoreTimeNotValid = 0x200,
-        IgnoreWrongUsage = 0x400,
         IgnoreCnNotMatch = 0x1000
     }
 
     public class ValidationResult
     {
         public bool Valid { get; }
-        public string Status { get; }
 
-        internal ValidationResult(bool valid, string status)
+        internal ValidationResult(bool valid)
         {
             Valid = valid;
-            Status = status;
         }
     }
 
     public class CertificateChain
     {
-        private readonly X509Certificate m_Certificate;
-        private readonly X509Chain m_Chain;
         private readonly System.Net.Security.SslPolicyErrors m_Errors;
 
-        internal CertificateChain(X509Certificate certificate, X509Chain chain, System.Net.Security.SslPolicyErrors errors)
+        /// <summary>The chain as the TLS handshake checked it.</summary>
+        internal CertificateChain(System.Net.Security.SslPolicyErrors errors)
         {
-            m_Certificate = certificate;
-            m_Chain = chain;
             m_Errors = errors;
         }
-
-        public X509Certificate LeafCertificate => m_Certificate;
 
         /// <summary>
         /// Checks the chain as the TLS handshake found it; the host name was checked against the
@@ -261,7 +241,7 @@ namespace Rebex.Security.Certificates
                 errors &= ~System.Net.Security.SslPolicyErrors.RemoteCertificateNameMismatch;
             if ((options & ValidationOptions.AllowUnknownCa) != 0)
                 errors &= ~System.Net.Security.SslPolicyErrors.RemoteCertificateChainErrors;
-            return new ValidationResult(errors == System.Net.Security.SslPolicyErrors.None, errors.ToString());
+            return new ValidationResult(errors == System.Net.Security.SslPolicyErrors.None);
         }
     }
 }

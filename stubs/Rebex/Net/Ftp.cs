@@ -25,16 +25,11 @@ namespace Rebex.Net
 
     public class FtpResponse
     {
-        public int Code { get; }
-        public string Description { get; }
         /// <summary>The reply's lines, the final code line last.</summary>
         public string Raw { get; }
 
         internal FtpResponse(FtpReply reply)
         {
-            int.TryParse(reply.Code, out var code);
-            Code = code;
-            Description = reply.Message;
             var info = string.IsNullOrEmpty(reply.InfoMessages) ? string.Empty : reply.InfoMessages.TrimEnd('\r', '\n') + "\r\n";
             Raw = info + reply.Code + " " + reply.Message;
         }
@@ -53,13 +48,7 @@ namespace Rebex.Net
         public FtpProxy Proxy { get; } = new FtpProxy();
         public int Timeout { get; set; } = 60000;
 
-        public event EventHandler<SslCertificateValidationEventArgs> ValidatingCertificate;
-
-        public bool IsConnected => m_Client != null && m_Client.IsConnected;
-
         private static FtpException Error(string message, Exception inner) => new FtpException(message, inner);
-
-        public void Connect(string serverName) => Connect(serverName, 21, SslMode.None);
 
         public void Connect(string serverName, int serverPort) => Connect(serverName, serverPort, SslMode.None);
 
@@ -115,7 +104,7 @@ namespace Rebex.Net
             if (Settings.UseLargeBuffers)
                 client.Config.TransferChunkSize = 1024 * 1024;
             client.ValidateCertificate += (sender, e) =>
-                e.Accept = SslCertificateValidationEventArgs.Check(this, ValidatingCertificate, Settings.SslAcceptAllCertificates, Settings.SslServerName ?? m_Host, e.Certificate, e.Chain, e.PolicyErrors);
+                e.Accept = SslCertificateValidationEventArgs.Check(this, null, Settings.SslAcceptAllCertificates, Settings.SslServerName ?? m_Host, e.Certificate, e.Chain, e.PolicyErrors);
             client.LegacyLogger = (level, message) => LogWriter?.Write(level == FtpTraceLevel.Error ? LogLevel.Error : LogLevel.Info, this, level.ToString(), message);
             return client;
         }
@@ -193,16 +182,7 @@ namespace Rebex.Net
                 var list = new FtpItemCollection();
                 foreach (var item in string.IsNullOrEmpty(remotePath) ? Client.GetListing() : Client.GetListing(remotePath))
                 {
-                    list.Add(new FtpItem
-                    {
-                        Name = item.Name,
-                        Path = item.FullName,
-                        IsDirectory = item.Type == FtpObjectType.Directory,
-                        IsFile = item.Type == FtpObjectType.File,
-                        IsSymlink = item.Type == FtpObjectType.Link,
-                        Length = item.Size,
-                        LastWriteTime = item.Modified == DateTime.MinValue ? (DateTime?)null : item.Modified,
-                    });
+                    list.Add(new FtpItem { Name = item.Name, IsDirectory = item.Type == FtpObjectType.Directory });
                 }
                 return list;
             }, Error);

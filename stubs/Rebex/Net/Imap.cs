@@ -124,14 +124,13 @@ namespace Rebex.Net
         public ImapResponseLine[] GetLines() => m_Lines.ToArray();
     }
 
+    /// <summary>A copy made: the message's unique id in the target folder.</summary>
     public class ImapCopyResult
     {
-        public string SourceUniqueId { get; }
-        public string TargetUniqueId { get; }
+        internal readonly string TargetUniqueId;
 
-        internal ImapCopyResult(string source, string target)
+        internal ImapCopyResult(string target)
         {
-            SourceUniqueId = source;
             TargetUniqueId = target;
         }
     }
@@ -145,23 +144,13 @@ namespace Rebex.Net
             Query = query;
         }
 
-        public static ImapSearchParameter All => new ImapSearchParameter(SearchQuery.All);
         public static ImapSearchParameter NotSeen => new ImapSearchParameter(SearchQuery.NotSeen);
-        public static ImapSearchParameter Seen => new ImapSearchParameter(SearchQuery.Seen);
-        public static ImapSearchParameter Deleted => new ImapSearchParameter(SearchQuery.Deleted);
     }
 
     public class ImapMessageInfo
     {
         public string UniqueId { get; internal set; }
-        public int SequenceNumber { get; internal set; }
         public MailAddressCollection From { get; internal set; } = new MailAddressCollection();
-        public MailAddressCollection To { get; internal set; } = new MailAddressCollection();
-        public MailAddressCollection CC { get; internal set; } = new MailAddressCollection();
-        public string Subject { get; internal set; }
-        public MailDateTime Date { get; internal set; }
-        public long Length { get; internal set; }
-        public ImapMessageFlags Flags { get; internal set; }
     }
 
     public class ImapMessageCollection : Collection<ImapMessageInfo>
@@ -190,11 +179,8 @@ namespace Rebex.Net
         }
 
         public bool IsConnected => m_Client.IsConnected;
-        public bool IsAuthenticated => m_Client.IsAuthenticated;
 
         private static ImapException Error(string message, Exception inner) => new ImapException(message, inner);
-
-        public void Connect(string serverName) => Connect(serverName, SslMode.None);
 
         public void Connect(string serverName, SslMode security) => Connect(serverName, security == SslMode.Implicit ? 993 : 143, security);
 
@@ -221,14 +207,6 @@ namespace Rebex.Net
         public void Login(string initialResponse, ImapAuthentication method)
         {
             NetworkSessionException.Wrap(() => m_Client.Authenticate(OAuth.Mechanism(initialResponse)), Error);
-        }
-
-        public void Login(string userName, string password, ImapAuthentication method)
-        {
-            if (method == ImapAuthentication.XOAuth2 || method == ImapAuthentication.OAuth20)
-                NetworkSessionException.Wrap(() => m_Client.Authenticate(new MailKit.Security.SaslMechanismOAuth2(userName, password)), Error);
-            else
-                Login(userName, password);
         }
 
         private IMailFolder Root => m_Client.PersonalNamespaces.Count > 0 ? m_Client.GetFolder(m_Client.PersonalNamespaces[0]) : m_Client.Inbox;
@@ -316,21 +294,13 @@ namespace Rebex.Net
         {
             return NetworkSessionException.Wrap(() =>
             {
-                var summary = Selected.Fetch(new[] { Uid(uniqueId) }, MessageSummaryItems.UniqueId | MessageSummaryItems.Envelope | MessageSummaryItems.Size | MessageSummaryItems.Flags).FirstOrDefault();
+                var summary = Selected.Fetch(new[] { Uid(uniqueId) }, MessageSummaryItems.UniqueId | MessageSummaryItems.Envelope).FirstOrDefault();
                 if (summary == null)
                     throw new ImapException("Message " + uniqueId + " not found.", null);
-                var envelope = summary.Envelope;
                 return new ImapMessageInfo
                 {
                     UniqueId = summary.UniqueId.Id.ToString(),
-                    SequenceNumber = summary.Index + 1,
-                    From = envelope == null ? new MailAddressCollection() : MailAddressCollection.FromMimeKit(envelope.From),
-                    To = envelope == null ? new MailAddressCollection() : MailAddressCollection.FromMimeKit(envelope.To),
-                    CC = envelope == null ? new MailAddressCollection() : MailAddressCollection.FromMimeKit(envelope.Cc),
-                    Subject = envelope?.Subject,
-                    Date = envelope?.Date == null ? null : new MailDateTime(envelope.Date.Value),
-                    Length = summary.Size ?? 0,
-                    Flags = (ImapMessageFlags)(int)(summary.Flags ?? MessageFlags.None) & (ImapMessageFlags.Seen | ImapMessageFlags.Answered | ImapMessageFlags.Flagged | ImapMessageFlags.Deleted | ImapMessageFlags.Draft | ImapMessageFlags.Recent),
+                    From = summary.Envelope == null ? new MailAddressCollection() : MailAddressCollection.FromMimeKit(summary.Envelope.From),
                 };
             }, Error);
         }
@@ -344,11 +314,6 @@ namespace Rebex.Net
                 message.WriteTo(fileName);
                 return new FileInfo(fileName).Length;
             }, Error);
-        }
-
-        public void GetMessage(string uniqueId, Stream output)
-        {
-            NetworkSessionException.Wrap(() => Selected.GetMessage(Uid(uniqueId)).WriteTo(output), Error);
         }
 
         public void SetMessageFlags(string uniqueId, ImapFlagAction action, ImapMessageFlags flags)
@@ -373,7 +338,7 @@ namespace Rebex.Net
             return NetworkSessionException.Wrap(() =>
             {
                 var copied = Selected.CopyTo(Uid(uniqueId), Folder(targetFolder));
-                return copied.HasValue ? new ImapCopyResult(uniqueId, copied.Value.Id.ToString()) : null;
+                return copied.HasValue ? new ImapCopyResult(copied.Value.Id.ToString()) : null;
             }, Error);
         }
 

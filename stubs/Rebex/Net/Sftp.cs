@@ -44,11 +44,7 @@ namespace Rebex.Net
         public Proxy Proxy { get; } = new Proxy();
         public int Timeout { get; set; } = 60000;
 
-        public bool IsConnected => m_Client != null && m_Client.IsConnected;
-
         private static SftpException Error(string message, Exception inner) => new SftpException(message, inner);
-
-        public void Connect(string serverName) => Connect(serverName, 22);
 
         /// <summary>Keeps the server to use: SSH.NET connects and authenticates in one step, which Login does.</summary>
         public void Connect(string serverName, int serverPort)
@@ -158,16 +154,7 @@ namespace Rebex.Net
                 {
                     if (item.Name == "." || item.Name == "..")
                         continue;
-                    list.Add(new SftpItem
-                    {
-                        Name = item.Name,
-                        Path = item.FullName,
-                        IsDirectory = item.IsDirectory,
-                        IsFile = item.IsRegularFile,
-                        IsSymlink = item.IsSymbolicLink,
-                        Length = item.Length,
-                        LastWriteTime = item.LastWriteTime,
-                    });
+                    list.Add(new SftpItem { Name = item.Name, IsDirectory = item.IsDirectory });
                 }
                 return list;
             }, Error);

@@ -36,18 +36,12 @@ namespace Rebex.Net
         public Proxy Proxy { get; set; } = new Proxy();
         public int Timeout { get; set; } = 60000;
 
-        public event EventHandler<SslCertificateValidationEventArgs> ValidatingCertificate;
-
         public Smtp()
         {
             m_Client = new MailKit.Net.Smtp.SmtpClient(new ProtocolLogAdapter(this, () => LogWriter));
         }
 
-        public bool IsConnected => m_Client.IsConnected;
-
         private static SmtpException Error(string message, Exception inner) => new SmtpException(message, inner);
-
-        public void Connect(string serverName) => Connect(serverName, SslMode.None);
 
         public void Connect(string serverName, SslMode security) => Connect(serverName, security == SslMode.Implicit ? 465 : 25, security);
 
@@ -58,14 +52,12 @@ namespace Rebex.Net
             if (Settings.SslProtocols != System.Security.Authentication.SslProtocols.None)
                 m_Client.SslProtocols = Settings.SslProtocols;
             m_Client.ServerCertificateValidationCallback = (sender, certificate, chain, errors) =>
-                SslCertificateValidationEventArgs.Check(this, ValidatingCertificate, Settings.SslAcceptAllCertificates, Settings.SslServerName ?? serverName, certificate, chain, errors);
+                SslCertificateValidationEventArgs.Check(this, null, Settings.SslAcceptAllCertificates, Settings.SslServerName ?? serverName, certificate, chain, errors);
             var options = security == SslMode.Implicit ? SecureSocketOptions.SslOnConnect
                         : security == SslMode.Explicit ? SecureSocketOptions.StartTls
                         : SecureSocketOptions.None;
             NetworkSessionException.Wrap(() => m_Client.Connect(serverName, serverPort, options), Error);
         }
-
-        public void Login(string userName, string password) => Login(userName, password, SmtpAuthentication.Auto);
 
         /// <summary>OAuth 2.0: the argument is the base64 SASL initial response "user=..^Aauth=Bearer ..^A^A".</summary>
         public void Login(string initialResponse, SmtpAuthentication method)
