@@ -16,6 +16,7 @@ namespace SoftekBarcodeNet
     public class BarcodeReader : IDisposable
     {
         private readonly List<Result> m_Results = new List<Result>();
+        private readonly List<Rectangle> m_Rectangles = new List<Rectangle>();
         private int m_LastError;
 
         /// <summary>The folder of the native reader libraries: none are needed here.</summary>
@@ -112,6 +113,7 @@ namespace SoftekBarcodeNet
         public int ScanBarCodeFromBitmap(Bitmap bitmap)
         {
             m_Results.Clear();
+            m_Rectangles.Clear();
             m_LastError = 0;
             var formats = Formats();
             if (formats.Count == 0)
@@ -159,6 +161,7 @@ namespace SoftekBarcodeNet
                 if (BarcodesAtTopOfPage && Bounds(result).Top > bitmap.Height / 2)
                     continue;
                 m_Results.Add(result);
+                m_Rectangles.Add(BarsHeight(bitmap, Bounds(result)));
                 if (MaxBarcodesPerPage > 0 && m_Results.Count >= MaxBarcodesPerPage)
                     break;
             }
@@ -201,7 +204,38 @@ namespace SoftekBarcodeNet
             return Rectangle.FromLTRB(left, top, Math.Max(right, left + 1), Math.Max(bottom, top + 1));
         }
 
-        public Rectangle GetBarStringRect(int index) => Bounds(Get(index));
+        public Rectangle GetBarStringRect(int index)
+        {
+            Get(index);
+            return m_Rectangles[index - 1];
+        }
+
+        /// <summary>
+        /// A linear code is found on one scan line: its rectangle is grown up and down over the
+        /// rows whose dark and light pixels still match that line (at least 90 percent of them).
+        /// </summary>
+        private static Rectangle BarsHeight(Bitmap bitmap, Rectangle bounds)
+        {
+            if (bounds.Height > 2 || bounds.Width < 2)
+                return bounds;
+            bool Dark(int x, int y) => bitmap.GetPixel(x, y).GetBrightness() < 0.5f;
+            int left = Math.Max(0, bounds.Left), right = Math.Min(bitmap.Width, bounds.Right);
+            int row = Math.Min(bitmap.Height - 1, Math.Max(0, bounds.Top));
+            var line = new bool[right - left];
+            for (int x = left; x < right; x++)
+                line[x - left] = Dark(x, row);
+            bool Matches(int y)
+            {
+                int same = 0;
+                for (int x = left; x < right; x++)
+                    if (Dark(x, y) == line[x - left]) same++;
+                return same * 10 >= line.Length * 9;
+            }
+            int top = row, bottom = row;
+            while (top > 0 && Matches(top - 1)) top--;
+            while (bottom < bitmap.Height - 1 && Matches(bottom + 1)) bottom++;
+            return Rectangle.FromLTRB(left, top, right, bottom + 1);
+        }
 
         /// <summary>Reading direction: 1 left to right, 2 top to bottom, 4 right to left, 8 bottom to top.</summary>
         public int GetBarStringDirection(int index)
