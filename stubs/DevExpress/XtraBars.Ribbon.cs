@@ -48,7 +48,6 @@ namespace DevExpress.XtraBars.Ribbon
         string text = "";
         bool visible = true, enabled = true;
         public RibbonPageGroup() { ItemLinks.Changed += (s, e) => Ribbon?.Rebuild(); }
-        public RibbonPageGroup(string text) : this() { this.text = text; }
         public RibbonPageGroupAlignment Alignment { get; set; }
         public bool AllowTextClipping { get; set; } = true;
         public DefaultBoolean CaptionButtonVisible { get; set; }
@@ -69,7 +68,6 @@ namespace DevExpress.XtraBars.Ribbon
         internal RibbonPageGroupCollection(RibbonPage page) { this.page = page; }
         protected override void InsertItem(int index, RibbonPageGroup item) { item.Page = page; base.InsertItem(index, item); }
         protected override void OnChanged() { base.OnChanged(); page.Ribbon?.Rebuild(); }
-        public RibbonPageGroup GetGroupByName(string name) => this.FirstOrDefault(g => g.Name == name);
     }
 
     public class RibbonPage : Component
@@ -77,7 +75,6 @@ namespace DevExpress.XtraBars.Ribbon
         string text = "";
         bool visible = true;
         public RibbonPage() { Groups = new RibbonPageGroupCollection(this); }
-        public RibbonPage(string text) : this() { this.text = text; }
         public RibbonPageGroupCollection Groups { get; }
         public RibbonPageImageOptions ImageOptions { get; } = new RibbonPageImageOptions();
         public string Name { get; set; } = "";
@@ -93,7 +90,6 @@ namespace DevExpress.XtraBars.Ribbon
         internal RibbonPageCollection(RibbonControl ribbon) { this.ribbon = ribbon; }
         protected override void InsertItem(int index, RibbonPage item) { item.Ribbon = ribbon; base.InsertItem(index, item); }
         protected override void OnChanged() { base.OnChanged(); ribbon.Rebuild(); }
-        public RibbonPage this[string text] => this.FirstOrDefault(p => p.Text == text);
     }
 
     public class RibbonPageChangingEventArgs : CancelEventArgs
@@ -156,6 +152,7 @@ namespace DevExpress.XtraBars.Ribbon
         {
             Manager = new RibbonBarManager(this);
             Items = new RibbonBarItems(Manager);
+            Manager.Items = Items;
             Pages = new RibbonPageCollection(this);
             Toolbar = new RibbonQuickAccessToolbar(this);
             Dock = DockStyle.Top;
@@ -243,9 +240,10 @@ namespace DevExpress.XtraBars.Ribbon
             try
             {
                 var keep = SelectedPage;
-                toolbarStrip.Items.Clear();
+                BarItemLinkCollection.Reset(toolbarStrip.Items);
                 Toolbar.ItemLinks.Fill(toolbarStrip.Items, false);
                 toolbarStrip.Visible = toolbarStrip.Items.Count > 0;
+                foreach (TabPage old in tabs.TabPages.Cast<TabPage>().ToList()) old.Dispose();
                 tabs.TabPages.Clear();
                 foreach (var page in Pages.Where(p => p.Visible))
                 {
@@ -253,9 +251,9 @@ namespace DevExpress.XtraBars.Ribbon
                     var flow = new FlowLayoutPanel { Dock = DockStyle.Fill, WrapContents = false };
                     foreach (var group in page.Groups.Where(g => g.Visible))
                     {
-                        var box = new GroupBox { Text = group.Text, AutoSize = true, Enabled = group.Enabled, Tag = group };
-                        var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, AutoSize = true };
+                        var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow };
                         group.ItemLinks.Fill(strip.Items, false);
+                        var box = new GroupBox { Text = group.Text, Enabled = group.Enabled, Tag = group, Size = new Size(Math.Max(80, strip.PreferredSize.Width + 16), 64) };
                         box.Controls.Add(strip);
                         flow.Controls.Add(box);
                     }
@@ -281,7 +279,7 @@ namespace DevExpress.XtraBars.Ribbon
         public BarItemLinkCollection ItemLinks { get; } = new BarItemLinkCollection();
         public RibbonControl Ribbon { get; set; }
         public bool ShowSizeGrip { get => strip.SizingGrip; set => strip.SizingGrip = value; }
-        void Rebuild() { strip.Items.Clear(); ItemLinks.Fill(strip.Items, false); }
+        void Rebuild() { BarItemLinkCollection.Reset(strip.Items); ItemLinks.Fill(strip.Items, false); }
     }
 
     public class RibbonForm : XtraEditors.XtraForm
