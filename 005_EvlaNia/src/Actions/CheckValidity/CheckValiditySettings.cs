@@ -56,7 +56,7 @@ namespace EvlaNia.Actions.CheckValidity
 
     public int[][] NextActionOffsets { get; set; }
 
-    public String Settings(Document.Fields.Field[] fields)
+    public String Settings(Field[] fields)
     {
       return string.Empty;
     }
@@ -98,8 +98,8 @@ namespace EvlaNia.Actions.CheckValidity
     }
 
     public bool Setup(RaltaVik.AppSettings appSettings, Control parent, string actionNumber, 
-      MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, 
-      int fitTypes, string pageSize, int jpegQuality, Document.Fields.Fields fields, bool trace)
+      EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, 
+      int fitTypes, string pageSize, int jpegQuality, Fields fields, bool trace)
     {
       DevExpress.XtraEditors.XtraMessageBox.Show(parent, "Documents are redirected depending on their validity.", actionNumber + " " + Label + " - Setup");
       return true;

@@ -143,7 +143,7 @@ namespace EvlaNia.Actions.Distribute
     #endregion
 
 
-    public bool Setup(AppSettings appSettings, Control parent, string actionNumber, MetaServer.ServerInfo serverInfo, string[] groupNames,
+    public bool Setup(AppSettings appSettings, Control parent, string actionNumber, EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames,
       Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Fields fields, bool trace)
     {
       using (DistributeSetupDialog distributeSetupDialog = new DistributeSetupDialog(appSettings, this, actionNumber, serverInfo, fields.AllFields))

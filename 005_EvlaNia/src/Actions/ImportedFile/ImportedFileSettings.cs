@@ -51,7 +51,7 @@ namespace EvlaNia.Actions.ImportedFile
 		/// Returning false means the step has no setup dialog, so the caller keeps the existing
 		/// next action.
 		/// </summary>
-		public bool Setup(AppSettings appSettings, System.Windows.Forms.Control parent, string actionNumber, MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Fields fields, bool trace)
+		public bool Setup(AppSettings appSettings, System.Windows.Forms.Control parent, string actionNumber, EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Fields fields, bool trace)
 		{
 			return false; // no Setup found, just use next action
 		}

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using EvlaNia.Actions.Validate;
 using EvlaNia.Actions.Validate.Fields;
 using EvlaNia.MetaServer;
 using System.Linq;

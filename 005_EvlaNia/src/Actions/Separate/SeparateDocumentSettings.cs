@@ -560,7 +560,7 @@ namespace EvlaNia.Actions.Separate
 
         // Operations should not change anything other than SeparateDocument and WfDocument
 
-        public SeparateDocument[] Apply(ServerInfo serverInfo, LicenseInfo licenseInfo, int editingActionIndex, int actionIndex, WfDocument document, DocumentDirectories documentDirectories, int pageCount, PagesFieldValues allPagesFieldValues, string dbManagerModuleId, ReportProgress reportProgress)
+        public SeparateDocument[] Apply(ServerInfo serverInfo, LicenseInfo licenseInfo, int editingActionIndex, int actionIndex, WfDocument document, DocumentDirectories documentDirectories, int pageCount, PagesFieldValues allPagesFieldValues, string dbManagerModuleId, ReportProgress reportProgress = null)
         {
             // Get Document Page Text and Positions
 
@@ -593,20 +593,20 @@ namespace EvlaNia.Actions.Separate
                     // are kept in step by index.
                     switch( pagesFieldValues[pageIndex].GetValue( RotatePageFieldId ).Value.SourceInfo( null ).Orientation )
                     {
-                        case Orientation.LeftToRight:
+                        case Controls.Orientation.LeftToRight:
                             break;
 
-                        case Orientation.RightToLeft:
+                        case Controls.Orientation.RightToLeft:
                             pageIndexes.Add( pageIndex);
                             pageRotations.Add( 180 );
                             break;
 
-                        case Orientation.BottomToTop:
+                        case Controls.Orientation.BottomToTop:
                             pageIndexes.Add( pageIndex );
                             pageRotations.Add( 90 );
                             break;
 
-                        case Orientation.TopToBottom:
+                        case Controls.Orientation.TopToBottom:
                             pageIndexes.Add( pageIndex );
                             pageRotations.Add( 270 );
                             break;

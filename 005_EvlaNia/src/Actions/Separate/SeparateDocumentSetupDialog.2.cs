@@ -27,7 +27,6 @@ using EvlaNia.PdfLib.Exceptions;
 using RaltaVik;
 using RaltaVik.Database;
 using RaltaVik.Extensions;
-using SelectionMode = MiroNor.SelectionMode;
 
 namespace EvlaNia.Actions.Separate
 {
@@ -123,7 +122,7 @@ namespace EvlaNia.Actions.Separate
                     {
                         // The page test uses m_PageIndex, not the pageIndex argument; the argument
                         // only decides whether ranges are checked at all.
-                        if (-1 != pageIndex && !rule.PageIndexes(m_Browser.PageCount).Contains(m_PageIndex))
+                        if (-1 != pageIndex && !rule.PageIndexes(m_Browser.PageCount, m_PageIndex).Contains(m_PageIndex))
                         {
                             continue;
                         }
@@ -131,7 +130,7 @@ namespace EvlaNia.Actions.Separate
                     }
                     if (node[colRule] is ExtractRuleFindSelectedText find)
                     {
-                        if (-1 == pageIndex || find.PageIndexes(m_Browser.PageCount).Contains(m_PageIndex))
+                        if (-1 == pageIndex || find.PageIndexes(m_Browser.PageCount, m_PageIndex).Contains(m_PageIndex))
                         {
                             return find.ImageSelection;
                         }
@@ -465,7 +464,7 @@ namespace EvlaNia.Actions.Separate
         /// </summary>
         private void CheckSettings()
         {
-            if ((int)SeparateDocumentSettings.ApplySeparate.Field == lstSeparator1.SelectedIndex)
+            if ((int)SeparateDocumentSettings.SeparateMode.IfField == lstSeparator1.SelectedIndex)
             {
                 if (-1 == lstSeparatorField1.SelectedIndex)
                 {
@@ -473,7 +472,7 @@ namespace EvlaNia.Actions.Separate
                     throw new Exception("Please select a field.");
                 }
             }
-            if ((int)SeparateDocumentSettings.ApplySeparate.Field == lstSeparator2.SelectedIndex)
+            if ((int)SeparateDocumentSettings.SeparateMode.IfField == lstSeparator2.SelectedIndex)
             {
                 if (-1 == lstSeparatorField2.SelectedIndex)
                 {
@@ -481,7 +480,7 @@ namespace EvlaNia.Actions.Separate
                     throw new Exception("Please select a field.");
                 }
             }
-            if ((int)SeparateDocumentSettings.ApplyDelete.Field == lstDeletePage.SelectedIndex)
+            if ((int)SeparateDocumentSettings.DeleteMode.IfField == lstDeletePage.SelectedIndex)
             {
                 if (-1 == lstDeletePageField.SelectedIndex)
                 {
@@ -612,14 +611,14 @@ namespace EvlaNia.Actions.Separate
                     bool isSeparator = false;
                     switch (lstSeparator1.SelectedIndex)
                     {
-                        case (int)SeparateDocumentSettings.ApplySeparate.EveryN:
+                        case (int)SeparateDocumentSettings.SeparateMode.EveryNPage:
                             {
                                 // Page indexes are zero-based, so with N = 3 pages 0, 3, 6 start
                                 // new documents, i.e. the 1st, 4th and 7th pages.
                                 isSeparator = 0 == m_PageIndex % txtSeparatePageCount1.Value;
                                 break;
                             }
-                        case (int)SeparateDocumentSettings.ApplySeparate.Field:
+                        case (int)SeparateDocumentSettings.SeparateMode.IfField:
                             {
                                 // Field values are flattened to one line with spaces so that
                                 // values spread over several lines still compare as equal text.
@@ -677,12 +676,12 @@ namespace EvlaNia.Actions.Separate
                     {
                         switch (lstSeparator2.SelectedIndex)
                         {
-                            case (int)SeparateDocumentSettings.ApplySeparate.EveryN:
+                            case (int)SeparateDocumentSettings.SeparateMode.EveryNPage:
                             {
                                 isSeparator = 0 == m_PageIndex % txtSeparatePageCount2.Value;
                                 break;
                             }
-                            case (int)SeparateDocumentSettings.ApplySeparate.Field:
+                            case (int)SeparateDocumentSettings.SeparateMode.IfField:
                             {
                                 var value = document.FieldValues.GetValue(SeparateConditionFieldId2).Value.Text(" ", string.Empty, " ", true);
                                 if (!string.IsNullOrEmpty(value))
@@ -733,14 +732,14 @@ namespace EvlaNia.Actions.Separate
                     bool isDeletePage = false;
                     switch (lstDeletePage.SelectedIndex)
                     {
-                        case (int)SeparateDocumentSettings.ApplyDelete.IfSeparate:
+                        case (int)SeparateDocumentSettings.DeleteMode.Separator:
                             {
                                 // With this option a separator page is always deleted as well, so
                                 // it does not appear in any resulting document.
                                 isDeletePage = isSeparator;
                                 break;
                             }
-                        case (int)SeparateDocumentSettings.ApplyDelete.Field:
+                        case (int)SeparateDocumentSettings.DeleteMode.IfField:
                             {
                                 var value = document.FieldValues.GetValue(DeletePageConditionFieldId).Value.Text(" ", string.Empty, " ", true);
                                 switch (DeletePageCondition)

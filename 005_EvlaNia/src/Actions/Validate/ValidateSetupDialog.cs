@@ -19,7 +19,7 @@ namespace EvlaNia.Actions.Validate
         #region Variables
 
         readonly AppSettings m_AppSettings;
-        readonly MetaServer.ServerInfo m_ServerInfo;
+        readonly EvlaNia.MetaServer.ServerInfo m_ServerInfo;
         readonly Guid m_WorkflowId;
         readonly string[] m_Passwords;
         readonly int m_FitTypes;
@@ -165,7 +165,7 @@ namespace EvlaNia.Actions.Validate
         #region (Constructors)
 
         public ValidateSetupDialog(AppSettings appSettings, ValidationSettings settings, string caption, string actionNumber,
-            MetaServer.ServerInfo serverInfo, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize,
+            EvlaNia.MetaServer.ServerInfo serverInfo, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize,
             int jpegQuality, Field[] fields)
         {
             InitializeComponent();

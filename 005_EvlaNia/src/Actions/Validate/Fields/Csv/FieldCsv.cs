@@ -88,7 +88,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
                 {
                     using (var memoryStream = new System.IO.MemoryStream())
                     {
-                        var delimiter = MetaServer.CsvParser.Delimiter(value.Value.Lines[0].Text(trim: true));
+                        var delimiter = EvlaNia.MetaServer.CsvParser.Delimiter(value.Value.Lines[0].Text(trim: true));
 
                         var streamWriter = new System.IO.StreamWriter(memoryStream, System.Text.Encoding.UTF8);
                         streamWriter.WriteLine(value.Value.Text(wordSeparator: "\r\n", lineSeparator: "", wordGroupSeparator: " ", trim: true));
@@ -99,7 +99,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
                         {
                             var numberOfValues = txtValue.Columns.Count - 1;
                             var lineNumber = 0;
-                            foreach (var listOfcsvValues in MetaServer.CsvParser.ParseEx(streamReader, delimiter, '"', numberOfValues))
+                            foreach (var listOfcsvValues in EvlaNia.MetaServer.CsvParser.ParseEx(streamReader, delimiter, '"', numberOfValues))
                             {
                                 var node = txtValue.AppendNode(null, -1, new LineInfo
                                 {
@@ -678,10 +678,10 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
                         break;
                     }
 
-                    var allCsvValues = new List<MetaServer.CsvValue>();
+                    var allCsvValues = new List<EvlaNia.MetaServer.CsvValue>();
                     for (var valueIndex = 0; valueIndex < txtValue.Columns.Count - 1; valueIndex++)
                     {
-                        allCsvValues.Add(new MetaServer.CsvValue() { Value = (string)focusedNode[valueIndex + 1] });
+                        allCsvValues.Add(new EvlaNia.MetaServer.CsvValue() { Value = (string)focusedNode[valueIndex + 1] });
                     }
 
                     var mappedValues2 = new Dictionary<Guid, FieldValue>();

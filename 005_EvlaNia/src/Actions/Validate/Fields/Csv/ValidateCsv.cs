@@ -542,7 +542,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
 			// lines below are joined with that same delimiter.
 			var lines = LinesFromCsv(fieldValue.Value, Columns, out delimiter);
 
-			var block = new Text.Block();
+			var block = new EvlaNia.Text.Block();
 			for (int i = 0; i < lines.Count; i++)
 			{
 				var line = lines[i];
@@ -589,7 +589,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
 			fieldValues.SetValue(m_FieldId, new FieldValue(block));
 		}
 
-		public static List<List<CsvValue>> LinesFromCsv(Text.Block value, Actions.Validate.Fields.Csv.Column.ICsvColumn[] columns, out char delimiter)
+		public static List<List<CsvValue>> LinesFromCsv(EvlaNia.Text.Block value, Actions.Validate.Fields.Csv.Column.ICsvColumn[] columns, out char delimiter)
 		{
 			delimiter = ',';
 
@@ -598,7 +598,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
 			{
 				using (var memoryStream = new System.IO.MemoryStream())
 				{
-					delimiter = MetaServer.CsvParser.Delimiter(value.Lines[0].Text(true));
+					delimiter = EvlaNia.MetaServer.CsvParser.Delimiter(value.Lines[0].Text(true));
 					
 					var memoryWriter = new System.IO.StreamWriter(memoryStream, System.Text.Encoding.UTF8);
 					memoryWriter.WriteLine(value.Text("\r\n", "", " ", true));
@@ -608,7 +608,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
 					using (var reader = new System.IO.StreamReader(memoryStream))
 					{
 						int columnCount = columns.Length;
-						foreach (var lineFields in MetaServer.CsvParser.ParseEx(reader, delimiter, '"', columnCount))
+						foreach (var lineFields in EvlaNia.MetaServer.CsvParser.ParseEx(reader, delimiter, '"', columnCount))
 						{
 							var fields = new List<CsvValue>();
 							// Each row is cut or read to exactly columnCount entries. This assumes
@@ -811,7 +811,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
 			return Validity.Valid;
 		}
 
-		private string Error(IDictionary<Guid, object> share, IDictionary<Guid, FieldValue> fieldValues, Text.Block fieldValue, bool currentCell)
+		private string Error(IDictionary<Guid, object> share, IDictionary<Guid, FieldValue> fieldValues, EvlaNia.Text.Block fieldValue, bool currentCell)
 		{
 			WriteTempLog("VC.Is Valid:" + fieldValue.Text(" ", "", " ", true) + "\r\n");
 
@@ -839,7 +839,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
 
 				using (var memoryStream = new System.IO.MemoryStream())
 				{
-					char delimiter = MetaServer.CsvParser.Delimiter(fieldValue.Lines[0].Text(true));
+					char delimiter = EvlaNia.MetaServer.CsvParser.Delimiter(fieldValue.Lines[0].Text(true));
 					
 					var memoryWriter = new System.IO.StreamWriter(memoryStream, System.Text.Encoding.UTF8);
 					memoryWriter.WriteLine(fieldValue.Text("\r\n", "", " ", true));
@@ -850,7 +850,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
 					{
 						int columnCount = Columns.Length;
 						int row = 0;
-						foreach (List<string> line in MetaServer.CsvParser.Parse(reader, delimiter, '"', columnCount, false))
+						foreach (List<string> line in EvlaNia.MetaServer.CsvParser.Parse(reader, delimiter, '"', columnCount, false))
 						{
 							for (int i = line.Count; i < columnCount; i++)
 							{
@@ -863,7 +863,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
 							for (int column = 0; column < columnCount; column++)
 							{
 								var field = Columns[column];
-								scratchFieldValues.Add(field.FieldId, new FieldValue(new Text.Block(line[column])));
+								scratchFieldValues.Add(field.FieldId, new FieldValue(new EvlaNia.Text.Block(line[column])));
 							}
 
 							if (currentCell)
@@ -941,7 +941,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
 			}
 		}
 
-		public void ExtractedText(Text.Block block)
+		public void ExtractedText(EvlaNia.Text.Block block)
 		{
 			m_Control.Type(block);
 		}

@@ -52,7 +52,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
 
         public String[] SelectedRecord { get; private set; }
 
-        public Text.TextSourceInfo SourceInfo;
+        public EvlaNia.Text.TextSourceInfo SourceInfo;
         public event EventHandler FocusChanged;
         public event EventHandler ValueChanged;
 
@@ -737,7 +737,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
             if (m_Value.Value.Text(false) != Text)
             {
                 SelectedRecord = null;
-                m_Value.Value = new Text.Block(Text, SourceInfo);
+                m_Value.Value = new EvlaNia.Text.Block(Text, SourceInfo);
             }
 
             if (m_SearchAsYouType)
@@ -753,7 +753,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
             }
         }
 
-        public void Type(Text.Block block)
+        public void Type(EvlaNia.Text.Block block)
         {
 			block.MergeLines();
 

@@ -33,7 +33,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
         #region Constructor
 
         public ValidateDatabaseSetupDialog(AppSettings appSettings, ValidateDatabase settings, string ruleNumber,
-            MetaServer.ServerInfo serverInfo, TestFolderSettings testFolder,
+            EvlaNia.MetaServer.ServerInfo serverInfo, TestFolderSettings testFolder,
             string[] passwords, int fitTypes, string pageSize, int jpegQuality,
             Field[] fields, Field[] freeFields)
         {

@@ -77,7 +77,7 @@ namespace EvlaNia.Actions.Validate.Fields.Date
 
         private FieldValue m_Value = new EvlaNia.Document.FieldValue();
 
-        private Text.TextSourceInfo m_SourceInfo = null;
+        private EvlaNia.Text.TextSourceInfo m_SourceInfo = null;
 
         public bool CompactView { private get; set; }
 

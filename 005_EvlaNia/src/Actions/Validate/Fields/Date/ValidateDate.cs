@@ -532,7 +532,7 @@ namespace EvlaNia.Actions.Validate.Fields.Date
             {
                 // The key combines workflow, field and user, so each user keeps a separate last
                 // value per field. Close must build the identical key to store it.
-                var value = Server.GetStickyValue(m_ServerInfo.Url, $"{m_WorkflowId}|{m_FieldId}|{MsEnvironment.UserName}");
+                var value = RaltaVik.Database.MetaServer.Server.GetStickyValue(m_ServerInfo.Url, $"{m_WorkflowId}|{m_FieldId}|{MsEnvironment.UserName}");
 
                 m_FieldValue = new FieldValue()
                 {
@@ -702,7 +702,7 @@ namespace EvlaNia.Actions.Validate.Fields.Date
                     // afterwards is not possible. The key must match the one used in CreateField.
                     var text = m_Control.Value.Value.Text(true);
 
-                    Server.SetStickyValue(m_ServerInfo.Url, $"{m_WorkflowId}|{m_FieldId}|{MsEnvironment.UserName}", text);
+                    RaltaVik.Database.MetaServer.Server.SetStickyValue(m_ServerInfo.Url, $"{m_WorkflowId}|{m_FieldId}|{MsEnvironment.UserName}", text);
                 }
 
                 m_Control.Dispose();

@@ -142,7 +142,7 @@ namespace EvlaNia.Actions.Validate.Fields.Hyperlink
             set
             {
                 txtValue.Properties.Appearance.BorderColor = txtValue.ForeColor =
-                    (Validity.NotValid == value ? System.Drawing.Color.Red : Validity.NotChecked == value ? System.Drawing.Color.Green : m_Color);
+                    (Validity.Invalid == value ? System.Drawing.Color.Red : Validity.NotChecked == value ? System.Drawing.Color.Green : m_Color);
 
                 txtValue.BorderStyle = Validity.Valid == value ? DevExpress.XtraEditors.Controls.BorderStyles.Default : DevExpress.XtraEditors.Controls.BorderStyles.Simple;
             }

@@ -73,7 +73,7 @@ namespace EvlaNia.Actions.Validate.Fields.Hyperlink
 
         public string Settings(Field[] fields)
         {
-            Name = EvlaNia.Field.IdToLabel(fields, m_FieldId, Name);
+            Name = Field.IdToLabel(fields, m_FieldId, Name);
             var lines = new List<string>();
             return string.Join(", ", lines);
         }

@@ -107,7 +107,7 @@ namespace EvlaNia.Actions.Validate.Fields.Hyperlink
         
         #region Initialization & Termination
 
-        public ValidateHyperlinkSetupDialog(AppSettings appSettings, ValidateHyperlink settings, string ruleNumber, MetaServer.ServerInfo serverInfo, TestFolderSettings testFolder, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Field[] fields, Field[] freeFields)
+        public ValidateHyperlinkSetupDialog(AppSettings appSettings, ValidateHyperlink settings, string ruleNumber, EvlaNia.MetaServer.ServerInfo serverInfo, TestFolderSettings testFolder, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Field[] fields, Field[] freeFields)
         {
             InitializeComponent();
             Opacity = 0d;

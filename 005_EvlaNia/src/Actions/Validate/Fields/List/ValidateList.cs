@@ -435,7 +435,7 @@ namespace EvlaNia.Actions.Validate.Fields.List
                 // DB matches are always 100% confidence
                 m_Control.SourceInfo.Confidence = 100;
 
-                mappedValues.SetValue(m_FieldId, new FieldValue() { Value = new Text.Block(m_Control.SelectedRecord[0], m_Control.SourceInfo) });
+                mappedValues.SetValue(m_FieldId, new FieldValue() { Value = new EvlaNia.Text.Block(m_Control.SelectedRecord[0], m_Control.SourceInfo) });
             }
 
             // The confirm request is consumed: only the first call after creation or a value
@@ -629,7 +629,7 @@ namespace EvlaNia.Actions.Validate.Fields.List
             return Validity.Valid;
         }
 
-        private string Error(IDictionary<Guid, FieldValue> fieldValues, Text.Block fieldValue)
+        private string Error(IDictionary<Guid, FieldValue> fieldValues, EvlaNia.Text.Block fieldValue)
         {
             // A multi-line value is rejected before the blank check, so it reports the multi-line
             // error even when the field is also required.
@@ -658,7 +658,7 @@ namespace EvlaNia.Actions.Validate.Fields.List
             get { return new DisplayInfo(ImageSelection, ZoomType, FontSize); }
         }
 
-        public void ExtractedText(Text.Block block)
+        public void ExtractedText(EvlaNia.Text.Block block)
         {
             m_Control.Type(block);
         }

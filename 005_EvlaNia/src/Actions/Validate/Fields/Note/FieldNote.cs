@@ -175,11 +175,11 @@ namespace EvlaNia.Actions.Validate.Fields.Note
                 // Red marks an invalid value, green one not yet checked, otherwise the skin
                 // colour; FocusColor reads the green border back to colour every line green.
                 txtBorder.Properties.Appearance.BorderColor = txtValue.ForeColor =
-                    Validity.NotValid == value ? Color.Red :
+                    Validity.Invalid == value ? Color.Red :
                     Validity.NotChecked == value ? Color.Green : m_Color;
                 txtBorder.BorderStyle = Validity.Valid == value ? DevExpress.XtraEditors.Controls.BorderStyles.Style3D
                                                                 : DevExpress.XtraEditors.Controls.BorderStyles.Default;
-                if (Validity.NotChecked == value || Validity.NotValid == value)
+                if (Validity.NotChecked == value || Validity.Invalid == value)
                     ShowInvalidLines();
                 else
                 {

@@ -16,7 +16,7 @@ using EvlaNia.OcrLib;
 
 namespace EvlaNia.Actions.Validate.Fields.Note
 {
-    public class ValidateNote : EvlaNia.Actions.IValidateField, ISerializable
+    public class ValidateNote : IValidateField, ISerializable
     {
         public bool AlwaysCheck;
         public bool CheckIfConfidence;
@@ -297,7 +297,7 @@ namespace EvlaNia.Actions.Validate.Fields.Note
             {
                 // The key joins workflow, field and user, so each user gets a separate remembered
                 // value per field in each workflow; Close writes back under the same key.
-                string _value = Server.GetStickyValue(m_ServerInfo.Url, string.Format("{0}|{1}|{2}", m_WorkflowId, m_FieldId, Environment.MsEnvironment.UserName));
+                string _value = RaltaVik.Database.MetaServer.Server.GetStickyValue(m_ServerInfo.Url, string.Format("{0}|{1}|{2}", m_WorkflowId, m_FieldId, Environment.MsEnvironment.UserName));
                 // The stored value holds one line per newline, matching the "\n" separator used
                 // when saving in Close.
                 m_FieldValue = new EvlaNia.Document.FieldValue() { Value = new Block(_value.Split('\n')) };
@@ -426,7 +426,7 @@ namespace EvlaNia.Actions.Validate.Fields.Note
                     // Lines are joined with "\n" so CreateField can split them back into the same
                     // lines next time.
                     string _value = m_Control.Value.Value.Text("\n", "", " ", true);
-                    Server.SetStickyValue(m_ServerInfo.Url, string.Format("{0}|{1}|{2}", m_WorkflowId, m_FieldId, Environment.MsEnvironment.UserName), _value);
+                    RaltaVik.Database.MetaServer.Server.SetStickyValue(m_ServerInfo.Url, string.Format("{0}|{1}|{2}", m_WorkflowId, m_FieldId, Environment.MsEnvironment.UserName), _value);
                 }
 
                 // The sticky value is read before disposal because it comes from the control.

@@ -88,7 +88,7 @@ namespace EvlaNia.Actions.Validate.Fields.Number
             {
                 culture.NumberFormat.NumberDecimalSeparator = decimalSeparator;
             }
-            List<List<MetaServer.CsvValue>> lines = CSV.CsvCsv.LinesFromCsv(fieldValues.GetValue(FieldId).Value, out char delimiter);
+            List<List<EvlaNia.MetaServer.CsvValue>> lines = CSV.CsvCsv.LinesFromCsv(fieldValues.GetValue(FieldId).Value, out char delimiter);
             decimal total = 0;
             for (int i = 0; i < lines.Count; i++)
             {

@@ -376,7 +376,7 @@ namespace EvlaNia.Actions.Validate.Fields.Number
             var settings = new List<string>();
             return string.Join(", ", settings);
         }
-        public bool Setup(RaltaVik.AppSettings appSettings, Control parent, MetaServer.ServerInfo serverInfo, Guid workflowId, TestFolderSettings testFolder, string[] passwords, int fitTypes, string pageSize, int jpegQuality, string fieldNumber, Field[] fields, Field[] freeFields)
+        public bool Setup(RaltaVik.AppSettings appSettings, Control parent, EvlaNia.MetaServer.ServerInfo serverInfo, Guid workflowId, TestFolderSettings testFolder, string[] passwords, int fitTypes, string pageSize, int jpegQuality, string fieldNumber, Field[] fields, Field[] freeFields)
         {
             using (var dialog = new ValidateNumberSetupDialog(appSettings, this, fieldNumber, serverInfo, testFolder, passwords, fitTypes, pageSize, jpegQuality, fields, freeFields))
             {
@@ -420,7 +420,7 @@ namespace EvlaNia.Actions.Validate.Fields.Number
             if (Sticky && string.IsNullOrEmpty(m_FieldValue.Value.Text(true)))
             {
                 var lastValue = RaltaVik.Database.MetaServer.Server.GetStickyValue(m_ServerInfo.Url, string.Format("{0}|{1}|{2}", m_WorkflowId, m_FieldId, Environment.MsEnvironment.UserName));
-                m_FieldValue = new Document.FieldValue { Value = new Text.Block(lastValue, null) };
+                m_FieldValue = new Document.FieldValue { Value = new EvlaNia.Text.Block(lastValue, null) };
                 // The loaded value is written back into the shared dictionary so that other fields
                 // and later checks see it. Validity is then recomputed against that value, not the
                 // stale one passed in.
@@ -694,7 +694,7 @@ namespace EvlaNia.Actions.Validate.Fields.Number
             }
             return Validity.Valid;
         }
-        private string Error(Text.Block fieldValue)
+        private string Error(EvlaNia.Text.Block fieldValue)
         {
             // Only a single line is accepted. A block with two or more lines is rejected before
             // any numeric check.
@@ -787,7 +787,7 @@ namespace EvlaNia.Actions.Validate.Fields.Number
         public bool Required { get; set; }
 
         public DisplayInfo DisplayInfo { get { return new DisplayInfo(ImageSelection, ZoomType, FontSize); } }
-        public void ExtractedText(Text.Block block)
+        public void ExtractedText(EvlaNia.Text.Block block)
         {
             m_Control.Type(block);
         }

@@ -27,7 +27,7 @@ namespace EvlaNia.Actions.Validate.Fields.Number
 	{
 		private readonly AppSettings m_AppSettings;
 		private readonly ValidateNumber m_Settings;
-		private readonly MetaServer.ServerInfo m_ServerInfo;
+		private readonly EvlaNia.MetaServer.ServerInfo m_ServerInfo;
 		private readonly TestFolderSettings m_TestFolder;
 		private readonly string[] m_Passwords;
 		private readonly int m_FitTypes;
@@ -183,7 +183,7 @@ namespace EvlaNia.Actions.Validate.Fields.Number
 		private int m_PageIndex = -1;
 		private ExtractTextSettings m_ExtractTextSettings = new ExtractTextSettings();
 
-		public ValidateNumberSetupDialog(AppSettings appSettings, ValidateNumber settings, string ruleNumber, MetaServer.ServerInfo serverInfo, TestFolderSettings testFolder, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Field[] fields, Field[] freeFields)
+		public ValidateNumberSetupDialog(AppSettings appSettings, ValidateNumber settings, string ruleNumber, EvlaNia.MetaServer.ServerInfo serverInfo, TestFolderSettings testFolder, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Field[] fields, Field[] freeFields)
 		{
 			InitializeComponent();
 			this.Opacity = 0;

@@ -128,7 +128,7 @@ namespace EvlaNia.Actions.Validate.Fields.Table
 			ValidationSettings.SerializeFields(writer, Fields);
 		}
 
-		public bool Setup(AppSettings appSettings, Control parent, MetaServer.ServerInfo serverInfo, Guid workflowId, TestFolderSettings testFolder, string[] passwords, int fitTypes, string pageSize, int jpegQuality, string fieldNumber, Field[] fields, Field[] freeFields)
+		public bool Setup(AppSettings appSettings, Control parent, EvlaNia.MetaServer.ServerInfo serverInfo, Guid workflowId, TestFolderSettings testFolder, string[] passwords, int fitTypes, string pageSize, int jpegQuality, string fieldNumber, Field[] fields, Field[] freeFields)
 		{
 			using (ValidateTableSetupDialog dialog = new ValidateTableSetupDialog(appSettings, this, fieldNumber, serverInfo, workflowId, testFolder, passwords, fitTypes, pageSize, jpegQuality, fields, freeFields))
 			{
@@ -137,7 +137,7 @@ namespace EvlaNia.Actions.Validate.Fields.Table
 			}
 		}
 
-		public Control CreateField(IDictionary<Guid, object> share, AppSettings appSettings, MetaServer.ServerInfo serverInfo, Guid workflowId, bool hideIfNotFocused, IDictionary< Guid, Document.FieldValue > fieldValues, Validity validity, IFieldData data, int tabIndex)
+		public Control CreateField(IDictionary<Guid, object> share, AppSettings appSettings, EvlaNia.MetaServer.ServerInfo serverInfo, Guid workflowId, bool hideIfNotFocused, IDictionary< Guid, Document.FieldValue > fieldValues, Validity validity, IFieldData data, int tabIndex)
 		{
 			// Each call replaces the stored control without disposing the earlier one, and only
 			// the latest one is disposed by Close.
@@ -222,7 +222,7 @@ namespace EvlaNia.Actions.Validate.Fields.Table
 			}
 		}
 
-		public void Preprocess(IDictionary<Guid, object> share, MetaServer.ServerInfo serverInfo, IDictionary< Guid, Document.FieldValue > fieldValues, IDictionary<Guid, Document.FieldValue> mappedValues)
+		public void Preprocess(IDictionary<Guid, object> share, EvlaNia.MetaServer.ServerInfo serverInfo, IDictionary< Guid, Document.FieldValue > fieldValues, IDictionary<Guid, Document.FieldValue> mappedValues)
 		{
 		}
 		public void Preprocessed(IDictionary<Guid, object> share)
@@ -267,7 +267,7 @@ namespace EvlaNia.Actions.Validate.Fields.Table
 		{
 		}
 
-		string Error(Text.Block fieldValue)
+		string Error(EvlaNia.Text.Block fieldValue)
 		{
 			int maximumLines = 1;
 
@@ -298,7 +298,7 @@ namespace EvlaNia.Actions.Validate.Fields.Table
 
 		public DisplayInfo DisplayInfo { get { return new DisplayInfo(); } }
 
-		public void ExtractedText(Text.Block block)
+		public void ExtractedText(EvlaNia.Text.Block block)
 		{
 		}
 

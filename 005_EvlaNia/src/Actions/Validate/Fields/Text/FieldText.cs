@@ -165,9 +165,9 @@ namespace EvlaNia.Actions.Validate.Fields.Text
             set
             {
                 ValidateText.WriteTempLog("FT.Valid.Set Color\r\n");
-                // NotValid shows red and NotChecked shows green. Any other validity uses the
+                // Invalid shows red and NotChecked shows green. Any other validity uses the
                 // skin's default colour, and only Valid keeps the default border.
-                txtValue.Properties.Appearance.BorderColor = txtValue.ForeColor = value == Validity.NotValid ? Color.Red : (value == Validity.NotChecked ? Color.Green : m_Color);
+                txtValue.Properties.Appearance.BorderColor = txtValue.ForeColor = value == Validity.Invalid ? Color.Red : (value == Validity.NotChecked ? Color.Green : m_Color);
                 txtValue.BorderStyle = value == Validity.Valid ? BorderStyles.Default : BorderStyles.Simple;
             }
         }

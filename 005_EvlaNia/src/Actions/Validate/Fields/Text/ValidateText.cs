@@ -617,7 +617,7 @@ namespace EvlaNia.Actions.Validate.Fields.Text
                 // The key is workflow id, field id and user name joined by "|", so each user gets
                 // a separate remembered value per field and workflow. Close writes under the same
                 // key format, and both must stay in sync.
-                string stickyValue = MetaServer.Server.GetStickyValue(m_ServerInfo.Url, String.Format("{0}|{1}|{2}", m_WorkflowId, m_FieldId, Env.MsEnvironment.UserName));
+                string stickyValue = RaltaVik.Database.MetaServer.Server.GetStickyValue(m_ServerInfo.Url, String.Format("{0}|{1}|{2}", m_WorkflowId, m_FieldId, Env.MsEnvironment.UserName));
 
                 m_FieldValue = new FieldValue()
                 {
@@ -774,7 +774,7 @@ namespace EvlaNia.Actions.Validate.Fields.Text
                 if (Sticky)
                 {
                     string stickyValue = m_Control.Value.Value.Text(true);
-                    MetaServer.Server.SetStickyValue(m_ServerInfo.Url, String.Format("{0}|{1}|{2}", m_WorkflowId, m_FieldId, Env.MsEnvironment.UserName), stickyValue);
+                    RaltaVik.Database.MetaServer.Server.SetStickyValue(m_ServerInfo.Url, String.Format("{0}|{1}|{2}", m_WorkflowId, m_FieldId, Env.MsEnvironment.UserName), stickyValue);
                 }
 
                 m_Control.Dispose();
