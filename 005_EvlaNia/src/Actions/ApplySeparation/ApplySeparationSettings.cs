@@ -276,7 +276,7 @@ namespace EvlaNia.Actions.ApplySeparation
                             if (0 < separateDocument.ClipsCm[j].Width)
                             {
                                 // add separation-defined clip
-                                using (SdkBitmap clipBitmap = new SdkBitmap(OrganizeControl.Clip(documentActionTempDirectory, pdfFileName, sourcePdfPageIndex, separateDocument.ClipRotations[j], separateDocument.ClipsCm[j], false), false))
+                                using (SdkBitmap clipBitmap = new SdkBitmap((System.Drawing.Bitmap)OrganizeControl.Clip(documentActionTempDirectory, pdfFileName, sourcePdfPageIndex, separateDocument.ClipRotations[j], separateDocument.ClipsCm[j], false), false))
                                 {
                                     using (PdfGraphics graphic = destinationPdf.CreateGraphics())
                                     {

@@ -629,7 +629,7 @@ namespace EvlaNia.Actions.Separate
         // Reload the page when the document changed, or when the rule's image selection type
         // differs from the viewer's, or when both have type None but the rule's centimetre
         // selection differs, so the viewer matches the focused rule.
-        if (SetRulePageMode.DocumentChanged == mode || !pages.Contains(m_PageIndex) || extractRule.ImageSelection.SelectionType != imgPage.SelectionTyp || (SelectionType.None == extractRule.ImageSelection.SelectionType && extractRule.ImageSelection.SelectionCm != imgPage.SelectionCm))
+        if (SetRulePageMode.DocumentChanged == mode || !pages.Contains(m_PageIndex) || extractRule.ImageSelection.SelectionType != imgPage.SelectionTyp || (SelectionType.Lasso == extractRule.ImageSelection.SelectionType && extractRule.ImageSelection.SelectionCm != imgPage.SelectionCm))
         {
           SetPage(pages[0], true);
         }

@@ -93,7 +93,7 @@ namespace EvlaNia.Actions.SeparateAndClassify
 
             // split=auto asks the classifier to split the file into separate documents. Each of
             // those comes back with its own boundingRegions.
-            var client = new ComputerVision.Client(serverEndpoint + "/" + serviceName + "/documentClassifiers/" + classifierId + ":analyze?_overload=classifyDocument&api-version=2024-11-30&split=auto", serverKey, serverSettings.Proxy, remainder);
+            var client = new Extract.Extract.Azure.ComputerVision.Client(serverEndpoint + "/" + serviceName + "/documentClassifiers/" + classifierId + ":analyze?_overload=classifyDocument&api-version=2024-11-30&split=auto", serverKey, serverSettings.Proxy, remainder);
 
             int retryCount = 3;
             bool handledError = false;

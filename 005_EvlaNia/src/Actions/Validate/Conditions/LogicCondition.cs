@@ -1,4 +1,3 @@
-using Common.Current;
 using EvlaNia.MetaServer;
 using System;
 using System.Collections.Generic;

@@ -70,7 +70,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
         {
             get
             {
-                ValidateCsv.WriteTempLog($"FC.Value.Get:{m_Value.Value.Text(wordSeparator: " ")}\r\n", toLogFile: false);
+                ValidateCsv.WriteTempLog($"FC.Value.Get:{m_Value.Value.Text(" ")}\r\n", toLogFile: false);
 
                 return m_Value;
             }
@@ -91,7 +91,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
                         var delimiter = EvlaNia.MetaServer.CsvParser.Delimiter(value.Value.Lines[0].Text(trim: true));
 
                         var streamWriter = new System.IO.StreamWriter(memoryStream, System.Text.Encoding.UTF8);
-                        streamWriter.WriteLine(value.Value.Text(wordSeparator: "\r\n", lineSeparator: "", wordGroupSeparator: " ", trim: true));
+                        streamWriter.WriteLine(value.Value.Text("\r\n", "", " ", true));
 
                         streamWriter.Flush();
                         memoryStream.Position = 0;
@@ -159,7 +159,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
 
                 }
 
-                ValidateCsv.WriteTempLog($"FC.Value.Set:{value.Value.Text(wordSeparator: " ")}\r\n", toLogFile: false);
+                ValidateCsv.WriteTempLog($"FC.Value.Set:{value.Value.Text(" ")}\r\n", toLogFile: false);
                 m_Value = new FieldValue(value.Value);
                 ValidateCsv.WriteTempLog("FC.ForceInitialize-before\r\n", toLogFile: false);
                 txtValue.ForceInitialize();
@@ -1020,7 +1020,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
         public void Type(Block block)
         {
             txtValue.CloseEditor();
-            var text = block.Text(wordSeparator: " ");
+            var text = block.Text(" ");
             txtValue.FocusedNode[txtValue.FocusedColumn.AbsoluteIndex] = text;
             if (!string.IsNullOrEmpty(text) && txtValue.FocusedColumn.Tag is ICsvColumn c && c is CsvColumnDatabase)
             {

@@ -182,7 +182,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
 		private bool m_AllowHasBeenFocused = true;
 		private IFieldData m_FieldData = new FieldDataCsv();
 
-		public static void WriteTempLog(string message, bool clear = false)
+		public static void WriteTempLog(string message, bool toLogFile = false)
 		{
 		}
 
@@ -316,9 +316,9 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
 		{
 			return new Actions.Validate.Fields.Csv.Column.ICsvColumn[]
 			{
-				new Database(),
-				new Date(),
-				new Number(),
+				new CsvColumnDatabase(),
+				new CsvColumnDate(),
+				new CsvColumnNumber(),
 				new CsvColumnText(),
 			};
 		}

@@ -346,7 +346,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
             if (Validity.Valid == m_Valid)
                 ValidIfMultipleHits(m_FieldValue);
 
-            m_PreloadedRecords = Preload && FieldView.ReadOnly != View ? m_ConnectionSettings.Db.FindAll(Db.Table, m_ConnectionSettings.Fields, false) : null;
+            m_PreloadedRecords = Preload && FieldView.ReadOnly != View ? m_ConnectionSettings.Db.FindAll(Db.Table, m_ConnectionSettings.Fields, false, 0) : null;
 
             if (Sticky && string.IsNullOrEmpty(m_FieldValue.Value.Text(true)))
             {

@@ -291,7 +291,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
                     // MetaServerDb receives only the server URL; SqlMetaServerDb receives the
                     // typed server, the server URL and "Setup" joined by newlines; other types
                     // receive the typed server only.
-                    m_Db = DbType.Connect(Log.DirectoryName(chkLog.Checked, m_AppSettings.ModuleLabel), DbType is MetaServerDb ? (object)m_ServerInfo.Url : DbType is SqlMetaServerDb ? ServerUrl + "\n" + m_ServerInfo.Url + "\nSetup" : ServerUrl, new LicenseProxySettings(), DbName, UserName, Password, Extra, Timeout);
+                    m_Db = DbType.Connect(Log.DirectoryName(chkLog.Checked, m_AppSettings.ModuleLabel), DbType is MetaServerDb ? m_ServerInfo.Url : DbType is SqlMetaServerDb ? ServerUrl + "\n" + m_ServerInfo.Url + "\nSetup" : ServerUrl, new LicenseProxySettings(), DbName, UserName, Password, Extra, Timeout);
                     // The connect call can reset the cursor, so the wait cursor is set again for
                     // the table loading that follows.
                     Cursor.Current = Cursors.WaitCursor;

@@ -56,7 +56,7 @@ namespace EvlaNia.Actions.Validate.Fields.Date
 					};
 
 				default:
-					throw new Exceptions.DeserializeException(GetType(), version);
+					throw new RaltaVik.Exceptions.DeserializeException(GetType(), version);
 			}
 		}
 

@@ -98,7 +98,7 @@ namespace EvlaNia.Actions.Validate.Fields.Number
         {
             // Only the width can be resized. The saved window size for this dialog's name is
             // restored.
-            this.AllowResize(m_AppSettings.WindowSettings(Name), mode: XtraFormExtension.ResizeMode.WidthOnly, minWidth: -1, minHeight: -1, restore: true);
+            this.AllowResize(m_AppSettings.WindowSettings(Name), XtraFormExtension.ResizeMode.WidthOnly, -1, -1, true);
         }
 
         private void popupMenuSettings_BeforePopup(object sender, System.ComponentModel.CancelEventArgs e)

@@ -17,7 +17,6 @@ using EvlaNia.Properties;
 using EvlaNia.Text;
 using EvlaNia.TextType;
 using EvlaNia.TextType.Format;
-using ObjectToStringArrayConverter = RaltaVik.Database.ObjectToStringArrayConverter;
 
 #endregion
 

@@ -285,7 +285,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
       try
       {
         int charactersUsed;
-        DateTime date = new EvaluateExtractDate((ServerInfo) null, EvaluateText.SyntaxType.Text).Evaluate(Format, value, out charactersUsed);
+        DateTime date = new EvaluateExtractDate(null, EvaluateText.SyntaxType.Text).Evaluate(Format, value, out charactersUsed);
         if (charactersUsed < MinimumLength)
           return string.Format(Resources.Error_ValueTooShort, (object) MinimumLength);
         // Text left after the parsed date is reported back as it stands. For example,
@@ -296,7 +296,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
         if (MinimumValue.StartsWith("{"))
         {
           System.Guid guid = new System.Guid(MinimumValue);
-          dateTime1 = new EvaluateExtractDate((ServerInfo) null, EvaluateText.SyntaxType.Text).Evaluate(Format, fieldValues.GetValue(guid).Value.Text(true), out charactersUsed);
+          dateTime1 = new EvaluateExtractDate(null, EvaluateText.SyntaxType.Text).Evaluate(Format, fieldValues.GetValue(guid).Value.Text(true), out charactersUsed);
         }
         else
         {
@@ -326,7 +326,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
         if (MaximumValue.StartsWith("{"))
         {
           System.Guid guid = new System.Guid(MaximumValue);
-          dateTime3 = new EvaluateExtractDate((ServerInfo) null, EvaluateText.SyntaxType.Text).Evaluate(Format, fieldValues.GetValue(guid).Value.Text(true), out charactersUsed);
+          dateTime3 = new EvaluateExtractDate(null, EvaluateText.SyntaxType.Text).Evaluate(Format, fieldValues.GetValue(guid).Value.Text(true), out charactersUsed);
         }
         else
         {
@@ -351,15 +351,15 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
           dateTime3 -= TimeSpan.FromDays(MaximumDays);
         // The limit in the message is formatted with the same Format list used for parsing.
         if (date < dateTime1)
-          return string.Format(Resources.Error_MayNotBeLowerThan, (object) new EvaluateFormatDateAndTime((ServerInfo) null, EvaluateText.SyntaxType.Text).Evaluate(Format, dateTime1).Text(" ", "", " ", true));
+          return string.Format(Resources.Error_MayNotBeLowerThan, (object) new EvaluateFormatDateAndTime(null, EvaluateText.SyntaxType.Text).Evaluate(Format, dateTime1).Text(" ", "", " ", true));
         if (date > dateTime3)
-          return string.Format(Resources.Error_MayNotBeGreaterThan, (object) new EvaluateFormatDateAndTime((ServerInfo) null, EvaluateText.SyntaxType.Text).Evaluate(Format, dateTime3).Text(" ", "", " ", true));
+          return string.Format(Resources.Error_MayNotBeGreaterThan, (object) new EvaluateFormatDateAndTime(null, EvaluateText.SyntaxType.Text).Evaluate(Format, dateTime3).Text(" ", "", " ", true));
       }
       catch
       {
         // Any failure in parsing, field lookup or bound arithmetic lands here. The message lists
         // the accepted formats.
-        return string.Format(Resources.Error_InvalidDate, (object) new EvaluateExtractDate((ServerInfo) null, EvaluateText.SyntaxType.Text).UiText(Format));
+        return string.Format(Resources.Error_InvalidDate, (object) new EvaluateExtractDate(null, EvaluateText.SyntaxType.Text).UiText(Format));
       }
       return string.Empty;
     }
