@@ -342,6 +342,14 @@ namespace EvlaNia.Actions.Validate.Fields
             SetScrollPageHeight();
         }
 
+        /// <summary>
+        /// One page of scrolling is the visible height of the field area.
+        /// </summary>
+        private void SetScrollPageHeight()
+        {
+            fields.VerticalScroll.LargeChange = Math.Max(1, fields.ClientSize.Height);
+        }
+
         #endregion // Appearance
 
         /// <summary>
