@@ -875,7 +875,7 @@ namespace EvlaNia.Actions.Validate.Fields.Date
 
             if (fieldValue.Text(false).Length == 0 && Required)
             {
-                return Resources.Error_ValueIsMultiLine;
+                return Resources.Error_FieldMayNotBeBlank;
             }
 
             // Read-only fields skip format and range checks, so only the line-count and required

@@ -1,0 +1,121 @@
+using System;
+using System.Collections.Generic;
+using EvlaNia.Actions.Validate.Fields;
+using EvlaNia.Actions.Validate.Fields.Date;
+using EvlaNia.Actions.Validate.Fields.Number;
+using EvlaNia.Actions.Validate.Fields.Text;
+using EvlaNia.Document;
+using EvlaNia.Text;
+using Xunit;
+
+namespace Tests.ValidateOrganize
+{
+    /// <summary>
+    /// Field checks the way the server's Check Validity action runs them: each enabled field is
+    /// asked CheckValidity(share, fieldValues) with no control shown.
+    /// </summary>
+    public class ValidateFieldTests
+    {
+        private static readonly Guid FieldId = Guid.NewGuid();
+        private static readonly Guid OtherFieldId = Guid.NewGuid();
+
+        private static IDictionary<Guid, FieldValue> Values(string value, string other = "")
+        {
+            return new Dictionary<Guid, FieldValue>
+            {
+                { FieldId, new FieldValue(new Block(value)) },
+                { OtherFieldId, new FieldValue(new Block(other)) }
+            };
+        }
+
+        private static Validity Check(IValidateField field, IDictionary<Guid, FieldValue> values)
+        {
+            return field.CheckValidity(new Dictionary<Guid, object>(), values);
+        }
+
+        [Fact]
+        public void TextFieldPassesAValueAndRefusesABlankOneWhenRequired()
+        {
+            var field = new ValidateText(FieldId) { Required = true };
+            Assert.Equal(Validity.Valid, Check(field, Values("INV-2024-001")));
+
+            field = new ValidateText(FieldId) { Required = true };
+            Assert.Equal(Validity.Invalid, Check(field, Values("")));
+            Assert.NotEmpty(field.ErrorText);
+        }
+
+        [Fact]
+        public void TextFieldRefusesTwoLinesAndAsksToCheckABlankOptionalValue()
+        {
+            var field = new ValidateText(FieldId);
+            var values = Values("");
+            values[FieldId] = new FieldValue(new Block(new[] { "first", "second" }));
+            Assert.Equal(Validity.Invalid, Check(field, values));
+            Assert.NotEmpty(field.ErrorText);
+
+            // Not required but CheckIfBlank (the default): a person has to look at it.
+            field = new ValidateText(FieldId);
+            Assert.Equal(Validity.NotChecked, Check(field, Values("")));
+        }
+
+        [Fact]
+        public void BlacklistRefusesListedValuesAndThoseOfItsField()
+        {
+            var field = new ValidateText(FieldId);
+            field.Blacklist = new BlacklistSettings { Enabled = true, FieldId = OtherFieldId, Values = new[] { "Unknown" } };
+            Assert.Equal(Validity.Invalid, Check(field, Values("UNKNOWN")));
+            Assert.NotEmpty(field.ErrorText);
+            Assert.Equal(Validity.Invalid, Check(field, Values("ACME", "Foo;acme")));
+            Assert.Equal(Validity.Valid, Check(field, Values("Contoso", "Foo;acme")));
+
+            // Switched off, nothing is listed.
+            field.Blacklist.Enabled = false;
+            Assert.Equal(Validity.Valid, Check(field, Values("UNKNOWN")));
+        }
+
+        [Fact]
+        public void NumberFieldChecksFormDecimalsAndRange()
+        {
+            var field = new ValidateNumber { m_FieldId = FieldId, DecimalSeparator = ",", MinDecimals = 0, MaxDecimals = 2, MinimumValue = 1, MaximumValue = 100 };
+            Assert.Equal(Validity.Valid, Check(field, Values("12,50")));
+            Assert.Equal(Validity.Invalid, Check(field, Values("12,505")));
+            Assert.Equal(Validity.Invalid, Check(field, Values("twelve")));
+            Assert.Equal(Validity.Invalid, Check(field, Values("100,01")));
+            Assert.Equal(Validity.Invalid, Check(field, Values("0")));
+        }
+
+        [Fact]
+        public void CalculatedNumberAddsAFieldOrAFixedValueAndRefusesAnUnknownOperation()
+        {
+            var values = Values("12,25", "2,5");
+            var settings = new CalculateNumberSettings { FieldId1 = FieldId, Operation = 0, Field2 = OtherFieldId.ToString("B") };
+            Assert.Equal("14,75", settings.Calculate(values, ",", 2));
+            settings = new CalculateNumberSettings { FieldId1 = FieldId, Operation = 2, Field2 = "4" };
+            Assert.Equal("49,00", settings.Calculate(values, ",", 2));
+            settings.Operation = 7;
+            Assert.Throws<Exception>(() => settings.Calculate(values, ",", 2));
+        }
+
+        // The product's own date formula: text and options alternate, "FmDa,DD" being the day.
+        private static readonly string[] DayMonthYear = { "", "FmDa,DD", ".", "FmDa,MM", ".", "FmDa,YYYY" };
+
+        [Fact]
+        public void DateFieldReadsItsFormatAndKeepsTheLowestDateOfAnotherField()
+        {
+            var field = new ValidateDate { m_FieldId = FieldId, Format = DayMonthYear, MinimumValue = OtherFieldId.ToString("B") };
+            Assert.Equal(Validity.Valid, Check(field, Values("01.03.2024", "28.02.2024")));
+            Assert.Equal(Validity.Invalid, Check(field, Values("27.02.2024", "28.02.2024")));
+            Assert.Equal(Validity.Invalid, Check(field, Values("01.03.2024 noon", "28.02.2024")));
+            Assert.Equal(Validity.Invalid, Check(field, Values("first of March", "28.02.2024")));
+
+            field = new ValidateDate { m_FieldId = FieldId, Format = DayMonthYear, Required = true };
+            Assert.Equal(Validity.Invalid, Check(field, Values("")));
+        }
+
+        [Fact]
+        public void CalculatedDateRefusesAnUnknownOperation()
+        {
+            Assert.Throws<Exception>(() => CalculateDateSettings.Calculate(Values("28.02.2024", "2"), FieldId, 2, "2", DayMonthYear, DayMonthYear));
+        }
+    }
+}
