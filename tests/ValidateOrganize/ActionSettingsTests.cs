@@ -1,5 +1,6 @@
 using System;
 using EvlaNia.Actions;
+using EvlaNia.Actions.Classify;
 using EvlaNia.Actions.Distribute;
 using EvlaNia.Actions.Separate;
 using EvlaNia.Actions.Validate.Conditions;
@@ -88,6 +89,23 @@ namespace Tests.ValidateOrganize
             Assert.True(blacklist.Enabled);
             Assert.Equal(fieldId, blacklist.FieldId);
             Assert.Equal(new[] { "X", "Y" }, blacklist.Values);
+        }
+
+        [Fact]
+        public void ClassifyNamesItsMailKindAndReadsTheOldYesNoLayout()
+        {
+            Assert.Equal("Custom: TIF, JPG", Reload(new ClassifySettings { EmailType = 2, ImageFileTypes = 1 | 4, NextActionOffsets = new[] { new int[0], new int[0], new int[0] } }).Settings(new Field[0]));
+
+            var stream = new System.IO.MemoryStream();
+            using (var writer = new TextSerializer(stream))
+            {
+                writer.Write(0);
+                writer.Write(true);
+                writer.Write(new[] { new int[0], new[] { 1 }, new[] { 2 } });
+            }
+            var settings = TextDeserializer.FromBytes<ClassifySettings>(stream.ToArray());
+            Assert.Equal("NF-e", settings.Settings(new Field[0]));
+            Assert.Equal(new[] { "Error", "Identified", "Other" }, settings.NextActionLabels);
         }
     }
 }

@@ -2,6 +2,9 @@ using System;
 using System.Collections.Generic;
 using EvlaNia.Actions.Validate.Fields;
 using EvlaNia.Actions.Validate.Fields.Date;
+using EvlaNia.Actions.Validate.Fields.Hyperlink;
+using EvlaNia.Actions.Validate.Fields.List;
+using EvlaNia.Actions.Validate.Fields.Note;
 using EvlaNia.Actions.Validate.Fields.Number;
 using EvlaNia.Actions.Validate.Fields.Text;
 using EvlaNia.Document;
@@ -116,6 +119,38 @@ namespace Tests.ValidateOrganize
         public void CalculatedDateRefusesAnUnknownOperation()
         {
             Assert.Throws<Exception>(() => CalculateDateSettings.Calculate(Values("28.02.2024", "2"), FieldId, 2, "2", DayMonthYear, DayMonthYear));
+        }
+
+        [Fact]
+        public void NoteFieldTakesSeveralLinesButNotABlankWhenRequired()
+        {
+            var field = new ValidateNote(FieldId) { Required = true };
+            var values = Values("");
+            values[FieldId] = new FieldValue(new Block(new[] { "Deliver at the back door.", "Call first." }));
+            Assert.Equal(Validity.Valid, Check(field, values));
+            Assert.Equal(Validity.Invalid, Check(new ValidateNote(FieldId) { Required = true }, Values("")));
+        }
+
+        [Fact]
+        public void ListFieldRefusesTwoLinesAndABlankWhenRequired()
+        {
+            var values = Values("");
+            values[FieldId] = new FieldValue(new Block(new[] { "NL", "BE" }));
+            Assert.Equal(Validity.Invalid, Check(new ValidateList { m_FieldId = FieldId }, values));
+            Assert.Equal(Validity.Invalid, Check(new ValidateList { m_FieldId = FieldId, Required = true }, Values("")));
+            Assert.Equal(Validity.Valid, Check(new ValidateList { m_FieldId = FieldId, Required = true }, Values("NL")));
+        }
+
+        [Fact]
+        public void HyperlinkFieldIsNeverHeldUpButTellsOfASecondLine()
+        {
+            var field = new ValidateHyperlink { FieldIds = new[] { FieldId } };
+            var values = Values("");
+            values[FieldId] = new FieldValue(new Block(new[] { "https://example.org/a", "https://example.org/b" }));
+            Assert.Equal(Validity.Valid, Check(field, values));
+            Assert.NotEmpty(field.ErrorText);
+            Assert.Equal(Validity.Valid, Check(field, Values("https://example.org/a")));
+            Assert.Empty(field.ErrorText);
         }
     }
 }
