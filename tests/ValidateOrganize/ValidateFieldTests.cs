@@ -1,6 +1,8 @@
 using System;
 using System.Collections.Generic;
 using EvlaNia.Actions.Validate.Fields;
+using EvlaNia.Actions.Validate.Fields.Csv;
+using EvlaNia.Actions.Validate.Fields.Csv.Column;
 using EvlaNia.Actions.Validate.Fields.Date;
 using EvlaNia.Actions.Validate.Fields.Hyperlink;
 using EvlaNia.Actions.Validate.Fields.List;
@@ -151,6 +153,27 @@ namespace Tests.ValidateOrganize
             Assert.NotEmpty(field.ErrorText);
             Assert.Equal(Validity.Valid, Check(field, Values("https://example.org/a")));
             Assert.Empty(field.ErrorText);
+        }
+
+        [Fact]
+        public void CsvFieldChecksEachCellByItsColumnKind()
+        {
+            var field = new ValidateCsv(FieldId)
+            {
+                Columns = new ICsvColumn[]
+                {
+                    new CsvColumnText { FieldId = Guid.NewGuid(), Required = true, CheckIfBlank = false },
+                    new CsvColumnNumber { FieldId = Guid.NewGuid(), DecimalSeparator = ".", MinDecimals = 0, MaxDecimals = 2, MinimumValue = 1, MaximumValue = 1000, CheckIfBlank = false }
+                }
+            };
+            var values = Values("");
+            values[FieldId] = new FieldValue(new Block(new[] { "Widget;12.50", "Gadget;3" }));
+            Assert.Equal(Validity.Valid, Check(field, values));
+
+            values[FieldId] = new FieldValue(new Block(new[] { "Widget;12.50", "Gadget;three" }));
+            Assert.Equal(Validity.Invalid, Check(field, values));
+            values[FieldId] = new FieldValue(new Block(new[] { "Widget;12.50", ";3" }));
+            Assert.Equal(Validity.Invalid, Check(field, values));
         }
     }
 }
