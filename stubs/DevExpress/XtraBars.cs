@@ -180,7 +180,7 @@ namespace DevExpress.XtraBars
             if (DropDownControl == null || (ButtonStyle != BarButtonStyle.DropDown && ButtonStyle != BarButtonStyle.CheckDropDown)) return base.CreateView(link, inMenu);
             var split = new ToolStripSplitButton();
             split.ButtonClick += (s, e) => OnClick(link, null);
-            split.DropDownOpening += (s, e) => { split.DropDownItems.Clear(); DropDownControl.Fill(split.DropDownItems); };
+            split.DropDownOpening += (s, e) => { BarItemLinkCollection.Reset(split.DropDownItems); DropDownControl.Fill(split.DropDownItems); };
             split.DropDownItems.Add(new ToolStripSeparator());
             return Track(split, link);
         }
@@ -197,8 +197,6 @@ namespace DevExpress.XtraBars
 
     public class BarCheckItem : BarBaseButtonItem
     {
-        public BarCheckItem() { }
-        public BarCheckItem(BarManager manager, bool isChecked) { manager?.Items.Add(this); Checked = isChecked; }
         public override bool CanDown => true;
         public bool Checked { get => Down; set => Down = value; }
         public event ItemClickEventHandler CheckedChanged;
@@ -276,7 +274,7 @@ namespace DevExpress.XtraBars
         {
             ToolStripDropDownItem view = inMenu ? new ToolStripMenuItem() : (ToolStripDropDownItem)new ToolStripDropDownButton();
             view.DropDownItems.Add(new ToolStripSeparator());
-            view.DropDownOpening += (s, e) => { view.DropDownItems.Clear(); ItemLinks.Fill(view.DropDownItems); };
+            view.DropDownOpening += (s, e) => { BarItemLinkCollection.Reset(view.DropDownItems); ItemLinks.Fill(view.DropDownItems); };
             return Track(view, link);
         }
     }
@@ -328,6 +326,13 @@ namespace DevExpress.XtraBars
         }
         public void Remove(BarItemLink link) { if (list.Remove(link)) Changed?.Invoke(this, EventArgs.Empty); }
         public void Clear() { list.Clear(); Changed?.Invoke(this, EventArgs.Empty); }
+
+        /// <summary>Empties a WinForms item list, letting go of its items.</summary>
+        internal static void Reset(ToolStripItemCollection items)
+        {
+            foreach (var i in items.Cast<ToolStripItem>().ToList()) i.Dispose();
+            items.Clear();
+        }
 
         /// <summary>Adds the visible links to a WinForms item list.</summary>
         internal void Fill(ToolStripItemCollection target, bool inMenu = true)
@@ -394,7 +399,6 @@ namespace DevExpress.XtraBars
     public class Bar
     {
         public Bar() { LinksPersistInfo = new LinksInfo(ItemLinks); ItemLinks.Changed += (s, e) => Manager?.RefreshBars(); }
-        public Bar(BarManager manager, string name) : this() { BarName = name; Text = name; manager?.Bars.Add(this); }
         public BarManager Manager { get; internal set; }
         public string BarName { get; set; }
         public string Text { get; set; }
@@ -434,7 +438,7 @@ namespace DevExpress.XtraBars
         internal void ShowBars(IEnumerable<Bar> bars)
         {
             SuspendLayout();
-            Controls.Clear();
+            foreach (var old in Controls.Cast<Control>().ToList()) old.Dispose();
             int height = 0;
             foreach (var bar in bars.Reverse())
             {
@@ -460,14 +464,13 @@ namespace DevExpress.XtraBars
 
         public Bars Bars { get; }
         public BarDockControls DockControls { get; } = new BarDockControls();
-        public BarItems Items { get; }
+        public BarItems Items { get; internal set; }
         public Bar MainMenu { get; set; }
         public Bar StatusBar { get; set; }
         public int MaxItemId { get; set; }
         public XtraEditors.Repository.RepositoryItemCollection RepositoryItems { get; } = new XtraEditors.Repository.RepositoryItemCollection();
         public bool ShowScreenTipsInMenus { get; set; }
         public ToolTipController ToolTipController { get; set; }
-        public object Controller { get; set; }
 
         public Control Form
         {
@@ -480,7 +483,8 @@ namespace DevExpress.XtraBars
             }
         }
 
-        internal int GetNewItemId() => Math.Max(MaxItemId, Items.Where(i => i != null).Select(i => i.Id + 1).DefaultIfEmpty(0).Max()) is int id ? (MaxItemId = id + 1) - 1 : 0;
+        /// <summary>The next free item id (MaxItemId is the next id to give).</summary>
+        internal int GetNewItemId() => MaxItemId++;
 
         void FormKeyDown(object sender, KeyEventArgs e)
         {
@@ -514,8 +518,6 @@ namespace DevExpress.XtraBars
         public BarManager Manager { get; set; }
         public string Name { get; set; }
         public object Tag { get; set; }
-        public BarItemLink AddItem(BarItem item) => ItemLinks.Add(item);
-        public void AddItems(BarItem[] items) { foreach (var i in items) ItemLinks.Add(i); }
         internal void Fill(ToolStripItemCollection target) => ItemLinks.Fill(target);
     }
 
@@ -527,7 +529,6 @@ namespace DevExpress.XtraBars
         public PopupMenu(IContainer container) { container?.Add(this); }
         public PopupMenu(BarManager manager) { Manager = manager; }
         public Ribbon.RibbonControl Ribbon { get; set; }
-        public bool Visible => menu != null && menu.Visible;
         public event CancelEventHandler BeforePopup;
         public event EventHandler CloseUp;
         public event EventHandler Popup;
@@ -538,6 +539,7 @@ namespace DevExpress.XtraBars
             BeforePopup?.Invoke(this, args);
             if (args.Cancel) return;
             HidePopup();
+            menu?.Dispose();
             menu = new ContextMenuStrip();
             Fill(menu.Items);
             menu.Closed += (s, e) => CloseUp?.Invoke(this, EventArgs.Empty);
@@ -561,7 +563,6 @@ namespace DevExpress.XtraBars
         public PopupControlContainer(IContainer container) : this() { }
         public BarManager Manager { get; set; }
         public Size FormMinimumSize { get; set; }
-        public Ribbon.RibbonControl Ribbon { get; set; }
         public event EventHandler<CancelEventArgs> BeforePopup;
         public event EventHandler<EventArgs> Popup;
         public event EventHandler CloseUp;
@@ -596,15 +597,12 @@ namespace DevExpress.XtraBars
     {
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
-        public BarAndDockingController() { }
-        public BarAndDockingController(IContainer container) { container?.Add(this); }
         public Ribbon.RibbonAppearances AppearancesRibbon { get; } = new Ribbon.RibbonAppearances();
         public Docking2010.DockingProperties PropertiesDocking { get; } = new Docking2010.DockingProperties();
     }
 
     public class DefaultBarAndDockingController : Component
     {
-        public DefaultBarAndDockingController() { }
         public DefaultBarAndDockingController(IContainer container) { container?.Add(this); }
         public BarAndDockingController Controller { get; } = new BarAndDockingController();
     }

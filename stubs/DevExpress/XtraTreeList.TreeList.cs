@@ -29,9 +29,11 @@ namespace DevExpress.XtraTreeList
         TreeListColumn focusedColumn;
         object dataSource;
         int nextId, lockCount;
-        bool syncing, dirty;
+        bool syncing, dirty, focusedByPress;
         ToolTipController toolTipController;
         XtraEditors.Controls.BorderStyles borderStyle;
+        string activeFilter = "";
+        (TreeListColumn Column, HashSet<string> Values) filter;
 
         public TreeList()
         {
@@ -42,7 +44,10 @@ namespace DevExpress.XtraTreeList
             OptionsView.Changed += (s, e) => LayoutChanged();
             view.SelectedIndexChanged += (s, e) => TakeViewSelection();
             view.ItemCheck += ViewItemCheck;
-            view.ColumnClick += (s, e) => { };
+            view.DrawColumnHeader += (s, e) => e.DrawDefault = true;
+            view.DrawItem += (s, e) => e.DrawDefault = false;
+            view.DrawSubItem += DrawCell;
+            view.ColumnClick += (s, e) => ColumnHeaderClicked(e.Column);
             view.ColumnWidthChanged += (s, e) =>
             {
                 if (syncing || e.ColumnIndex >= shownColumns.Count) return;
@@ -85,7 +90,18 @@ namespace DevExpress.XtraTreeList
         public int TreeLevelWidth { get; set; } = 18;
         public ShowButtonModeEnum ShowButtonMode { get; set; }
         public object RootValue { get; set; } = 0;
-        public string ActiveFilterString { get; set; } = "";
+        /// <summary>The filter, in the criteria form the filter popup writes: "[Field] = 'value'", "[Field] In ('a', 'b')",
+        /// "[Field] Is Null"; empty: no filter. Nodes whose value (or a child's) fails it are not shown.</summary>
+        public string ActiveFilterString
+        {
+            get => activeFilter;
+            set
+            {
+                activeFilter = value ?? "";
+                filter = ParseFilter(activeFilter);
+                LayoutChanged();
+            }
+        }
         public TreeListState State { get; private set; } = TreeListState.Regular;
         public bool HasFocus => ContainsFocus;
         public BaseEdit ActiveEditor { get; private set; }
@@ -100,7 +116,7 @@ namespace DevExpress.XtraTreeList
         public ToolTipController ToolTipController
         {
             get => toolTipController;
-            set { toolTipController = value; value?.Serve(view); }
+            set { toolTipController = value; value?.Serve(this, view); }
         }
         #endregion
 
@@ -213,16 +229,7 @@ namespace DevExpress.XtraTreeList
             LayoutChanged();
         }
 
-        public void MoveNode(TreeListNode node, TreeListNode newParent)
-        {
-            (node.ParentNode?.Nodes ?? Nodes).Detach(node);
-            node.ParentNode = newParent;
-            (newParent?.Nodes ?? Nodes).Append(node);
-            LayoutChanged();
-        }
-
         public void ExpandAll() { BeginUpdate(); foreach (var n in All().ToList()) n.Expanded = true; EndUpdate(); }
-        public void CollapseAll() { BeginUpdate(); foreach (var n in All().ToList()) n.Expanded = false; EndUpdate(); }
 
         internal bool RaiseBeforeExpand(TreeListNode node)
         {
@@ -333,12 +340,18 @@ namespace DevExpress.XtraTreeList
             if (i > 0) FocusedNode = v[i - 1];
         }
 
-        public void MoveFirst() => FocusedNode = VisibleNodes().FirstOrDefault();
 
         void TakeViewSelection()
         {
             if (syncing) return;
             var picked = view.SelectedIndices.Cast<int>().Where(i => i < shown.Count).Select(i => shown[i]).ToList();
+            var before = focusedNode;
+            TakePicked(picked);
+            if (focusedNode != before && MouseButtons != MouseButtons.None) focusedByPress = true;
+        }
+
+        void TakePicked(List<TreeListNode> picked)
+        {
             if (view.FocusedItem != null && view.FocusedItem.Selected && view.FocusedItem.Index < shown.Count)
             {
                 var f = shown[view.FocusedItem.Index];
@@ -390,7 +403,7 @@ namespace DevExpress.XtraTreeList
 
         List<TreeListNode> VisibleNodes()
         {
-            if (visibleCache == null) visibleCache = Walk(Sorted(Nodes), true).Where(n => n.Visible && (n.ParentNode == null || AllVisible(n.ParentNode))).ToList();
+            if (visibleCache == null) visibleCache = Walk(Sorted(Nodes), true).Where(n => n.Visible && (n.ParentNode == null || AllVisible(n.ParentNode)) && PassesFilter(n)).ToList();
             return visibleCache;
         }
 
@@ -470,6 +483,7 @@ namespace DevExpress.XtraTreeList
                 }
                 view.HeaderStyle = OptionsView.ShowColumns ? ColumnHeaderStyle.Nonclickable : ColumnHeaderStyle.None;
                 view.CheckBoxes = OptionsView.CheckBoxStyle == DefaultNodeCheckBoxStyle.Check;
+                view.OwnerDraw = CustomDrawNodeCell != null;
                 view.MultiSelect = OptionsSelection.MultiSelect;
                 view.Items.Clear();
                 shown.Clear();
@@ -503,6 +517,26 @@ namespace DevExpress.XtraTreeList
             }
             finally { syncing = false; }
             SyncViewSelection();
+        }
+
+        /// <summary>Cells are drawn by the code's CustomDrawNodeCell when it has one; what it leaves is drawn as usual.</summary>
+        void DrawCell(object sender, DrawListViewSubItemEventArgs e)
+        {
+            if (e.ItemIndex < 0 || e.ItemIndex >= shown.Count || e.ColumnIndex >= shownColumns.Count) { e.DrawDefault = true; return; }
+            var node = shown[e.ItemIndex];
+            var column = shownColumns[e.ColumnIndex];
+            bool selected = e.Item.Selected;
+            var args = new CustomDrawNodeCellEventArgs
+            {
+                Bounds = e.Bounds, Cache = new Utils.Drawing.GraphicsCache(e.Graphics), CellText = e.SubItem.Text, CellValue = node.GetValue(column),
+                Column = column, Node = node,
+                EditViewInfo = new XtraEditors.ViewInfo.TextEditViewInfo { Bounds = e.Bounds, MaskBoxRect = Rectangle.Inflate(e.Bounds, -2, 0) },
+            };
+            args.Appearance.BackColor = selected ? SystemColors.Highlight : e.SubItem.BackColor;
+            args.Appearance.ForeColor = selected ? SystemColors.HighlightText : e.SubItem.ForeColor;
+            args.Appearance.Font = e.SubItem.Font ?? view.Font;
+            CustomDrawNodeCell?.Invoke(this, args);
+            if (!args.Handled) args.DefaultDraw();
         }
 
         void BuildViewInfo(List<TreeListColumn> cols)
@@ -599,7 +633,27 @@ namespace DevExpress.XtraTreeList
                 if (e.X < glyphRight) { hit.Node.Expanded = !hit.Node.Expanded; return; }
             }
             if (hit.Column != null && hit.Column.OptionsColumn.AllowFocus) focusedColumn = hit.Column;
+            // A click that moved the focus only focuses; a click on the focused node opens its editor.
+            if (focusedByPress) { focusedByPress = false; return; }
             if (hit.Node == focusedNode && hit.Column != null) ShowEditor();
+        }
+
+        /// <summary>A header click sorts by the column (when it allows sorting) and reaches the code as a click on the header.</summary>
+        void ColumnHeaderClicked(int index)
+        {
+            if (index < 0 || index >= shownColumns.Count) return;
+            var column = shownColumns[index];
+            if (column.OptionsColumn.AllowSort)
+            {
+                var next = column.SortOrder == SortOrder.Ascending ? SortOrder.Descending : SortOrder.Ascending;
+                foreach (var c in Columns) c.SortOrder = SortOrder.None;
+                column.SortOrder = next;
+                LayoutChanged();
+            }
+            int x = 4;
+            for (int i = 0; i < index; i++) x += view.Columns[i].Width;
+            var p = PointToClient(view.PointToScreen(new Point(x, 2)));
+            OnMouseClick(new MouseEventArgs(MouseButtons.Left, 1, p.X, p.Y, 0));
         }
 
         void ViewDoubleClicked(MouseEventArgs e)
@@ -722,23 +776,51 @@ namespace DevExpress.XtraTreeList
             return sb.ToString();
         }
 
-        /// <summary>Lists the column's distinct shown values; picking one keeps only the nodes showing it.</summary>
+        (TreeListColumn, HashSet<string>) ParseFilter(string text)
+        {
+            var m = System.Text.RegularExpressions.Regex.Match(text ?? "", @"^\s*\[([^\]]+)\]\s*(=\s*'((?:[^']|'')*)'|In\s*\((.*)\)|Is Null)\s*$", System.Text.RegularExpressions.RegexOptions.IgnoreCase);
+            if (!m.Success) return (null, null);
+            var column = Columns[m.Groups[1].Value];
+            var values = new HashSet<string>();
+            if (m.Groups[3].Success) values.Add(m.Groups[3].Value.Replace("''", "'"));
+            else if (m.Groups[4].Success)
+                foreach (System.Text.RegularExpressions.Match v in System.Text.RegularExpressions.Regex.Matches(m.Groups[4].Value, "'((?:[^']|'')*)'")) values.Add(v.Groups[1].Value.Replace("''", "'"));
+            else values.Add("");
+            return (column, values);
+        }
+
+        bool PassesFilter(TreeListNode node)
+        {
+            if (filter.Column == null) return true;
+            if (filter.Values.Contains(Convert.ToString(node.GetValue(filter.Column)) ?? "")) return true;
+            return Walk(node.Nodes, false).Any(c => filter.Values.Contains(Convert.ToString(c.GetValue(filter.Column)) ?? ""));
+        }
+
+        static string Quote(string v) => "'" + v.Replace("'", "''") + "'";
+
+        /// <summary>A popup listing the column's distinct values to tick; OK filters the list to the ticked values.</summary>
         public void ShowFilterPopup(TreeListColumn column)
         {
-            var menu = new ContextMenuStrip();
-            menu.Items.Add("(All)", null, (s, e) => { foreach (var n in All()) n.Visible = true; ActiveFilterString = ""; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); });
-            foreach (var value in All().Select(n => GetDisplayText(n, column)).Distinct().OrderBy(v => v).Take(50))
+            if (column == null) return;
+            var values = All().Select(n => Convert.ToString(n.GetValue(column)) ?? "").Distinct().OrderBy(v => v).ToList();
+            var current = filter.Column == column ? filter.Values : null;
+            var form = new Form { FormBorderStyle = FormBorderStyle.SizableToolWindow, ShowInTaskbar = false, StartPosition = FormStartPosition.Manual, Text = column.Caption, Size = new Size(220, 260), Location = MousePosition };
+            var list = new CheckedListBox { Dock = DockStyle.Fill, CheckOnClick = true, IntegralHeight = false };
+            foreach (var v in values) list.Items.Add(v, current == null || current.Contains(v));
+            var ok = new Button { Text = "OK", Dock = DockStyle.Bottom };
+            ok.Click += (s, e) =>
             {
-                var v = value;
-                menu.Items.Add(v, null, (s, e) =>
-                {
-                    foreach (var n in All()) n.Visible = GetDisplayText(n, column) == v;
-                    ActiveFilterString = $"[{column.FieldName}] = '{v.Replace("'", "''")}'";
-                    ColumnFilterChanged?.Invoke(this, EventArgs.Empty);
-                });
-            }
-            var hit = PointToClient(MousePosition);
-            menu.Show(this, hit);
+                var picked = list.CheckedItems.Cast<string>().ToList();
+                string text = picked.Count == values.Count || picked.Count == 0 ? "" : picked.Count == 1 ? $"[{column.FieldName}] = {Quote(picked[0])}"
+                    : $"[{column.FieldName}] In ({string.Join(", ", picked.Select(Quote))})";
+                if (text != activeFilter) { ActiveFilterString = text; ColumnFilterChanged?.Invoke(this, EventArgs.Empty); }
+                form.Close();
+            };
+            form.Controls.Add(list);
+            form.Controls.Add(ok);
+            form.Deactivate += (s, e) => form.Close();
+            FilterPopupExcelCustomizeTemplate?.Invoke(this, new FilterPopupExcelCustomizeTemplateEventArgs { Template = list });
+            form.Show(FindForm());
         }
         #endregion
     }
