@@ -3,13 +3,17 @@ using System.IO;
 using DevExpress.Pdf;
 using EvlaNia.Actions.ApplySeparation;
 using EvlaNia.Document;
+using MiroNor;
+using RaltaVik.Exceptions;
 using Xunit;
 
 namespace Tests.ValidateOrganize
 {
     /// <summary>
-    /// Apply Separation the way MS_Organize runs it for the server: the batch PDF is cut into one
-    /// PDF a separated document, pages in the document's order and turned by its rotations.
+    /// Apply Separation the way MS_Organize runs it for the server: it reads the request file the
+    /// action writes (job name, version, batch PDF, file name mask, documents) and cuts the batch
+    /// into one PDF a separated document, pages in the document's order and turned by its
+    /// rotations.
     /// </summary>
     public class ApplySeparationTests : IDisposable
     {
@@ -42,7 +46,7 @@ namespace Tests.ValidateOrganize
                 new SeparateDocument { PageIndexes = new[] { 2, 0 }, Rotations = new[] { 0, 90 } },
                 new SeparateDocument { PageIndexes = new[] { 1 }, Rotations = new[] { 0 } }
             });
-            ApplySeparationSettings.Apply(m_Directory, batch, "Separated{0}.pdf", documents);
+            Request(1, batch, documents);
 
             using (var pdf = new PdfDocumentProcessor())
             {
@@ -59,11 +63,33 @@ namespace Tests.ValidateOrganize
             }
         }
 
+        /// <summary>
+        /// Writes the request as ApplySeparationSettings.Apply does and runs it as MS_Organize does.
+        /// </summary>
+        private void Request(int version, string batch, SeparateDocuments documents)
+        {
+            string request = Path.Combine(m_Directory, "Document.CBMSOrganize");
+            using (var writer = new TextSerializer(request))
+            {
+                writer.Write("ApplySeparation");
+                writer.Write(version);
+                writer.Write(batch);
+                writer.Write("Separated{0}.pdf");
+                writer.Write(documents);
+            }
+            using (var reader = new TextDeserializer(request))
+            {
+                string label = reader.ReadString();
+                ApplySeparationSettings.Apply(m_Directory, label, reader);
+            }
+        }
+
         [Fact]
-        public void AMissingBatchIsRefused()
+        public void AnUnknownRequestVersionAndAMissingBatchAreRefused()
         {
             var documents = new SeparateDocuments(new[] { new SeparateDocument { PageIndexes = new[] { 0 }, Rotations = new[] { 0 } } });
-            Assert.ThrowsAny<Exception>(() => ApplySeparationSettings.Apply(m_Directory, Path.Combine(m_Directory, "none.pdf"), "Separated{0}.pdf", documents));
+            Assert.Throws<DeserializeException>(() => Request(2, Path.Combine(m_Directory, "none.pdf"), documents));
+            Assert.ThrowsAny<Exception>(() => Request(1, Path.Combine(m_Directory, "none.pdf"), documents));
         }
     }
 }
