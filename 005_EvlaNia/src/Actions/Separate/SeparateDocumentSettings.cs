@@ -303,7 +303,7 @@ namespace EvlaNia.Actions.Separate
         {
             // Write Input File
 
-            using( var writer = new TextSerializer( Path.Combine( documentActionTempDirectory, "Document.ZALSANOROrganize" ) ) )
+            using( var writer = new TextSerializer( Path.Combine( documentActionTempDirectory, "Document.CBMSOrganize" ) ) )
             {
                 // The header, version 1 and the field order must match what the static Apply reads
                 // in the helper process.
@@ -322,7 +322,7 @@ namespace EvlaNia.Actions.Separate
                 writer.Write( pageCount );
             }
 
-            var outputFile = Path.Combine( documentActionTempDirectory, "Results.ZALSANOROrganize" );
+            var outputFile = Path.Combine( documentActionTempDirectory, "Results.CBMSOrganize" );
             Utilities.DeleteFile( outputFile );
 
 
@@ -437,7 +437,7 @@ namespace EvlaNia.Actions.Separate
                         diskDocument,
                         pageCount );
 
-                using( var writer = new TextSerializer( Path.Combine( documentActionTempDirectory, "Results.ZALSANOROrganize" ) ) )
+                using( var writer = new TextSerializer( Path.Combine( documentActionTempDirectory, "Results.CBMSOrganize" ) ) )
                 {
                     writer.Write( "Processed" );
                     writer.Write( 2 );

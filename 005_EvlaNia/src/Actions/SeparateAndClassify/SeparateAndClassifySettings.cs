@@ -219,12 +219,12 @@ namespace EvlaNia.Actions.SeparateAndClassify
         }
         private static string GetResultsFileName(string documentActionTempDirectory)
         {
-            return Path.Combine(documentActionTempDirectory, "Results.ZALSANOROrganize");
+            return Path.Combine(documentActionTempDirectory, "Results.CBMSOrganize");
         }
 
         public static SeparateAzureResults Separate(AzureFormServerSettings serverSettings, string documentActionTempDirectory, string pdfFileName)
         {
-            string orangeSeparationSettingsFileName = Path.Combine(documentActionTempDirectory, "Document.ZALSANOROrganize");
+            string orangeSeparationSettingsFileName = Path.Combine(documentActionTempDirectory, "Document.CBMSOrganize");
 
             AzureFormContext azureFormContext = new AzureFormContext() { Caller = AzureFormContext.CallerId.ExtractRuleExtractAzureForm };
             azureFormContext.CalledFromSetup = true;
