@@ -40,7 +40,7 @@ namespace EvlaNia.Actions.ConvertToBw
 
         public int[][] NextActionOffsets { get; set; }
 
-        public string Settings(Fields.Field[] fields)
+        public string Settings(Field[] fields)
         {
             if (!string.IsNullOrWhiteSpace(Description)) return Description;
 
@@ -141,7 +141,7 @@ namespace EvlaNia.Actions.ConvertToBw
             int fitTypes,
             string pageSize,
             int jpegQuality,
-            Workflow.Fields fields,
+            Fields fields,
             bool trace)
         {
             using (ConvertToBwSetupDialog dlg = new ConvertToBwSetupDialog(appSettings, this, actionNumber, serverInfo, workflowId, passwords, fitTypes, pageSize, jpegQuality, fields.AllFields))

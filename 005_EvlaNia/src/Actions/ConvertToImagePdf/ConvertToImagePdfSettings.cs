@@ -104,7 +104,7 @@ namespace EvlaNia.Actions.ConvertToImagePdf
 		public string Apply(string documentActionTempDirectory, string documentStringId, string pdfFileName, ReportProgress reportProgress = null)
 		{
 			 // create TextSerializer
-			using (var writer = new TextSerializer(System.IO.Path.Combine(documentActionTempDirectory, "Document.ZALSANOROrganize")))
+			using (var writer = new TextSerializer(System.IO.Path.Combine(documentActionTempDirectory, "Document.CBMSOrganize")))
 			{
 				// Header read by the helper: action name, then format version 1, which the static
 				// Apply checks before reading the settings, file name and quality in this same
@@ -118,7 +118,7 @@ namespace EvlaNia.Actions.ConvertToImagePdf
 			}
 
 			// call Organize to convert the pdf
-			var resultsFileName = System.IO.Path.Combine(documentActionTempDirectory, "Results.ZALSANOROrganize");
+			var resultsFileName = System.IO.Path.Combine(documentActionTempDirectory, "Results.CBMSOrganize");
 			// Old results and progress files are deleted first so a stale file from an earlier run
 			// is never read as this run's output.
 			Utilities.DeleteFile(resultsFileName);
@@ -193,7 +193,7 @@ namespace EvlaNia.Actions.ConvertToImagePdf
 				var newFileName = reader.Read<ConvertToImagePdfSettings>().Apply(documentActionTempDirectory, reader.ReadString(), reader.ReadInt32());
 
 				// EvlaNia then writes results
-				using (var writer = new TextSerializer(System.IO.Path.Combine(documentActionTempDirectory, "Results.ZALSANOROrganize")))
+				using (var writer = new TextSerializer(System.IO.Path.Combine(documentActionTempDirectory, "Results.CBMSOrganize")))
 				{
 					writer.Write("Processed");
 					writer.Write(1);

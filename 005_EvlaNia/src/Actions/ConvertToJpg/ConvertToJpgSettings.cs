@@ -69,7 +69,7 @@ namespace EvlaNia.Actions.ConvertToJpg
 
 		#endregion
 
-		public bool Setup(AppSettings appSettings, Control parent, string actionNumber, MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Fields fields, bool trace)
+		public bool Setup(AppSettings appSettings, Control parent, string actionNumber, EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Fields fields, bool trace)
 		{
 			using (var dialog = new ConvertToJpgSetupDialog(appSettings, this, actionNumber))
 			{
@@ -90,7 +90,7 @@ namespace EvlaNia.Actions.ConvertToJpg
 			// Writes the request the helper process reads: a label, a request version of 1, the
 			// settings block, then the PDF path and quality. The static Apply reads these back in
 			// this same order, so both sides must change together.
-			using (var writer = new TextSerializer(Path.Combine(documentActionTempDirectory, "Document.ZALSANOROrganize")))
+			using (var writer = new TextSerializer(Path.Combine(documentActionTempDirectory, "Document.CBMSOrganize")))
 			{
 				writer.Write("ConvertToJpg");
 				writer.Write(1);
@@ -99,7 +99,7 @@ namespace EvlaNia.Actions.ConvertToJpg
 				writer.Write(JpegQuality);
 			}
 
-			string resultsPath = Path.Combine(documentActionTempDirectory, "Results.ZALSANOROrganize");
+			string resultsPath = Path.Combine(documentActionTempDirectory, "Results.CBMSOrganize");
 			// Any results or progress file left from an earlier run is removed first, so only
 			// output from this run can be read.
 			Utilities.DeleteFile(resultsPath);
@@ -172,7 +172,7 @@ namespace EvlaNia.Actions.ConvertToJpg
 					// Arguments are read in the order the instance Apply wrote them: settings,
 					// then PDF path, then quality.
 					string[] outputFiles = reader.Read<ConvertToJpgSettings>().Apply(documentActionTempDirectory, reader.ReadString(), reader.ReadInt32());
-					using (var writer = new TextSerializer(Path.Combine(documentActionTempDirectory, "Results.ZALSANOROrganize")))
+					using (var writer = new TextSerializer(Path.Combine(documentActionTempDirectory, "Results.CBMSOrganize")))
 					{
 						writer.Write("Processed");
 						writer.Write(1);

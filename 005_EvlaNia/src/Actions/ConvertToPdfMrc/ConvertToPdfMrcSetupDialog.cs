@@ -15,7 +15,6 @@ using EvlaNia.PdfLib.Exceptions;
 using EvlaNia.Properties;
 using System.IO;
 using RaltaVik.Extensions;
-using RaltaVik = RaltaVik;
 
 namespace EvlaNia.Actions.ConvertToPdfMrc
 {

@@ -33,7 +33,7 @@ namespace EvlaNia.Actions.ConvertToPdfMrc
         public const string PdfMrcWorkerJobResultFilename = "PdfMrcWorkerJobResult.txt";
         public const string PdfMrcServerSyncName = "DorreNia.PdfMrc.Server";
         public const string PdfMrcWorkerSyncName = "DorreNia.PdfMrc.Worker";
-        public const string ExternalExeExceptionFileName = "Exception.CBMSRunVrsApp";
+        public const string ExternalExeExceptionFileName = "Exception.ZALSANORRunVrsApp";
 
         public enum RunToken
         {

@@ -269,7 +269,7 @@ namespace EvlaNia.Actions.ConvertToSearchablePdf
         /// Only appSettings, actionNumber, serverInfo and this instance are passed to the dialog.
         /// The other parameters are accepted but not used here.
         /// </summary>
-        public bool Setup(AppSettings appSettings, Control parent, string actionNumber, MetaServer.ServerInfo serverInfo, string[] groupNames,
+        public bool Setup(AppSettings appSettings, Control parent, string actionNumber, EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames,
             System.Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Fields fields, bool trace)
         {
             using (ConvertToSearchablePdfSetupDialog dialog = new ConvertToSearchablePdfSetupDialog(appSettings, this, actionNumber, serverInfo))

@@ -493,7 +493,7 @@ namespace EvlaNia.Actions.ConvertToSearchablePdf
             }
 
             /// <summary>
-            /// Writes the request file Document.ZALSANOROrganize, deletes any old results file, and
+            /// Writes the request file Document.CBMSOrganize, deletes any old results file, and
             /// starts MS_Organize.exe. Returns false with Exception set if the process does not
             /// start.
             /// </summary>
@@ -506,7 +506,7 @@ namespace EvlaNia.Actions.ConvertToSearchablePdf
                 }
 
                 string localDirectory = this.DocumentActionTempDirectory;
-                string singleObjectPath = Path.Combine(localDirectory, "Document.ZALSANOROrganize");
+                string singleObjectPath = Path.Combine(localDirectory, "Document.CBMSOrganize");
 
                 // The page file is located under the parent of the per-page directory, which is
                 // the document temp directory holding "split".
@@ -524,7 +524,7 @@ namespace EvlaNia.Actions.ConvertToSearchablePdf
                 }
                 // The previous results file is deleted so that a stale error result from an
                 // earlier attempt cannot be read after a retry.
-                Utilities.DeleteFile(Path.Combine(localDirectory, "Results.ZALSANOROrganize"));
+                Utilities.DeleteFile(Path.Combine(localDirectory, "Results.CBMSOrganize"));
                 string tempDirectoryName = Path.GetTempPath().Trim(new char[]
                 {
                     '\\'
@@ -570,7 +570,7 @@ namespace EvlaNia.Actions.ConvertToSearchablePdf
                     allLogger.Append(string.Format("slot: {0} page: {1} null exc!", this.SlotIndex, this.PageIndex));
                     return;
                 }
-                string resultsFileName = Path.Combine(this.DocumentActionTempDirectory, "Results.ZALSANOROrganize");
+                string resultsFileName = Path.Combine(this.DocumentActionTempDirectory, "Results.CBMSOrganize");
                 this.Exception = ExternalExeException.Deserialize(this.Settings.Label, this.Process.StartInfo.FileName, "documentStringId", this.Process.ExitCode, resultsFileName);
                 allLogger.Append(string.Format("slot: {0} page: {1} excMsg {2}", this.SlotIndex, this.PageIndex, this.Exception.Message));
             }

@@ -246,7 +246,7 @@ namespace EvlaNia.Actions.EditDigitalImprinter
 		}
 
 		public bool Setup(RaltaVik.AppSettings appSettings,
-			System.Windows.Forms.Control parent, string actionNumber, MetaServer.ServerInfo serverInfo,
+			System.Windows.Forms.Control parent, string actionNumber, EvlaNia.MetaServer.ServerInfo serverInfo,
 			string[] groupNames, System.Guid workflowId, string workflowName, string[] passwords,
 			int fitTypes, string pageSize,
 			int jpegQuality, Fields fields,
@@ -259,7 +259,7 @@ namespace EvlaNia.Actions.EditDigitalImprinter
 			}
 		}
 
-		public void Apply(string documentActionTempDirectory, MetaServer.ServerInfo serverInfo, Document.WfDocument document,
+		public void Apply(string documentActionTempDirectory, EvlaNia.MetaServer.ServerInfo serverInfo, Document.WfDocument document,
 			string pdfFileName,
 			ReportProgress reportProgress = null)
 		{
@@ -334,7 +334,7 @@ namespace EvlaNia.Actions.EditDigitalImprinter
 			float[] qrMargins = MarginsCm(document, QrTopMargin, QrLeftMargin, QrBottomMargin, QrRightMargin);
 
 			using (MiroNor.TextSerializer serializer = new MiroNor.TextSerializer(
-				System.IO.Path.Combine(documentActionTempDirectory, "Document.ZALSANOROrganize")))
+				System.IO.Path.Combine(documentActionTempDirectory, "Document.CBMSOrganize")))
 			{
 				// This write order is the file contract. After the leading name, the static Apply
 				// reads a version of 1, then the settings, and then these values in exactly this
@@ -356,7 +356,7 @@ namespace EvlaNia.Actions.EditDigitalImprinter
 				serializer.Write(QrColor);
 			}
 
-			string resultsFileName = System.IO.Path.Combine(documentActionTempDirectory, "Results.ZALSANOROrganize");
+			string resultsFileName = System.IO.Path.Combine(documentActionTempDirectory, "Results.CBMSOrganize");
 			// Stale results and progress files are removed before the tool starts. Otherwise an
 			// old file could be reported as this run's progress or error.
 			RaltaVik.Utilities.DeleteFile(resultsFileName);

@@ -14,9 +14,7 @@ using RaltaVik;
 using RaltaVik.Exceptions;
 using RaltaVik.Extensions;
 using EvlaNia.Environment;
-using CommonControls = RaltaVik.Controls;
 using PlugIn = MiroNor;
-using PlugInExceptions = EvlaNia.PlugIn.Exceptions;
 using Controls = EvlaNia.Controls;
 using MetaServer = EvlaNia.MetaServer;
 
@@ -144,7 +142,7 @@ namespace EvlaNia.Actions.EditRedact
             return Description;
         }
 
-        public bool Setup(AppSettings appSettings, Control parent, string actionNumber, MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Fields fields, bool trace)
+        public bool Setup(AppSettings appSettings, Control parent, string actionNumber, EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Fields fields, bool trace)
         {
             using (EditRedactSetupDialog dlg = new EditRedactSetupDialog(appSettings, this, actionNumber, fields.AllFields))
             {

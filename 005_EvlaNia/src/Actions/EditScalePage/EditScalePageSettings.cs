@@ -86,7 +86,7 @@ namespace EvlaNia.Actions.EditScalePage
 
 		public void Apply(string documentActionTempDirectory, string documentStringId, string pdfFileName, ReportProgress reportProgress)
 		{
-			using (var serializer = new TextSerializer(System.IO.Path.Combine(documentActionTempDirectory, "Document.ZALSANOROrganize")))
+			using (var serializer = new TextSerializer(System.IO.Path.Combine(documentActionTempDirectory, "Document.CBMSOrganize")))
 			{
 				serializer.Write("EditScalePage");
 				// This version number must match the one checked by the static Apply that reads
@@ -96,7 +96,7 @@ namespace EvlaNia.Actions.EditScalePage
 				serializer.Write(pdfFileName);
 			}
 
-			var resultDataFileName = System.IO.Path.Combine(documentActionTempDirectory, "Results.ZALSANOROrganize");
+			var resultDataFileName = System.IO.Path.Combine(documentActionTempDirectory, "Results.CBMSOrganize");
 			// Stale results and progress files from an earlier run are removed so they are not
 			// read as output of this run.
 			Utilities.DeleteFile(resultDataFileName);

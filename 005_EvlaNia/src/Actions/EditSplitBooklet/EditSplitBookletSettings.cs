@@ -244,7 +244,7 @@ namespace EvlaNia.Actions.EditSplitBooklet
 
         public string[] Apply(string documentActionTempDirectory, string documentStringId, string pdfFileName, int pageIndex, int jpegQuality)
         {
-            using (TextSerializer writer = new TextSerializer(Path.Combine(documentActionTempDirectory, "Document.ZALSANOROrganize")))
+            using (TextSerializer writer = new TextSerializer(Path.Combine(documentActionTempDirectory, "Document.CBMSOrganize")))
             {
                 writer.Write("EditSplitBookletPage");
                 // The version 3 written here must match the version checked by the static Apply
@@ -256,7 +256,7 @@ namespace EvlaNia.Actions.EditSplitBooklet
                 writer.Write(pdfFileName);
             }
 
-            string resultsFile = Path.Combine(documentActionTempDirectory, "Results.ZALSANOROrganize");
+            string resultsFile = Path.Combine(documentActionTempDirectory, "Results.CBMSOrganize");
             Utilities.DeleteFile(resultsFile);
 
             string tempDirectory = Path.GetTempPath().Trim('\\');
@@ -320,7 +320,7 @@ namespace EvlaNia.Actions.EditSplitBooklet
 
                     string[] writtenPdfFiles = settings.Apply(documentActionTempDirectory, jpegQuality, pdfFileName, pageIndex);
 
-                    using (TextSerializer writer = new TextSerializer(Path.Combine(documentActionTempDirectory, "Results.ZALSANOROrganize")))
+                    using (TextSerializer writer = new TextSerializer(Path.Combine(documentActionTempDirectory, "Results.CBMSOrganize")))
                     {
                         writer.Write("Processed");
                         writer.Write(1);
