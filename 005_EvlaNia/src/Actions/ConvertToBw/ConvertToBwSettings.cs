@@ -394,7 +394,7 @@ namespace EvlaNia.Actions.ConvertToBw
                         replaceBitmap = false;      // will not copy PDF
                     }
                 }
-                tiff.Save(tifPath, 70L);
+                tiff.Save(tifPath, 70);
                 tiff.DisposeBitmap();
 
                 if (!replaceBitmap)

@@ -4,6 +4,7 @@ using RaltaVik;
 using RaltaVik.Exceptions;
 using MiroNor;
 using EvlaNia.MetaServer;
+using EvlaNia.Actions.ConvertToFormat.Converter.Tif;
 
 namespace EvlaNia.Actions.ConvertToFormat
 {

@@ -28,6 +28,14 @@ namespace EvlaNia.Actions.ConvertToPdfMrc
         /// for whatever they do not store.
         /// </summary>
         public int Compression;
+
+        /// <summary>
+        /// The values of Compression: 0 is MRC (the default), 1 is JPEG 2000.
+        /// </summary>
+        public static class CompressionDefault
+        {
+            public const int Mrc = 0;
+        }
         public int CompressionMrc = 2;
         public int CompressionJ2K = 1;
         public bool ConvertTextBased;
@@ -297,7 +305,7 @@ namespace EvlaNia.Actions.ConvertToPdfMrc
             {
                 // The admin path converts to a separate output, then compares that output against
                 // the untouched original.
-                ConvertToPdfMrcResult result = PdfMrcEngine.ConvertPdfMrcWait(fileItem, this, stringId, documentActionTempDirectory, pdfMrcEngineState, screenRenderingOnly: true, isSearchable);
+                ConvertToPdfMrcResult result = PdfMrcEngine.ConvertPdfMrcWait(fileItem, this, stringId, documentActionTempDirectory, pdfMrcEngineState, calledFromAdminUi: true, isSearchable);
                 UseOriginalFileIfNecessary(origPdfFileName, result.PdfMrcOutputPdf);
                 return result;
             }
@@ -312,7 +320,7 @@ namespace EvlaNia.Actions.ConvertToPdfMrc
                 // A file at exactly the split size is still converted in one piece.
                 if (pdfPageCount <= PdfMrcEngine.PdfMrcWorkerPdfPageSplitSize)
                 {
-                    PdfMrcEngine.ConvertPdfMrcWait(fileItem, this, stringId, documentActionTempDirectory, pdfMrcEngineState, screenRenderingOnly: false, isSearchable);
+                    PdfMrcEngine.ConvertPdfMrcWait(fileItem, this, stringId, documentActionTempDirectory, pdfMrcEngineState, calledFromAdminUi: false, isSearchable);
                     // The argument order is reversed from the admin path. Here the copy is the
                     // original, and origPdfFileName now holds the converted file.
                     UseOriginalFileIfNecessary(wholeFileMrcPath, origPdfFileName);
@@ -323,7 +331,7 @@ namespace EvlaNia.Actions.ConvertToPdfMrc
                     List<SplitFileItem> splitFiles = EditVrsCommon.SplitLargePdf(origPdfFileName, pdfPageCount, documentActionTempDirectory, PdfMrcEngine.PdfMrcWorkerPdfPageSplitSize);
                     foreach (SplitFileItem splitFileItem in splitFiles)
                     {
-                        PdfMrcEngine.ConvertPdfMrcWait(splitFileItem, this, stringId, documentActionTempDirectory, pdfMrcEngineState, screenRenderingOnly: false, isSearchable);
+                        PdfMrcEngine.ConvertPdfMrcWait(splitFileItem, this, stringId, documentActionTempDirectory, pdfMrcEngineState, calledFromAdminUi: false, isSearchable);
                     }
                     // The converted pieces are written back over origPdfFileName before the size
                     // comparison.

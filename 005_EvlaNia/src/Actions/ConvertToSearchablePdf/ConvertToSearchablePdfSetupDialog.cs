@@ -157,7 +157,7 @@ namespace EvlaNia.Actions.ConvertToSearchablePdf
 			{
 				lstResource.Properties.Items.Clear();
 
-				var resources = MetaServer.Server.ListAzureResources(m_ServerInfo.Url);
+				var resources = EvlaNia.MetaServer.Server.ListAzureResources(m_ServerInfo.Url);
 				foreach (var r in resources)
 				{
 					// Unavailable resources are kept in the list so a previously saved resource

@@ -17,7 +17,7 @@ namespace EvlaNia.Actions.ConvertToSearchablePdf
             {
                 // A missing version file yields "3.0(5)"; an empty or unreadable file is caught
                 // and yields an empty string instead.
-                var versionPath = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), "DorreNia\\Programs\\SearchablePdf"), "version.txt");
+                var versionPath = Path.Combine(Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles), "DorreNia\\Programs\\SearchablePdf"), "version.txt");
                 try
                 {
                     return File.Exists(versionPath) ? File.ReadAllLines(versionPath)[0] : "3.0(5)";
@@ -35,7 +35,7 @@ namespace EvlaNia.Actions.ConvertToSearchablePdf
         public static string[][] Languages()
         {
             List<string[]> list = new List<string[]>();
-            var tesseractDir = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.ProgramFiles), "DorreNia\\Programs\\SearchablePdf");
+            var tesseractDir = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles), "DorreNia\\Programs\\SearchablePdf");
             var scriptPath = Path.Combine(tesseractDir, "tessdata/script");
             if (Directory.Exists(scriptPath))
             {

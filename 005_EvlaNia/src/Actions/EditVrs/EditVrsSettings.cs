@@ -392,7 +392,7 @@ namespace EvlaNia.Actions.EditVrs {
             if (!File.Exists(".\\VRSSDKRTUninstaller.exe")) {
                 // The message names the admin client only when the working directory path contains
                 // "Admin".
-                string installRequest = Environment.CurrentDirectory.Contains("Admin") ? "MetaServer Admin client" : "MetaServer Server";
+                string installRequest = System.Environment.CurrentDirectory.Contains("Admin") ? "MetaServer Admin client" : "MetaServer Server";
                 throw new Exception("VRS not installed, please re-install the " + installRequest +".");
             }
             else {

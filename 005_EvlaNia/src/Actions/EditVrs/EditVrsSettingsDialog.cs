@@ -405,7 +405,7 @@ namespace EvlaNia.Actions.EditVrs
 
                 // BW sources are saved with quality 100. Other sources use the configured JPEG
                 // quality.
-                tiff.Save(rasterizedFileName, isBw ? 100L : settings.JpegQuality);
+                tiff.Save(rasterizedFileName, isBw ? 100 : settings.JpegQuality);
                 tiff.DisposeBitmap();
             }
 

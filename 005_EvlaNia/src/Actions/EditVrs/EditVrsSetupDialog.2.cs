@@ -11,7 +11,7 @@ using RaltaVik.Extensions;
 using MiroNor;
 using EvlaNia.Actions.Extract.Extract;
 using EvlaNia.Environment;
-using static EvlaNia.Server;
+using static EvlaNia.MetaServer.Server;
 using EvlaNia.TifLib;
 
 namespace EvlaNia.Actions.EditVrs
@@ -396,7 +396,7 @@ namespace EvlaNia.Actions.EditVrs
                                         // On success the preview holds it.
                                         imgPage.SetPreview(new EvlaNia.PdfLib.SdkBitmap(testImage.Bitmap, true),
                                             EvlaNia.Controls.ColorMode.Bw);
-                                        txtColorDetected.Text = (PropertySettings.Color.Auto != testSettings.PrepareForVrs.Color) ?
+                                        txtColorDetected.Text = (EditVrsSettings.OutputColor.Auto != testSettings.PrepareForVrs.Color) ?
                                             "" : (RaltaVik.BitmapExt.ColorMode.Color == testImage.ColorMode ? "Yes" : "No");
                                     }
                                     catch 

@@ -166,9 +166,9 @@ namespace EvlaNia.Actions.EditVrs
 			m_ApplyCondition.Condition = (ApplyConditionSettings.ApplyCondition)lstCondition.SelectedIndex;
 			settings.PrepareForVrs.PageList = NumberList.Normalize(txtPages.Text);
 
-			// BW wins over Color. If neither is checked the result is Detect, which is also the
+			// BW wins over Color. If neither is checked the result is Auto (detect), which is also the
 			// fallback when no button is checked.
-			settings.PrepareForVrs.Color = btnColorModeBW.Checked ? EditVrsSettings.OutputColor.BW : btnColorModeColor.Checked ? EditVrsSettings.OutputColor.Color : EditVrsSettings.OutputColor.Detect;
+			settings.PrepareForVrs.Color = btnColorModeBW.Checked ? EditVrsSettings.OutputColor.BW : btnColorModeColor.Checked ? EditVrsSettings.OutputColor.Color : EditVrsSettings.OutputColor.Auto;
 
 			//
 			// enable/disable
@@ -184,7 +184,7 @@ namespace EvlaNia.Actions.EditVrs
 			settings.BlankDeleteLevel = To0255(btnBlankDeleteLevel);
 			settings.BlankDeleteIgnoreHoles = btnBlankDeleteIgnoreHoles.Checked;
 			// Precedence is left, right, 180, auto. No checked button gives None.
-			settings.Rotate = btnRotateLeft.Checked ? EditVrsSettings.Rotation.CounterClockwise : btnRotateRight.Checked ? EditVrsSettings.Rotation.Clockwise : btnRotate180.Checked ? EditVrsSettings.Rotation.UpsideDown : btnAutoRotate.Checked ? EditVrsSettings.Rotation.Auto : EditVrsSettings.Rotation.None;
+			settings.Rotate = btnRotateLeft.Checked ? EditVrsSettings.Rotation.Left : btnRotateRight.Checked ? EditVrsSettings.Rotation.Right : btnRotate180.Checked ? EditVrsSettings.Rotation.UpsideDown : btnAutoRotate.Checked ? EditVrsSettings.Rotation.Auto : EditVrsSettings.Rotation.None;
 
 			//
 			// BW
