@@ -265,9 +265,10 @@ namespace EvlaNia.Actions.ConvertToPdfA
             var log = new StringBuilder();
             int exitCode = Run("gs", $"-dPDFA={part} -dBATCH -dNOPAUSE -dPDFACompatibilityPolicy=1 -sColorConversionStrategy=RGB -sDEVICE=pdfwrite " +
                                      $"--permit-file-read=\"{iccProfile}\" -sOutputFile=\"{gsOutput}\" \"{definitionFileName}\" \"{pdfFileName}\"", log);
-            if (0 == exitCode && Linearize)
+            if (Linearize)
             {
-                exitCode = Run("qpdf", $"--linearize \"{gsOutput}\" \"{newPdfFileName}\"", log);
+                if (0 == exitCode)
+                    exitCode = Run("qpdf", $"--linearize \"{gsOutput}\" \"{newPdfFileName}\"", log);
                 Utilities.DeleteFile(gsOutput);
             }
             Utilities.DeleteFile(definitionFileName);
