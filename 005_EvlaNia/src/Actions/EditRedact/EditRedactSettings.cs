@@ -237,7 +237,7 @@ namespace EvlaNia.Actions.EditRedact
 
             // The original PDF is overwritten only when Redact reports that at least one page was
             // rebuilt from an image. Otherwise it is left untouched.
-            if (Utilities.DoRetry(500, 2, 4, Redact, this, documentActionTempDirectory, pdfFileName, newPdfFileName, jpegQuality, rectanglesPt, pageIndexes))
+            if (Utilities.DoRetry<bool>(500, 2, 4, Redact, this, documentActionTempDirectory, pdfFileName, newPdfFileName, jpegQuality, rectanglesPt, pageIndexes))
             {
                 Utilities.CopyFile(newPdfFileName, pdfFileName, true);
             }
