@@ -16,6 +16,7 @@ using RaltaVik;
 using MiroNor;
 using EvlaNia.Environment;
 using EvlaNia.MetaServer;
+using EvlaNia.Document;
 using Rebex.Mail;
 using Rebex.Mime.Headers;
 using RaltaVik.Exceptions;
