@@ -6,7 +6,7 @@ using MiroNor;
 
 namespace RaltaVik.Extensions
 {
-    public class ClipBoard
+    public static class ClipBoard
     {
         private const string ClipboardTitle = "CaptureBites - MetaServer";
 
@@ -36,7 +36,7 @@ namespace RaltaVik.Extensions
             }
         }
 
-        public static void ToClipboard(ISerializable settings)
+        public static void ToClipboard(this ISerializable settings)
         {
             ToClipboard(Serialize(settings));
         }
@@ -74,9 +74,9 @@ namespace RaltaVik.Extensions
         /// <summary>
         /// Locates the header of a fresh T in the clipboard text and deserializes what follows it.
         /// The second pass collapses doubled line breaks, which some paste targets insert. Returns
-        /// null on any failure.
+        /// the default (null) on any failure.
         /// </summary>
-        public static object FromClipboard<T>() where T : ISerializable, new()
+        public static T FromClipboard<T>() where T : ISerializable, new()
         {
             string text = FromClipboard();
             if (-1 != text.IndexOf(ClipboardTitle, StringComparison.Ordinal))
@@ -96,7 +96,7 @@ namespace RaltaVik.Extensions
                     catch { }
                 }
             }
-            return null;
+            return default(T);
         }
     }
 }
