@@ -65,7 +65,7 @@ namespace DevExpress.XtraEditors
         public AppearanceObject Appearance { get; } = new AppearanceObject();
     }
 
-    public class PanelControl : Panel, ISupportInitialize
+    public class PanelControl : Panel, ISupportInitialize, Utils.Drawing.IPanelControlOwner
     {
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
