@@ -45,7 +45,7 @@ namespace EvlaNia.Dialogs
         private SimpleButton btnPageFirst;
         private LabelControl grpDocument;
         private SimpleButton btnCancel;
-        private CbGroupControl.CbGroupControl grpViewer;
+        private EvlaNia.Controls.CbGroupControl.CbGroupControl grpViewer;
         private ImageEditor imgPage;
         private Timer timerLoad;
         private SimpleButton btnOK;
@@ -339,7 +339,7 @@ namespace EvlaNia.Dialogs
             btnOK = new SimpleButton();
             verticalLine2 = new VerticalLine();
             verticalLine1 = new VerticalLine();
-            grpViewer = new CbGroupControl.CbGroupControl();
+            grpViewer = new EvlaNia.Controls.CbGroupControl.CbGroupControl();
             imgPage = new ImageEditor();
             ((ISupportInitialize)grpViewer).BeginInit();
             grpViewer.SuspendLayout();

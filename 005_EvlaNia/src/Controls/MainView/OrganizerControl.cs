@@ -33,7 +33,7 @@ namespace EvlaNia.Controls.MainView
   using Str = RaltaVik.Str;
   using XtraMessageBox = DevExpress.XtraEditors.XtraMessageBox;
 
-  public partial class OrganizerControl : DevExpress.XtraEditors.XtraUserControl, EvlaNia.Controls.ITabControl
+  public partial class OrganizerControl : DevExpress.XtraEditors.XtraUserControl, EvlaNia.Controls.MainView.ITabControl
   {
     public OrganizerControl()
     {

@@ -14,7 +14,7 @@ using EvlaNia.MetaServer;
 
 namespace EvlaNia.Controls.MainView
 {
-    public partial class QueuesControl : DevExpress.XtraEditors.XtraUserControl, EvlaNia.Controls.ITabControl
+    public partial class QueuesControl : DevExpress.XtraEditors.XtraUserControl, EvlaNia.Controls.MainView.ITabControl
     {
         private EvlaNia.MainForm m_Main;
         private AppSettings m_AppSettings;
@@ -53,7 +53,7 @@ namespace EvlaNia.Controls.MainView
         }
 
         public void Initialize(EvlaNia.MainForm mainForm, EvlaNia.Modes.Program.IProgramMode programMode, AppSettings appSettings,
-            EvlaNia.FileBrowser fileBrowser, System.Collections.Generic.IDictionary<System.Guid, object> share)
+            EvlaNia.Controls.FileBrowser fileBrowser, System.Collections.Generic.IDictionary<System.Guid, object> share)
         {
             m_Main = mainForm;
             m_AppSettings = appSettings;

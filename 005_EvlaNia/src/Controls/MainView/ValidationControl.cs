@@ -2158,7 +2158,7 @@ namespace EvlaNia.Controls.MainView
             this.splitValidation = new DevExpress.XtraEditors.SplitContainerControl();
             this.tabMode = new DevExpress.XtraTab.XtraTabControl();
             this.pageDocument = new DevExpress.XtraTab.XtraTabPage();
-            this.imgPage = new EvlaNia.Controls.MainView.ImageEditor();
+            this.imgPage = new EvlaNia.Controls.ImageEditor();
             this.pageEmail = new DevExpress.XtraTab.XtraTabPage();
             this.splitEmail = new DevExpress.XtraEditors.SplitContainerControl();
             this.splitHeader = new DevExpress.XtraEditors.SplitContainerControl();
@@ -2225,7 +2225,7 @@ namespace EvlaNia.Controls.MainView
             // imgPage
             // 
             this.imgPage.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.imgPage.EditMode = EvlaNia.Controls.MainView.EditMode.Validate;
+            this.imgPage.EditMode = EvlaNia.Controls.EditMode.Validate;
             this.imgPage.Location = new System.Drawing.Point(0, 0);
             this.imgPage.Name = "imgPage";
             this.imgPage.SelectionCm = ((System.Drawing.RectangleF)(resources.GetObject("imgPage.SelectionCm")));
