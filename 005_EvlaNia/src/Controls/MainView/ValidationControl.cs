@@ -154,6 +154,11 @@ namespace EvlaNia.Controls.MainView
             Color.FromArgb(200, 84, 0), Color.FromArgb(227, 157, 80), Color.FromArgb(255, 231, 190)
         };
 
+        /// <summary>
+        /// The skipped colour that suits the skin: the dark one on a dark form, the light one on a light form.
+        /// </summary>
+        private Color SkippedColor => m_SkippedColors[Math.Min(2, (int)(new XtraForm().BackColor.GetBrightness() * 3))];
+
         #endregion
 
         #region Events
