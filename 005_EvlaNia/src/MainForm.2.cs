@@ -7,6 +7,7 @@ using DevExpress.XtraTab;
 using DevExpress.XtraTab.Registrator;
 using RaltaVik;
 using RaltaVik.Database.MetaServer;
+using Server = EvlaNia.MetaServer.Server;
 using RaltaVik.Extensions;
 using EvlaNia.Actions;
 using EvlaNia.Actions.Organize;

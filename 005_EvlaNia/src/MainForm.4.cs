@@ -92,7 +92,7 @@ namespace EvlaNia
             // and no tab is enabled.
             try
             {
-                System.Collections.Hashtable ht = EvlaNia.MetaServer.Server.ServerLicenseInfo(m_ServerUrl).Info;
+                var ht = EvlaNia.MetaServer.Server.ServerLicenseInfo(m_ServerUrl).Info;
                 isLicensed = Convert.ToBoolean(ht["LI.Licensed"]);
             }
             catch (Exception)

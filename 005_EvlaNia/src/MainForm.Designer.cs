@@ -3,26 +3,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraBars.Ribbon;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList.Nodes;
-using EntriCapture.Controls;
-using EntriCapture.Controls.PdfViewer;
-using EntriCapture.ErrorHandling;
-using EntriCapture.Integration.DocuWare;
-using EntriCapture.OutputManager;
-using EntriCapture.PScan.OmniPage;
-using EntriCapture.Security;
-using EntriCapture.Services.ManualScan;
-using EntriCapture.Services.Services;
-using EntriCapture.Services.SocketService;
-using EntriCapture.Services.SocketService.TcpService;
-using EntriCapture.Services.Workflow;
-using EntriCapture.Services.WorkflowClient;
-using EntriCapture.Services.WorkflowQueue.ClientAPI;
-using EntriCapture.Services.WorkflowQueue.Job;
-using Galtarix.PSS.CapabilitiesServices.DataModel;
-using MS_DocumentViewer;
-using MS_Globals;
 using MiroNor;
-using MS_SystemObjects;
 using EvlaNia.Controls;
 using System.ComponentModel;
 using System.Diagnostics;
@@ -33,7 +14,6 @@ using System.ServiceModel.Discovery;
 using System.Threading;
 using System.Windows.Forms;
 using ThreadState = System.Threading.ThreadState;
-using XPJED;
 namespace EvlaNia
 {
     partial class MainForm

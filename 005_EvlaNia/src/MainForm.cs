@@ -17,6 +17,7 @@ using EvlaNia.MetaServer;
 using EvlaNia.Modes.Program;
 using EvlaNia.Modes.User;
 using RaltaVik;
+using EvlaNia.LicenseService;
 
 namespace EvlaNia
 {

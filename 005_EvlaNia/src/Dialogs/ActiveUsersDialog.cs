@@ -6,6 +6,7 @@ using DevExpress.XtraTreeList.Columns;
 using DevExpress.XtraTreeList.Nodes;
 using RaltaVik;
 using RaltaVik.Extensions;
+using EvlaNia.LicenseService;
 
 namespace EvlaNia.Dialogs
 {

@@ -24,6 +24,7 @@ using EvlaNia.Modes.Program;
 using MiroNor;
 using EvlaNia.Properties;
 using EvlaNia.WorkflowService;
+using EvlaNia.LicenseService;
 
 namespace EvlaNia.Dialogs {
     

@@ -4,6 +4,7 @@ using System.Windows.Forms;
 using RaltaVik;
 using EvlaNia.MetaServer;
 using EvlaNia.Modes.Program;
+using EvlaNia.LicenseService;
 
 namespace EvlaNia.Controls.MainView;
 

@@ -19,6 +19,7 @@ namespace EvlaNia.Controls.MainView
   using EvlaNia.Modes.Program;
   using EvlaNia.Properties;
   using EvlaNia.WorkflowService;
+  using EvlaNia.LicenseService;
   using System;
   using System.Collections.Generic;
   using System.ComponentModel;
@@ -30,7 +31,6 @@ namespace EvlaNia.Controls.MainView
   using Control = System.Windows.Forms.Control;
   using KeyEventArgs = System.Windows.Forms.KeyEventArgs;
   using KeyPressEventArgs = System.Windows.Forms.KeyPressEventArgs;
-  using Str = RaltaVik.Str;
   using XtraMessageBox = DevExpress.XtraEditors.XtraMessageBox;
 
   public partial class OrganizerControl : DevExpress.XtraEditors.XtraUserControl, EvlaNia.Controls.MainView.ITabControl

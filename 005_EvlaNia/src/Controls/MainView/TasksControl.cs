@@ -30,6 +30,7 @@ using EvlaNia.Tasks.RestartActions;
 using EvlaNia.Tasks.RestartServer;
 using EvlaNia.Tasks.Trigger;
 using EvlaNia.WorkflowService;
+using EvlaNia.LicenseService;
 
 namespace EvlaNia.Controls.MainView
 {

@@ -16,6 +16,7 @@ using EvlaNia.MetaServer;
 using EvlaNia.Environment;
 using EvlaNia.Modes.Program;
 using RaltaVik;
+using EvlaNia.LicenseService;
 
 namespace EvlaNia.Controls.MainView
 {
