@@ -57,7 +57,7 @@ namespace EvlaNia.Dialogs
             lblQuestion.Text = string.Format(lblQuestion.Text, workflowName);
             // Defaults to leaving imported documents as they are, so accepting the dialog as shown
             // changes none of them.
-            lstExistingDocuments.SelectedIndex = (int)UploadWorkflow.ExistingDocuments.DontUpdate;
+            lstExistingDocuments.SelectedIndex = (int)UploadWorkflow.ExistingDocuments.Continue;
         }
 
         #endregion

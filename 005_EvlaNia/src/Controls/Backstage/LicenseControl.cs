@@ -259,7 +259,7 @@ namespace EvlaNia.Controls.Backstage
                     // Falls through here when manual is selected, or when automatic was chosen, no
                     // connection was found and the user agreed to manual activation.
                     activationRecord.LicenseCodes.act_method = ActivationAgent.ActivationMethod.Manual.ToString();       // "Manual"
-                    string directory = MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.MyDownloads);
+                    string directory = MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.MyDownloads, "");
                     // The encrypted request file and a shortcut to the activation site go to the
                     // user's Downloads folder, to be taken to a computer with Internet access.
                     string requestFileName = ActivationAgent.SaveEncryptedFile(directory, ActivationAgent.OperationType.Activate, activationRecord);
@@ -655,7 +655,7 @@ namespace EvlaNia.Controls.Backstage
                     }
 
                     activationRecord.LicenseCodes.act_method = ActivationAgent.ActivationMethod.Manual.ToString();       // "Manual"
-                    string directory = MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.MyDownloads);
+                    string directory = MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.MyDownloads, "");
                     // The request file is written before the licence is removed on the server. Any
                     // failure before this point leaves the server licence in place.
                     string requestFileName = ActivationAgent.SaveEncryptedFile(directory, ActivationAgent.OperationType.Deactivate, activationRecord);
@@ -762,7 +762,7 @@ namespace EvlaNia.Controls.Backstage
                     }
 
                     activationRecord.LicenseCodes.act_method = ActivationAgent.ActivationMethod.Manual.ToString();       // "Manual"
-                    string directory = MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.MyDownloads);
+                    string directory = MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.MyDownloads, "");
                     string requestFileName = ActivationAgent.SaveEncryptedFile(directory, ActivationAgent.OperationType.Refresh, activationRecord);
 
                     using (var file = new StreamWriter(Path.Combine(directory, "Refresh.DorreNia.com.url")))
@@ -836,7 +836,7 @@ namespace EvlaNia.Controls.Backstage
                 colPreviousValue.Visible = false;
 
                 bool importing = (0 == lstModules.Nodes.Count);
-                string file = Utilities.BrowseForFile(MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.MyDownloads), importing ? "Select an activation file" : "Select a refresh file", "DorreNia License Reply files|*.ACT", true);
+                string file = Utilities.BrowseForFile(MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.MyDownloads, ""), importing ? "Select an activation file" : "Select a refresh file", "DorreNia License Reply files|*.ACT", true);
                 if (string.IsNullOrEmpty(file))
                 {
                     throw new Exception(importing ? "Your license has not been activated." : "Your license has not been refreshed.");
