@@ -7,6 +7,7 @@ using EvlaNia.Actions.Extract.Extract.AzureForm;
 using EvlaNia.AzureLib;
 using EvlaNia.DebugInfo;
 using EvlaNia.LicenseService;
+using EvlaNia.ServerInfoService;
 using EvlaNia.TransferService;
 using EvlaNia.WorkflowService;
 using AzureFormModel = EvlaNia.Actions.Extract.Extract.AzureForm.AzureFormModel;

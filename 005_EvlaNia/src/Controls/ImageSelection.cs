@@ -29,7 +29,7 @@ namespace EvlaNia.Controls
 
 		public ImageSelection() { }
 
-		public ImageSelection(bool selectionTypeAuto, SelectionType selectionType, RectangleF selectionCm, ContentAlignment alignment, SizeF imageSizeCm)
+		public ImageSelection(bool selectionTypeAuto, SelectionType selectionType, RectangleF selectionCm, ContentAlignment alignment = ContentAlignment.TopLeft, SizeF imageSizeCm = default)
 		{
 			SelectionTypeAuto = selectionTypeAuto;
 			this.SelectionType = selectionType;

@@ -934,7 +934,7 @@ namespace EvlaNia.Controls
             }
         }
 
-        public void SetPage(Page page, ColorMode imageColor, ImageSelection selection)
+        public void SetPage(Page page, ColorMode imageColor, ImageSelection selection = null)
         {
             bool setImage = false;
             this.m_ExtractsPx = new Rectangle[] {};

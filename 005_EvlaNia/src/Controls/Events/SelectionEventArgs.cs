@@ -13,7 +13,7 @@ namespace EvlaNia.Controls.Events
         /// All four values pass through unvalidated; an empty rectangle or any Move/ButtonUp
         /// combination is accepted.
         /// </summary>
-        public SelectionEventArgs(Rectangle rectanglePx, SelectMode toolType, bool move, bool buttonUp)
+        public SelectionEventArgs(Rectangle rectanglePx, SelectMode toolType, bool move = false, bool buttonUp = false)
         {
             this.RectanglePx = rectanglePx;
             this.ToolType = toolType;
