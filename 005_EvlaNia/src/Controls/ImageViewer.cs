@@ -536,9 +536,9 @@ namespace EvlaNia.Controls
                 }
 
                 graphics.Clip = insideRegion;
-                // Failed is red, MultipleHits dark orange, NotChecked green, and any other state
+                // Invalid is red, MultipleHits dark orange, NotChecked green, and any other state
                 // uses the default blue.
-                Color border = Validity.Failed == m_Valid
+                Color border = Validity.Invalid == m_Valid
                     ? Color.Red
                     : Validity.MultipleHits == m_Valid ? Color.DarkOrange 
                     : Validity.NotChecked == m_Valid ? Color.Green :  ColorHighlightBorder;
