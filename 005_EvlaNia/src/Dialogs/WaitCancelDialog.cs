@@ -25,6 +25,8 @@ namespace EvlaNia.Dialogs
     private LabelControl lblProgress;
     private MarqueeProgressBarControl barProgress;
     private SimpleButton btnCancel;
+    // The worker clears its CancellationPending before it reports the end, so the request is kept here.
+    private bool m_Cancelled;
 
     public IDictionary<string, object> Parameters { get; }
     public Exception Exception { get; private set; }
@@ -64,13 +66,14 @@ namespace EvlaNia.Dialogs
     private void btnCancel_Click(object sender, EventArgs e)
     {
       btnCancel.Enabled = false;
+      m_Cancelled = true;
       m_Worker.CancelAsync();
     }
 
     private void Worker_RunWorkerCompleted(object sender, RunWorkerCompletedEventArgs e)
     {
       Exception = e.Error;
-      DialogResult = null != e.Error || m_Worker.CancellationPending ? DialogResult.Abort : DialogResult.OK;
+      DialogResult = null != e.Error || m_Cancelled ? DialogResult.Abort : DialogResult.OK;
     }
 
     private void WaitCancelDialog_FormClosing(object sender, FormClosingEventArgs e)
