@@ -20,7 +20,7 @@ namespace EvlaNia.License
 		/// Returns the refreshed licence codes as JSON, or an empty string when the helper produced
 		/// no codes.
 		/// </summary>
-		public static string Refresh(string tempDirectory, string jsonLicenseCodes, LicenseProxySettings proxySettings, bool ifForced)
+		public static string Refresh(string tempDirectory, string jsonLicenseCodes, LicenseProxySettings proxySettings, bool ifForced = true)
 		{
 			// Request layout: label, version 1, forced flag, codes JSON, proxy settings. Apply
 			// reads it back in this same order after the label.
