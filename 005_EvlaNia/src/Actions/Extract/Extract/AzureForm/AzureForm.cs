@@ -23,6 +23,7 @@ using System.IO;
 using System.Linq;
 using Line = EvlaNia.Actions.Extract.Extract.Azure.ComputerVision.Line;
 using Style = EvlaNia.Actions.Extract.Extract.Azure.ComputerVision.Style;
+using Page = EvlaNia.Actions.Extract.Extract.AzureForm.Data.Page;
 using TextBlock = EvlaNia.Text.Block;
 using TextLine = EvlaNia.Text.Line;
 using Word = EvlaNia.Actions.Extract.Extract.Azure.ComputerVision.Word;

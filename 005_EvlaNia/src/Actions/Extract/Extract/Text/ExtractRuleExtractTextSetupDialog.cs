@@ -52,7 +52,6 @@ namespace EvlaNia.Actions.Extract.Extract.Text
         private EditTextSettings       m_EditTextSettings = new EditTextSettings();
         private bool                   m_Lex;
 
-        private IContainer components;
         private VerticalLine verticalLine3;
         private LabelControl grpZone;
         private LabelControl grpPage;

@@ -18,7 +18,7 @@ namespace EvlaNia.Actions.Extract.Find.SelectedText
   public class ExtractRuleFindSelectedText : IExtractRule, MiroNor.ISerializable
   {
     public EvlaNia.Controls.ImageSelection ImageSelection { get; set; }
-    public Extract.Extract.ApplyConditionSettings ApplyCondition = new Extract.Extract.ApplyConditionSettings();
+    public Extract.ApplyConditionSettings ApplyCondition = new Extract.ApplyConditionSettings();
     public string PageList = "1";
     public enum TextType { PrintedAndWritten, Printed, Written }
     public TextType ReadTextType;
@@ -94,7 +94,7 @@ namespace EvlaNia.Actions.Extract.Find.SelectedText
             FieldId = reader.ReadGuid(),
             SourceFieldId = reader.ReadGuid(),
             ImageSelection = reader.Read<EvlaNia.Controls.ImageSelection>(),
-            ApplyCondition = reader.Read<Extract.Extract.ApplyConditionSettings>(),
+            ApplyCondition = reader.Read<Extract.ApplyConditionSettings>(),
             ReadTextType = (TextType)reader.ReadInt32(),
             ConfidenceLevel = reader.ReadInt32(),
             FontSize = reader.ReadBoolean(),
@@ -113,7 +113,7 @@ namespace EvlaNia.Actions.Extract.Find.SelectedText
             SourceFieldId = reader.ReadGuid(),
             ImageSelection = reader.Read<EvlaNia.Controls.ImageSelection>(),
             PageList = reader.ReadString(),
-            ApplyCondition = reader.Read<Extract.Extract.ApplyConditionSettings>(),
+            ApplyCondition = reader.Read<Extract.ApplyConditionSettings>(),
             ReadTextType = (TextType)reader.ReadInt32(),
             ConfidenceLevel = reader.ReadInt32(),
             FontSize = reader.ReadBoolean(),

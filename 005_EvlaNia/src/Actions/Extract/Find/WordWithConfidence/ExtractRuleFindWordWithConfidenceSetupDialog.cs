@@ -3,7 +3,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using RaltaVik.Extensions;
 using EvlaNia.MetaServer;
-using Field = EvlaNia.MetaServer.Field;
+using Field = EvlaNia.Actions.Field;
 
 namespace EvlaNia.Actions.Extract.Find.WordWithConfidence
 {

@@ -46,7 +46,7 @@ namespace EvlaNia.Actions.Extract.Find.WordWithType {
         public System.Guid FieldId;
         public Guid SourceFieldId;
         public System.Guid TextTypeId = new EvlaNia.TextType.Format.TextTypeMask().TypeId;
-        public EvlaNia.ExtractRules.Match MatchType;
+        public ExtractRules.Match MatchType;
         /// <summary>
         /// Each entry rejects any found word that begins with it, ignoring case and accents.
         /// </summary>
@@ -74,7 +74,7 @@ namespace EvlaNia.Actions.Extract.Find.WordWithType {
                         SourceFieldId = reader.ReadGuid(),
                         TextTypesSettings = reader.ReadDictionaryGuidArrayBytes(),
                         TextTypeId = reader.ReadGuid(),
-                        MatchType = (EvlaNia.ExtractRules.Match) reader.ReadInt32(),
+                        MatchType = (ExtractRules.Match) reader.ReadInt32(),
                         Overwrite = reader.ReadBoolean(),
                         ClearIfBlank = reader.ReadBoolean(),
                         DeleteDuplicates = reader.ReadBoolean(),
@@ -89,7 +89,7 @@ namespace EvlaNia.Actions.Extract.Find.WordWithType {
                         TextTypesSettings = reader.ReadDictionaryGuidArrayBytes(),
                         TextTypeId = reader.ReadGuid(),
                         RejectWords = reader.ReadArrayStrings(),
-                        MatchType = (EvlaNia.ExtractRules.Match) reader.ReadInt32(),
+                        MatchType = (ExtractRules.Match) reader.ReadInt32(),
                         Overwrite = reader.ReadBoolean(),
                         ClearIfBlank = reader.ReadBoolean(),
                         DeleteDuplicates = reader.ReadBoolean(),

@@ -32,7 +32,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize
         }
 
         private JObject m_JObject;
-        Text.Block m_Block;
+        EvlaNia.Text.Block m_Block;
         string m_ResultModelVersion;
 
         /// <summary>
@@ -54,7 +54,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize
             return m_JObject["tasks"]["items"][index];
         }
 
-        public Text.Block GetResultBlock()
+        public EvlaNia.Text.Block GetResultBlock()
         {
             return m_Block;
         }
@@ -114,20 +114,20 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize
             m_ResultModelVersion = Convert.ToString(modelVersion);
             JToken document_0 = results["documents"][0];
 
-            m_Block = new Text.Block();
+            m_Block = new EvlaNia.Text.Block();
             // Abstractive results give one line from the first summary. Extractive results give
             // one line per returned sentence, in response order.
             if (abstractive)
             {
                 JToken summary_0 = document_0["summaries"][0];
-                m_Block.AddLine(new Text.Line(Convert.ToString(summary_0["text"])));
+                m_Block.AddLine(new EvlaNia.Text.Line(Convert.ToString(summary_0["text"])));
             }
             else
             {
                 JToken sentences = document_0["sentences"];
                 foreach (JToken sentence in sentences)
                 {
-                    m_Block.AddLine(new Text.Line(Convert.ToString(sentence["text"])));
+                    m_Block.AddLine(new EvlaNia.Text.Line(Convert.ToString(sentence["text"])));
                 }
             }
         }

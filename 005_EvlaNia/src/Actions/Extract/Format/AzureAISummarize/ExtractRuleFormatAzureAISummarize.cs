@@ -203,7 +203,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize
             writer.Write(CalledFromSetup);
         }
 
-        public void Apply(DebugInfo.Log log, RaltaVik.Database.DbManager db, MetaServer.ServerInfo serverInfo, Activation.LicenseInfo licenseInfo, bool setup, bool extract, Evaluate.SeparatePageInfo separatePageInfo, DocumentDirectories documentDirectories, Document.WfDocument document)
+        public void Apply(DebugInfo.Log log, RaltaVik.Database.DbManager db, MetaServer.ServerInfo serverInfo, Activation.LicenseInfo licenseInfo, bool setup, bool extract, Evaluate.SeparatePageInfo separatePageInfo, DocumentDirectories documentDirectories, EvlaNia.Document.WfDocument document)
         {
             // Setup runs without a license check. Only real processing needs the AzureSummarize
             // module.
@@ -233,10 +233,10 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize
             }
 
             // The summary input comes from SourceFieldId, not from the disk file read above.
-            Text.Block sourceBlock = document.FieldValues.GetValue(SourceFieldId).Value;
-            Text.Block resultBlock;
+            EvlaNia.Text.Block sourceBlock = document.FieldValues.GetValue(SourceFieldId).Value;
+            EvlaNia.Text.Block resultBlock;
             this.Format(setup, sourceBlock, out resultBlock, documentDirectories, document);
-            Document.FieldValue resultFile = new Document.FieldValue();
+            EvlaNia.Document.FieldValue resultFile = new EvlaNia.Document.FieldValue();
             resultFile.Value = resultBlock;
 
             document.FieldValues.SetValue(FieldId, resultFile);
@@ -248,7 +248,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize
         /// runs MS_Organize.exe, which calls the static Format, and reads the summary back from
         /// Results.CBMSOrganize.
         /// </summary>
-        public void Format(bool setup, Text.Block inputBlock, out Text.Block outputBlock, DocumentDirectories documentDirectories, Document.WfDocument document)
+        public void Format(bool setup, EvlaNia.Text.Block inputBlock, out EvlaNia.Text.Block outputBlock, DocumentDirectories documentDirectories, EvlaNia.Document.WfDocument document)
         {
             string documentActionTempDirectory = documentDirectories.DocumentActionTempDirectory;
             string serializePath = Path.Combine(documentActionTempDirectory, "Document.CBMSOrganize");
@@ -391,7 +391,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize
             ALogger emergencyLog = ALogger.GetALogger();
 
             emergencyLog.Append("Entering AzureAnalyze");
-            Text.Block textBlock = GetAzureData(documentActionTempDirectory, settings);
+            EvlaNia.Text.Block textBlock = GetAzureData(documentActionTempDirectory, settings);
 
             azureText.Text.AddLines(textBlock.Lines);
             emergencyLog.Append("Exiting AzureAnalyze normally");
@@ -399,11 +399,11 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize
 
         //-----------------------
 
-        private static Text.Block GetAzureData(string documentActionTempDirectory, ExtractRuleFormatAzureAISummarize settings)
+        private static EvlaNia.Text.Block GetAzureData(string documentActionTempDirectory, ExtractRuleFormatAzureAISummarize settings)
         {
             SummarizeOutput summarizeOutput = new SummarizeOutput(settings.BrowseFileName, documentActionTempDirectory);
 
-            Text.Block result = null;
+            EvlaNia.Text.Block result = null;
 
             ALogger emergencyLog = ALogger.GetALogger();
             string tempLogFileFolder = settings.ServerSettings.Log ? documentActionTempDirectory : string.Empty;
@@ -428,12 +428,12 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize
 
         //--------------------
 
-        private static Text.Block LoadAzureData(ExtractRuleFormatAzureAISummarize settings,
+        private static EvlaNia.Text.Block LoadAzureData(ExtractRuleFormatAzureAISummarize settings,
             string summarizeInputString,
             ALogger emergencyLog, string tempLogFileFolder,
             SummarizeOutput summarizeOutput)
         {
-            Text.Block result = null;
+            EvlaNia.Text.Block result = null;
 
             AzureSummarizeServerSettings serverSettings = settings.ServerSettings;
             // The cache key covers the endpoint, key, versions and full request JSON, so changing
@@ -458,7 +458,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize
 
         //--------------------
 
-        private static Text.Block SendForAzureData(
+        private static EvlaNia.Text.Block SendForAzureData(
             ExtractRuleFormatAzureAISummarize settings,
             string summarizeInputString,
             ALogger emergencyLog, string tempLogFileFolder,
@@ -467,7 +467,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize
             string filePathText = Path.Combine(summarizeOutput.DocumentActionTempDirectory, @"summaryFile.json.txt");
             File.WriteAllText(filePathText, summarizeInputString);
 
-            Text.Block result = AzureAnalyzeFile(
+            EvlaNia.Text.Block result = AzureAnalyzeFile(
                 summarizeOutput.DocumentActionTempDirectory,
                 filePathText,
                 settings);
@@ -483,7 +483,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize
 
         //---------------------
 
-        private static Text.Block AzureAnalyzeFile(string documentActionTempDirectory, string localFile, ExtractRuleFormatAzureAISummarize azureFormFileSettings)
+        private static EvlaNia.Text.Block AzureAnalyzeFile(string documentActionTempDirectory, string localFile, ExtractRuleFormatAzureAISummarize azureFormFileSettings)
         {
             ALogger emergencyLog = ALogger.GetALogger();
 
@@ -542,7 +542,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize
                 Type = AzureExceptionHelper.AzureType.Summarize
             };
 
-            Text.Block analyzeResult = new Text.Block();
+            EvlaNia.Text.Block analyzeResult = new EvlaNia.Text.Block();
 
             bool encounteredAzureServiceException = false;
             bool exit = false;
@@ -597,7 +597,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize
             string apiVersion,
             string localFile,
             string azureResourceNameForMessage,
-            ref Text.Block analyzeResult)
+            ref EvlaNia.Text.Block analyzeResult)
         {
             ALogger emergencyLog = ALogger.GetALogger();
 
@@ -730,7 +730,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize
         {
             // Ocr is set true on AzureInformation, and the block goes to the results file read by
             // the instance Format.
-            Text.Block block = new Text.Block();
+            EvlaNia.Text.Block block = new EvlaNia.Text.Block();
             block.AddLines(azureText.Text.Lines);
 
             AzureInformation azureInformation = new AzureInformation()

@@ -61,7 +61,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize {
         /// new version in both methods.
         /// </summary>
         public EvlaNia.AzureLib.AzureSummarizeConnectSettings SummarizeSettings = new EvlaNia.AzureLib.AzureSummarizeConnectSettings();
-        public Extract.Extract.ApplyConditionSettings ApplyCondition = new Extract.Extract.ApplyConditionSettings();
+        public Extract.ApplyConditionSettings ApplyCondition = new Extract.ApplyConditionSettings();
         public System.Guid FieldId;
         public System.Guid SourceFieldId;
         public bool CalledFromSetup;
@@ -108,7 +108,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize {
                         SummarizeSettings = reader.Read<EvlaNia.AzureLib.AzureSummarizeConnectSettings>(),
                         FieldId = reader.ReadGuid(),
                         SourceFieldId = reader.ReadGuid(),
-                        ApplyCondition = reader.Read<Extract.Extract.ApplyConditionSettings>(),
+                        ApplyCondition = reader.Read<Extract.ApplyConditionSettings>(),
                         Language = reader.ReadString(),
                         Sentences = reader.ReadInt32(),
                         SummaryType = reader.ReadString(),
@@ -128,7 +128,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize {
                         SummarizeSettings = reader.Read<EvlaNia.AzureLib.AzureSummarizeConnectSettings>(),
                         FieldId = reader.ReadGuid(),
                         SourceFieldId = reader.ReadGuid(),
-                        ApplyCondition = reader.Read<Extract.Extract.ApplyConditionSettings>(),
+                        ApplyCondition = reader.Read<Extract.ApplyConditionSettings>(),
                         Language = reader.ReadString(),
                         Sentences = reader.ReadInt32(),
                         SummaryLength = reader.ReadInt32(),

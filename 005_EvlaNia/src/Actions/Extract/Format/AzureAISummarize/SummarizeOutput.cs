@@ -4,7 +4,7 @@ using System.IO;
 
 namespace EvlaNia.Actions.Extract.Format.AzureAISummarize {
     /// <summary>
-    /// Converts a summary Text.Block to and from bytes and keeps it in the cache key by
+    /// Converts a summary EvlaNia.Text.Block to and from bytes and keeps it in the cache key by
     /// BrowseFileName and SummarizeDataKey.
     /// </summary>
     class SummarizeOutput {
@@ -16,7 +16,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize {
         {
             return EvlaNia.Actions.Extract.Extract.ExtractData.LoadAzureSummaryData(this.BrowseFileName, this.SummarizeDataKey);
         }
-        public void SaveToCache(Text.Block block)
+        public void SaveToCache(EvlaNia.Text.Block block)
         {
             EvlaNia.Actions.Extract.Extract.ExtractData.SaveAzureSummaryData(this.BrowseFileName, this.SummarizeDataKey, ToBytes(block));
         }
@@ -30,16 +30,16 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize {
         /// <summary>
         /// Goes through a temporary file because TextDeserializer reads from a file.
         /// </summary>
-        public Text.Block ToBlock(byte[] bytes) {
+        public EvlaNia.Text.Block ToBlock(byte[] bytes) {
 
-            Text.Block summaryResult = new Text.Block();
+            EvlaNia.Text.Block summaryResult = new EvlaNia.Text.Block();
             string fileName = GetTempFileName();
             File.WriteAllBytes(fileName, bytes);
             using (TextDeserializer reader = new TextDeserializer(fileName))
-                summaryResult = (Text.Block)summaryResult.Deserialize(reader);
+                summaryResult = (EvlaNia.Text.Block)summaryResult.Deserialize(reader);
             return summaryResult;
         }
-        private byte[] ToBytes(Text.Block summaryResult)
+        private byte[] ToBytes(EvlaNia.Text.Block summaryResult)
         {
             string fileName = GetTempFileName();
             using (TextSerializer writer = new TextSerializer(fileName))

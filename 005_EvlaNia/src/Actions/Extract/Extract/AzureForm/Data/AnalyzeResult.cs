@@ -249,12 +249,12 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm.Data
         public Value value { get; set; }
         public double confidence { get; set; }
 
-        public Text.Block ToBlock()
+        public EvlaNia.Text.Block ToBlock()
         {
             var content = BlockBase.ReplaceNewLineChars(this.value?.content);
             // Empty value content gets no source info, so the value's bounding regions are read
             // only when there is content.
-            return new Text.Block(content, string.IsNullOrEmpty(content) ? null : AzureForm.SourceInfo(this.value.boundingRegions, this.confidence));
+            return new EvlaNia.Text.Block(content, string.IsNullOrEmpty(content) ? null : AzureForm.SourceInfo(this.value.boundingRegions, this.confidence));
         }
         public string commonName { get; set; }
     }
