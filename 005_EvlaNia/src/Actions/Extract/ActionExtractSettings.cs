@@ -175,7 +175,7 @@ namespace EvlaNia.Actions.Extract
 			new Find.LookupDatabase.ExtractRuleLookupDatabase()
 		};
 
-		public bool Setup(AppSettings appSettings, System.Windows.Forms.Control parent, string actionNumber, MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Fields fields, bool trace)
+		public bool Setup(AppSettings appSettings, System.Windows.Forms.Control parent, string actionNumber, EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Fields fields, bool trace)
 		{
 			using(var dialog = new ExtractSetupDialog(appSettings, this, actionNumber, serverInfo, groupNames, workflowId, workflowName, passwords, fitTypes, pageSize, jpegQuality, fields))
 			{

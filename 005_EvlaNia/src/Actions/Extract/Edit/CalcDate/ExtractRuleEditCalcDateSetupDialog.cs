@@ -50,7 +50,7 @@ namespace EvlaNia.Actions.Extract.Edit.CalcDate
 
         private int m_LastSelectedIndex = -1;
 
-        public ExtractRuleEditCalcDateSetupDialog(AppSettings appSettings, ExtractRuleEditCalcDate settings, string ruleNumber, MetaServer.ServerInfo serverInfo, Field[] fields)
+        public ExtractRuleEditCalcDateSetupDialog(AppSettings appSettings, ExtractRuleEditCalcDate settings, string ruleNumber, EvlaNia.MetaServer.ServerInfo serverInfo, Field[] fields)
         {
             InitializeComponent();
             // The form starts fully transparent.

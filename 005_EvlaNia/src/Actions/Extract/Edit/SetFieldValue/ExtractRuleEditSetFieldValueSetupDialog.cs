@@ -12,7 +12,7 @@ namespace EvlaNia.Actions.Extract.Edit.SetFieldValue
     {
         private readonly RaltaVik.AppSettings m_AppSettings;
         private readonly ExtractRuleEditSetFieldValue m_Settings;
-        private readonly MetaServer.ServerInfo m_ServerInfo;
+        private readonly EvlaNia.MetaServer.ServerInfo m_ServerInfo;
         private readonly DateTime m_SetupStart;
 
         /// <summary>
@@ -99,7 +99,7 @@ namespace EvlaNia.Actions.Extract.Edit.SetFieldValue
             settings.NewLineFeed = txtNewLineFeed.Text;
         }
 
-        public ExtractRuleEditSetFieldValueSetupDialog(RaltaVik.AppSettings appSettings, ExtractRuleEditSetFieldValue settings, string ruleNumber, MetaServer.ServerInfo serverInfo, Field[] fields)
+        public ExtractRuleEditSetFieldValueSetupDialog(RaltaVik.AppSettings appSettings, ExtractRuleEditSetFieldValue settings, string ruleNumber, EvlaNia.MetaServer.ServerInfo serverInfo, Field[] fields)
         {
             InitializeComponent();
             // Starts fully transparent; the form is expected to be revealed elsewhere, once the

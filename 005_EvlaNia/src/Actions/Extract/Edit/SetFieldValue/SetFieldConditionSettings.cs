@@ -82,7 +82,7 @@ namespace EvlaNia.Actions.Extract.Edit.SetFieldValue
 		}
 		#endregion
 
-		public bool Applies(MetaServer.ServerInfo serverInfo, DocumentDirectories documentDirectories, Document.WfDocument document, Evaluate.SeparatePageInfo separatePageInfo)
+		public bool Applies(EvlaNia.MetaServer.ServerInfo serverInfo, DocumentDirectories documentDirectories, Document.WfDocument document, Evaluate.SeparatePageInfo separatePageInfo)
 		{
 			// When ApplyIf is false the condition is ignored and the method returns true.
 			if (ApplyIf)

@@ -10,7 +10,7 @@ namespace EvlaNia.Actions.Extract.Extract.Barcode
         private readonly AppSettings m_AppSettings;
         private readonly SoftekSettings m_Settings;
 
-        public AdvancedImageProcessingSetupDialog( AppSettings appSettings, SoftekSettings settings, MetaServer.ServerInfo serverInfo, DateTime setupStart, Field[] fields )
+        public AdvancedImageProcessingSetupDialog( AppSettings appSettings, SoftekSettings settings, EvlaNia.MetaServer.ServerInfo serverInfo, DateTime setupStart, Field[] fields )
         {
             this.InitializeComponent();
             // Starts fully transparent; the opacity is restored after AllowResize has applied the

@@ -33,7 +33,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
 
         private readonly AppSettings m_AppSettings;
         private readonly ExtractRuleExtractMark m_Settings;
-        private readonly MetaServer.ServerInfo m_ServerInfo;
+        private readonly EvlaNia.MetaServer.ServerInfo m_ServerInfo;
         private readonly DateTime m_SetupStart;
         private readonly Guid m_WorkflowId;
         private readonly string m_WorkflowName;
@@ -233,7 +233,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
         #endregion
         #region Constructors
 
-        public ExtractRuleExtractMarkSetupDialog(AppSettings appSettings, ExtractRuleExtractMark settings, string ruleNumber, MetaServer.ServerInfo serverInfo, Guid workflowId, string workflowName, 
+        public ExtractRuleExtractMarkSetupDialog(AppSettings appSettings, ExtractRuleExtractMark settings, string ruleNumber, EvlaNia.MetaServer.ServerInfo serverInfo, Guid workflowId, string workflowName, 
             string[] passwords, int fitTypes, string pageSize, int jpegQuality, Field[] fields, IExtractRule[] rules, bool extract, int pageIndex)
 
         {

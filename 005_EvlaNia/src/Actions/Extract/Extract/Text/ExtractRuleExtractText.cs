@@ -238,7 +238,7 @@ namespace EvlaNia.Actions.Extract.Extract.Text
         public bool Setup(RaltaVik.AppSettings  appSettings,
                           Control                parent,
                           string                 ruleNumber,
-                          MetaServer.ServerInfo  serverInfo,
+                          EvlaNia.MetaServer.ServerInfo  serverInfo,
                           string[]               groupNames,
                           Guid                   workflowId,
                           string                 workflowName,
@@ -259,7 +259,7 @@ namespace EvlaNia.Actions.Extract.Extract.Text
 
         public void Apply(DebugInfo.Log             log,
                           RaltaVik.Database.DbManager           db,
-                          MetaServer.ServerInfo     serverInfo,
+                          EvlaNia.MetaServer.ServerInfo     serverInfo,
                           Activation.LicenseInfo    licenseInfo,
                           bool                      setup,
                           bool                      extract,

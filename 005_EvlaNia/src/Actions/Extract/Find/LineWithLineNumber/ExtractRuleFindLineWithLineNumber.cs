@@ -91,7 +91,7 @@ namespace EvlaNia.Actions.Extract.Find.LineWithLineNumber {
     }
 
     // Setup the rule
-    public bool Setup(AppSettings appSettings, Control parent, string ruleNumber, MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Field[] fields, IExtractRule[] rules, bool extract, int pageIndex) {
+    public bool Setup(AppSettings appSettings, Control parent, string ruleNumber, EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Field[] fields, IExtractRule[] rules, bool extract, int pageIndex) {
       using(ExtractRuleFindLineWithLineNumberSetupDialog dialog = new ExtractRuleFindLineWithLineNumberSetupDialog(appSettings: appSettings, rule: this, ruleNumber: ruleNumber, serverInfo: serverInfo, fields: fields)) {
         // Returns true only when the dialog closes with OK.
         return DialogResult.OK == dialog.ShowDialog(owner: parent);
@@ -99,7 +99,7 @@ namespace EvlaNia.Actions.Extract.Find.LineWithLineNumber {
     }
 
     // Apply the rule to a document
-    public void Apply(Log log, RaltaVik.Database.DbManager db, MetaServer.ServerInfo serverInfo, Activation.LicenseInfo licenseInfo, bool setup, bool extract, SeparatePageInfo separatePageInfo, DocumentDirectories documentDirectories, WfDocument document) {
+    public void Apply(Log log, RaltaVik.Database.DbManager db, EvlaNia.MetaServer.ServerInfo serverInfo, Activation.LicenseInfo licenseInfo, bool setup, bool extract, SeparatePageInfo separatePageInfo, DocumentDirectories documentDirectories, WfDocument document) {
       Text.Block block = Apply(document, SourceFieldId);
       // Start empty when the source is also the target and lines were found, so they replace the
       // field rather than being appended to themselves. Also start empty when overwriting a

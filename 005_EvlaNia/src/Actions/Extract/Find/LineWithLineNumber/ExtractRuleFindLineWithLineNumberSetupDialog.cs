@@ -50,7 +50,7 @@ namespace EvlaNia.Actions.Extract.Find.LineWithLineNumber
             settings.DeleteDuplicates = chkDeleteDuplicates.Checked;
         }
         
-        public ExtractRuleFindLineWithLineNumberSetupDialog(RaltaVik.AppSettings appSettings, ExtractRuleFindLineWithLineNumber settings, string ruleNumber, MetaServer.ServerInfo serverInfo, Field[] fields)
+        public ExtractRuleFindLineWithLineNumberSetupDialog(RaltaVik.AppSettings appSettings, ExtractRuleFindLineWithLineNumber settings, string ruleNumber, EvlaNia.MetaServer.ServerInfo serverInfo, Field[] fields)
         {
             // This call is required by the Windows Form Designer.
             InitializeComponent();

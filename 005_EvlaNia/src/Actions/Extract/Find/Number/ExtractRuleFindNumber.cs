@@ -130,13 +130,13 @@ namespace EvlaNia.Actions.Extract.Find.Number
 
         #region IExtractRule Members
 
-        public bool Setup(RaltaVik.AppSettings appSettings, Control parent, string ruleNumber, MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Field[] fields, IExtractRule[] rules, bool extract, int pageIndex)
+        public bool Setup(RaltaVik.AppSettings appSettings, Control parent, string ruleNumber, EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Field[] fields, IExtractRule[] rules, bool extract, int pageIndex)
         {
             using (ExtractRuleFindNumberSetupDialog setupDialog = new ExtractRuleFindNumberSetupDialog(appSettings, this, ruleNumber, serverInfo, fields))
                 return DialogResult.OK == setupDialog.ShowDialog(parent);
         }
 
-        public void Apply(DebugInfo.Log log, RaltaVik.Database.DbManager db, MetaServer.ServerInfo serverInfo, Activation.LicenseInfo licenseInfo, bool setup, bool extract, Evaluate.SeparatePageInfo separatePageInfo, DocumentDirectories documentDirectories, Document.WfDocument document)
+        public void Apply(DebugInfo.Log log, RaltaVik.Database.DbManager db, EvlaNia.MetaServer.ServerInfo serverInfo, Activation.LicenseInfo licenseInfo, bool setup, bool extract, Evaluate.SeparatePageInfo separatePageInfo, DocumentDirectories documentDirectories, Document.WfDocument document)
         {
             // Get lines and words that match the regexes
             Block source = document.FieldValues.GetValue(SourceFieldId).Value;

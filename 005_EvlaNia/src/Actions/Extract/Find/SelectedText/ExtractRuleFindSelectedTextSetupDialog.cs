@@ -21,7 +21,7 @@ namespace EvlaNia.Actions.Extract.Find.SelectedText {
 		private readonly AppSettings m_AppSettings;
 		private readonly ExtractRuleFindSelectedText m_Settings;
 		public ApplyConditionSettings m_ApplyCondition = new ApplyConditionSettings();
-		private readonly MetaServer.ServerInfo m_ServerInfo;
+		private readonly EvlaNia.MetaServer.ServerInfo m_ServerInfo;
 		private readonly DateTime m_SetupStart;
 		private readonly string[] m_Passwords;
 		private readonly int m_FitTypes;
@@ -36,7 +36,7 @@ namespace EvlaNia.Actions.Extract.Find.SelectedText {
 		private SizeF m_ImageSizeCm;
 		private int m_LastSelectedIndex = -1;
 
-		public ExtractRuleFindSelectedTextSetupDialog(AppSettings appSettings, ExtractRuleFindSelectedText settings, string ruleNumber, MetaServer.ServerInfo serverInfo, Guid workflowId, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Field[] fields, bool extract, int pageIndex) {
+		public ExtractRuleFindSelectedTextSetupDialog(AppSettings appSettings, ExtractRuleFindSelectedText settings, string ruleNumber, EvlaNia.MetaServer.ServerInfo serverInfo, Guid workflowId, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Field[] fields, bool extract, int pageIndex) {
 			InitializeComponent();
 			Opacity = 0;
 			m_Caption = ruleNumber + " " + settings.Label + " - Setup";

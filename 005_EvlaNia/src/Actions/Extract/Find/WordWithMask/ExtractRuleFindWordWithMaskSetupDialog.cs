@@ -13,14 +13,14 @@ namespace EvlaNia.Actions.Extract.Find.WordWithMask
         private readonly AppSettings m_AppSettings;
         private readonly ExtractRuleFindWordWithMask m_Settings;
         private readonly Field[] m_Fields;
-        private readonly MetaServer.ServerInfo m_ServerInfo;
+        private readonly EvlaNia.MetaServer.ServerInfo m_ServerInfo;
         private readonly DateTime m_SetupStart;
         private CustomCharacterMask m_AcceptCustomCharacterMask;
         private CustomCharacterMask m_RejectCustomCharacterMask;
         private RaltaVik.Database.DatabaseSettings m_AcceptDatabase;
 
         public ExtractRuleFindWordWithMaskSetupDialog(AppSettings appSettings, ExtractRuleFindWordWithMask settings, string ruleNumber,
-                                                      MetaServer.ServerInfo serverInfo, Field[] fields)
+                                                      EvlaNia.MetaServer.ServerInfo serverInfo, Field[] fields)
         {
             this.InitializeComponent();
             // Starts fully transparent; the Load handler calls AllowResize with the saved window

@@ -203,7 +203,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize
             writer.Write(CalledFromSetup);
         }
 
-        public void Apply(DebugInfo.Log log, RaltaVik.Database.DbManager db, MetaServer.ServerInfo serverInfo, Activation.LicenseInfo licenseInfo, bool setup, bool extract, Evaluate.SeparatePageInfo separatePageInfo, DocumentDirectories documentDirectories, EvlaNia.Document.WfDocument document)
+        public void Apply(DebugInfo.Log log, RaltaVik.Database.DbManager db, EvlaNia.MetaServer.ServerInfo serverInfo, Activation.LicenseInfo licenseInfo, bool setup, bool extract, Evaluate.SeparatePageInfo separatePageInfo, DocumentDirectories documentDirectories, EvlaNia.Document.WfDocument document)
         {
             // Setup runs without a license check. Only real processing needs the AzureSummarize
             // module.

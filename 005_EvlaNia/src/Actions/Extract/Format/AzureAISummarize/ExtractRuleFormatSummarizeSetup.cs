@@ -173,13 +173,13 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize {
         /// Returns true only when the dialog closes with OK. Most parameters are not used by this
         /// rule.
         /// </summary>
-        public bool Setup(AppSettings appSettings, Control parent, string ruleNumber, MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality,
+        public bool Setup(AppSettings appSettings, Control parent, string ruleNumber, EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality,
             Field[] fields, IExtractRule[] rules, bool extract, int pageIndex)
         {
             using (ExtractRuleFormatAzureAISummarizeSetupDialog setupDialog = new ExtractRuleFormatAzureAISummarizeSetupDialog(appSettings, this, ruleNumber, serverInfo, fields))
                 return DialogResult.OK == setupDialog.ShowDialog(parent);
         }
-        public void Apply(DebugInfo.Log log, RaltaVik.Database.DbManager db, MetaServer.ServerInfo serverInfo, Activation.LicenseInfo licenseInfo, bool setup, bool extract, Evaluate.SeparatePageInfo separatePageInfo, DocumentDirectories documentDirectories,
+        public void Apply(DebugInfo.Log log, RaltaVik.Database.DbManager db, EvlaNia.MetaServer.ServerInfo serverInfo, Activation.LicenseInfo licenseInfo, bool setup, bool extract, Evaluate.SeparatePageInfo separatePageInfo, DocumentDirectories documentDirectories,
             EvlaNia.Document.WfDocument document)
         {
             // A new worker is built on every call, so it reads the current settings each time.
