@@ -46,7 +46,7 @@ namespace EvlaNia.Actions.Extract.Edit.CalcDate {
 		public string Description { get; set; }
 
 		public string Settings(Field[] fields) {
-			return EvlaNia.Field.IdToLabel(fields, this.FieldId, "Field not found");
+			return Field.IdToLabel(fields, this.FieldId, "Field not found");
 		}
 
 		public ExtractRuleEditCalcDate() {

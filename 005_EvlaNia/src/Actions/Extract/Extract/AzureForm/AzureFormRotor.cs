@@ -186,7 +186,7 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm
                     return new PointF(originalHeight - pointToRotate.Y, pointToRotate.X);
                 case ExtractRuleExtractAzure.TranslateBoundingBox.Flip180:
                     return new PointF(originalWidth - pointToRotate.X, originalHeight - pointToRotate.Y);
-                case ExtractRuleExtractAzure.TranslateBoundingBox.NoTranslation:
+                case ExtractRuleExtractAzure.TranslateBoundingBox.None:
                 default:
                     return new PointF(pointToRotate.X, pointToRotate.Y);
             }

@@ -29,6 +29,7 @@ using AnalyzeResultOperation = EvlaNia.Actions.Extract.Extract.AzureForm.Data.An
 using KeyValuePair = EvlaNia.Actions.Extract.Extract.AzureForm.Data.KeyValuePair;
 using DocOperator = EvlaNia.Actions.Extract.Extract.AzureForm.Data.Support.DocOperator;
 using DynamicFields = EvlaNia.Actions.Extract.Extract.AzureForm.Data.Support.DynamicFields;
+using ExtractPdfPageSettings = EvlaNia.Actions.Extract.Extract.Azure.ExtractPdfPageSettings;
 
 namespace EvlaNia.Actions.Extract.Extract.AzureForm
 {

@@ -136,15 +136,15 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm
 				var mapping = new Dictionary<Guid, String[]>();
 				foreach(TreeListNode node in lstValues.Nodes)
                 {
-					var field = (AzureFormField)node[colFormFieldName];
+					var @field = (AzureFormField)node[colFormFieldName];
 					// Entries with no DisplayName are left out, so picking the blank first item in
 					// the combo unmaps a field.
-					if((null != field) && (!string.IsNullOrEmpty(field.DisplayName)))
+					if((null != @field) && (!string.IsNullOrEmpty(@field.DisplayName)))
                     {
 						var fieldId = ((Field)node.GetValue(colFieldName)).Id;
 						// Only the Azure name is stored. UpdateFieldMapping matches on it and
 						// reads only the first array entry.
-						mapping.Add(fieldId, new[] { field.AzureName });
+						mapping.Add(fieldId, new[] { @field.AzureName });
 					}
 				}
 				return mapping;

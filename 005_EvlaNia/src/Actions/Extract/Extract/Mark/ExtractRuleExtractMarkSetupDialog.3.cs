@@ -97,7 +97,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
                         // Throws if no anchor field is selected; the catch below reports this to
                         // the user like any other failure.
                         var anchorFieldId = ((Field)anchorField.SelectedItem).Id;
-                        var fieldValue = new Text.Block();
+                        var fieldValue = new EvlaNia.Text.Block();
                         foreach (var line in document.FieldValues.GetValue(anchorFieldId).Value.Lines)
                         {
                             // Only lines whose source page is the page shown in the preview are

@@ -219,7 +219,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize
                 return;
             }
 
-            string fullFieldText = document.DiskDocument.DiskFiles[0];
+            string fullFieldText = document.DiskDocument.DiskFiles[0].ProcessedFileName;
 
             if (ServerSettings.Log)
             {

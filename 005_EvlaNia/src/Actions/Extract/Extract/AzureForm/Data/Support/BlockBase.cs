@@ -236,7 +236,7 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm.Data.Support
             // count on Lines not being empty.
             if (block.LineCount <= 0)
             {
-                block.AddLine(new Line(new WordGroup(string.Empty, null, 0f)));
+                block.AddLine(new EvlaNia.Text.Line(new WordGroup(string.Empty, null, 0f)));
             }
             return block;
         }

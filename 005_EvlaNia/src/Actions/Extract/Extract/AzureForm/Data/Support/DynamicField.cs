@@ -152,7 +152,7 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm.Data.Support
                 string searchKey = string.Format("{0}.{1}", removeDesignator, keyIndex);
                 if (!customDictionary.TryGetValue(searchKey, out string json))
                 {
-                    var blank = new Block(new Line(new WordGroup(string.Empty, null, 0f)));
+                    var blank = new Block(new EvlaNia.Text.Line(new WordGroup(string.Empty, null, 0f)));
                     block.AddLines(blank.Lines);
                 }
                 else
