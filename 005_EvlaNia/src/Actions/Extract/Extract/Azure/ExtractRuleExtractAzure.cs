@@ -280,11 +280,11 @@ namespace EvlaNia.Actions.Extract.Extract.Azure
                 // check the PDF Type to update PdfFormat for future page replacement
                 var pdfType = PdfFile.Type(documentDirectories.DocumentActionTempDirectory, document.StringId, fullPdfFileName);
                 // AcroForm and XFA files count as text PDFs. Any other type is marked
-                // Undetermined.
+                // Unknown.
                 document.PdfFormat = PdfType.Image == pdfType ? ImageFileFormat.PdfFormat.Image
-                 : PdfType.ImageWithText == pdfType ? ImageFileFormat.PdfFormat.ImageText
+                 : PdfType.ImageWithText == pdfType ? ImageFileFormat.PdfFormat.ImageWithText
                  : PdfType.Text == pdfType ? ImageFileFormat.PdfFormat.Text
-                 : PdfType.AcroForm == pdfType ? ImageFileFormat.PdfFormat.Text : PdfType.Xfa == pdfType ? ImageFileFormat.PdfFormat.Text : ImageFileFormat.PdfFormat.Undetermined;
+                 : PdfType.AcroForm == pdfType ? ImageFileFormat.PdfFormat.Text : PdfType.Xfa == pdfType ? ImageFileFormat.PdfFormat.Text : ImageFileFormat.PdfFormat.Unknown;
             }
         }
 

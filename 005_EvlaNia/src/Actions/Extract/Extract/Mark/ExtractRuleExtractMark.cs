@@ -264,7 +264,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
                                     {
                                         Deskew = deskew,
                                         DeskewContent = deskew,
-                                        Rotate = rotate ? EditVrsSettings.Rotation.Rotate : EditVrsSettings.Rotation.DoNotRotate,
+                                        Rotate = rotate ? EditVrsSettings.Rotation.Auto : EditVrsSettings.Rotation.None,
                                         PrepareForVrs = new PrepareForVrsSettings { PageList = string.Format("{0}", pageIndex + 1) },
                                     };
                                     int explanationDisplayIdOrZero;
@@ -291,7 +291,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
                         // so the next run starts a fresh worker.
                         if (m_VrsEngineState != null)
                         {
-                            EditVrsSettings.CloseWorker(m_VrsEngineState, force: false);
+                            EditVrsSettings.CloseWorker(m_VrsEngineState, false);
                             m_VrsEngineState = null;
                         }
                     }
@@ -426,7 +426,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
             {
                 using (Pdf pdf = new Pdf(markSettings.PdfFileName))
                 {
-                    int pageCount = pdf.PageCount(pdfDependantInformation: false);
+                    int pageCount = pdf.PageCount(false);
                     try
                     {
                         int pageIndex = NormalizedPageIndex(markSettings.PageNumber, pageCount);

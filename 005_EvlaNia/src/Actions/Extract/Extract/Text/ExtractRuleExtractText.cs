@@ -294,7 +294,7 @@ namespace EvlaNia.Actions.Extract.Extract.Text
                                      PdfLib.PdfType.ImageWithText == t ? Document.ImageFileFormat.PdfFormat.ImageWithText :
                                      PdfLib.PdfType.Text == t ? Document.ImageFileFormat.PdfFormat.Text : 
                                      PdfLib.PdfType.AcroForm == t ? Document.ImageFileFormat.PdfFormat.Text : 
-                                     PdfLib.PdfType.Xfa == t ? Document.ImageFileFormat.PdfFormat.Text : Document.ImageFileFormat.PdfFormat.None;
+                                     PdfLib.PdfType.Xfa == t ? Document.ImageFileFormat.PdfFormat.Text : Document.ImageFileFormat.PdfFormat.Unknown;
                 }
             }
 
@@ -538,7 +538,7 @@ namespace EvlaNia.Actions.Extract.Extract.Text
 
             using (PdfLib.Pdf aPdf = new PdfLib.Pdf(extractPdfFileSettings.PdfFileName))
                 {
-                int pageCount = aPdf.PageCount(treatXfaPagesIndividually:false);
+                int pageCount = aPdf.PageCount(false);
 
                 int[] pageIndexes = NumberList.Evaluate(extractPdfFileSettings.PageList, pageCount);
 

@@ -132,7 +132,7 @@ namespace EvlaNia.Actions.Extract.Find.LineWithLineNumber {
       // field's value for this document.
       string lineSelection = LineSelection.StartsWith("{") ? document.FieldValues.GetValue(LineSelection) : LineSelection;
       try {
-        int[] lineNumbers = NumberList.Evaluate(list: lineSelection, numberOfLines: block.Lines.Count);
+        int[] lineNumbers = NumberList.Evaluate(list: lineSelection, count: block.Lines.Count);
         for(int i = 0; i < block.Lines.Count; i++) {
           // The evaluated numbers are used as zero-based indices. Output keeps source order, and a
           // line listed twice is copied once.
