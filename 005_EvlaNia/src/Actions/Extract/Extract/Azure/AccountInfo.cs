@@ -15,7 +15,6 @@ using EvlaNia.Text;
 using EvlaNia.Actions.EditVrs;
 using MiroNor;
 using Newtonsoft.Json;
-using WorkflowAction = EvlaNia.MetaServer.Communication.WorkflowAction;
 using DevExpress.XtraEditors;
 using System.Globalization;
 

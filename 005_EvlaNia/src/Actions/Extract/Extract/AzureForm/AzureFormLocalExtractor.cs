@@ -10,10 +10,7 @@ using EvlaNia.Activation;
 using EvlaNia.Evaluate;
 using EvlaNia.AzureLib;
 using System.Linq;
-using static EvlaNia.ActionLib.ActionConstants;
-using static EvlaNia.FieldLib.FieldConstants;
 using RaltaVik.Extensions;
-using static EvlaNia.Actions.Extract.Extract.Azure.ExtractRuleExtractAzureConstants;
 using RaltaVik;
 
 namespace EvlaNia.Actions.Extract.Extract.AzureForm

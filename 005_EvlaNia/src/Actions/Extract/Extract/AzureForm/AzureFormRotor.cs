@@ -5,7 +5,6 @@ using EvlaNia.Actions.Extract.Extract.AzureForm.Data;
 using EvlaNia.DebugInfo;
 using EvlaNia.Document;
 using EvlaNia.Text;
-using MSAgent;
 using System;
 using System.Collections.Generic;
 using System.Linq;

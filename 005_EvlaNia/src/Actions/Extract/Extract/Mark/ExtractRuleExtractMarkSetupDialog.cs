@@ -23,7 +23,6 @@ using System.Linq;
 using System.Management;
 using System.Runtime.InteropServices;
 using System.Windows.Forms;
-using static EvlaNia.Actions.Extract.ExtractStructure;
 
 namespace EvlaNia.Actions.Extract.Extract.Mark
 {
