@@ -85,7 +85,7 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm
 			KeyPreview = true;
 
 			Mru.Initialize(btnDirectory, m_TestFolder.Directories);
-            lstMaster.Properties.Items.AddRange(MetaServer.Server.ListMasterForms(m_ServerInfo.Url, m_WorkflowId));
+            lstMaster.Properties.Items.AddRange(EvlaNia.MetaServer.Server.ListMasterForms(m_ServerInfo.Url, m_WorkflowId));
 
             Display(m_Settings);
 			SelectDirectory(m_TestFolder.Directories[0]);
@@ -612,7 +612,7 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm
 
 							using (DbManager dbm = new DbManager(m_AppSettings.ModuleLabel))
 							{
-								dlgSettings.Apply(null, dbm, m_ServerInfo, null, true, m_Extract, new EvlaNia.Evaluate.SeparatePageInfo { PageIndex = m_PageIndex, PageSizeCm = imgPage.ImageSizeCm }, new EvlaNia.Document.DocumentDirectories(Path.GetDirectoryName(m_ProcessedFileName), tempDir, ""), document);
+								dlgSettings.Apply(null, dbm, m_ServerInfo, null, true, m_Extract, new EvlaNia.Evaluate.SeparatePageInfo { PageIndex = m_PageIndex, PageSizeCm = imgPage.ImageSizeCm }, new EvlaNia.Actions.DocumentDirectories(Path.GetDirectoryName(m_ProcessedFileName), tempDir, ""), document);
 							}
 							// Stops a tick queued while Apply ran, so one test does not start
 							// another.
@@ -994,7 +994,7 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm
 				dlg.ShowDialog();
 
 				lstMaster.Properties.Items.Clear();
-				var items = MetaServer.Server.ListMasterForms(m_ServerInfo.Url, m_WorkflowId);
+				var items = EvlaNia.MetaServer.Server.ListMasterForms(m_ServerInfo.Url, m_WorkflowId);
 				lstMaster.Properties.Items.AddRange(items);
 				// When the chosen master form is gone: with zero or several left, clear the
 				// selection. With exactly one, select it and start from an empty master form.

@@ -129,7 +129,7 @@ namespace EvlaNia.Actions.Extract.Extract.Barcode
                     // The last argument is the length of the folder path plus one for the
                     // separator, e.g. 12 for "C:\\Scans\\In", so listed names are shown relative
                     // to the folder.
-                    Utilities.ListFiles(lstFile, WorkflowRuleType.Action, directory, directory.Length + 1);
+                    Utilities.ListFiles(lstFile, 0, directory, directory.Length + 1);
                     if (0 < lstFile.Properties.Items.Count)
                     {
                         NumberedFileName target = null;
