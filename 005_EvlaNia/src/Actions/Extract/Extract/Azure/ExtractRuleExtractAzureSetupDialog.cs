@@ -439,7 +439,7 @@ namespace EvlaNia.Actions.Extract.Extract.Azure
 
             settings.ExtractAzureSetupSettings = m_ExtractAzureSettings;
             // A missing resource or field selection is saved as Guid.Empty and not as null.
-            m_ExtractAzureSettings.ServerSettings.AzureResource = ((MetaServer.AzureResource)lstResource.SelectedItem)?.Id ?? Guid.Empty;
+            m_ExtractAzureSettings.ServerSettings.AzureResource = ((EvlaNia.MetaServer.AzureResource)lstResource.SelectedItem)?.Id ?? Guid.Empty;
             settings.FieldId               = ((Field)lstField.SelectedItem)?.Id ?? Guid.Empty;
             settings.ImageSelection        = ImageSelection;
             settings.ApplyCondition        = m_ApplyCondition;
