@@ -342,8 +342,8 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
         {
             // Settings go out and results come back through fixed file names in the temp
             // directory, so two runs must not share that directory at once.
-            string markSettingsFileName = Path.Combine(documentActionTempDirectory, "Document.ZALSANOROrganize");
-            string resultsFileName = Path.Combine(documentActionTempDirectory, "Results.ZALSANOROrganize");
+            string markSettingsFileName = Path.Combine(documentActionTempDirectory, "Document.CBMSOrganize");
+            string resultsFileName = Path.Combine(documentActionTempDirectory, "Results.CBMSOrganize");
             // The old results file is deleted first so a worker that fails to write one cannot
             // leave stale marks to be read.
             Utilities.DeleteFile(resultsFileName);
@@ -520,7 +520,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
                 }
             }
 
-            string resultsFileName = Path.Combine(documentActionTempDirectory, "Results.ZALSANOROrganize");
+            string resultsFileName = Path.Combine(documentActionTempDirectory, "Results.CBMSOrganize");
             TextSerializer.ToFile<MSMarkText>(new MSMarkText { Text = marks, DocumentActionTempDirectory = documentActionTempDirectory, MarkInformation = markInformation }, resultsFileName);
         }
         /// <summary>

@@ -33,7 +33,7 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm.Classifier
         /// </summary>
         protected static string GetResultsFileName(string documentActionTempDirectory)
         {
-            return Path.Combine(documentActionTempDirectory, "Results.ZALSANOROrganize");
+            return Path.Combine(documentActionTempDirectory, "Results.CBMSOrganize");
         }
 
         public ClassifierListBase(string documentActionTempDirectory, AzureFormFileSettings azureFormFileSettings)
