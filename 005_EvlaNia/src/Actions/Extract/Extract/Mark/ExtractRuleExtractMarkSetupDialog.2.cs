@@ -486,7 +486,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
                             }
                             else if (ColorMode.Color == imgPage.ImageColor)
                             {
-                                var image = m_Browser.Page(m_PageIndex, extractImageColorMode: ColorMode.Color, extractImageResolution: 300).Image;
+                                var image = m_Browser.Page(m_PageIndex, dpi: 300).Image;
                                 imgPage.SetImage(image, ColorMode.Color);
                             }
 

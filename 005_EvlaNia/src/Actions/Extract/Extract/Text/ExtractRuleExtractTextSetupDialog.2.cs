@@ -265,7 +265,7 @@ namespace EvlaNia.Actions.Extract.Extract.Text
                 NumberList.Validate(txtPages.Text.Trim());
             }
 
-            if ((SelectionType == SelectionType.Rectangle) && !imgPage.IsRectangleValid(false))
+            if ((SelectionType == SelectionType.Lasso) && !imgPage.IsRectangleValid(false))
             {
                 imgPage.Focus();
                 throw (new Exception(@"Please draw a rectangle around the image part to be processed."));
@@ -508,7 +508,7 @@ namespace EvlaNia.Actions.Extract.Extract.Text
             if (m_PageIndex < 0)
                 throw (new Exception(@"No page is currently selected."));
 
-            if (SelectionType == SelectionType.Rectangle && !imgPage.IsRectangleValid(chkAutoRotate.Checked))
+            if (SelectionType == SelectionType.Lasso && !imgPage.IsRectangleValid(chkAutoRotate.Checked))
                 throw (new Exception(@"Please draw a rectangle around the image part to be processed."));
         }
 

@@ -28,7 +28,7 @@ namespace EvlaNia.Actions.Extract.Extract.TextHiAcc
                 {
                     // Old results are cleared so that they never appear next to a different page.
                     txtResultOcr.Text = txtResultConfidence.Text = txtResultFontSizeLow.Text = txtResultFontSizeHigh.Text = txtResultDominantLanguage.Text = txtValue.Text = string.Empty;
-                    txtValue.Tag = new Text.Block();
+                    txtValue.Tag = new EvlaNia.Text.Block();
                     // Clamps the index to the document. With 5 pages, 7 becomes 4 and -1 becomes
                     // 0. With a single page, every index becomes 0.
                     pageIndex = Math.Max(Math.Min(pageIndex, m_Browser.PageCount - 1), 0);
@@ -357,7 +357,7 @@ namespace EvlaNia.Actions.Extract.Extract.TextHiAcc
                         txtResultFontSizeHigh.Text =
                         txtResultDominantLanguage.Text = 
                         txtValue.Text = string.Empty;
-                        txtValue.Tag = new Text.Block();
+                        txtValue.Tag = new EvlaNia.Text.Block();
                         Update();
                         var document = new Document.WfDocument(DateTime.Now)
                         {
@@ -442,7 +442,7 @@ namespace EvlaNia.Actions.Extract.Extract.TextHiAcc
                             // A black-and-white preview is replaced by a colour render at 300 dpi
                             // so that the highlights stay visible. The cached size is refreshed as
                             // well.
-                            if (EvlaNia.Controls.ColorMode.BlackWhite == imgPage.ImageColor)
+                            if (EvlaNia.Controls.ColorMode.Bw == imgPage.ImageColor)
                             {
                                 imgPage.SetImage(m_Browser.Page(m_PageIndex, 0, 300).Image, EvlaNia.Controls.ColorMode.Color, ImageSelection);
                                 m_ImageSizeCm = imgPage.ImageSizeCm;
@@ -676,7 +676,7 @@ namespace EvlaNia.Actions.Extract.Extract.TextHiAcc
         {
             // Tag starts as an empty block and holds the last result. Any other value leaves the
             // text unchanged.
-            if (txtValue.Tag is Text.Block value)
+            if (txtValue.Tag is EvlaNia.Text.Block value)
             {
                 txtValue.Rtf = value.Rtf(txtFind.Text, EvlaNia.Text.Block.Case.Original, chkInfo.Checked, txtValue.ForeColor, txtValue.BackColor);
             }

@@ -92,7 +92,7 @@ namespace EvlaNia.Actions.Extract.Find.LineWithLineNumber {
 
     // Setup the rule
     public bool Setup(AppSettings appSettings, Control parent, string ruleNumber, EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Field[] fields, IExtractRule[] rules, bool extract, int pageIndex) {
-      using(ExtractRuleFindLineWithLineNumberSetupDialog dialog = new ExtractRuleFindLineWithLineNumberSetupDialog(appSettings: appSettings, rule: this, ruleNumber: ruleNumber, serverInfo: serverInfo, fields: fields)) {
+      using(ExtractRuleFindLineWithLineNumberSetupDialog dialog = new ExtractRuleFindLineWithLineNumberSetupDialog(appSettings: appSettings, settings: this, ruleNumber: ruleNumber, serverInfo: serverInfo, fields: fields)) {
         // Returns true only when the dialog closes with OK.
         return DialogResult.OK == dialog.ShowDialog(owner: parent);
       }

@@ -249,7 +249,7 @@ namespace EvlaNia.Actions.Extract.Find.Number
             try
             {
                 Save(settings);
-                settings.ToClipboard();
+                ClipBoard.ToClipboard(settings);
             }
             catch
             {

@@ -199,7 +199,7 @@ namespace EvlaNia.Actions.Extract.Find.WordWithConfidence
          try
          {
             Save(settings);
-            settings.ToClipboard();
+            ClipBoard.ToClipboard(settings);
          }
          catch
          {

@@ -210,7 +210,7 @@ namespace EvlaNia.Actions.Extract.Find.WordWithMask
                 // Save can throw (for example with no match type selected), which is reported as a
                 // copy failure.
                 this.Save(settings);
-                settings.ToClipboard();
+                ClipBoard.ToClipboard(settings);
             }
             catch
             {

@@ -443,7 +443,7 @@ namespace EvlaNia.Actions.Extract.Format.CSV
             {
                 this.Save(settings);
 
-                settings.ToClipboard();
+                ClipBoard.ToClipboard(settings);
             }
             catch
             {

@@ -90,8 +90,7 @@ namespace EvlaNia.Actions.Extract.Extract.Azure.OAuth
 								"AzureConnector",
 								$@"Get{label}_{retry}",
 								ex,
-								$@"Now={DateTime.Now:yyyy-MM-dd HH:mm:ss.fff}",
-								"Url=" + url);
+								new List<(string, string)> { ("Now", $@"{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff}"), ("Url", url) });
 
 						throw;
 					}
@@ -173,7 +172,7 @@ namespace EvlaNia.Actions.Extract.Extract.Azure.OAuth
 								"AzureConnector",
 								$@"NewTokens_{retry}",
 								ex,
-								$@"Now={DateTime.Now:yyyy-MM-dd HH:mm:ss.fff}");
+								new List<(string, string)> { ("Now", $@"{DateTime.Now:yyyy-MM-dd HH:mm:ss.fff}") });
 
 						throw;
 					}

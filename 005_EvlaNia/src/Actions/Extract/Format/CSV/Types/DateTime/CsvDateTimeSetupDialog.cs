@@ -182,7 +182,7 @@ namespace EvlaNia.Actions.Extract.Format.CSV.Types.DateTime
             {
                 // A false return is handled the same as an exception: the preview shows "Error" in
                 // red.
-                if (false == Extract.Format.Date.ExtractRuleFormatDateAndTime.Format(block, txtInputFormat.Value, false, txtOutputFormat.Value, false))
+                if (false == EvlaNia.Actions.Extract.Format.Date.ExtractRuleFormatDateAndTime.Format(block, txtInputFormat.Value, false, txtOutputFormat.Value, false))
                 {
                     throw new Exception();
                 }
