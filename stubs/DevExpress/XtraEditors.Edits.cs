@@ -86,6 +86,7 @@ namespace DevExpress.XtraEditors
             c.DoubleClick += (s, e) => OnDoubleClick(e);
             c.GotFocus += (s, e) => properties.RaiseEnter(this);
             c.LostFocus += (s, e) => properties.RaiseLeave(this);
+            properties.Appearance.Bind(c);
             Controls.Add(c);
         }
 
@@ -100,6 +101,9 @@ namespace DevExpress.XtraEditors
             base.OnGotFocus(e);
             if (Inner != null && Inner.CanFocus) Inner.Focus();
         }
+
+        protected override void OnBackColorChanged(EventArgs e) { base.OnBackColorChanged(e); if (Inner != null) Inner.BackColor = BackColor; }
+        protected override void OnForeColorChanged(EventArgs e) { base.OnForeColorChanged(e); if (Inner != null) Inner.ForeColor = ForeColor; }
 
         public override string Text
         {
@@ -155,7 +159,6 @@ namespace DevExpress.XtraEditors
         public string SelectedText { get => MaskBox?.SelectedText ?? ""; set { if (MaskBox != null) MaskBox.SelectedText = value; } }
         public int SelectionStart { get => MaskBox?.SelectionStart ?? 0; set { if (MaskBox != null) MaskBox.SelectionStart = value; } }
         public int SelectionLength { get => MaskBox?.SelectionLength ?? 0; set { if (MaskBox != null) MaskBox.SelectionLength = value; } }
-        public void SelectAll() => MaskBox?.SelectAll();
 
         protected override void UpdateControl(object value)
         {
@@ -220,6 +223,17 @@ namespace DevExpress.XtraEditors
 
         public new RepositoryItemButtonEdit Properties => (RepositoryItemButtonEdit)base.Properties;
         public event ButtonPressedEventHandler ButtonClick;
+
+        /// <summary>A button's shortcut, pressed in the editor, clicks the button.</summary>
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            base.OnKeyDown(e);
+            if (e.Handled || !(base.Properties is RepositoryItemButtonEdit p)) return;
+            var button = p.Buttons.FirstOrDefault(b => b.Visible && b.Enabled && b.Shortcut != null && b.Shortcut.Key != Keys.None && b.Shortcut.Key == e.KeyData);
+            if (button == null) return;
+            PerformButtonClick(button);
+            e.Handled = e.SuppressKeyPress = true;
+        }
         public event ButtonPressedEventHandler ButtonPressed;
 
         /// <summary>Buttons the hosted control shows itself (a combo's or spin's own arrows) are not drawn again.</summary>
@@ -247,7 +261,7 @@ namespace DevExpress.XtraEditors
             foreach (var b in p.Buttons)
             {
                 if (!b.Visible || ShowsOwnButton(b)) continue;
-                var c = new Button { Text = Glyph(b), Width = b.Width > 0 ? b.Width : 20, Height = Math.Max(16, Height - 2), Enabled = b.Enabled, Margin = Padding.Empty, Image = b.ImageOptions?.Image };
+                var c = new Button { Text = Glyph(b), Width = b.Width > 0 ? b.Width : 22, Height = Math.Max(16, Height - 2), Enabled = b.Enabled, Margin = Padding.Empty, Padding = Padding.Empty, Image = b.ImageOptions?.Image };
                 var button = b;
                 c.MouseDown += (s, e) => { if (e.Button == MouseButtons.Left) PerformButtonPressed(button); };
                 c.Click += (s, e) => PerformButtonClick(button);
@@ -400,6 +414,17 @@ namespace DevExpress.XtraEditors
         public new event ListBoxDrawItemEventHandler DrawItem;
 
         protected override bool ShowsOwnButton(EditorButton b) => IsDropDownKind(b);
+
+        /// <summary>Setting the text chooses the item showing it, or else takes the text as the value.</summary>
+        public override string Text
+        {
+            get => base.Text;
+            set
+            {
+                var item = Properties.Items.Cast<object>().FirstOrDefault(i => i?.ToString() == value);
+                EditValue = item ?? value;
+            }
+        }
 
         public int SelectedIndex
         {
@@ -850,10 +875,6 @@ namespace DevExpress.XtraEditors
     {
         void ISupportInitialize.BeginInit() { }
         void ISupportInitialize.EndInit() { }
-        ToolTipController toolTipController;
-        public AppearanceObject Appearance { get; } = new AppearanceObject();
-        public SuperToolTip SuperTip { get; set; }
-        public ToolTipController ToolTipController { get => toolTipController; set { toolTipController = value; value?.Serve(this); } }
         public int ItemCount => base.Items.Count;
     }
 
