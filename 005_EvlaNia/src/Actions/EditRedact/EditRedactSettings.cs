@@ -14,9 +14,7 @@ using RaltaVik;
 using RaltaVik.Exceptions;
 using RaltaVik.Extensions;
 using EvlaNia.Environment;
-using CommonControls = RaltaVik.Controls;
 using PlugIn = MiroNor;
-using PlugInExceptions = EvlaNia.PlugIn.Exceptions;
 using Controls = EvlaNia.Controls;
 using MetaServer = EvlaNia.MetaServer;
 
@@ -144,7 +142,7 @@ namespace EvlaNia.Actions.EditRedact
             return Description;
         }
 
-        public bool Setup(AppSettings appSettings, Control parent, string actionNumber, MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Fields fields, bool trace)
+        public bool Setup(AppSettings appSettings, Control parent, string actionNumber, EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Fields fields, bool trace)
         {
             using (EditRedactSetupDialog dlg = new EditRedactSetupDialog(appSettings, this, actionNumber, fields.AllFields))
             {
@@ -239,7 +237,7 @@ namespace EvlaNia.Actions.EditRedact
 
             // The original PDF is overwritten only when Redact reports that at least one page was
             // rebuilt from an image. Otherwise it is left untouched.
-            if (Utilities.DoRetry(500, 2, 4, Redact, this, documentActionTempDirectory, pdfFileName, newPdfFileName, jpegQuality, rectanglesPt, pageIndexes))
+            if (Utilities.DoRetry<bool>(500, 2, 4, Redact, this, documentActionTempDirectory, pdfFileName, newPdfFileName, jpegQuality, rectanglesPt, pageIndexes))
             {
                 Utilities.CopyFile(newPdfFileName, pdfFileName, true);
             }
