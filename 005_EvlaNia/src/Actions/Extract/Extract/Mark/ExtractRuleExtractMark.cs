@@ -264,7 +264,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
                                     {
                                         Deskew = deskew,
                                         DeskewContent = deskew,
-                                        Rotate = rotate ? EditVrsSettings.Rotation.Rotate : EditVrsSettings.Rotation.DoNotRotate,
+                                        Rotate = rotate ? EditVrsSettings.Rotation.Auto : EditVrsSettings.Rotation.None,
                                         PrepareForVrs = new PrepareForVrsSettings { PageList = string.Format("{0}", pageIndex + 1) },
                                     };
                                     int explanationDisplayIdOrZero;
@@ -291,7 +291,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
                         // so the next run starts a fresh worker.
                         if (m_VrsEngineState != null)
                         {
-                            EditVrsSettings.CloseWorker(m_VrsEngineState, force: false);
+                            EditVrsSettings.CloseWorker(m_VrsEngineState, false);
                             m_VrsEngineState = null;
                         }
                     }
@@ -342,8 +342,8 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
         {
             // Settings go out and results come back through fixed file names in the temp
             // directory, so two runs must not share that directory at once.
-            string markSettingsFileName = Path.Combine(documentActionTempDirectory, "Document.ZALSANOROrganize");
-            string resultsFileName = Path.Combine(documentActionTempDirectory, "Results.ZALSANOROrganize");
+            string markSettingsFileName = Path.Combine(documentActionTempDirectory, "Document.CBMSOrganize");
+            string resultsFileName = Path.Combine(documentActionTempDirectory, "Results.CBMSOrganize");
             // The old results file is deleted first so a worker that fails to write one cannot
             // leave stale marks to be read.
             Utilities.DeleteFile(resultsFileName);
@@ -426,7 +426,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
             {
                 using (Pdf pdf = new Pdf(markSettings.PdfFileName))
                 {
-                    int pageCount = pdf.PageCount(pdfDependantInformation: false);
+                    int pageCount = pdf.PageCount(false);
                     try
                     {
                         int pageIndex = NormalizedPageIndex(markSettings.PageNumber, pageCount);
@@ -520,7 +520,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
                 }
             }
 
-            string resultsFileName = Path.Combine(documentActionTempDirectory, "Results.ZALSANOROrganize");
+            string resultsFileName = Path.Combine(documentActionTempDirectory, "Results.CBMSOrganize");
             TextSerializer.ToFile<MSMarkText>(new MSMarkText { Text = marks, DocumentActionTempDirectory = documentActionTempDirectory, MarkInformation = markInformation }, resultsFileName);
         }
         /// <summary>
