@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 namespace PDFXCoreAPI
 {
   [ComImport]
-  [TypeIdentifier]
   [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
   [Guid("A94A08B5-014C-4193-B090-07FCC9755486")]
   public interface IIXC_Inst

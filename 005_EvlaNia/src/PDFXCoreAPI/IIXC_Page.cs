@@ -6,7 +6,6 @@ namespace PDFXCoreAPI
   [ComImport]
   [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
   [Guid("DFBCD6C7-AEAE-42D5-887E-ED08F51EEC3A")]
-  [TypeIdentifier]
   public interface IIXC_Page
   {
     /// <summary>

@@ -4,7 +4,6 @@ using System.Runtime.InteropServices;
 namespace PDFXCoreAPI
 {
   [ComImport]
-  [TypeIdentifier]
   [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
   [Guid("25EECADF-031B-4C5E-AF0A-F28A54FE7710")]
   public interface IMathHelper

@@ -5,7 +5,6 @@ namespace PDFXCoreAPI
 {
   [ComImport]
   [Guid("D3C95643-2E91-49BA-85CE-05BE572493A8")]
-  [TypeIdentifier]
   public interface IPXC_AcroForm
   {
     /// <summary>

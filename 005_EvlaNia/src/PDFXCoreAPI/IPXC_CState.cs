@@ -8,7 +8,6 @@ namespace PDFXCoreAPI
   /// </summary>
   [Guid("9DCF7F61-CA23-4DFC-805E-91175AB7C685")]
   [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-  [TypeIdentifier]
   [ComImport]
   public interface IPXC_CState
   {

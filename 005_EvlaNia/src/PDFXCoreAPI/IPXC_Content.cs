@@ -5,7 +5,6 @@ namespace PDFXCoreAPI
 {
   [Guid("48218110-62BE-44C5-941D-876995A45041")]
   [InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
-  [TypeIdentifier]
   [ComImport]
   public interface IPXC_Content
   {

@@ -10,7 +10,7 @@ namespace PDFXCoreAPI
     /// engine's layout. Reordering, inserting or removing members makes calls land on the wrong
     /// native method.
     /// </summary>
-    [ComImport, TypeIdentifier, Guid("6474B46D-6449-4690-80B5-A4FEED59AD45"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport, Guid("6474B46D-6449-4690-80B5-A4FEED59AD45"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IPXC_ContentItem
     {
         /// <summary>
@@ -47,7 +47,7 @@ namespace PDFXCoreAPI
         IIXC_Page Image_CreateIXCPage([In] bool bToGraycale = false, [In, MarshalAs(UnmanagedType.I4)] PXC_RenderingIntent nRI = PXC_RenderingIntent.RI_RelativeColorimetric);
     }
 
-    [ComImport, Guid("12F1273B-4A83-4350-9808-D2AB99FF876A"), TypeIdentifier, InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport, Guid("12F1273B-4A83-4350-9808-D2AB99FF876A"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IPXC_ContentItems
     {
         [DispId(1)]
@@ -74,14 +74,14 @@ namespace PDFXCoreAPI
     /// With no InterfaceType attribute the interface defaults to dual, unlike the IUnknown-only
     /// interfaces around it. The DispIds therefore also apply to dispatch calls.
     /// </summary>
-    [ComImport, TypeIdentifier, Guid("DC9AAE23-822B-450A-B564-0EF534066C6D")]
+    [ComImport, Guid("DC9AAE23-822B-450A-B564-0EF534066C6D")]
     public interface IPXC_DocAuthCallback
     {
         [DispId(0x60030000), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void AuthDoc([In, MarshalAs(UnmanagedType.Interface)] IPXC_Document pDoc, [In, MarshalAs(UnmanagedType.U4)] uint nFlags);
     }
 
-    [ComImport, Guid("43FB9200-D743-4E4F-8CDC-4D51F7502230"), TypeIdentifier]
+    [ComImport, Guid("43FB9200-D743-4E4F-8CDC-4D51F7502230")]
     public interface IPXC_Document
     {
         [DispId(0x60030002)]
@@ -124,7 +124,7 @@ namespace PDFXCoreAPI
         void SetEncodersForStreamType([In, MarshalAs(UnmanagedType.LPWStr)] string sType, [In, MarshalAs(UnmanagedType.Interface)] IPXS_EncodeFiltersArray pArray);
     }
 
-    [ComImport, Guid("323A20EB-90C1-42AE-8E5E-8250D2EE816D"), TypeIdentifier, InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport, Guid("323A20EB-90C1-42AE-8E5E-8250D2EE816D"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IPXC_Image
     {
         [DispId(0x60020003)]
@@ -135,7 +135,7 @@ namespace PDFXCoreAPI
         uint Handle { [DispId(0x60020008), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)] get; }
     }
 
-    [ComImport, Guid("9FACB350-6307-4360-9D50-53C1E42F3C5F"), TypeIdentifier, InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport, Guid("9FACB350-6307-4360-9D50-53C1E42F3C5F"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IPXC_Page
     {
         [DispId(0x60020000)]
@@ -180,7 +180,7 @@ namespace PDFXCoreAPI
         IPXC_PageText GetText([In, MarshalAs(UnmanagedType.Interface)] IPXC_GetPageTextOptions pOptions, [In] bool bNoCache = false);
     }
 
-    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("BAB37980-B8BF-4897-B934-A5C2FEF95240"), TypeIdentifier, ComImport]
+    [InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("BAB37980-B8BF-4897-B934-A5C2FEF95240"), ComImport]
     public interface IPXC_PageText
     {
         [DispId(0x60020000)]
@@ -208,7 +208,7 @@ namespace PDFXCoreAPI
         uint get_CharLineIndex([In, MarshalAs(UnmanagedType.U4)] uint nCharIndex);
     }
 
-    [ComImport, Guid("05403A24-06D0-4F8C-8435-30A86036B7F0"), TypeIdentifier, InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport, Guid("05403A24-06D0-4F8C-8435-30A86036B7F0"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IPXC_Pages
     {
         [DispId(1)]
@@ -217,7 +217,7 @@ namespace PDFXCoreAPI
         IPXC_Page this[[In, MarshalAs(UnmanagedType.U4)] uint nIndex] { [DispId(0), MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)][return: MarshalAs(UnmanagedType.Interface)] get; }
     }
 
-    [ComImport, Guid("F0B14EFC-D755-452A-A912-E18DE9D49536"), TypeIdentifier, InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
+    [ComImport, Guid("F0B14EFC-D755-452A-A912-E18DE9D49536"), InterfaceType(ComInterfaceType.InterfaceIsIUnknown)]
     public interface IPXC_XForm
     {
         /// <summary>
@@ -229,7 +229,7 @@ namespace PDFXCoreAPI
         IPXC_Content GetContent([In, MarshalAs(UnmanagedType.I4)] PXC_ContentAccessMode kMode = PXC_ContentAccessMode.CAccessMode_Readonly);
     }
 
-    [TypeIdentifier, Guid("9B44A054-D66C-4AC6-90DB-2E23FBB67EF5"), ComImport]
+    [Guid("9B44A054-D66C-4AC6-90DB-2E23FBB67EF5"), ComImport]
     public interface IPXS_Inst
     {
         /// <summary>
