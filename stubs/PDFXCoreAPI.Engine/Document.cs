@@ -325,7 +325,7 @@ namespace PDFXCoreAPI.Engine
             }
         }
 
-        public IPXC_Content GetContent(PXC_ContentAccessMode nKMode)
+        public IPXC_Content GetContent(PXC_ContentAccessMode nKMode = PXC_ContentAccessMode.CAccessMode_Readonly)
         {
             return new Content(this, IntPtr.Zero, Matrices.Identity);
         }

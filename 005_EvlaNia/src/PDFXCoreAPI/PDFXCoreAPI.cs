@@ -158,7 +158,7 @@ namespace PDFXCoreAPI
         void GetDimension([Out, MarshalAs(UnmanagedType.R8)] out double nWidth, [Out, MarshalAs(UnmanagedType.R8)] out double nHeight);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         [return: MarshalAs(UnmanagedType.Interface)]
-        IPXC_Content GetContent([In, MarshalAs(UnmanagedType.I4)] PXC_ContentAccessMode nKMode);
+        IPXC_Content GetContent([In, MarshalAs(UnmanagedType.I4)] PXC_ContentAccessMode nKMode = PXC_ContentAccessMode.CAccessMode_Readonly);
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         void PlaceContent([In, MarshalAs(UnmanagedType.Interface)] IPXC_Content pContent, [In, MarshalAs(UnmanagedType.U4), Optional] uint nFlags);
         /// <summary>
