@@ -10,8 +10,8 @@
 //   is written as a JPEG of that quality); CCITT and other filters are not had, images go Flate.
 // - PDFObject and XForm_Handle's setter are not served (no caller of this product uses them).
 // - GDI handles (HDC, HBITMAP) reach the engine cut to 32 bits by the callers' (UInt32)IntPtr.ToInt32()
-//   casts; under 64-bit Mono they are libgdiplus heap pointers, and Handles.Widen puts the upper half back
-//   from the process heap, refusing a handle that lies in no heap.
+//   casts; under 64-bit Mono they are libgdiplus pointers into malloc's memory, and Handles.Widen puts the
+//   upper half back where only one writable anonymous mapping can hold the lower half, else refuses the handle.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -121,8 +121,8 @@ namespace PDFXCoreAPI.Engine
 
         public IIXC_Page Page_CreateFromHBITMAP(uint hBitmap, uint hPalette)
         {
-            using (var image = Image.FromHbitmap(Handles.Widen(hBitmap)))
-                return new IxcPage(new Bitmap(image));
+            // The bitmap keeps the handle's pixel format, so a black and white page stays gray when written.
+            return new IxcPage(Image.FromHbitmap(Handles.Widen(hBitmap)));
         }
     }
 
@@ -172,27 +172,34 @@ namespace PDFXCoreAPI.Engine
     {
         /// <summary>
         /// A GDI handle the caller cut to 32 bits. Under 64-bit Mono an HDC or HBITMAP is a libgdiplus pointer
-        /// into the C heap; the upper half is taken from the heap mapping that holds the lower half.
+        /// into memory malloc gave, which lies in the heap or in an anonymous writable mapping; the upper half
+        /// is taken from the one such mapping that can hold the lower half. Where several could, it is refused.
         /// </summary>
         internal static IntPtr Widen(uint handle)
         {
             if (IntPtr.Size == 4)
                 return new IntPtr(unchecked((int)handle));
+            var candidates = new HashSet<ulong>();
             foreach (var line in File.ReadAllLines("/proc/self/maps"))
             {
-                if (!line.EndsWith("[heap]"))
+                var fields = line.Split(new[] { ' ' }, 6, StringSplitOptions.RemoveEmptyEntries);
+                if (!fields[1].StartsWith("rw") || fields.Length == 6 && fields[5].Trim() != "[heap]")
                     continue;
-                var range = line.Substring(0, line.IndexOf(' ')).Split('-');
+                var range = fields[0].Split('-');
                 var start = Convert.ToUInt64(range[0], 16);
                 var end = Convert.ToUInt64(range[1], 16);
-                foreach (var high in new[] { start >> 32, (end - 1) >> 32 })
+                for (var high = start >> 32; high <= (end - 1) >> 32; high++)
                 {
                     var candidate = high << 32 | handle;
                     if (candidate >= start && candidate < end)
-                        return new IntPtr(unchecked((long)candidate));
+                        candidates.Add(candidate);
                 }
             }
-            throw new NotSupportedException("The GDI handle " + handle.ToString("x") + " was cut to 32 bits and lies in no heap of this process.");
+            if (candidates.Count != 1)
+                throw new NotSupportedException("The GDI handle " + handle.ToString("x") + " was cut to 32 bits and " + candidates.Count + " places of this process could hold it.");
+            foreach (var candidate in candidates)
+                return new IntPtr(unchecked((long)candidate));
+            return IntPtr.Zero;
         }
     }
 
