@@ -26,7 +26,8 @@ namespace PDFXCoreAPI.Engine
         Doc(Inst inst, string path, IntPtr handle)
         {
             m_Inst = inst;
-            m_Path = path;
+            // pdfium opens the file itself, without Mono's MONO_IOMAP: Windows separators are turned here.
+            m_Path = Path.DirectorySeparatorChar == '/' ? path.Replace('\\', '/') : path;
             m_Handle = handle;
         }
 
@@ -41,9 +42,10 @@ namespace PDFXCoreAPI.Engine
             uint error;
             lock (Pdfium.Sync)
             {
-                var handle = Pdfium.FPDF_LoadDocument(path, null);
-                if (handle != IntPtr.Zero)
-                    return new Doc(inst, path, handle);
+                var doc = new Doc(inst, path, IntPtr.Zero);
+                doc.m_Handle = Pdfium.FPDF_LoadDocument(doc.m_Path, null);
+                if (doc.m_Handle != IntPtr.Zero)
+                    return doc;
                 error = Pdfium.FPDF_GetLastError();
             }
             if (error == ErrorPassword && callback != null)
