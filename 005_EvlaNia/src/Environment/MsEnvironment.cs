@@ -47,7 +47,7 @@ namespace EvlaNia.Environment
     /// param is a module or queue name; param2 is used only for ModuleDataDataSubDirectory. A null
     /// param throws for the ModuleDataDataDirectory-based cases, because those call ToLower on it.
     /// </summary>
-    public static string GetSpecialName(SpecialName folder, string param, string param2 = "")
+    public static string GetSpecialName(SpecialName folder, string param = "", string param2 = "")
     {
       switch (folder)
       {

@@ -1,7 +1,5 @@
 using RaltaVik;
 using RaltaVik.Exceptions;
-using RaltaVik.FileFormat;
-using RaltaVik.Primitives;
 using MiroNor;
 using EvlaNia.Actions.Extract.Extract.AzureForm;
 using EvlaNia.AzureLib;

@@ -187,9 +187,9 @@ namespace EvlaNia.MetaServer
                 int lookupFieldIndex = this.FieldIndex(recordFieldName);
                 char Delimiter;
                 string[] FieldNames;
-                using (StreamReader streamReader = CsvParser.ParseHeadAndTail(DatabaseFileName, out Delimiter, out FieldNames, '"'))
+                using (StreamReader streamReader = CsvParser.ParseHeadAndTail(DatabaseFileName, out Delimiter, out _, out _, out FieldNames, '"'))
                 {
-                    if (CsvParser.Parse((TextReader)streamReader, Delimiter, '"', -1, false).Any<IList<string>>((Func<IList<string>, bool>)(line => string.Compare(line[lookupFieldIndex], recordFieldValue, CultureInfo.CurrentCulture, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace | CompareOptions.StringSort) == 0)))
+                    if (CsvParser.Parse(streamReader, Delimiter, '"', -1, false).Any<IList<string>>((Func<IList<string>, bool>)(line => string.Compare(line[lookupFieldIndex], recordFieldValue, CultureInfo.CurrentCulture, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace | CompareOptions.StringSort) == 0)))
                         return;
                 }
                 List<string> fileLines = File.ReadAllLines(this.DatabaseFileName).ToList<string>();
@@ -342,7 +342,7 @@ namespace EvlaNia.MetaServer
             // empty table instead of stale rows.
             this.m_Loaded = false;
             this.m_Lines = new string[0][];
-            using (StreamReader streamReader = CsvParser.ParseHeadAndTail(this.DatabaseFileName, out this.Delimiter, out this.m_FieldNames, '"'))
+            using (StreamReader streamReader = CsvParser.ParseHeadAndTail(this.DatabaseFileName, out this.Delimiter, out _, out _, out this.m_FieldNames, '"'))
             {
                 this.m_RequiresQuotes = new char[4]
                 {
@@ -360,7 +360,7 @@ namespace EvlaNia.MetaServer
                     return;
                 // Rows are parsed to the header's field count, so indexing any field index is in
                 // range for each row.
-                this.m_Lines = ((System.Collections.IEnumerable)CsvParser.Parse((TextReader)streamReader, this.Delimiter, '"', this.m_Fields.Length, this.m_KeepBlank)).Cast<List<string>>().Select<List<string>, string[]>((Func<List<string>, string[]>)(line => line.ToArray())).ToArray<string[]>();
+                this.m_Lines = ((System.Collections.IEnumerable)CsvParser.Parse(streamReader, this.Delimiter, '"', this.m_Fields.Length, this.m_KeepBlank)).Cast<List<string>>().Select<List<string>, string[]>((Func<List<string>, string[]>)(line => line.ToArray())).ToArray<string[]>();
                 this.m_Loaded = true;
             }
         }
@@ -378,8 +378,30 @@ namespace EvlaNia.MetaServer
             throw new Exception("Database " + this.DatabaseFileName + ": Field not found: " + fieldName);
         }
 
+        public bool Connected => true;
+
         public void Disconnect()
         {
+        }
+
+        public DbTableName[] GetTables(bool export) => GetTables();
+
+        /// <summary>
+        /// Throws for a field name the file's header does not have; empty names pass.
+        /// </summary>
+        public void VerifyFields(DbTableName table, string[] fields)
+        {
+            lock (this.DatabaseFileName)
+            {
+                this.ReloadIfOutdated();
+                foreach (string field in fields.Where(field => !string.IsNullOrEmpty(field)))
+                    this.FieldIndex(field);
+            }
+        }
+
+        public DbRecords Find(DbTableName table, bool filter, DbField[] filterFields, int[] filterTypes, string[] filterValues, DbField recordField, string recordFieldValue, DbSearchSettings searchSettings, FindCount count, DbField[] fields)
+        {
+            return this.Find(table, filter, filterFields, filterTypes, filterValues, recordField, recordFieldValue, DbSearchMethod.Contains == searchSettings.SearchMethod, count, fields, searchSettings.HideDecimals, searchSettings.DigitsAfterDecimal);
         }
 
         public DbTableName[] GetTables() => new DbTableName[1]

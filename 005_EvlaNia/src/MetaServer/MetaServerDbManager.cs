@@ -1,12 +1,11 @@
 using System;
 using System.Collections.Generic;
-using System.Data.SQLite;
+using SQLiteConnection = Mono.Data.Sqlite.SqliteConnection;
 using System.IO;
 using System.Linq;
 using RaltaVik;
 using RaltaVik.Database;
 using RaltaVik.Exceptions;
-using RaltaVik.Forms.Application;
 using MiroNor;
 
 namespace EvlaNia.MetaServer

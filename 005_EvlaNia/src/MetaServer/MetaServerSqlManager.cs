@@ -3,7 +3,7 @@ using System.Collections.Generic;
 using RaltaVik.Database;
 using RaltaVik.Database.Sql;
 using RaltaVik.Exceptions;
-using EvlaNia.Common.Database.SqlMetaServer;
+using RaltaVik.Database.SqlMetaServer;
 using EvlaNia.DebugInfo;
 
 namespace EvlaNia.MetaServer

@@ -8,7 +8,9 @@ using RaltaVik.Database;
 using DataSource = RaltaVik.Database.MetaServer.DataSource;
 using RaltaVik.Database.SqlFormats;
 using System.Data;
-using System.Data.SQLite;
+using SQLiteConnection = Mono.Data.Sqlite.SqliteConnection;
+using SQLiteCommand = Mono.Data.Sqlite.SqliteCommand;
+using SQLiteParameter = Mono.Data.Sqlite.SqliteParameter;
 using RaltaVik.Extensions;
 using RaltaVik;
 using EvlaNia.DebugInfo;
@@ -575,7 +577,7 @@ namespace EvlaNia.MetaServer
           }
           else
           {
-            newLines.Add(line);
+            newLines.Add(line.ToList());
           }
         }
 

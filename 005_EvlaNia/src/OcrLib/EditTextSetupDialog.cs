@@ -86,7 +86,7 @@ namespace EvlaNia.OcrLib
     private void EditTextSetupDialog_Load( object sender, EventArgs e )
     {
       this.AllowResize( m_AppSettings.WindowSettings( Name ), XtraFormExtension.ResizeMode.WidthAndHeight, 
-                        XtraFormExtension.StopPos.None, 750 );
+                        -1, 750 );
     }
 
     private void Display( EditTextSettings settings )

@@ -560,7 +560,7 @@ namespace EvlaNia.PdfLib {
         }
         #endregion
 
-        public SdkBitmap Image(Int32 pageIndex, Int32 dpi, Boolean avoidLargePage, Int32 pageRotation = 0, Boolean forceDpi = false) {
+        public SdkBitmap Image(Int32 pageIndex, Int32 dpi, Boolean avoidLargePage = true, Int32 pageRotation = 0, Boolean forceDpi = false) {
             var document = this.m_Documents[1];
             if (document == null)
                 return null;

@@ -8,7 +8,7 @@ using System.Runtime.InteropServices;
 
 namespace RaltaVik
 {
-  public class BitmapExt
+  public static partial class BitmapExt
   {
     public enum ColorMode
     {
@@ -55,7 +55,7 @@ namespace RaltaVik
       throw new Exception("Cannot find encoder of type '" + mimeType + "'.");
     }
 
-    public static Bitmap ToPixelFormat(Bitmap bitmap, PixelFormat pixelFormat)
+    public static Bitmap ToPixelFormat(this Bitmap bitmap, PixelFormat pixelFormat)
     {
       return ToPixelFormat(bitmap, pixelFormat, 128, ColorDropOut.None);
     }
@@ -64,7 +64,7 @@ namespace RaltaVik
     /// Returns the input itself when no conversion happens. Otherwise it returns a new bitmap and
     /// the caller still owns and must dispose the input.
     /// </summary>
-    public static Bitmap ToPixelFormat(Bitmap bitmap, PixelFormat pixelFormat, int threshold, ColorDropOut dropOut)
+    public static Bitmap ToPixelFormat(this Bitmap bitmap, PixelFormat pixelFormat, int threshold, ColorDropOut dropOut)
     {
       // Do nothing if the bitmap is already in the target format, or if the target format
       // is 8bpp grayscale (which isn't a standard format and never gets tagged on the bitmap).
@@ -119,7 +119,7 @@ namespace RaltaVik
     /// at or above the threshold. GDI+ stores channels in B,G,R order, so offset 2 is red, 1 is
     /// green and 0 is blue.
     /// </summary>
-    public static Bitmap ToBitonal(Bitmap bitmap24, int threshold = 128, ColorDropOut dropOut = ColorDropOut.None)
+    public static Bitmap ToBitonal(this Bitmap bitmap24, int threshold = 128, ColorDropOut dropOut = ColorDropOut.None)
     {
       BitmapData data = bitmap24.LockBits(new Rectangle(Point.Empty, bitmap24.Size), ImageLockMode.ReadOnly, PixelFormat.Format24bppRgb);
       int byteCount = data.Stride * data.Height;

@@ -163,11 +163,12 @@ namespace RaltaVik
 					Rectangle barcodeRectanglePx = barcode.RectanglePx;
 
 					int barcodeDirection = barcode.Direction;
-					Orientation orientation = Orientation.Normal;
+					Orientation orientation = Orientation.LeftToRight;
 					// The order of these tests sets precedence when several direction bits are set
-					// together. If 0x81 or 0x10 is set, the orientation stays Normal. Otherwise
-					// 0x2 gives Bottom. Failing that, any of 0x4, 0x20 or 0x40 gives Right, then
-					// 0x8 gives Left, and Normal is the fallback. Reordering the branches changes
+					// together. If 0x81 or 0x10 is set, the orientation stays LeftToRight (normal).
+					// Otherwise 0x2 gives RightToLeft (upside down). Failing that, any of 0x4, 0x20
+					// or 0x40 gives TopToBottom (turned right), then 0x8 gives BottomToTop (turned
+					// left), and LeftToRight is the fallback. Reordering the branches changes
 					// the result for combined flags.
 					if ((barcodeDirection & 0x81) == 0 && (barcodeDirection & 0x10) == 0)
 					{
@@ -177,21 +178,21 @@ namespace RaltaVik
 							{
 								if ((barcodeDirection & 0x8) == 0)
 								{
-									orientation = Orientation.Normal;
+									orientation = Orientation.LeftToRight;
 								}
 								else
 								{
-									orientation = Orientation.Left;
+									orientation = Orientation.BottomToTop;
 								}
 							}
 							else
 							{
-								orientation = Orientation.Right;
+								orientation = Orientation.TopToBottom;
 							}
 						}
 						else
 						{
-							orientation = Orientation.Bottom;
+							orientation = Orientation.RightToLeft;
 						}
 					}
 

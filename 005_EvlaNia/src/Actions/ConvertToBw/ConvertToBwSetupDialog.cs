@@ -136,7 +136,7 @@ namespace EvlaNia.Actions.ConvertToBw
 			int sizeY = m_AppSettings.WindowSettings( "SharedDualViewSetup" ).ReadInt32( "SplitterSettings", splitSettings.SplitterPosition );
 			
 			// window size must not violate size constraints
-			this.AllowResize( m_AppSettings.WindowSettings( "SharedDualViewSetup" ), XtraFormExtension.ResizeMode.WidthAndHeight, minWidth: 1200, minHeight: 800, persistLocation: true );
+			this.AllowResize( m_AppSettings.WindowSettings( "SharedDualViewSetup" ), XtraFormExtension.ResizeMode.WidthAndHeight, 1200, 800, true );
 			
 			// splitter position must be set after window size
 			splitSettings.SplitterPosition = sizeY;

@@ -19,7 +19,7 @@ namespace EvlaNia.Evaluate.Formats
 		}
 
 		public EvaluateFormatText(string[] normalized = null)
-			: base(normalized)
+			: base(normalized, SyntaxType.Text)
 		{
 		}
 

@@ -167,12 +167,12 @@ namespace RaltaVik.Database
 				var fieldMapping = new Dictionary<Guid, string>();
 				foreach (TreeListNode node in lstMapping.Nodes)
 				{
-					var field = (Field) node.GetValue(colMetaServer);
+					var @field = (Field) node.GetValue(colMetaServer);
 					var dbField = (DbField) node.GetValue(colDatabase);
 					// Rows with no database column, or with the empty placeholder whose Id is
 					// empty, are left out. Only the mapped fields get keys.
 					if (dbField != null && !string.IsNullOrEmpty(dbField.Id))
-						fieldMapping.Add(field.Id, dbField.Id);
+						fieldMapping.Add(@field.Id, dbField.Id);
 				}
 				return fieldMapping;
 			}

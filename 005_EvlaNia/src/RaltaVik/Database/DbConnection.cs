@@ -348,10 +348,10 @@ namespace RaltaVik.Database
 
             mappedFields = new DbField[]{lookupField}.Concat(mappedFields).ToArray();
 
-            // None and KeepFirst request a single record (FindCount.Exact); the other options
-            // request all matches.
+            // KeepFirst requests a single record (FindCount.Exact); the other options request all
+            // matches.
             DbRecords dbRecords = Find(table, false, new DbField[0], new int[0], new string[0], lookupField, value,
-                searchSettings, DatabaseSettings.Matches.None == multipleMatches || DatabaseSettings.Matches.KeepFirst == multipleMatches ? FindCount.Exact : FindCount.Multiple,
+                searchSettings, DatabaseSettings.Matches.KeepFirst == multipleMatches ? FindCount.Exact : FindCount.Multiple,
                 mappedFields);
 
             string[][] lines = dbRecords.Lines;

@@ -9,15 +9,6 @@ namespace RaltaVik.Extensions
     public static class BitmapExtension
     {
         /// <summary>
-        /// The bitmap in another pixel format (BitmapExt.ToPixelFormat): the bitmap itself when it
-        /// has that format already, else a new one the caller disposes.
-        /// </summary>
-        public static Bitmap ToPixelFormat(this Bitmap bitmap, PixelFormat pixelFormat, int threshold = 128, BitmapExt.ColorDropOut dropOut = BitmapExt.ColorDropOut.None)
-        {
-            return BitmapExt.ToPixelFormat(bitmap, pixelFormat, threshold, dropOut);
-        }
-
-        /// <summary>
         /// A 1bpp image is written as raw CCITT G4 strip bytes with no TIFF header, and its own
         /// format is returned. Any other format goes to JPEG.
         /// </summary>

@@ -81,5 +81,22 @@ namespace RaltaVik.Extensions
             else
                 dictionary.Add(key, value);
         }
+
+        /// <summary>
+        /// serializable initialized from the settings stored under its type, or a new instance of
+        /// its type when none are stored (TextDeserializer.Deserialize).
+        /// </summary>
+        public static MiroNor.ISerializable Deserialize(this IDictionary<Guid, byte[]> settings, MiroNor.ISerializable serializable)
+        {
+            return MiroNor.TextDeserializer.Deserialize(settings, serializable);
+        }
+
+        /// <summary>
+        /// Stores the settings under their type (TextSerializer.Serialize).
+        /// </summary>
+        public static void Serialize(this IDictionary<Guid, byte[]> settings, MiroNor.ISerializable serializable)
+        {
+            MiroNor.TextSerializer.Serialize(settings, serializable);
+        }
     }
 }

@@ -7,6 +7,20 @@ namespace RaltaVik.Extensions
 {
     public static class ImageExtensions
     {
+        /// <summary>
+        /// A new image of a button's picture scaled by scale (high-quality resampling).
+        /// </summary>
+        public static Image ResizeButton(this Image image, float scale)
+        {
+            Bitmap resized = new Bitmap((int)(image.Width * scale + 0.5f), (int)(image.Height * scale + 0.5f), PixelFormat.Format32bppArgb);
+            using (Graphics graphics = Graphics.FromImage(resized))
+            {
+                graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
+                graphics.DrawImage(image, new Rectangle(0, 0, resized.Width, resized.Height));
+            }
+            return resized;
+        }
+
         #region EXIF...
 
         /// <summary>

@@ -8,6 +8,19 @@ namespace RaltaVik.Extensions
 {
    public static class StringExtension
    {
+      public static bool IsGuid(this string value)
+      {
+         return Guid.TryParse(value, out _);
+      }
+
+      /// <summary>
+      /// The line separator of files of this extension (Block.LineSeparator).
+      /// </summary>
+      public static string LineSeparator(this string extension)
+      {
+         return EvlaNia.Text.Block.LineSeparator(extension);
+      }
+
       /// <summary>
       /// A value starting with "{" is returned unchanged, and an empty string gives "0". Other text
       /// is parsed with the invariant culture, so the decimal point must be a dot. A null value

@@ -106,7 +106,7 @@ namespace RaltaVik.Database.Odbc
             if (recordField != null)
             {
                 List<string> order = new List<string>();
-                order.Add(string.Format("{1}{0}", EscapeName(recordField.Name), QualifyFormat.None == sqlFormat.QualifyFormat ? "" : tableName + "."));
+                order.Add(string.Format("{1}{0}", EscapeName(recordField.Name), QualifyFormat.Default == sqlFormat.QualifyFormat ? "" : tableName + "."));
                 orderBy = "ORDER BY " + string.Join(",", order);
             }
             string sql;

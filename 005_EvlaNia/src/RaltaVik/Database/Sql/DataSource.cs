@@ -98,7 +98,7 @@ namespace RaltaVik.Database.Sql
 				var recordOrder = new List<string>();
 				recordOrder.Add( string.Format( "{1}{0}",
 						EscapeName( recordField.Name ),
-						QualifyFormat.Off == sqlFormat.QualifyFormat ? "" : tableName + "." ) );
+						QualifyFormat.Default == sqlFormat.QualifyFormat ? "" : tableName + "." ) );
 				orderBy = "ORDER BY " + string.Join( ",", recordOrder );
 			}
 

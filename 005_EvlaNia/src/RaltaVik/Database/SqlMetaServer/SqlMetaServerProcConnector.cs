@@ -6,6 +6,7 @@ using MiroNor;
 using EvlaNia.DebugInfo;
 using EvlaNia.Dialogs;
 using EvlaNia.MetaServer;
+using Server = RaltaVik.Database.MetaServer.Server;
 
 namespace RaltaVik.Database.SqlMetaServer
 {

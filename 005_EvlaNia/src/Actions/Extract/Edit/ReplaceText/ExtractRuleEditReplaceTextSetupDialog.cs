@@ -87,7 +87,7 @@ namespace EvlaNia.Actions.Extract.Edit.ReplaceText
 
         private void ExtractRuleEditReplaceTextSetupDialog_Load(object sender, System.EventArgs e)
         {
-            this.AllowResize(this.m_AppSettings.WindowSettings(this.Name), XtraFormExtension.ResizeMode.WidthAndHeight, UseUpWidthForMinumWidth: 750);
+            this.AllowResize(this.m_AppSettings.WindowSettings(this.Name), XtraFormExtension.ResizeMode.WidthAndHeight, 750);
         }
 
         private void popupMenuSettings_BeforePopup(object sender, CancelEventArgs e)
@@ -531,7 +531,7 @@ namespace EvlaNia.Actions.Extract.Edit.ReplaceText
             TextSettings settings = e.Node.Tag as TextSettings;
             // Rows whose search location is not Anywhere are shown green, matching the tooltip on
             // tipReplace. Rows without settings stay uncoloured.
-            e.Appearance.BackColor = (null == settings || TextSettings.SearchLocation.Anywhere == settings.Location) ? Color.Transparent : Color.LightGreen;
+            e.Appearance.BackColor = (null == settings || TextSettings.TextLocation.Anywhere == settings.Location) ? Color.Transparent : Color.LightGreen;
         }
     }
 }

@@ -253,7 +253,7 @@ namespace EvlaNia.Actions.Extract.Find.LineWithMask
                     // with custom offsets -1 and 2 picks lines 2 and 5, and any result outside the
                     // block or already picked is skipped.
                     foreach (int lineIndex in allLineIndexes[0])
-                        foreach (int i in Selection == LineSelection.None ? new int[] { lineIndex } :
+                        foreach (int i in Selection == LineSelection.First ? new int[] { lineIndex } :
                                           LineSelection.Second == Selection ? new int[] { lineIndex + 1 } :
                                           LineSelection.FirstAndSecond == Selection ? new int[] { lineIndex, lineIndex + 1 } :
                                           LineSelection.CustomList == Selection ? customSelection.Select(customIndex => lineIndex + customIndex).ToArray() : new int[0])

@@ -107,7 +107,7 @@ namespace EvlaNia.Actions.Extract.Find.LookupDatabase
         {
             // Width and height are resizable, with no minimum size, and the window location is
             // stored too.
-            this.AllowResize(m_AppSettings.WindowSettings(Name), resizeMode: RaltaVik.Extensions.XtraFormExtension.ResizeMode.WidthAndHeight, minimumWidth: -1, minimumHeight: -1, storeLocation: true);
+            this.AllowResize(m_AppSettings.WindowSettings(Name), RaltaVik.Extensions.XtraFormExtension.ResizeMode.WidthAndHeight, -1, -1, true);
             // The "show password" button appears only if Ctrl and Shift are both held while the
             // form loads. Otherwise it stays hidden until the user types a new password.
             txtPassword.Properties.Buttons[1].Visible = RaltaVik.KeyBoard.IsControlKeyDown() && RaltaVik.KeyBoard.IsShiftKeyDown();
