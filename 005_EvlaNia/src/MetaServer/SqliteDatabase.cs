@@ -11,6 +11,7 @@ using System.Data;
 using SQLiteConnection = Mono.Data.Sqlite.SqliteConnection;
 using SQLiteCommand = Mono.Data.Sqlite.SqliteCommand;
 using SQLiteParameter = Mono.Data.Sqlite.SqliteParameter;
+using Mono.Data.Sqlite;
 using RaltaVik.Extensions;
 using RaltaVik;
 using EvlaNia.DebugInfo;

@@ -21,7 +21,7 @@ using EvlaNia.PaddleOcr;
 using EvlaNia.PdfLib.Exceptions;
 using EvlaNia.Text;
 using EvlaNia.TifLib;
-using Counter = EvlaNia.Actions.Counter;
+using Counter = EvlaNia.Counter;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using PDFXCoreAPI;
@@ -338,6 +338,34 @@ namespace EvlaNia.PdfLib {
                 }
                 }
             }
+        }
+
+        /// <summary>
+        /// Every image drawn on the page (not inside form XObjects) at more than maxDpi is scaled
+        /// down to maxDpi, measured as in ImageDpi; true when one was replaced.
+        /// </summary>
+        private Boolean ScaleDownImage(IPXC_Page page, PXC_Rect pageBox, IPXC_Content content, Int32 maxDpi) {
+            var scaled = false;
+            var items = content.Items;
+            for (UInt32 itemIndex = 0; itemIndex < items.Count; itemIndex++) {
+                var item = items[itemIndex];
+                if (PXC_CIType.CIT_Image != item.Type && PXC_CIType.CIT_InlineImage != item.Type)
+                    continue;
+                var itemBox = this.ItemBox(page, item);
+                var ixcPage = item.Image_CreateIXCPage(false, PXC_RenderingIntent.RI_Perceptual);
+                var dpi = (Double)(page.Rotation % 180 == 0 ? ixcPage.Width : ixcPage.Height) * 72 / (itemBox.right - itemBox.left);
+                if (dpi <= maxDpi)
+                    continue;
+                var factor = maxDpi / dpi;
+                ixcPage.Scale(Math.Max(1, (UInt32)(ixcPage.Width * factor + .5)), Math.Max(1, (UInt32)(ixcPage.Height * factor + .5)), IXC_ScaleMethod.ScaleMethod_Bicubic);
+                item = items.GetItemForEditing(itemIndex);
+                item.Image_Handle = page.Document.AddImageFromIXCPage(ixcPage, 0).Handle;
+                scaled = true;
+            }
+            // The edited items only take effect once the content is placed back on the page.
+            if (scaled)
+                page.PlaceContent(content, 2);
+            return scaled;
         }
 
         public bool ScaleDownImages(String newFileName, Int32 maxDpi, Int32 jpegQuality, ReportProgress reportProgress) {
