@@ -33,7 +33,7 @@ using System.Windows.Forms;
 
 namespace RaltaVik
 {
-    public class Utilities
+    public static class Utilities
     {
         /// <summary>
         /// Wraps every failure of ToFile in a RetryException, so DoRetry retries all of them. That
@@ -106,7 +106,7 @@ namespace RaltaVik
             }
         }
 
-        public static bool IsGuid(string value)
+        public static bool IsGuid(this string value)
         {
             try
             {

@@ -8,11 +8,6 @@ namespace RaltaVik.Extensions
 {
    public static class StringExtension
    {
-      public static bool IsGuid(this string value)
-      {
-         return Guid.TryParse(value, out _);
-      }
-
       /// <summary>
       /// The line separator of files of this extension (Block.LineSeparator).
       /// </summary>

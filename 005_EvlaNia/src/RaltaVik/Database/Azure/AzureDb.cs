@@ -83,9 +83,9 @@ namespace RaltaVik.Database.Azure
 
         public IDbConnector Connect(string logDirectory, string serverUrl, EvlaNia.Dialogs.LicenseProxySettings proxy, string databaseName, string userName, string password, string extra, int timeoutSeconds)
         {
-            // Arguments are reordered to suit the connector: key (password) before API version
-            // (userName) before endpoint (databaseName).
-            return new EvlaNia.Common.Database.Azure.AzureConnector(logDirectory, serverUrl, proxy, password, userName, databaseName, extra, timeoutSeconds);
+            // Arguments are reordered to suit the connector: the endpoint (serverUrl), the key
+            // (password), then the API version (databaseName) as the callers pass them.
+            return new AzureConnector(logDirectory, serverUrl, proxy, password, userName, databaseName, extra, timeoutSeconds);
         }
     }
 }
