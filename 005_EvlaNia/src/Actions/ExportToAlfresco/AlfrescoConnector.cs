@@ -55,7 +55,7 @@ namespace EvlaNia.Actions.ExportToAlfresco
         m_Password = password;
         m_Authorization = authorization;
 
-        if (AuthorizationMode.Basic == m_Authorization)
+        if (AuthorizationMode.BasicAuthentication == m_Authorization)
         {
           m_Log.Write("Ticket_Request", m_Url + "\r\n" + userName);
           // With Basic mode, a login ticket is fetched and kept as well. Authorization() still
@@ -128,7 +128,7 @@ namespace EvlaNia.Actions.ExportToAlfresco
         return "";
       }
 
-      if (AuthorizationMode.Basic == m_Authorization)
+      if (AuthorizationMode.BasicAuthentication == m_Authorization)
       {
         return (m_UserName + ":" + m_Password);
       }

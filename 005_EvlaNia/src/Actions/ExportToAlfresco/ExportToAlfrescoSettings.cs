@@ -244,10 +244,10 @@ namespace EvlaNia.Actions.ExportToAlfresco
 		}
 
 		/// <summary>
-		/// Write-only bridge for old files: only the one fixed GUID maps to UsernameToken, and
-		/// every other value, including an empty GUID, maps to Basic.
+		/// Write-only bridge for old files: only the one fixed GUID maps to Ticket, and
+		/// every other value, including an empty GUID, maps to BasicAuthentication.
 		/// </summary>
-		public System.Guid DeprecatedProtocol { set { Authorization = ((value == new System.Guid("{CBCD68F3-2586-4DF0-A370-7A9ABCA66485}")) ? AuthorizationMode.UsernameToken : AuthorizationMode.Basic); } }
+		public System.Guid DeprecatedProtocol { set { Authorization = ((value == new System.Guid("{CBCD68F3-2586-4DF0-A370-7A9ABCA66485}")) ? AuthorizationMode.Ticket : AuthorizationMode.BasicAuthentication); } }
 
 		public void Serialize(TextSerializer writer)
 		{

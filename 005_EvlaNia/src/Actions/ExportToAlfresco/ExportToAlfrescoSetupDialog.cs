@@ -22,7 +22,7 @@ namespace EvlaNia.Actions.ExportToAlfresco
 
         readonly RaltaVik.AppSettings m_AppSettings;
         public readonly ExportToAlfrescoSettings m_Settings;
-        readonly MetaServer.ServerInfo m_ServerInfo;
+        readonly EvlaNia.MetaServer.ServerInfo m_ServerInfo;
 
         readonly DateTime m_SetupStart;
         readonly Field[] m_Fields;
@@ -195,7 +195,7 @@ namespace EvlaNia.Actions.ExportToAlfresco
         }
         #endregion Fields and Properties
 
-        public ExportToAlfrescoSetupDialog(RaltaVik.AppSettings appSettings, ExportToAlfrescoSettings settings, string actionNumber, MetaServer.ServerInfo serverInfo, Field[] fields)
+        public ExportToAlfrescoSetupDialog(RaltaVik.AppSettings appSettings, ExportToAlfrescoSettings settings, string actionNumber, EvlaNia.MetaServer.ServerInfo serverInfo, Field[] fields)
         {
             InitializeComponent();
 

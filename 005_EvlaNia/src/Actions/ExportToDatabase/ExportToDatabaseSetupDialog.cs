@@ -35,7 +35,7 @@ namespace EvlaNia.Actions.ExportToDatabase
         private IDictionary<string, string[]> m_FieldMapping;
         private readonly AppSettings m_AppSettings;
         public readonly ExportToDatabaseSettings m_Settings;
-        private readonly MetaServer.ServerInfo m_ServerInfo;
+        private readonly EvlaNia.MetaServer.ServerInfo m_ServerInfo;
         private readonly Color m_ValidForeColor;
         private PopupMenu m_PopupMenu;
         private DevExpress.Utils.Menu.DXSubMenuItem m_PopupMenuRightClick;
@@ -46,7 +46,7 @@ namespace EvlaNia.Actions.ExportToDatabase
         private readonly Controls.EvaluateMenu m_Menu = new Controls.EvaluateMenu();
         private string m_Password = string.Empty;
 
-        public ExportToDatabaseSetupDialog(AppSettings appSettings, ExportToDatabaseSettings settings, string actionNumber, MetaServer.ServerInfo serverInfo, Field[] fields, bool trace)
+        public ExportToDatabaseSetupDialog(AppSettings appSettings, ExportToDatabaseSettings settings, string actionNumber, EvlaNia.MetaServer.ServerInfo serverInfo, Field[] fields, bool trace)
         {
             InitializeComponent();
             // The form starts transparent; it is made visible outside this class.

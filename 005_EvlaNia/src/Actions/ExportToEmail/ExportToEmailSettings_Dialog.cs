@@ -12,7 +12,7 @@ namespace EvlaNia.Actions.ExportToEmail
         /// trace reach the dialog. The other arguments are accepted but unused.
         /// </summary>
         public bool Setup(AppSettings appSettings, System.Windows.Forms.Control parent, string actionNumber,
-            MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId,
+            EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId,
             string workflowName, string[] passwords, int fitTypes, string pageSize,
             int jpegQuality, Fields fields, bool trace)
         {

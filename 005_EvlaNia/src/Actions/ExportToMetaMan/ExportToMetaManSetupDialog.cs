@@ -17,7 +17,7 @@ namespace EvlaNia.Actions.ExportToMetaMan
 {
     public partial class ExportToMetaManSetupDialog : XtraForm
     {
-        public ExportToMetaManSetupDialog(AppSettings appSettings, ExportToMetaManSettings settings, string actionNumber, MetaServer.ServerInfo serverInfo, Field[] fields, bool trace)
+        public ExportToMetaManSetupDialog(AppSettings appSettings, ExportToMetaManSettings settings, string actionNumber, EvlaNia.MetaServer.ServerInfo serverInfo, Field[] fields, bool trace)
         {
             InitializeComponent();
             // Opacity starts at 0; the caller or AllowResize is expected to make the form visible.
@@ -39,7 +39,7 @@ namespace EvlaNia.Actions.ExportToMetaMan
 
         private readonly AppSettings m_AppSettings;
         public readonly ExportToMetaManSettings m_Settings;
-        private readonly MetaServer.ServerInfo m_ServerInfo;
+        private readonly EvlaNia.MetaServer.ServerInfo m_ServerInfo;
         private readonly Field[] m_Fields;
 
         /// <summary>

@@ -7,7 +7,7 @@ using System.ServiceModel.Configuration;
 
 namespace EvlaNia.Actions.ExportToRestApi
 {
-	public class RestManager : MetaServer.IManager
+	public class RestManager : EvlaNia.MetaServer.IManager
 	{
 		public string Label => "ExportToRest Manager";
 

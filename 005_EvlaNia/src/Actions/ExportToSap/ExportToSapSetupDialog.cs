@@ -7,7 +7,7 @@ namespace EvlaNia.Actions.ExportToSap {
 
         readonly RaltaVik.AppSettings m_AppSettings;
         readonly ExportToSapSettings m_Settings;
-        readonly MetaServer.ServerInfo m_ServerInfo;
+        readonly EvlaNia.MetaServer.ServerInfo m_ServerInfo;
         readonly DateTime m_SetupStart;
         readonly Field[] m_Fields;
         /// <summary>
@@ -15,7 +15,7 @@ namespace EvlaNia.Actions.ExportToSap {
         /// </summary>
         string m_Password = string.Empty;
 
-        public ExportToSapSetupDialog(RaltaVik.AppSettings appSettings, ExportToSapSettings settings, string actionNumber, MetaServer.ServerInfo serverInfo, Field[] fields) {
+        public ExportToSapSetupDialog(RaltaVik.AppSettings appSettings, ExportToSapSettings settings, string actionNumber, EvlaNia.MetaServer.ServerInfo serverInfo, Field[] fields) {
             this.InitializeComponent();
             this.Opacity = 0;
             this.Text = actionNumber + " " + settings.Label + " - Setup";

@@ -268,7 +268,7 @@ namespace EvlaNia.Actions.ExportToSharePoint
 		}
 
 		public bool Setup(AppSettings appSettings, System.Windows.Forms.Control parent, string actionNumber, 
-                          MetaServer.ServerInfo serverInfo, string[] groupNames, System.Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, 
+                          EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames, System.Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, 
                           Fields fields, bool trace)
 		{
 			// The dialog edits this instance directly; the return value only reports whether the
