@@ -1,7 +1,7 @@
 namespace EvlaNia.Actions.ExportToFolder
 {
     public class ExportToFolderSettings :
-        EvlaNia.WorkflowAction.IInstanceIdActionSettings
+        EvlaNia.Actions.IInstanceIdActionSettings
     {
         /// <summary>
         /// A new Guid for each new instance. Saved versions 7 and later keep it.
@@ -88,7 +88,7 @@ namespace EvlaNia.Actions.ExportToFolder
         public int[][] NextActionOffsets { get; set; }
 
 
-        public string Settings(EvlaNia.Field[] fields)
+        public string Settings(EvlaNia.Actions.Field[] fields)
         {
             // Each entry in bits is paired with the entry at the same position in labels, the
             // index into FileSourceLabels.Labels. The two arrays must stay the same length and in
@@ -113,7 +113,7 @@ namespace EvlaNia.Actions.ExportToFolder
             // "Daily" with label "Scans" to disk dir "C:\Out" gives "Daily, Scans to C:\Out". For
             // FTP the server Url is put directly before the directory, with no separator added.
             // Field tags in the directory are shown as labels.
-            return (string.IsNullOrWhiteSpace(Description) ? "" : Description + ", ") + (string.IsNullOrWhiteSpace(fileSource) ? "Don't export" : fileSource + " to " + (ToFtp ? FtpServer.Url + EvlaNia.Field.TagToLabel(fields, FileFtpDirectory) : EvlaNia.Field.TagToLabel(fields, FileDiskDirectory)));
+            return (string.IsNullOrWhiteSpace(Description) ? "" : Description + ", ") + (string.IsNullOrWhiteSpace(fileSource) ? "Don't export" : fileSource + " to " + (ToFtp ? FtpServer.Url + EvlaNia.Actions.Field.TagToLabel(fields, FileFtpDirectory) : EvlaNia.Actions.Field.TagToLabel(fields, FileDiskDirectory)));
         }
 
         /// <summary>
@@ -693,7 +693,7 @@ namespace EvlaNia.Actions.ExportToFolder
         /// Edits this instance through the dialog. Returns true only when the dialog closes with
         /// OK. Most of the parameters are not passed to the dialog.
         /// </summary>
-        public bool Setup(RaltaVik.AppSettings appSettings, System.Windows.Forms.Control parent, string actionNumber, EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames, System.Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, EvlaNia.Fields fields, bool trace)
+        public bool Setup(RaltaVik.AppSettings appSettings, System.Windows.Forms.Control parent, string actionNumber, EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames, System.Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, EvlaNia.Actions.Fields fields, bool trace)
         {
             // The dialog receives this object and the workflow's full field list, so field tags
             // can be picked for directories and names. The using block disposes the dialog

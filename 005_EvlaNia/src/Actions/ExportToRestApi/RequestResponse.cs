@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Net;
 using RaltaVik.Extensions;
 using MiroNor;
+using EvlaNia.Actions.ExportToRestApi.Dialogs;
 
 namespace EvlaNia.Actions.ExportToRestApi
 {

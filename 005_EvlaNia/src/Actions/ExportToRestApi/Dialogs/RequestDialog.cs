@@ -178,7 +178,7 @@ namespace EvlaNia.Actions.ExportToRestApi.Dialogs {
     EvlaNia.Controls.Formula lstUrl;
     SimpleButton btnDocumentFirstLarge;
 
-    public RequestDialog(RaltaVik.AppSettings appSettings, RequestSettings settings, ServerInfo serverInfo, WfDocument document, SelectedFile selectedFile, ExportToRestApiSettings restApiSettings, ExporterFieldsSettings exporterSettings, EvlaNia.Actions.ExportToRestApi.Fields fields) {
+    public RequestDialog(RaltaVik.AppSettings appSettings, RequestSettings settings, ServerInfo serverInfo, WfDocument document, SelectedFile selectedFile, ExportToRestApiSettings restApiSettings, ExporterFieldsSettings exporterSettings, EvlaNia.Actions.Fields fields) {
       InitializeComponent();
       Opacity = 0.0;
       // These tab controls are switched from code by combo boxes, so their headers are hidden.
