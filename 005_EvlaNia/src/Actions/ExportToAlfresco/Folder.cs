@@ -1,8 +1,9 @@
 namespace EvlaNia.Actions.ExportToAlfresco
 {
     /// <summary>
-    /// A repository folder: its title, the link to its children feed, and its path: the parent's
-    /// path and its title (the root is made with an empty parent path, so its path is "/" and its title).
+    /// A repository folder: its title, the link to its children feed, and its path, built as the
+    /// Box export's folders build theirs: the title alone under an empty parent (the root), else
+    /// the parent's path, "/" and the title.
     /// </summary>
     public class Folder
     {
@@ -14,7 +15,7 @@ namespace EvlaNia.Actions.ExportToAlfresco
         {
             Name = name;
             Link = link;
-            Path = parentPath.TrimEnd('/') + "/" + name;
+            Path = string.IsNullOrEmpty(parentPath) ? name : parentPath + "/" + name;
         }
 
         public override string ToString() => Name;
