@@ -5,28 +5,16 @@
 // <n>.txt (request line and headers) and <n>.body. Start: HttpReceiver.exe <port> [<folder>]
 using System;
 using System.Collections.Generic;
-using System.Collections.Specialized;
 using System.IO;
 using System.Linq;
-using System.Net;
 using System.Text;
 using System.Threading;
 
 namespace HttpReceiver
 {
-    public class ReceivedRequest
-    {
-        public string Method;
-        public string Path;
-        public string Query;
-        public NameValueCollection Headers;
-        public byte[] Body;
-        public string BodyText => Encoding.UTF8.GetString(Body);
-    }
-
     public class HttpReceiver
     {
-        readonly HttpListener listener = new HttpListener();
+        readonly LoopbackHttpServer server;
         readonly string folder;
         readonly List<ReceivedRequest> received = new List<ReceivedRequest>();
         readonly List<(string Path, int Status, string Body, string ContentType)> replies = new List<(string, int, string, string)>();
@@ -34,12 +22,11 @@ namespace HttpReceiver
         public HttpReceiver(int port, string folder = null)
         {
             this.folder = folder;
-            Url = "http://127.0.0.1:" + port + "/";
-            listener.Prefixes.Add(Url);
+            server = new LoopbackHttpServer(port, Handle);
         }
 
         /// <summary>The server's address, e.g. http://127.0.0.1:8091/</summary>
-        public string Url { get; }
+        public string Url => server.Url;
 
         /// <summary>The requests that arrived, oldest first.</summary>
         public ReceivedRequest[] Received { get { lock (received) return received.ToArray(); } }
@@ -66,43 +53,18 @@ namespace HttpReceiver
         public void Start()
         {
             if (folder != null) Directory.CreateDirectory(folder);
-            listener.Start();
-            listener.BeginGetContext(Accept, null);
+            server.Start();
         }
 
-        public void Stop() { listener.Close(); }
+        public void Stop() { server.Stop(); }
 
-        void Accept(IAsyncResult ar)
+        Reply Handle(ReceivedRequest item)
         {
-            HttpListenerContext context;
-            try
-            {
-                context = listener.EndGetContext(ar);
-                listener.BeginGetContext(Accept, null);
-            }
-            catch (Exception) { return; }   // stopped
-            try { Handle(context); }
-            catch (Exception ex) { Console.Error.WriteLine("HttpReceiver: " + ex.Message); }
-        }
-
-        void Handle(HttpListenerContext context)
-        {
-            var request = context.Request;
-            var body = new MemoryStream();
-            request.InputStream.CopyTo(body);
-            var item = new ReceivedRequest
-            {
-                Method = request.HttpMethod,
-                Path = request.Url.AbsolutePath,
-                Query = request.Url.Query,
-                Headers = new NameValueCollection(request.Headers),
-                Body = body.ToArray()
-            };
             int n;
             lock (received) { received.Add(item); n = received.Count; }
             if (folder != null)
             {
-                var head = new StringBuilder(item.Method + " " + request.RawUrl + "\n");
+                var head = new StringBuilder(item.Method + " " + item.Path + item.Query + "\n");
                 foreach (string key in item.Headers) head.Append(key + ": " + item.Headers[key] + "\n");
                 File.WriteAllText(Path.Combine(folder, n + ".txt"), head.ToString());
                 File.WriteAllBytes(Path.Combine(folder, n + ".body"), item.Body);
@@ -113,12 +75,7 @@ namespace HttpReceiver
                 reply = replies.Where(r => item.Path.StartsWith(r.Path, StringComparison.Ordinal))
                                .OrderByDescending(r => r.Path.Length).FirstOrDefault();
             if (reply.Path == null) reply = ("/", 200, "{}", "application/json");
-            var bytes = Encoding.UTF8.GetBytes(reply.Body ?? "");
-            context.Response.StatusCode = reply.Status;
-            context.Response.ContentType = reply.ContentType;
-            context.Response.ContentLength64 = bytes.Length;
-            context.Response.OutputStream.Write(bytes, 0, bytes.Length);
-            context.Response.Close();
+            return new Reply(reply.Status, reply.ContentType, reply.Body);
         }
     }
 }

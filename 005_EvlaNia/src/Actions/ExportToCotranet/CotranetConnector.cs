@@ -181,7 +181,7 @@ namespace EvlaNia.Actions.ExportToCotranet
             // Each child's path is set to the parent's path.
             Folder[] subFolders = (
                 from jsonFolder in jsonFolderItems
-                select new Folder(name: jsonFolder.Name, id: jsonFolder.Id, path: folder.Path)
+                select new Folder(name: jsonFolder.Name, id: jsonFolder.Id, parentPath: folder.Path)
             ).OrderBy(subFolder => subFolder.Name).ToArray();
 
             return subFolders;
