@@ -1,4 +1,4 @@
-namespace EvlaNia.Actions.ExportToSharePoint
+namespace EvlaNia.SharePoint
 {
     /// <summary>
     /// Content type offered for export, shown and ordered by display name.

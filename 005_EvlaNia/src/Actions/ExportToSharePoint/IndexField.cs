@@ -2,7 +2,7 @@ using System;
 using System.ComponentModel;
 using System.Xml;
 
-namespace EvlaNia.Actions.ExportToSharePoint
+namespace EvlaNia.SharePoint
 {
     /// <summary>
     /// Field descriptor built from the attributes of a field XML element.
@@ -13,6 +13,10 @@ namespace EvlaNia.Actions.ExportToSharePoint
         internal readonly string Name;
         internal readonly string InternalName;
         internal readonly string FieldType;
+        /// <summary>
+        /// The column's MaxLength attribute, or -1 when it has none (no limit).
+        /// </summary>
+        internal readonly int MaxLength;
 
         /// <summary>
         /// Throws NullReferenceException if ID, DisplayName, Name or Type is absent, and throws
@@ -25,7 +29,8 @@ namespace EvlaNia.Actions.ExportToSharePoint
             Name = attributes["DisplayName"].Value;
             InternalName = attributes["Name"].Value;
             FieldType = attributes["Type"].Value;
-            var fieldType = (EvlaNia.SharePointCopy.FieldType)Enum.Parse(typeof(EvlaNia.SharePointCopy.FieldType), attributes["Type"].Value);
+            MaxLength = attributes["MaxLength"] == null ? -1 : Convert.ToInt32(attributes["MaxLength"].Value);
+            var fieldType = (EvlaNia.SP.Copy.FieldType)Enum.Parse(typeof(EvlaNia.SP.Copy.FieldType), attributes["Type"].Value);
         }
 
         public override string ToString()

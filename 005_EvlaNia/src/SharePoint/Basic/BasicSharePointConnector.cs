@@ -9,6 +9,9 @@ using RaltaVik.Extensions;
 using EvlaNia.Common;
 using EvlaNia.DebugInfo;
 using EvlaNia.Text;
+using EvlaNia.SP.Copy;
+using EvlaNia.SP.Lists;
+using EvlaNia.SP.SiteData;
 
 namespace EvlaNia.SharePoint.Basic
 {
