@@ -30,6 +30,8 @@ namespace HttpReceiver
         public int Status = 200;
         public string ContentType = "application/json";
         public byte[] Body = new byte[0];
+        /// <summary>Further response headers, e.g. WWW-Authenticate.</summary>
+        public NameValueCollection Headers = new NameValueCollection();
 
         public Reply(int status, string contentType, string body)
         {
@@ -107,8 +109,10 @@ namespace HttpReceiver
                 Reply reply;
                 try { reply = handle(request); }
                 catch (Exception ex) { reply = new Reply(500, "text/plain", ex.Message); }
-                Write(stream, "HTTP/1.1 " + reply.Status + " " + ((HttpStatusCode)reply.Status) + "\r\nContent-Type: " + reply.ContentType +
-                              "\r\nContent-Length: " + reply.Body.Length + "\r\n\r\n");
+                var head = new StringBuilder("HTTP/1.1 " + reply.Status + " " + ((HttpStatusCode)reply.Status) + "\r\nContent-Type: " + reply.ContentType +
+                                             "\r\nContent-Length: " + reply.Body.Length + "\r\n");
+                foreach (string name in reply.Headers) head.Append(name + ": " + reply.Headers[name] + "\r\n");
+                Write(stream, head + "\r\n");
                 stream.Write(reply.Body, 0, reply.Body.Length);
                 if ((headers["Connection"] ?? "").Equals("close", StringComparison.OrdinalIgnoreCase)) return;
             }

@@ -28,7 +28,7 @@ namespace EvlaNia.SP
             m_Namespace = serviceNamespace;
         }
 
-        /// <summary>Sends the method with its parameters (already written as XML) and returns the response element.</summary>
+        /// <summary>Sends the method with its parameters (already written as XML) and returns the response element (the first in the reply's body).</summary>
         protected XmlElement Invoke(string method, string parameters)
         {
             byte[] envelope = Encoding.UTF8.GetBytes("<?xml version=\"1.0\" encoding=\"utf-8\"?>" +
@@ -47,14 +47,14 @@ namespace EvlaNia.SP
             try
             {
                 using (WebResponse response = request.GetResponse())
-                    return Body(response)[method + "Response", m_Namespace];
+                    return Body(response);
             }
             catch (WebException ex) when (ex.Response is HttpWebResponse response && response.StatusCode == HttpStatusCode.InternalServerError)
             {
                 XmlElement fault;
-                try { fault = Body(response)["Fault", "http://schemas.xmlsoap.org/soap/envelope/"]; }
+                try { fault = Body(response); }
                 catch { throw ex; }
-                if (fault == null) throw;
+                if (fault.LocalName != "Fault") throw;
                 throw new Exception(fault["faultstring"]?.InnerText ?? fault.InnerText, ex);
             }
         }
