@@ -23,10 +23,27 @@ namespace DevExpress.Utils
 
     public class AppearanceObject
     {
-        public Color BackColor { get; set; }
+        Color backColor, foreColor;
+        Font font = Control.DefaultFont;
+        internal event EventHandler Changed;
+        public Color BackColor { get => backColor; set { backColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
         public Color BorderColor { get; set; }
-        public Font Font { get; set; } = Control.DefaultFont;
-        public Color ForeColor { get; set; }
+        public Font Font { get => font; set { font = value; Changed?.Invoke(this, EventArgs.Empty); } }
+        public Color ForeColor { get => foreColor; set { foreColor = value; Changed?.Invoke(this, EventArgs.Empty); } }
+
+        /// <summary>Shows the set colours and font on a control, now and whenever they change.</summary>
+        internal void Bind(Control target)
+        {
+            void apply()
+            {
+                // Controls that cannot be see-through keep their own colour for a transparent one.
+                if (!backColor.IsEmpty && (backColor.A == 255 || target is Label || target is Panel || target is ButtonBase)) target.BackColor = backColor;
+                if (!foreColor.IsEmpty) target.ForeColor = foreColor;
+                if (font != null && font != Control.DefaultFont) target.Font = font;
+            }
+            Changed += (s, e) => apply();
+            apply();
+        }
         public Image Image { get; set; }
         public AppearanceOptions Options { get; } = new AppearanceOptions();
         public TextOptions TextOptions { get; } = new TextOptions();
@@ -220,21 +237,25 @@ namespace DevExpress.Utils
         public ToolTipType ToolTipType { get; set; }
         public event ToolTipControllerGetActiveObjectInfoEventHandler GetActiveObjectInfo;
 
-        /// <summary>Called by controls whose ToolTipController is this one.</summary>
-        public void Serve(Control control)
+        /// <summary>Called by controls whose ToolTipController is this one; surface is the part that gets the mouse
+        /// (the control itself, or the native control it hosts).</summary>
+        internal void Serve(Control control, Control surface = null)
         {
-            if (control == null || !served.Add(control)) return;
-            control.MouseMove += (s, e) =>
+            surface = surface ?? control;
+            if (control == null || !served.Add(surface)) return;
+            surface.MouseMove += (s, e) =>
             {
+                SelectedControl = control;
                 if (GetActiveObjectInfo == null) return;
-                var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, e.Location);
+                var p = control.PointToClient(surface.PointToScreen(e.Location));
+                var args = new ToolTipControllerGetActiveObjectInfoEventArgs(control, p);
                 GetActiveObjectInfo(this, args);
-                if (args.Info == null) { lastObject = null; tip.Hide(control); return; }
+                if (args.Info == null) { lastObject = null; tip.Hide(surface); return; }
                 if (Equals(args.Info.Object, lastObject)) return;
                 lastObject = args.Info.Object;
-                tip.Show(args.Info.Text, control, e.Location.X + 12, e.Location.Y + 18);
+                tip.Show(args.Info.Text, surface, e.Location.X + 12, e.Location.Y + 18);
             };
-            control.MouseLeave += (s, e) => { lastObject = null; tip.Hide(control); };
+            surface.MouseLeave += (s, e) => { lastObject = null; tip.Hide(surface); };
         }
 
         public void ShowHint(string text, Point screenPoint)
@@ -293,8 +314,6 @@ namespace DevExpress.Utils.Taskbar
     /// <summary>Windows taskbar helper; the overlay icon only holds its value.</summary>
     public class TaskbarAssistant : Component
     {
-        public TaskbarAssistant() { }
-        public TaskbarAssistant(IContainer container) { container?.Add(this); }
         public Image OverlayIcon { get; set; }
         public Control ParentControl { get; set; }
     }
