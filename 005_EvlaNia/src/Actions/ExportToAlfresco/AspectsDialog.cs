@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using RaltaVik;
-using EvlaNia.Actions.ExportToFolder;
+using EvlaNia.Actions.Validate;
 
 namespace EvlaNia.Actions.ExportToAlfresco
 {
@@ -9,7 +9,7 @@ namespace EvlaNia.Actions.ExportToAlfresco
     /// Chooses the aspects added to exported documents from those the connected repository offers.
     /// AspectIds holds the chosen ids after OK.
     /// </summary>
-    public class AspectsDialog : PlainSetupForm
+    public class AspectsDialog : PlainSetupDialog
     {
         private readonly CheckedListBox lstAspects = new CheckedListBox { CheckOnClick = true, Height = 240 };
 
@@ -21,11 +21,11 @@ namespace EvlaNia.Actions.ExportToAlfresco
             foreach (Aspect aspect in connector.GetAspects())
                 lstAspects.Items.Add(aspect, aspectIds.Contains(aspect.Id));
             Row("Aspects", lstAspects);
-            Buttons(() =>
-            {
-                AspectIds = lstAspects.CheckedItems.Cast<Aspect>().Select(aspect => aspect.Id).ToArray();
-                return true;
-            });
+        }
+
+        protected override void Save()
+        {
+            AspectIds = lstAspects.CheckedItems.Cast<Aspect>().Select(aspect => aspect.Id).ToArray();
         }
     }
 }

@@ -1,6 +1,7 @@
+using System;
 using System.Linq;
 using System.Windows.Forms;
-using EvlaNia.Actions.ExportToFolder;
+using EvlaNia.Actions.Validate;
 
 namespace EvlaNia.Actions.ExportToAlfresco
 {
@@ -9,17 +10,18 @@ namespace EvlaNia.Actions.ExportToAlfresco
     /// and reads a folder's subfolders when it is opened. Folder is the chosen path below the root
     /// ("/" for the root itself), the form the export's repository setting takes.
     /// </summary>
-    public class BrowseAlfrescoRepositoryDialog : PlainSetupForm
+    public class BrowseAlfrescoRepositoryDialog : PlainSetupDialog
     {
         private readonly TreeView treeFolders = new TreeView { Height = 300, HideSelection = false };
+        private readonly Folder m_Root;
 
         public string Folder { get; private set; }
 
         public BrowseAlfrescoRepositoryDialog(AlfrescoConnector connector, string folder) : base("Repository")
         {
             Folder = folder;
-            Folder root = connector.MainRepository;
-            treeFolders.Nodes.Add(Node(root));
+            m_Root = connector.MainRepository;
+            treeFolders.Nodes.Add(Node(m_Root));
             treeFolders.BeforeExpand += (sender, e) =>
             {
                 // The placeholder child is replaced by the folder's subfolders on first opening.
@@ -31,13 +33,13 @@ namespace EvlaNia.Actions.ExportToAlfresco
             };
             treeFolders.Nodes[0].Expand();
             Row("Folder", treeFolders);
-            Buttons(() =>
-            {
-                if (treeFolders.SelectedNode == null) return false;
-                string path = ((Folder)treeFolders.SelectedNode.Tag).Path;
-                Folder = path.Length > root.Path.Length ? path.Substring(root.Path.Length) : "/";
-                return true;
-            });
+        }
+
+        protected override void Save()
+        {
+            if (treeFolders.SelectedNode == null) throw new Exception("Please select a folder.");
+            string path = ((Folder)treeFolders.SelectedNode.Tag).Path;
+            Folder = path.Length > m_Root.Path.Length ? path.Substring(m_Root.Path.Length) : "/";
         }
 
         private static TreeNode Node(Folder folder)

@@ -1,8 +1,7 @@
 using System;
-using System.Linq;
-using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using RaltaVik;
-using EvlaNia.Actions.ExportToFolder;
+using EvlaNia.Actions.Validate;
 using EvlaNia.Controls;
 using EvlaNia.Document;
 using EvlaNia.Evaluate.Values;
@@ -15,26 +14,29 @@ namespace EvlaNia.Actions.ExportToBox
     /// used in the subfolder. The preview names a file of the chosen sources (prefix) with the export
     /// extensions (suffix).
     /// </summary>
-    public class SubfolderDialog : PlainSetupForm
+    public class SubfolderDialog : PlainSetupDialog
     {
+        private readonly SubfolderSettings m_Subfolder;
+        private readonly ComboBoxEdit lstField;
+        private readonly FormulaMultiLine txtName;
+
         public SubfolderDialog(AppSettings appSettings, SubfolderSettings subfolder, ServerInfo serverInfo, Field[] fields, string prefix, string suffix)
-            : base("Subfolder")
+            : base("Subfolder - Setup")
         {
+            m_Subfolder = subfolder;
             var evaluator = new EvaluateFileFileName();
             evaluator.Evaluate(serverInfo, WfDocument.PreviewDocument(DateTime.Now - TimeSpan.FromMinutes(10), fields), null, 1, suffix);
             evaluator.ImportFileLabel = prefix;
-
-            var lstField = Row("Subfolder id field", List(new object[] { "" }.Concat(fields).ToArray()));
-            lstField.SelectedItem = fields.FirstOrDefault(field => field.Id == subfolder.SubfolderId) ?? (object)"";
-            var txtName = Row("File name", new FormulaMultiLine { Height = 40, Evaluator = evaluator });
+            lstField = FieldChoice("Subfolder id field", fields, subfolder.SubfolderId);
+            txtName = Row("File name", new FormulaMultiLine { Height = 40, Evaluator = evaluator });
             txtName.Value = subfolder.SubfolderName;
-            Buttons(() =>
-            {
-                string[] name = txtName.Value;
-                subfolder.SubfolderId = (lstField.SelectedItem as Field)?.Id ?? Guid.Empty;
-                subfolder.SubfolderName = name;
-                return true;
-            });
+        }
+
+        protected override void Save()
+        {
+            string[] name = txtName.Value;
+            m_Subfolder.SubfolderId = FieldId(lstField);
+            m_Subfolder.SubfolderName = name;
         }
     }
 }

@@ -1,7 +1,7 @@
 using System.Linq;
 using System.Windows.Forms;
 using RaltaVik;
-using EvlaNia.Actions.ExportToFolder;
+using EvlaNia.Actions.Validate;
 
 namespace EvlaNia.Actions.ExportToEmail
 {
@@ -10,22 +10,16 @@ namespace EvlaNia.Actions.ExportToEmail
     /// address and the name on two lines ("a@x\r\nName"), as the email export reads it; rows
     /// without an address are dropped.
     /// </summary>
-    public class CcListSetupDialog : PlainSetupForm
+    public class CcListSetupDialog : PlainSetupDialog
     {
-        private readonly DataGridView lstCc = new DataGridView { Height = 200, AllowUserToAddRows = true, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+        private readonly DataGridView lstCc = new DataGridView { Height = 200, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
+        private string[] m_Cc = new string[0];
 
-        public CcListSetupDialog(AppSettings appSettings) : base("CC")
+        public CcListSetupDialog(AppSettings appSettings) : base("CC - Setup")
         {
             lstCc.Columns.Add("Address", "Address");
             lstCc.Columns.Add("Name", "Name");
             Row("Recipients", lstCc);
-            Buttons(() =>
-            {
-                Cc = lstCc.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow)
-                    .Select(row => ((string)row.Cells[0].Value ?? "").Trim() + "\r\n" + ((string)row.Cells[1].Value ?? "").Trim())
-                    .Where(entry => !entry.StartsWith("\r\n")).ToArray();
-                return true;
-            });
         }
 
         public string[] Cc
@@ -42,6 +36,12 @@ namespace EvlaNia.Actions.ExportToEmail
                 }
             }
         }
-        private string[] m_Cc = new string[0];
+
+        protected override void Save()
+        {
+            m_Cc = lstCc.Rows.Cast<DataGridViewRow>().Where(row => !row.IsNewRow)
+                .Select(row => ((string)row.Cells[0].Value ?? "").Trim() + "\r\n" + ((string)row.Cells[1].Value ?? "").Trim())
+                .Where(entry => !entry.StartsWith("\r\n")).ToArray();
+        }
     }
 }

@@ -1,7 +1,8 @@
+using System;
 using System.Linq;
-using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using RaltaVik;
-using EvlaNia.Actions.ExportToFolder;
+using EvlaNia.Actions.Validate;
 using EvlaNia.MetaServer;
 
 namespace EvlaNia.Actions.ExportToEmail
@@ -10,25 +11,28 @@ namespace EvlaNia.Actions.ExportToEmail
     /// Lists the image files the HTML email body shows, one a line; a line's position is the
     /// image's index, so empty lines keep their place (only trailing ones are dropped).
     /// </summary>
-    public class HtmlImageSetupDialog : PlainSetupForm
+    public class HtmlImageSetupDialog : PlainSetupDialog
     {
-        private readonly TextBox txtFileNames = new TextBox { Multiline = true, Height = 160, ScrollBars = ScrollBars.Both, WordWrap = false };
+        private readonly MemoEdit txtFileNames;
 
-        public HtmlImageSetupDialog(AppSettings appSettings, ServerInfo serverInfo) : base("Images")
+        public HtmlImageSetupDialog(AppSettings appSettings, ServerInfo serverInfo) : base("Images - Setup")
         {
-            Row("Image files", txtFileNames);
-            Buttons(() => true);
+            txtFileNames = Row("Image files", new MemoEdit { Height = 160 });
         }
 
         public string[] FileNames
         {
             get
             {
-                var lines = txtFileNames.Lines.Select(line => line.Trim()).ToList();
+                var lines = txtFileNames.Text.Split(new[] { "\r\n", "\n" }, StringSplitOptions.None).Select(line => line.Trim()).ToList();
                 while (lines.Count > 0 && lines[lines.Count - 1].Length == 0) lines.RemoveAt(lines.Count - 1);
                 return lines.ToArray();
             }
-            set { txtFileNames.Lines = value ?? new string[0]; }
+            set { txtFileNames.Text = string.Join("\r\n", value ?? new string[0]); }
+        }
+
+        protected override void Save()
+        {
         }
     }
 }

@@ -1,54 +1,52 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using RaltaVik;
-using EvlaNia.Actions.ExportToFolder;
+using EvlaNia.Actions.Validate;
 
 namespace EvlaNia.Actions.ExportToEmail
 {
     /// <summary>
     /// Sets the document thumbnail of the HTML email body: its size, border width and border colour.
     /// </summary>
-    public class HtmlThumbnailSetupDialog : PlainSetupForm
+    public class HtmlThumbnailSetupDialog : PlainSetupDialog
     {
-        private readonly NumericUpDown txtWidth = new NumericUpDown { Minimum = 1, Maximum = 10000 };
-        private readonly NumericUpDown txtHeight = new NumericUpDown { Minimum = 1, Maximum = 10000 };
-        private readonly NumericUpDown txtBorder = new NumericUpDown { Minimum = 0, Maximum = 1000 };
-        private readonly Button btnBorderColor = new Button { Text = "Colour..." };
+        private readonly SpinEdit txtWidth, txtHeight, txtBorder;
+        private readonly SimpleButton btnBorderColor;
 
-        public HtmlThumbnailSetupDialog(AppSettings appSettings) : base("Document thumbnail")
+        public HtmlThumbnailSetupDialog(AppSettings appSettings) : base("Document thumbnail - Setup")
         {
-            Row("Width", txtWidth);
-            Row("Height", txtHeight);
-            Row("Border", txtBorder);
-            Row("Border colour", btnBorderColor).Click += (sender, e) =>
+            txtWidth = Row("Width", new SpinEdit());
+            txtHeight = Row("Height", new SpinEdit());
+            txtBorder = Row("Border", new SpinEdit());
+            btnBorderColor = Row("Border colour", new SimpleButton { Text = "Colour..." });
+            btnBorderColor.Click += (sender, e) =>
             {
                 using (var dialog = new ColorDialog { Color = btnBorderColor.BackColor })
                     if (DialogResult.OK == dialog.ShowDialog(this)) btnBorderColor.BackColor = dialog.Color;
             };
-            Buttons(() => true);
         }
 
         public Size ThumbnailSize
         {
             get { return new Size((int)txtWidth.Value, (int)txtHeight.Value); }
-            set
-            {
-                txtWidth.Value = Math.Min(Math.Max(value.Width, 1), 10000);
-                txtHeight.Value = Math.Min(Math.Max(value.Height, 1), 10000);
-            }
+            set { txtWidth.Value = value.Width; txtHeight.Value = value.Height; }
         }
 
         public int ThumbnailBorder
         {
             get { return (int)txtBorder.Value; }
-            set { txtBorder.Value = Math.Min(Math.Max(value, 0), 1000); }
+            set { txtBorder.Value = value; }
         }
 
         public Color ThumbnailBorderColor
         {
             get { return btnBorderColor.BackColor; }
             set { btnBorderColor.BackColor = value; }
+        }
+
+        protected override void Save()
+        {
         }
     }
 }

@@ -1,6 +1,7 @@
 using System;
-using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using RaltaVik;
+using EvlaNia.Actions.Validate;
 
 namespace EvlaNia.Actions.ExportToFolder
 {
@@ -8,25 +9,31 @@ namespace EvlaNia.Actions.ExportToFolder
     /// Edits the proxy of an FTP/SFTP destination in place: its type (from the names the caller
     /// offers for the chosen protocol), host, port, user name and password. Cancel leaves it as it was.
     /// </summary>
-    public class ProxySetupDialog : PlainSetupForm
+    public class ProxySetupDialog : PlainSetupDialog
     {
-        public ProxySetupDialog(AppSettings appSettings, ProxySettings proxy, string[] proxyTypeNames) : base("Proxy")
+        private readonly ProxySettings m_Proxy;
+        private readonly ComboBoxEdit lstProxyType;
+        private readonly TextEdit txtHost, txtUserName, txtPassword;
+        private readonly SpinEdit txtPort;
+
+        public ProxySetupDialog(AppSettings appSettings, ProxySettings proxy, string[] proxyTypeNames) : base("Proxy - Setup")
         {
-            var lstProxyType = Row("Type", List(proxyTypeNames));
-            var txtHost = Row("Host", new TextBox { Text = proxy.ProxyHost });
-            var txtPort = Row("Port", new NumericUpDown { Minimum = 0, Maximum = 65535, Value = Math.Min(Math.Max(proxy.ProxyPort, 0), 65535) });
-            var txtUserName = Row("User name", new TextBox { Text = proxy.ProxyUserName });
-            var txtPassword = Row("Password", new TextBox { Text = proxy.ProxyPassword, UseSystemPasswordChar = true });
-            lstProxyType.SelectedIndex = proxy.ProxyType < proxyTypeNames.Length ? proxy.ProxyType : -1;
-            Buttons(() =>
-            {
-                proxy.ProxyType = Math.Max(lstProxyType.SelectedIndex, 0);
-                proxy.ProxyHost = txtHost.Text.Trim();
-                proxy.ProxyPort = (int)txtPort.Value;
-                proxy.ProxyUserName = txtUserName.Text.Trim();
-                proxy.ProxyPassword = txtPassword.Text;
-                return true;
-            });
+            m_Proxy = proxy;
+            lstProxyType = Choice("Type", proxyTypeNames, proxy.ProxyType);
+            txtHost = Row("Host", new TextEdit { Text = proxy.ProxyHost });
+            txtPort = Row("Port", new SpinEdit { Value = proxy.ProxyPort });
+            txtUserName = Row("User name", new TextEdit { Text = proxy.ProxyUserName });
+            txtPassword = Row("Password", new TextEdit { Text = proxy.ProxyPassword });
+            txtPassword.Properties.PasswordChar = '*';
+        }
+
+        protected override void Save()
+        {
+            m_Proxy.ProxyType = Math.Max(lstProxyType.SelectedIndex, 0);
+            m_Proxy.ProxyHost = txtHost.Text.Trim();
+            m_Proxy.ProxyPort = (int)txtPort.Value;
+            m_Proxy.ProxyUserName = txtUserName.Text.Trim();
+            m_Proxy.ProxyPassword = txtPassword.Text;
         }
     }
 }

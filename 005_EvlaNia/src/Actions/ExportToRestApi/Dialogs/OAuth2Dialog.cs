@@ -1,9 +1,9 @@
 using System;
-using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using RaltaVik;
-using EvlaNia.Actions.ExportToFolder;
+using EvlaNia.Actions.Validate;
 using EvlaNia.MetaServer;
 
 namespace EvlaNia.Actions.ExportToRestApi.Dialogs
@@ -13,37 +13,28 @@ namespace EvlaNia.Actions.ExportToRestApi.Dialogs
     /// parameters, one "name=value" a line) and signs in: the tokens of a completed sign-in are
     /// kept on the server under the export's instance id, and the outcome is kept in Result.
     /// </summary>
-    public class OAuth2Dialog : PlainSetupForm
+    public class OAuth2Dialog : PlainSetupDialog
     {
-        public OAuth2Dialog(AppSettings appSettings, ServerInfo serverInfo, Guid instanceId, OAuth2Settings settings) : base("OAuth2")
-        {
-            var txtProvider = Row("Provider", new TextBox { Text = settings.Provider });
-            var txtAuthorizationUrl = Row("Authorization URL", new TextBox { Text = settings.AuthorizationUrl });
-            var txtTokenUrl = Row("Token URL", new TextBox { Text = settings.TokenUrl });
-            var txtClientId = Row("Client id", new TextBox { Text = settings.ClientId });
-            var txtClientSecret = Row("Client secret", new TextBox { Text = settings.ClientSecret, UseSystemPasswordChar = true });
-            var txtRedirectUrl = Row("Redirect URL", new TextBox { Text = settings.RedirectUrl });
-            var txtScope = Row("Scope", new TextBox { Text = settings.Scope });
-            var txtParameters = Row("Parameters", new TextBox { Multiline = true, Height = 80, Text = string.Join("\r\n", settings.Parameters.Select(kvp => kvp.Key + "=" + kvp.Value)) });
-            var lblResult = Row("Result", new Label { Text = settings.Result, AutoSize = true });
+        private readonly OAuth2Settings m_Settings;
+        private readonly TextEdit txtProvider, txtAuthorizationUrl, txtTokenUrl, txtClientId, txtClientSecret, txtRedirectUrl, txtScope;
+        private readonly MemoEdit txtParameters;
 
-            Func<bool> save = () =>
+        public OAuth2Dialog(AppSettings appSettings, ServerInfo serverInfo, Guid instanceId, OAuth2Settings settings) : base("OAuth2 - Setup")
+        {
+            m_Settings = settings;
+            txtProvider = Row("Provider", new TextEdit { Text = settings.Provider });
+            txtAuthorizationUrl = Row("Authorization URL", new TextEdit { Text = settings.AuthorizationUrl });
+            txtTokenUrl = Row("Token URL", new TextEdit { Text = settings.TokenUrl });
+            txtClientId = Row("Client id", new TextEdit { Text = settings.ClientId });
+            txtClientSecret = Row("Client secret", new TextEdit { Text = settings.ClientSecret });
+            txtClientSecret.Properties.PasswordChar = '*';
+            txtRedirectUrl = Row("Redirect URL", new TextEdit { Text = settings.RedirectUrl });
+            txtScope = Row("Scope", new TextEdit { Text = settings.Scope });
+            txtParameters = Row("Parameters", new MemoEdit { Height = 80, Text = string.Join("\r\n", settings.Parameters.Select(kvp => kvp.Key + "=" + kvp.Value)) });
+            var lblResult = Row("Result", new LabelControl { Text = settings.Result });
+            Row("", new SimpleButton { Text = "Login..." }).Click += (sender, e) =>
             {
-                settings.Provider = txtProvider.Text.Trim();
-                settings.AuthorizationUrl = txtAuthorizationUrl.Text.Trim();
-                settings.TokenUrl = txtTokenUrl.Text.Trim();
-                settings.ClientId = txtClientId.Text.Trim();
-                settings.ClientSecret = txtClientSecret.Text;
-                settings.RedirectUrl = txtRedirectUrl.Text.Trim();
-                settings.Scope = txtScope.Text.Trim();
-                settings.Parameters = txtParameters.Lines.Where(line => line.Contains("="))
-                    .Select(line => line.Split(new[] { '=' }, 2)).GroupBy(pair => pair[0].Trim())
-                    .ToDictionary(group => group.Key, group => group.Last()[1].Trim());
-                return true;
-            };
-            Row("", new Button { Text = "Login..." }).Click += (sender, e) =>
-            {
-                save();
+                Save();
                 var user = new RestUser();
                 using (var dialog = new LoginDialog(settings, user))
                 {
@@ -52,7 +43,20 @@ namespace EvlaNia.Actions.ExportToRestApi.Dialogs
                     settings.Result = lblResult.Text = dialog.Response;
                 }
             };
-            Buttons(save);
+        }
+
+        protected override void Save()
+        {
+            m_Settings.Provider = txtProvider.Text.Trim();
+            m_Settings.AuthorizationUrl = txtAuthorizationUrl.Text.Trim();
+            m_Settings.TokenUrl = txtTokenUrl.Text.Trim();
+            m_Settings.ClientId = txtClientId.Text.Trim();
+            m_Settings.ClientSecret = txtClientSecret.Text;
+            m_Settings.RedirectUrl = txtRedirectUrl.Text.Trim();
+            m_Settings.Scope = txtScope.Text.Trim();
+            m_Settings.Parameters = txtParameters.Text.Split(new[] { "\r\n", "\n" }, StringSplitOptions.RemoveEmptyEntries).Where(line => line.Contains("="))
+                .Select(line => line.Split(new[] { '=' }, 2)).GroupBy(pair => pair[0].Trim())
+                .ToDictionary(group => group.Key, group => group.Last()[1].Trim());
         }
     }
 }

@@ -1,11 +1,11 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
-using System.Linq;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using RaltaVik;
-using EvlaNia.Actions.ExportToFolder;
 using EvlaNia.Actions.ExportToFolder.Formatter;
+using EvlaNia.Actions.Validate;
 using EvlaNia.Controls;
 using EvlaNia.Document;
 using EvlaNia.Evaluate;
@@ -19,63 +19,60 @@ namespace EvlaNia.Actions.ExportToWebServer.WebServer.Zaaksysteem
     /// the case number and take the replies, the file name formula, timeouts, logging, and the
     /// case, case user and document mappings (name and formula, one row each).
     /// </summary>
-    public class ZaaksysteemSetupDialog : PlainSetupForm
+    public class ZaaksysteemSetupDialog : PlainSetupDialog
     {
+        private readonly ZaaksysteemSettings m_Settings;
         private readonly EvaluateMenu m_Menu = new EvaluateMenu();
+        private readonly TextEdit txtUrl, txtApiKey, txtApiInterface;
+        private readonly ComboBoxEdit lstZaaknummer, lstReplyNumber, lstEmailAddress;
+        private readonly FormulaMultiLine txtFileName;
+        private readonly SpinEdit txtTimeout, txtRetryDelay;
+        private readonly CheckEdit chkLog;
+        private readonly DataGridView lstCase, lstCaseUser, lstDocument;
 
         public ZaaksysteemSetupDialog(AppSettings appSettings, ZaaksysteemSettings settings, ServerInfo serverInfo, DateTime setupStart, Field[] fields)
-            : base(settings.Label)
+            : base(settings.Label + " - Setup")
         {
+            m_Settings = settings;
             var evaluator = new EvaluateDocument(null, EvaluateText.SyntaxType.Text);
             evaluator.Evaluate(serverInfo, WfDocument.PreviewDocument(setupStart - TimeSpan.FromMinutes(10), fields), (SelectedFile)null, new SeparatePageInfo { PageIndex = -1, PageSizeCm = new SizeF(21f, 29.7f) });
             m_Menu.Evaluator = evaluator;
 
-            var txtUrl = Row("URL", new TextBox { Text = settings.Url });
-            var txtApiKey = Row("API key", new TextBox { Text = settings.ApiKey });
-            var txtApiInterface = Row("API interface", new TextBox { Text = settings.ApiInterface });
-            var lstZaaknummer = Row("Case number field", FieldList(fields, settings.Zaaknummer));
-            var txtFileName = Row("File name", new FormulaMultiLine { Height = 40, Evaluator = evaluator });
+            txtUrl = Row("URL", new TextEdit { Text = settings.Url });
+            txtApiKey = Row("API key", new TextEdit { Text = settings.ApiKey });
+            txtApiInterface = Row("API interface", new TextEdit { Text = settings.ApiInterface });
+            lstZaaknummer = FieldChoice("Case number field", fields, settings.Zaaknummer);
+            txtFileName = Row("File name", new FormulaMultiLine { Height = 40, Evaluator = evaluator });
             txtFileName.Value = settings.FileName;
-            var txtTimeout = Row("Timeout (s)", new NumericUpDown { Minimum = 1, Maximum = 3600, Value = Math.Min(Math.Max(settings.TimeoutSeconds, 1), 3600) });
-            var txtRetryDelay = Row("Retry delay (s)", new NumericUpDown { Minimum = 0, Maximum = 3600, Value = Math.Min(Math.Max(settings.RetryDelaySeconds, 0), 3600) });
-            var chkLog = Row("", new CheckBox { Text = "Log", Checked = settings.Log });
-            var lstCase = Row("Case", Mapping(settings.MappingCase));
-            var lstCaseUser = Row("Case user", Mapping(settings.MappingCaseUser));
-            var lstDocument = Row("Document", Mapping(settings.MappingDocument));
-            var lstReplyNumber = Row("Reply number field", FieldList(fields, settings.ReplyNumber));
-            var lstEmailAddress = Row("Email address field", FieldList(fields, settings.EmailAddress));
-
-            Buttons(() =>
-            {
-                // Mappings and the file name are read first: an invalid formula throws before anything is kept.
-                string[] fileName = txtFileName.Value;
-                IDictionary<string, string[]> mappingCase = Mapping(lstCase), mappingCaseUser = Mapping(lstCaseUser), mappingDocument = Mapping(lstDocument);
-                settings.Url = txtUrl.Text.Trim();
-                settings.ApiKey = txtApiKey.Text.Trim();
-                settings.ApiInterface = txtApiInterface.Text.Trim();
-                settings.Zaaknummer = FieldId(lstZaaknummer);
-                settings.FileName = fileName;
-                settings.TimeoutSeconds = (int)txtTimeout.Value;
-                settings.RetryDelaySeconds = (int)txtRetryDelay.Value;
-                settings.Log = chkLog.Checked;
-                settings.MappingCase = mappingCase;
-                settings.MappingCaseUser = mappingCaseUser;
-                settings.MappingDocument = mappingDocument;
-                settings.ReplyNumber = FieldId(lstReplyNumber);
-                settings.EmailAddress = FieldId(lstEmailAddress);
-                return true;
-            });
+            txtTimeout = Row("Timeout (s)", new SpinEdit { Value = settings.TimeoutSeconds });
+            txtRetryDelay = Row("Retry delay (s)", new SpinEdit { Value = settings.RetryDelaySeconds });
+            chkLog = Row("", new CheckEdit { Text = "Log", Checked = settings.Log });
+            lstCase = Row("Case", Mapping(settings.MappingCase));
+            lstCaseUser = Row("Case user", Mapping(settings.MappingCaseUser));
+            lstDocument = Row("Document", Mapping(settings.MappingDocument));
+            lstReplyNumber = FieldChoice("Reply number field", fields, settings.ReplyNumber);
+            lstEmailAddress = FieldChoice("Email address field", fields, settings.EmailAddress);
         }
 
-        /// <summary>The document's fields, with an empty first entry for "none" (Guid.Empty).</summary>
-        private static ComboBox FieldList(Field[] fields, Guid selected)
+        protected override void Save()
         {
-            var list = List(new object[] { "" }.Concat(fields).ToArray());
-            list.SelectedItem = fields.FirstOrDefault(field => field.Id == selected) ?? (object)"";
-            return list;
+            // Mappings and the file name are read first: an invalid formula throws before anything is kept.
+            string[] fileName = txtFileName.Value;
+            IDictionary<string, string[]> mappingCase = Mapping(lstCase), mappingCaseUser = Mapping(lstCaseUser), mappingDocument = Mapping(lstDocument);
+            m_Settings.Url = txtUrl.Text.Trim();
+            m_Settings.ApiKey = txtApiKey.Text.Trim();
+            m_Settings.ApiInterface = txtApiInterface.Text.Trim();
+            m_Settings.Zaaknummer = FieldId(lstZaaknummer);
+            m_Settings.FileName = fileName;
+            m_Settings.TimeoutSeconds = (int)txtTimeout.Value;
+            m_Settings.RetryDelaySeconds = (int)txtRetryDelay.Value;
+            m_Settings.Log = chkLog.Checked;
+            m_Settings.MappingCase = mappingCase;
+            m_Settings.MappingCaseUser = mappingCaseUser;
+            m_Settings.MappingDocument = mappingDocument;
+            m_Settings.ReplyNumber = FieldId(lstReplyNumber);
+            m_Settings.EmailAddress = FieldId(lstEmailAddress);
         }
-
-        private static Guid FieldId(ComboBox list) => (list.SelectedItem as Field)?.Id ?? Guid.Empty;
 
         private DataGridView Mapping(IDictionary<string, string[]> mapping)
         {

@@ -1,53 +1,52 @@
 using System;
 using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using RaltaVik;
+using EvlaNia.Actions.ExportToFolder.Formatter;
+using EvlaNia.Actions.Validate;
 using EvlaNia.Controls;
 using EvlaNia.Evaluate.Values;
 using EvlaNia.MetaServer;
-using EvlaNia.Actions.ExportToFolder;
-using EvlaNia.Actions.ExportToFolder.Formatter;
 
 namespace EvlaNia.Actions.ExportToEmail.Formatter.Attachment.Custom
 {
     /// <summary>
-    /// Setup of the custom attachment index file: its extension and encoding, and the header, content
+    /// Setup of the custom attachment index file: its extension and encoding, the header, content
     /// and footer formulas, and whether the content is written raw.
     /// </summary>
-    public class ACustomSetupDialog : PlainSetupForm
+    public class ACustomSetupDialog : PlainSetupDialog
     {
-        private readonly ComboBox lstExtension = new ComboBox();
-        private readonly ComboBox lstEncoding = List(Enum.GetNames(typeof(CustomDocument.Encoding)));
-        private readonly FormulaMultiLine txtHeader = new FormulaMultiLine { Height = 80 };
-        private readonly FormulaMultiLine txtContent = new FormulaMultiLine { Height = 80 };
-        private readonly FormulaMultiLine txtFooter = new FormulaMultiLine { Height = 80 };
-        private readonly CheckBox chkRawContent = new CheckBox { Text = "Raw content" };
+        private readonly FormatterACustomSettings m_Settings;
+        private readonly ComboBoxEdit lstExtension, lstEncoding;
+        private readonly FormulaMultiLine txtHeader, txtContent, txtFooter;
+        private readonly CheckEdit chkRawContent;
 
         public ACustomSetupDialog(AppSettings appSettings, FormatterACustomSettings settings, bool allowUpdate, ServerInfo serverInfo, DateTime setupStart, Field[] fields, int maxPreviewLineCount)
-            : base("Custom attachment index")
+            : base("Custom attachment index - Setup")
         {
-            lstExtension.Items.AddRange(new object[] { "CSV", "DAT", "HTM", "HTML", "JSON", "TXT", "XML" });
-            foreach (FormulaMultiLine formula in new[] { txtHeader, txtContent, txtFooter })
-                formula.Evaluator = new EvaluateAIndexContent(appSettings, fields);
+            m_Settings = settings;
+            lstExtension = Choice("Extension", new object[] { "CSV", "DAT", "HTM", "HTML", "JSON", "TXT", "XML" }, -1);
+            lstExtension.Properties.TextEditStyle = DevExpress.XtraEditors.Controls.TextEditStyles.Standard;
+            lstExtension.Text = settings.FileExtension.TrimStart('.');
+            lstEncoding = Choice("Encoding", Enum.GetNames(typeof(CustomDocument.Encoding)), (int)settings.Encoding);
+            txtHeader = Row("Header", new FormulaMultiLine { Height = 80, Evaluator = new EvaluateAIndexContent(appSettings, fields) });
+            txtContent = Row("Content", new FormulaMultiLine { Height = 80, Evaluator = new EvaluateAIndexContent(appSettings, fields) });
+            txtFooter = Row("Footer", new FormulaMultiLine { Height = 80, Evaluator = new EvaluateAIndexContent(appSettings, fields) });
+            txtHeader.Value = settings.Header;
+            txtContent.Value = settings.Content;
+            txtFooter.Value = settings.Footer;
+            chkRawContent = Row("", new CheckEdit { Text = "Raw content", Checked = settings.RawContent });
+        }
 
-            Row("Extension", lstExtension).Text = settings.FileExtension.TrimStart('.');
-            Row("Encoding", lstEncoding).SelectedIndex = (int)settings.Encoding;
-            Row("Header", txtHeader).Value = settings.Header;
-            Row("Content", txtContent).Value = settings.Content;
-            Row("Footer", txtFooter).Value = settings.Footer;
-            Row("", chkRawContent).Checked = settings.RawContent;
-
-            Buttons(() =>
-            {
-                // Reading a formula throws when it is invalid, before anything is kept.
-                string[] header = txtHeader.Value, content = txtContent.Value, footer = txtFooter.Value;
-                settings.FileExtension = "." + lstExtension.Text.Trim();
-                settings.Encoding = (CustomDocument.Encoding)lstEncoding.SelectedIndex;
-                settings.Header = header;
-                settings.Content = content;
-                settings.Footer = footer;
-                settings.RawContent = chkRawContent.Checked;
-                return true;
-            });
+        protected override void Save()
+        {
+            string[] header = txtHeader.Value, content = txtContent.Value, footer = txtFooter.Value;
+            m_Settings.FileExtension = "." + lstExtension.Text.Trim();
+            m_Settings.Encoding = (CustomDocument.Encoding)lstEncoding.SelectedIndex;
+            m_Settings.Header = header;
+            m_Settings.Content = content;
+            m_Settings.Footer = footer;
+            m_Settings.RawContent = chkRawContent.Checked;
         }
     }
 }
