@@ -244,7 +244,7 @@ namespace EvlaNia.Actions.ExportToDocuWare
             // Only the extension is lowercased. For example, "Scan.PDF" becomes "Scan.pdf"; the
             // rest of the path is unchanged.
             var file = new System.IO.FileInfo(System.IO.Path.ChangeExtension(sourceFileName, System.IO.Path.GetExtension(sourceFileName)?.ToLower()));
-            var document = fileCabinet.UploadDocument(new Document() { Fields = docIndexFields }, new System.IO.FileInfo[] { file });
+            var document = fileCabinet.UploadDocument(new global::DocuWare.Platform.ServerClient.Document() { Fields = docIndexFields }, new System.IO.FileInfo[] { file });
 
             // A trailing slash on the base address is trimmed so the web client path is not joined
             // with a double slash.
@@ -423,18 +423,18 @@ namespace EvlaNia.Actions.ExportToDocuWare
             return new DbRecords(fields, Array.Empty<string[]>());
         }
 
-        private List<Document> ListAllDocuments(string fileCabinetId, int? count = 10000)
+        private List<global::DocuWare.Platform.ServerClient.Document> ListAllDocuments(string fileCabinetId, int? count = 10000)
         {
             // Each request asks for at most count documents. Further pages are fetched by
             // GetAllDocuments. .Result blocks until each reply arrives.
             var result = m_Connection.GetFromDocumentsForDocumentsQueryResultAsync(fileCabinetId, count: count).Result;
 
-            var documents = new List<Document>();
+            var documents = new List<global::DocuWare.Platform.ServerClient.Document>();
             GetAllDocuments(result, documents);
             return documents;
         }
 
-        private static void GetAllDocuments(DocumentsQueryResult queryResult, List<Document> documents)
+        private static void GetAllDocuments(DocumentsQueryResult queryResult, List<global::DocuWare.Platform.ServerClient.Document> documents)
         {
             documents.AddRange(queryResult.Items);
             // Pages are followed recursively until the server gives no next link, so every
