@@ -12,6 +12,7 @@ using EvlaNia.Tasks.DbSync;
 using EvlaNia.Tasks.Files.DeleteOld;
 using EvlaNia.Tasks.RestartActions;
 using EvlaNia.Tasks.RestartServer;
+using EvlaNia.Tasks.RetryAction;
 using EvlaNia.Tasks.Trigger;
 
 
@@ -343,11 +344,11 @@ namespace EvlaNia
         /// </summary>
         public static ITaskSettings[] DeleteRunNow(ITaskSettings[] actions)
         {
-            // Drops only TaskTriggerSettings that both start Immediately and have the RunNow
+            // Drops only TaskTriggerSettings that both start Automatic and have the RunNow
             // schedule; everything else keeps its order.
             return actions
                 .Select(action => new {action, trigger = action as TaskTriggerSettings})
-                .Where(a => a.trigger == null || a.trigger.Start != TaskTriggerSettings.ScheduleStart.Immediately ||
+                .Where(a => a.trigger == null || a.trigger.Start != TaskTriggerSettings.StartType.Automatic ||
                             TaskTriggerSettings.ScheduleType.RunNow != a.trigger.Schedule)
                 .Select(a => a.action)
                 .ToArray();

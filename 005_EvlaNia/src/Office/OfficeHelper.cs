@@ -37,9 +37,9 @@ namespace EvlaNia.Office
             _httpClient.DefaultRequestHeaders.Accept.Add(new MediaTypeWithQualityHeaderValue("application/json"));
         }
 
-        internal static Msal.MsalWebViewHelper MsalWebViewHelper(string userName)
+        internal static global::MsalWebViewHelper MsalWebViewHelper(string userName)
         {
-            return new Msal.MsalWebViewHelper(OfficeManager.Instance, ClientId, new Uri(_siteUri), RedirectUrl, Scopes, userName);
+            return new global::MsalWebViewHelper(OfficeManager.Instance, ClientId, new Uri(_siteUri), RedirectUrl, Scopes, userName);
         }
 
         /// <summary>

@@ -37,7 +37,7 @@ namespace EvlaNia.Actions.ImportFromFolder
 
         public System.Guid TypeId => new System.Guid("{F71F8C82-D992-4556-B7F6-21C6BE671A40}");
         public string Label => "Import page setup";
-        public string Category => Actions.Category.Settings;
+        public string Category => "Settings";
 
         /// <summary>
         /// Version 0 is the only layout, and it must be read in the same order that Serialize

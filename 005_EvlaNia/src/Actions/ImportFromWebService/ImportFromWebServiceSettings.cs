@@ -24,14 +24,14 @@ namespace EvlaNia.Actions.ImportFromWebService
         /// </summary>
         public Guid TypeId => new Guid("{36FC6784-A982-4537-B370-FCC497F24E58}");
         public string Label => "Import from Web Service";
-        public string Category => Actions.Category.Action;
+        public string Category => "Action";
 
         public int EditingActionIndex { get; set; }
         /// <summary>
         /// Index 0 is the error branch and index 1 is the processed branch, which makes
         /// DefaultNextActionIndex 1 the processed path.
         /// </summary>
-        public string[] NextActionLabels => new[] { Actions.NextActionLabels.Error, Actions.NextActionLabels.Processed };
+        public string[] NextActionLabels => new[] { "Error", "" };
         public int DefaultNextActionIndex => 1;
         public int[][] NextActionOffsets { get; set; }
 

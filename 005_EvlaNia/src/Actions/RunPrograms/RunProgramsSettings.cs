@@ -9,7 +9,7 @@ using MiroNor;
 
 namespace EvlaNia.Actions.RunPrograms {
 
-public class RunProgramsSettings : EvlaNia.IDescActionSettings {
+public class RunProgramsSettings : IDescActionSettings {
   public string Description { get; set; }
   public int   HighlightColorIndex { get; set; }
 

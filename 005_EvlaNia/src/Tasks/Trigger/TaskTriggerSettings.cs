@@ -13,6 +13,9 @@ namespace EvlaNia.Tasks.Trigger
 		public enum StartType
 		{
 			OnSchedule,
+			// The server's "run now" trigger (TaskManager.RunTask) starts this way; it must fire as a
+			// scheduled RunNow does, so it shares OnSchedule's value.
+			Automatic = OnSchedule,
 		}
 
 		public enum ScheduleType
