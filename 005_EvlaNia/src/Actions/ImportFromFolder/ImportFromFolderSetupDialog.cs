@@ -3,14 +3,12 @@ using System.Linq;
 using System.ServiceModel;
 using System.ServiceModel.Description;
 using System.ServiceModel.Discovery;
-using System.Web.Services.Discovery;
 using MiroNor;
 using EvlaNia.Dialogs;
 using DevExpress.Spreadsheet;
 using Newtonsoft.Json.Linq;
 using System.Security.Cryptography;
 using RaltaVik.Extensions;
-using System.Web.Services.Protocols;
 
 namespace EvlaNia.Actions.ImportFromFolder
 {
@@ -112,7 +110,7 @@ namespace EvlaNia.Actions.ImportFromFolder
             settings.DeleteEmptyDirectories = chkDeleteEmptyDirectories.Checked;
 		}
 		
-        public ImportFromFolderSetupDialog(RaltaVik.AppSettings appSettings, ImportFromFolderSettings settings, string actionNumber, EvlaNia.MetaServer.ServerInfo serverInfo, PlugIn.Field[] fields, bool trace)
+        public ImportFromFolderSetupDialog(RaltaVik.AppSettings appSettings, ImportFromFolderSettings settings, string actionNumber, EvlaNia.MetaServer.ServerInfo serverInfo, Field[] fields, bool trace)
         {
             InitializeComponent();
 			Opacity = 0;

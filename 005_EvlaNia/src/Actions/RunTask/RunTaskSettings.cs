@@ -2,7 +2,6 @@ using System;
 using System.Windows.Forms;
 using MiroNor;
 using RaltaVik;
-using MS_Dispatcher;
 using EvlaNia.MetaServer;
 using RaltaVik.Exceptions;
 
