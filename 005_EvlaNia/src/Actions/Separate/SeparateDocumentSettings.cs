@@ -303,7 +303,7 @@ namespace EvlaNia.Actions.Separate
         {
             // Write Input File
 
-            using( var writer = new TextSerializer( Path.Combine( documentActionTempDirectory, "Document.ZALSANOROrganize" ) ) )
+            using( var writer = new TextSerializer( Path.Combine( documentActionTempDirectory, "Document.CBMSOrganize" ) ) )
             {
                 // The header, version 1 and the field order must match what the static Apply reads
                 // in the helper process.
@@ -322,7 +322,7 @@ namespace EvlaNia.Actions.Separate
                 writer.Write( pageCount );
             }
 
-            var outputFile = Path.Combine( documentActionTempDirectory, "Results.ZALSANOROrganize" );
+            var outputFile = Path.Combine( documentActionTempDirectory, "Results.CBMSOrganize" );
             Utilities.DeleteFile( outputFile );
 
 
@@ -437,7 +437,7 @@ namespace EvlaNia.Actions.Separate
                         diskDocument,
                         pageCount );
 
-                using( var writer = new TextSerializer( Path.Combine( documentActionTempDirectory, "Results.ZALSANOROrganize" ) ) )
+                using( var writer = new TextSerializer( Path.Combine( documentActionTempDirectory, "Results.CBMSOrganize" ) ) )
                 {
                     writer.Write( "Processed" );
                     writer.Write( 2 );
@@ -560,7 +560,7 @@ namespace EvlaNia.Actions.Separate
 
         // Operations should not change anything other than SeparateDocument and WfDocument
 
-        public SeparateDocument[] Apply(ServerInfo serverInfo, LicenseInfo licenseInfo, int editingActionIndex, int actionIndex, WfDocument document, DocumentDirectories documentDirectories, int pageCount, PagesFieldValues allPagesFieldValues, string dbManagerModuleId, ReportProgress reportProgress)
+        public SeparateDocument[] Apply(ServerInfo serverInfo, LicenseInfo licenseInfo, int editingActionIndex, int actionIndex, WfDocument document, DocumentDirectories documentDirectories, int pageCount, PagesFieldValues allPagesFieldValues, string dbManagerModuleId, ReportProgress reportProgress = null)
         {
             // Get Document Page Text and Positions
 
@@ -593,20 +593,20 @@ namespace EvlaNia.Actions.Separate
                     // are kept in step by index.
                     switch( pagesFieldValues[pageIndex].GetValue( RotatePageFieldId ).Value.SourceInfo( null ).Orientation )
                     {
-                        case Orientation.LeftToRight:
+                        case Controls.Orientation.LeftToRight:
                             break;
 
-                        case Orientation.RightToLeft:
+                        case Controls.Orientation.RightToLeft:
                             pageIndexes.Add( pageIndex);
                             pageRotations.Add( 180 );
                             break;
 
-                        case Orientation.BottomToTop:
+                        case Controls.Orientation.BottomToTop:
                             pageIndexes.Add( pageIndex );
                             pageRotations.Add( 90 );
                             break;
 
-                        case Orientation.TopToBottom:
+                        case Controls.Orientation.TopToBottom:
                             pageIndexes.Add( pageIndex );
                             pageRotations.Add( 270 );
                             break;

@@ -70,7 +70,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
         {
             get
             {
-                ValidateCsv.WriteTempLog($"FC.Value.Get:{m_Value.Value.Text(wordSeparator: " ")}\r\n", toLogFile: false);
+                ValidateCsv.WriteTempLog($"FC.Value.Get:{m_Value.Value.Text(" ")}\r\n", toLogFile: false);
 
                 return m_Value;
             }
@@ -88,10 +88,10 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
                 {
                     using (var memoryStream = new System.IO.MemoryStream())
                     {
-                        var delimiter = MetaServer.CsvParser.Delimiter(value.Value.Lines[0].Text(trim: true));
+                        var delimiter = EvlaNia.MetaServer.CsvParser.Delimiter(value.Value.Lines[0].Text(trim: true));
 
                         var streamWriter = new System.IO.StreamWriter(memoryStream, System.Text.Encoding.UTF8);
-                        streamWriter.WriteLine(value.Value.Text(wordSeparator: "\r\n", lineSeparator: "", wordGroupSeparator: " ", trim: true));
+                        streamWriter.WriteLine(value.Value.Text("\r\n", "", " ", true));
 
                         streamWriter.Flush();
                         memoryStream.Position = 0;
@@ -99,7 +99,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
                         {
                             var numberOfValues = txtValue.Columns.Count - 1;
                             var lineNumber = 0;
-                            foreach (var listOfcsvValues in MetaServer.CsvParser.ParseEx(streamReader, delimiter, '"', numberOfValues))
+                            foreach (var listOfcsvValues in EvlaNia.MetaServer.CsvParser.ParseEx(streamReader, delimiter, '"', numberOfValues))
                             {
                                 var node = txtValue.AppendNode(null, -1, new LineInfo
                                 {
@@ -159,7 +159,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
 
                 }
 
-                ValidateCsv.WriteTempLog($"FC.Value.Set:{value.Value.Text(wordSeparator: " ")}\r\n", toLogFile: false);
+                ValidateCsv.WriteTempLog($"FC.Value.Set:{value.Value.Text(" ")}\r\n", toLogFile: false);
                 m_Value = new FieldValue(value.Value);
                 ValidateCsv.WriteTempLog("FC.ForceInitialize-before\r\n", toLogFile: false);
                 txtValue.ForceInitialize();
@@ -678,10 +678,10 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
                         break;
                     }
 
-                    var allCsvValues = new List<MetaServer.CsvValue>();
+                    var allCsvValues = new List<EvlaNia.MetaServer.CsvValue>();
                     for (var valueIndex = 0; valueIndex < txtValue.Columns.Count - 1; valueIndex++)
                     {
-                        allCsvValues.Add(new MetaServer.CsvValue() { Value = (string)focusedNode[valueIndex + 1] });
+                        allCsvValues.Add(new EvlaNia.MetaServer.CsvValue() { Value = (string)focusedNode[valueIndex + 1] });
                     }
 
                     var mappedValues2 = new Dictionary<Guid, FieldValue>();
@@ -1020,7 +1020,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
         public void Type(Block block)
         {
             txtValue.CloseEditor();
-            var text = block.Text(wordSeparator: " ");
+            var text = block.Text(" ");
             txtValue.FocusedNode[txtValue.FocusedColumn.AbsoluteIndex] = text;
             if (!string.IsNullOrEmpty(text) && txtValue.FocusedColumn.Tag is ICsvColumn c && c is CsvColumnDatabase)
             {
