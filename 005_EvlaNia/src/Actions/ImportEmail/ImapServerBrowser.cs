@@ -7,6 +7,7 @@ using EvlaNia.Document;
 using EvlaNia.Gmail;
 using EvlaNia.Office;
 using EvlaNia.RebexExt;
+using Imap = EvlaNia.RebexExt.Imap;
 
 namespace EvlaNia.Actions.ImportEmail
 {
