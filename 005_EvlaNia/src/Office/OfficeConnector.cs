@@ -85,6 +85,27 @@ namespace EvlaNia.Office
             m_Helper = new OfficeHelper(UserName);
         }
 
+        /// <summary>
+        /// Renews the connection user's access token once it has run out, through MSAL's silent
+        /// token request (the user's MSAL cache keeps the refresh token); true when the user changed
+        /// and must be saved.
+        /// </summary>
+        public static bool RefreshTokens(OfficeConnection connection)
+        {
+            lock (connection.User)
+            {
+                OfficeUser user = connection.User;
+                DateTime now = DateTime.Now;
+                if (now < user.AccessExpiration)
+                    return false;
+
+                user.AccessToken = OfficeHelper.MsalWebViewHelper(user.Name).GetAuthTokenAsync(false).GetAwaiter().GetResult();
+                user.AccessTime = now;
+                user.AccessExpiration = Msal.MsalUser.FromBytes(OfficeManager.Instance.UserInfo(user.Name, 1)).ExpiresOn.LocalDateTime;
+                return true;
+            }
+        }
+
         public void Close()
         {
             if (Connected)
