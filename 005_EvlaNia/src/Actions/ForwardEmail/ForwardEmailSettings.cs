@@ -35,9 +35,9 @@ namespace EvlaNia.Actions.ForwardEmail
     /// For example, Description "Notify" gives "Notify, " followed by the label of the To tag. A
     /// blank description adds no prefix.
     /// </summary>
-    public string Settings(EvlaNia.Document.Field[] fields) =>
+    public string Settings(EvlaNia.Actions.Field[] fields) =>
       (string.IsNullOrWhiteSpace(Description) ? string.Empty : Description + ", ") +
-      EvlaNia.Document.Field.TagToLabel(fields, To);
+      EvlaNia.Actions.Field.TagToLabel(fields, To);
 
     public MiroNor.ISerializable Deserialize(MiroNor.TextDeserializer reader)
     {
@@ -130,7 +130,7 @@ namespace EvlaNia.Actions.ForwardEmail
     public bool Setup(RaltaVik.AppSettings appSettings, System.Windows.Forms.Control parent, string actionNumber,
       EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames, System.Guid workflowId,
       string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality,
-      EvlaNia.Document.Fields fields, bool trace)
+      EvlaNia.Actions.Fields fields, bool trace)
     {
       using (ForwardEmailSetupDialog dialog =
              new ForwardEmailSetupDialog(appSettings, this, actionNumber, serverInfo, fields.AllFields, trace))

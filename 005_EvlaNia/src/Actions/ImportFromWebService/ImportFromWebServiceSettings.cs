@@ -41,7 +41,7 @@ namespace EvlaNia.Actions.ImportFromWebService
         /// </summary>
         public string Settings(Field[] fields)
         {
-            if(!Description.IsNullOrWhiteSpace())
+            if(!string.IsNullOrWhiteSpace(Description))
                 return Description;
 
             return "";
