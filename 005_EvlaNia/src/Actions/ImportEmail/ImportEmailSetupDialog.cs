@@ -399,12 +399,12 @@ namespace EvlaNia.Actions.ImportEmail
 			// choice.
 			switch (lstImport.SelectedIndex)
 			{
-			case (int) ImportEmailSettings.ImportMode.Body:
+			case (int) ImportEmailSettings.ImportMode.Attachments:
 				m_MergeBodyPerAttach = (ImportEmailSettings.MergeBodyMode) lstMergeBody.SelectedIndex;
 				break;
 
-			case (int) ImportEmailSettings.ImportMode.BodyAndAttachments:
-			case (int) ImportEmailSettings.ImportMode.BodyOrAttachments:
+			case (int) ImportEmailSettings.ImportMode.EmailBody:
+			case (int) ImportEmailSettings.ImportMode.EmailBodyAndAttachments:
 				m_MergeBody = (ImportEmailSettings.MergeBodyMode) lstMergeBody.SelectedIndex;
 				break;
 			}
