@@ -154,6 +154,11 @@ namespace EvlaNia.Controls.MainView
             Color.FromArgb(200, 84, 0), Color.FromArgb(227, 157, 80), Color.FromArgb(255, 231, 190)
         };
 
+        /// <summary>
+        /// The skipped colour that suits the skin: the dark one on a dark form, the light one on a light form.
+        /// </summary>
+        private Color SkippedColor => m_SkippedColors[Math.Min(2, (int)(new XtraForm().BackColor.GetBrightness() * 3))];
+
         #endregion
 
         #region Events
@@ -2158,7 +2163,7 @@ namespace EvlaNia.Controls.MainView
             this.splitValidation = new DevExpress.XtraEditors.SplitContainerControl();
             this.tabMode = new DevExpress.XtraTab.XtraTabControl();
             this.pageDocument = new DevExpress.XtraTab.XtraTabPage();
-            this.imgPage = new EvlaNia.Controls.MainView.ImageEditor();
+            this.imgPage = new EvlaNia.Controls.ImageEditor();
             this.pageEmail = new DevExpress.XtraTab.XtraTabPage();
             this.splitEmail = new DevExpress.XtraEditors.SplitContainerControl();
             this.splitHeader = new DevExpress.XtraEditors.SplitContainerControl();
@@ -2225,7 +2230,7 @@ namespace EvlaNia.Controls.MainView
             // imgPage
             // 
             this.imgPage.Dock = System.Windows.Forms.DockStyle.Fill;
-            this.imgPage.EditMode = EvlaNia.Controls.MainView.EditMode.Validate;
+            this.imgPage.EditMode = EvlaNia.Controls.EditMode.Validate;
             this.imgPage.Location = new System.Drawing.Point(0, 0);
             this.imgPage.Name = "imgPage";
             this.imgPage.SelectionCm = ((System.Drawing.RectangleF)(resources.GetObject("imgPage.SelectionCm")));

@@ -5,7 +5,6 @@ using EvlaNia.Actions.Extract.Extract.AzureForm.Data;
 using EvlaNia.DebugInfo;
 using EvlaNia.Document;
 using EvlaNia.Text;
-using MSAgent;
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -186,7 +185,7 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm
                     return new PointF(originalHeight - pointToRotate.Y, pointToRotate.X);
                 case ExtractRuleExtractAzure.TranslateBoundingBox.Flip180:
                     return new PointF(originalWidth - pointToRotate.X, originalHeight - pointToRotate.Y);
-                case ExtractRuleExtractAzure.TranslateBoundingBox.NoTranslation:
+                case ExtractRuleExtractAzure.TranslateBoundingBox.None:
                 default:
                     return new PointF(pointToRotate.X, pointToRotate.Y);
             }

@@ -91,15 +91,15 @@ namespace EvlaNia.Actions.Extract.Find.LineWithLineNumber {
     }
 
     // Setup the rule
-    public bool Setup(AppSettings appSettings, Control parent, string ruleNumber, MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Field[] fields, IExtractRule[] rules, bool extract, int pageIndex) {
-      using(ExtractRuleFindLineWithLineNumberSetupDialog dialog = new ExtractRuleFindLineWithLineNumberSetupDialog(appSettings: appSettings, rule: this, ruleNumber: ruleNumber, serverInfo: serverInfo, fields: fields)) {
+    public bool Setup(AppSettings appSettings, Control parent, string ruleNumber, EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality, Field[] fields, IExtractRule[] rules, bool extract, int pageIndex) {
+      using(ExtractRuleFindLineWithLineNumberSetupDialog dialog = new ExtractRuleFindLineWithLineNumberSetupDialog(appSettings: appSettings, settings: this, ruleNumber: ruleNumber, serverInfo: serverInfo, fields: fields)) {
         // Returns true only when the dialog closes with OK.
         return DialogResult.OK == dialog.ShowDialog(owner: parent);
       }
     }
 
     // Apply the rule to a document
-    public void Apply(Log log, RaltaVik.Database.DbManager db, MetaServer.ServerInfo serverInfo, Activation.LicenseInfo licenseInfo, bool setup, bool extract, SeparatePageInfo separatePageInfo, DocumentDirectories documentDirectories, WfDocument document) {
+    public void Apply(Log log, RaltaVik.Database.DbManager db, EvlaNia.MetaServer.ServerInfo serverInfo, Activation.LicenseInfo licenseInfo, bool setup, bool extract, SeparatePageInfo separatePageInfo, DocumentDirectories documentDirectories, WfDocument document) {
       Text.Block block = Apply(document, SourceFieldId);
       // Start empty when the source is also the target and lines were found, so they replace the
       // field rather than being appended to themselves. Also start empty when overwriting a
@@ -132,7 +132,7 @@ namespace EvlaNia.Actions.Extract.Find.LineWithLineNumber {
       // field's value for this document.
       string lineSelection = LineSelection.StartsWith("{") ? document.FieldValues.GetValue(LineSelection) : LineSelection;
       try {
-        int[] lineNumbers = NumberList.Evaluate(list: lineSelection, numberOfLines: block.Lines.Count);
+        int[] lineNumbers = NumberList.Evaluate(list: lineSelection, count: block.Lines.Count);
         for(int i = 0; i < block.Lines.Count; i++) {
           // The evaluated numbers are used as zero-based indices. Output keeps source order, and a
           // line listed twice is copied once.

@@ -61,7 +61,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize {
         /// new version in both methods.
         /// </summary>
         public EvlaNia.AzureLib.AzureSummarizeConnectSettings SummarizeSettings = new EvlaNia.AzureLib.AzureSummarizeConnectSettings();
-        public Extract.Extract.ApplyConditionSettings ApplyCondition = new Extract.Extract.ApplyConditionSettings();
+        public Extract.ApplyConditionSettings ApplyCondition = new Extract.ApplyConditionSettings();
         public System.Guid FieldId;
         public System.Guid SourceFieldId;
         public bool CalledFromSetup;
@@ -108,7 +108,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize {
                         SummarizeSettings = reader.Read<EvlaNia.AzureLib.AzureSummarizeConnectSettings>(),
                         FieldId = reader.ReadGuid(),
                         SourceFieldId = reader.ReadGuid(),
-                        ApplyCondition = reader.Read<Extract.Extract.ApplyConditionSettings>(),
+                        ApplyCondition = reader.Read<Extract.ApplyConditionSettings>(),
                         Language = reader.ReadString(),
                         Sentences = reader.ReadInt32(),
                         SummaryType = reader.ReadString(),
@@ -128,7 +128,7 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize {
                         SummarizeSettings = reader.Read<EvlaNia.AzureLib.AzureSummarizeConnectSettings>(),
                         FieldId = reader.ReadGuid(),
                         SourceFieldId = reader.ReadGuid(),
-                        ApplyCondition = reader.Read<Extract.Extract.ApplyConditionSettings>(),
+                        ApplyCondition = reader.Read<Extract.ApplyConditionSettings>(),
                         Language = reader.ReadString(),
                         Sentences = reader.ReadInt32(),
                         SummaryLength = reader.ReadInt32(),
@@ -173,13 +173,13 @@ namespace EvlaNia.Actions.Extract.Format.AzureAISummarize {
         /// Returns true only when the dialog closes with OK. Most parameters are not used by this
         /// rule.
         /// </summary>
-        public bool Setup(AppSettings appSettings, Control parent, string ruleNumber, MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality,
+        public bool Setup(AppSettings appSettings, Control parent, string ruleNumber, EvlaNia.MetaServer.ServerInfo serverInfo, string[] groupNames, Guid workflowId, string workflowName, string[] passwords, int fitTypes, string pageSize, int jpegQuality,
             Field[] fields, IExtractRule[] rules, bool extract, int pageIndex)
         {
             using (ExtractRuleFormatAzureAISummarizeSetupDialog setupDialog = new ExtractRuleFormatAzureAISummarizeSetupDialog(appSettings, this, ruleNumber, serverInfo, fields))
                 return DialogResult.OK == setupDialog.ShowDialog(parent);
         }
-        public void Apply(DebugInfo.Log log, RaltaVik.Database.DbManager db, MetaServer.ServerInfo serverInfo, Activation.LicenseInfo licenseInfo, bool setup, bool extract, Evaluate.SeparatePageInfo separatePageInfo, DocumentDirectories documentDirectories,
+        public void Apply(DebugInfo.Log log, RaltaVik.Database.DbManager db, EvlaNia.MetaServer.ServerInfo serverInfo, Activation.LicenseInfo licenseInfo, bool setup, bool extract, Evaluate.SeparatePageInfo separatePageInfo, DocumentDirectories documentDirectories,
             EvlaNia.Document.WfDocument document)
         {
             // A new worker is built on every call, so it reads the current settings each time.
