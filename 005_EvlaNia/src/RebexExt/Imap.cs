@@ -29,7 +29,7 @@ namespace EvlaNia.RebexExt
             {
                 var fileName = Log.FileName(true, moduleId, traceId, ".CBMSImap");
                 // Only the file name, the last part after a backslash, is kept for display.
-                TraceFileName = fileName.Split('\\').Reverse().First();
+                TraceFileName = fileName.Split('\\').Last();
                 LogWriter = new Rebex.FileLogWriter(fileName, Rebex.LogLevel.Info);
             }
 

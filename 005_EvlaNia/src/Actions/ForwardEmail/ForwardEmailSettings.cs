@@ -47,13 +47,13 @@ namespace EvlaNia.Actions.ForwardEmail
       switch (version)
       {
         // Version 0 stored the server fields inline, so they are rebuilt here with a fixed leading
-        // 0, DcOffHandling.Ignored and true, which the stored data does not carry.
+        // 0, authentication 0 and true, which the stored data does not carry.
         case 0:
           return new ForwardEmailSettings()
           {
             SmtpServer = new EvlaNia.Document.SmtpServer(0,
               reader.ReadString(), reader.ReadInt32(), reader.ReadInt32(), reader.ReadString(),
-              reader.ReadPassword(), reader.ReadInt32(), EvlaNia.Document.SmtpServer.DcOffHandling.Ignored,
+              reader.ReadPassword(), reader.ReadInt32(), 0,
               true),
             From = reader.ReadString(),
             FromName = reader.ReadString(),
