@@ -704,6 +704,45 @@ namespace EvlaNia.Actions.ImportEmail
         public enum MergeBodyMode { No, BeforeAttachments, AfterAttachments };
 
         /// <summary>
+        /// Where the mails come from (Source): a mailbox signed in with user name and password, a
+        /// folder of saved mails, Gmail or Office 365; the server's setup shows one panel a source.
+        /// </summary>
+        public static class AttachmentMode
+        {
+            public const int Imap = 0;
+            public const int Disk = 1;
+            public const int ImapGmail = 2;
+            public const int ImapOffice = 3;
+        }
+
+        /// <summary>
+        /// How the mailbox is signed in to (ImapServer.Authentication), as the server's import
+        /// connects: 1 with a Gmail token, 2 with an Office 365 token, else user name and password.
+        /// </summary>
+        public static class Authentication
+        {
+            public const int Login = 0;
+            public const int OAuth2 = 1;
+            public const int Office = 2;
+        }
+
+        /// <summary>
+        /// The attachment types imported (FileTypes), as bits of the server's attachment test: 1 TIF,
+        /// 2 PDF, 4 JPG and 8 PNG (images), 16 Word (rich text), 32 Excel; attached mails and PDFs to
+        /// recognize have bits of their own that the test does not read.
+        /// </summary>
+        public static class AttachFile
+        {
+            public const int Tiff = 1;
+            public const int Pdf = 2;
+            public const int Img = 4 | 8;
+            public const int Rich = 16;
+            public const int Xls = 32;
+            public const int Msg = 128;
+            public const int RecPdf = 256;
+        }
+
+        /// <summary>
         /// Copies the page setup, import mode, merge mode and body conversion settings onto the
         /// document for the next run.
         /// </summary>
