@@ -10,6 +10,7 @@ using RaltaVik.Database.MetaServer;
 using Server = EvlaNia.MetaServer.Server;
 using RaltaVik.Extensions;
 using EvlaNia.Actions;
+using EvlaNia.Actions.Error;
 using EvlaNia.Actions.Organize;
 using EvlaNia.Actions.OrganizeSkipped;
 using EvlaNia.Actions.Validate;

@@ -35,7 +35,7 @@ namespace EvlaNia.Actions
                                  };
         }
 
-        m_DeprecatedFields = value.Where(field => field.Enabled).ToArray();
+        m_DeprecatedFields = value.Where(@field => @field.Enabled).ToArray();
       }
     }
 

@@ -4,6 +4,7 @@ using EvlaNia.Actions.CheckValidity;
 using EvlaNia.Actions.Organize;
 using EvlaNia.Actions.OrganizeSkipped;
 using EvlaNia.Actions.Preorganize;
+using EvlaNia.Actions.Repeat;
 using EvlaNia.Actions.Validate;
 using EvlaNia.Actions.ValidateSkipped;
 

@@ -724,10 +724,10 @@ namespace EvlaNia.Controls {
       get {
         var fields = new System.Collections.Generic.List<EvlaNia.Actions.FieldAndValue>();
         foreach (DevExpress.XtraTreeList.Nodes.TreeListNode node in this.lstLabels.Nodes) {
-          var field = node [this.colText] as string;
-          if (!string.IsNullOrEmpty (field)) {
+          var @field = node [this.colText] as string;
+          if (!string.IsNullOrEmpty (@field)) {
             var Field = node.Tag as EvlaNia.Actions.FieldAndValue;
-            Field.FieldLabel = field;
+            Field.FieldLabel = @field;
             Field.Value = this.m_Menu.Normalize (node [this.colValue] as string);
             fields.Add (Field);
           }

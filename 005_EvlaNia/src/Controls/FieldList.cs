@@ -102,12 +102,12 @@ namespace EvlaNia.Controls
                     {
                         // Writes the edited cells back into the Field objects held in the node
                         // tags, so callers get those same instances updated in place.
-                        Field field = (node.Tag as Field);
-                        field.FieldLabel = label;
-                        field.ShowInOpenDialog = (bool)node[colShow];
-                        field.Value = node[colValue] as string ?? "";
-                        field.Comment = node[colComment] as string ?? "";
-                        fields.Add(field);
+                        Field @field = (node.Tag as Field);
+                        @field.FieldLabel = label;
+                        @field.ShowInOpenDialog = (bool)node[colShow];
+                        @field.Value = node[colValue] as string ?? "";
+                        @field.Comment = node[colComment] as string ?? "";
+                        fields.Add(@field);
                     }
                 }
                 return fields.ToArray();
@@ -126,12 +126,12 @@ namespace EvlaNia.Controls
                     string label = node[colText] as string;
                     if (!string.IsNullOrEmpty(label))
                     {
-                        Field field = (node.Tag as Field);
-                        field.FieldLabel = label;
-                        field.ShowInOpenDialog = (bool)node[colShow];
-                        field.Value = node[colValue] as string;
-                        field.Comment = node[colComment] as string;
-                        fields.Add(field);
+                        Field @field = (node.Tag as Field);
+                        @field.FieldLabel = label;
+                        @field.ShowInOpenDialog = (bool)node[colShow];
+                        @field.Value = node[colValue] as string;
+                        @field.Comment = node[colComment] as string;
+                        fields.Add(@field);
                     }
                 }
                 return fields.ToArray();

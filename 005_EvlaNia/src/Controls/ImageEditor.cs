@@ -1084,7 +1084,7 @@ private void Resized()
   if (m_BarEditControls.Length > 0) {
     // The right margin equals the left margin of the first control.
     int right = barButtons.Width - m_BarEditControls[0].Left;
-    foreach (Control control in m_BarEditControls.Reverse()) {
+    foreach (Control control in Enumerable.Reverse(m_BarEditControls)) {
       if ((control.Anchor & AnchorStyles.Right) == 0) {
         break;
       }

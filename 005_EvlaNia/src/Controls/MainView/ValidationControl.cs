@@ -1529,8 +1529,8 @@ namespace EvlaNia.Controls.MainView
                 {
                     var extractText = FieldView.ReadOnly != field.View && field.AllowExtractText;
                     imgPage.ToolSelectText = extractText;
-                    imgPage.ToolType = extractText && field.DefaultTool == ToolType.Edit ? ToolType.SelectText :
-                        ToolType.Edit;
+                    imgPage.ToolType = extractText && 0 == field.DefaultTool ? ToolType.SelectText :
+                        ToolType.Zoom;
                 }
             }
         }
@@ -1558,8 +1558,8 @@ namespace EvlaNia.Controls.MainView
                 }
                 var extractText = FieldView.ReadOnly != field.View && field.AllowExtractText;
                 imgPage.ToolSelectText = extractText;
-                imgPage.ToolType = extractText && field.DefaultTool == ToolType.Edit ? ToolType.SelectText :
-                    ToolType.Edit;
+                imgPage.ToolType = extractText && 0 == field.DefaultTool ? ToolType.SelectText :
+                    ToolType.Zoom;
             }
         }
 

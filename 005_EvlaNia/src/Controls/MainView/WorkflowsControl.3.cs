@@ -24,6 +24,7 @@ using EvlaNia.Actions.CheckValidity;
 using EvlaNia.Actions.DelayedApply;
 using EvlaNia.Actions.Distribute;
 using EvlaNia.Actions.EmailAlert;
+using EvlaNia.Actions.Error;
 using EvlaNia.Actions.ExportToEmail;
 using EvlaNia.Actions.ImportEmail;
 using EvlaNia.Actions.ImportFromWebService;

@@ -23,7 +23,7 @@ namespace RaltaVik.Extensions
             }
         }
 
-        public static void ToClipboard(string text)
+        public static void ToClipboard(this string text)
         {
             try
             {

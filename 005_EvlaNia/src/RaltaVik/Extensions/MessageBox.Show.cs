@@ -18,12 +18,12 @@ namespace RaltaVik.Extensions
          return Show(text, caption, labels, 3 == labels.Length ? MessageBoxDefaultButton.Button3 : 2 == labels.Length ? MessageBoxDefaultButton.Button2 : MessageBoxDefaultButton.Button1);
       }
 
-      public static void Show(System.Exception exc, string caption)
+      public static void Show(this System.Exception exc, string caption)
       {
          Show(exc, "", caption);
       }
 
-      public static void Show(System.Exception exc, string prefix, string caption)
+      public static void Show(this System.Exception exc, string prefix, string caption)
       {
          // "More..." sits on the OK button and "OK" on Cancel, so OK means details were requested.
          if (DialogResult.OK == Show(prefix + exc.Message, caption, new string[] { "More...", "OK" }, MessageBoxDefaultButton.Button2))
@@ -53,7 +53,7 @@ namespace RaltaVik.Extensions
          }
       }
 
-      public static DialogResult Show(IWin32Window owner, string text, string caption, string[] labels, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
+      public static DialogResult Show(this IWin32Window owner, string text, string caption, string[] labels, MessageBoxIcon icon, MessageBoxDefaultButton defaultButton)
       {
          var localizer = Localizer.Active;
          try
