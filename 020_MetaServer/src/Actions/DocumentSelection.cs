@@ -148,20 +148,20 @@ namespace MetaServer.Actions
 		{
 			var selectedFiles = new System.Collections.Generic.List<SelectedFile>
 			{
-				new SelectedFile(Source:				fileSourceLabels.Labels[13]
-								,WatchedDirectory:		Document.DiskDocument.WatchedDirectory
-								,SubDirectory:			Document.DiskDocument.SubDirectory
-								,TemplateName:			diskFile.DisplayName
-								,DiskFileExtension:		diskFile.Extension
-								,ImportedFileName:		diskFile.ImportedFileName
-								,ImportedPdfPageCount:	diskFile.ImportedPdfPageCount
-								,ProcessedPageCount:	diskFile.ProcessedPageCount
-								,DocumentFieldValues:	""
-								,EmailFrom:				""
-								,EmailSubject:			""
-								,DocumentIndex:			-1
-								,DocumentCount:			-1
-								,DocumentExportDate:	new System.DateTime())
+				new SelectedFile(importFileLabel:				fileSourceLabels.Labels[13]
+								,importDirectory:		Document.DiskDocument.WatchedDirectory
+								,importSubDirectory:			Document.DiskDocument.SubDirectory
+								,importFileName:			diskFile.DisplayName
+								,importExtension:		diskFile.Extension
+								,importDiskFileName:		diskFile.ImportedFileName
+								,importPageCount:	diskFile.ImportedPdfPageCount
+								,exportPageCount:	diskFile.ProcessedPageCount
+								,exportDirectory:	""
+								,exportFileName:				""
+								,exportExtension:			""
+								,documentIndex:			-1
+								,documentCount:			-1
+								,documentExportDate:	new System.DateTime())
 				{
 					 // Processed files live in the processed directory; unused naming fields are
 					 // set to empty strings, -1 for index and count, and the default DateTime,
@@ -187,15 +187,15 @@ namespace MetaServer.Actions
 				// Every part of the set shares the total count of PdfOfSet, so a set of 3 gives
 				// counts of 3 with indices 0 to 2, and each part carries its own field values and
 				// export date.
-				var selectedFile = new SelectedFile(Source:	fileSourceLabels.Labels[19]
-								,WatchedDirectory:			Document.DiskDocument.WatchedDirectory
-								,SubDirectory:				Document.DiskDocument.SubDirectory
-								,TemplateName:				format.DisplayName
-								,DiskFileExtension:			".PDF"
-								,ImportedFileName:			diskFile.ImportedFileName
-								,ImportedPdfPageCount:		format.ImportedPageCount
-								,ProcessedPageCount:		format.PageCount
-								,DocumentFieldValues:		format.DocumentFieldValues)
+				var selectedFile = new SelectedFile(importFileLabel:	fileSourceLabels.Labels[19]
+								,importDirectory:			Document.DiskDocument.WatchedDirectory
+								,importSubDirectory:				Document.DiskDocument.SubDirectory
+								,importFileName:				format.DisplayName
+								,importExtension:			".PDF"
+								,importDiskFileName:			diskFile.ImportedFileName
+								,importPageCount:		format.ImportedPageCount
+								,exportPageCount:		format.PageCount
+								,documentFieldValues:		format.DocumentFieldValues)
 				{
 					 SelectedFileName			= Path.Combine(DocumentProcessedDirectory, format.PdfFileName)
 					,MimeTypeExtension			= ".PDF"
@@ -216,20 +216,20 @@ namespace MetaServer.Actions
 			// so a format whose FileNames is empty throws here. The processed page count comes
 			// from the format, the rest from the disk file.
 			return diskFile.AlternateFormats.Where(format => format.Extension.IsTif())
-				.Select(format => new SelectedFile(Source:	fileSourceLabels.Labels[17]
-								,WatchedDirectory:			Document.DiskDocument.WatchedDirectory
-								,SubDirectory:				Document.DiskDocument.SubDirectory
-								,TemplateName:				diskFile.DisplayName
-								,DiskFileExtension:			diskFile.Extension
-								,ImportedFileName:			diskFile.ImportedFileName
-								,ImportedPdfPageCount:		diskFile.ImportedPdfPageCount
-								,ProcessedPageCount:		format.PageCount
-								,DocumentFieldValues:		""
-								,EmailFrom:					""
-								,EmailSubject:				""
-								,DocumentIndex:				-1
-								,DocumentCount:				-1
-								,DocumentExportDate:		new System.DateTime())
+				.Select(format => new SelectedFile(importFileLabel:	fileSourceLabels.Labels[17]
+								,importDirectory:			Document.DiskDocument.WatchedDirectory
+								,importSubDirectory:				Document.DiskDocument.SubDirectory
+								,importFileName:				diskFile.DisplayName
+								,importExtension:			diskFile.Extension
+								,importDiskFileName:			diskFile.ImportedFileName
+								,importPageCount:		diskFile.ImportedPdfPageCount
+								,exportPageCount:		format.PageCount
+								,exportDirectory:		""
+								,exportFileName:					""
+								,exportExtension:				""
+								,documentIndex:				-1
+								,documentCount:				-1
+								,documentExportDate:		new System.DateTime())
 					{
 						 SelectedFileName		= Path.Combine(DocumentProcessedDirectory, format.FileNames[0])
 						,MimeTypeExtension		= ".TIF"
@@ -242,20 +242,20 @@ namespace MetaServer.Actions
 			// Mirrors the TIF selection: one entry per JPG alternate format, pointing at its first
 			// file name.
 			return diskFile.AlternateFormats.Where(format => format.Extension.IsJpg())
-				.Select(format => new SelectedFile(Source:	fileSourceLabels.Labels[18]
-								,WatchedDirectory:			Document.DiskDocument.WatchedDirectory
-								,SubDirectory:				Document.DiskDocument.SubDirectory
-								,TemplateName:				diskFile.DisplayName
-								,DiskFileExtension:			diskFile.Extension
-								,ImportedFileName:			diskFile.ImportedFileName
-								,ImportedPdfPageCount:		diskFile.ImportedPdfPageCount
-								,ProcessedPageCount:		format.PageCount
-								,DocumentFieldValues:		""
-								,EmailFrom:					""
-								,EmailSubject:				""
-								,DocumentIndex:				-1
-								,DocumentCount:				-1
-								,DocumentExportDate:		new System.DateTime())
+				.Select(format => new SelectedFile(importFileLabel:	fileSourceLabels.Labels[18]
+								,importDirectory:			Document.DiskDocument.WatchedDirectory
+								,importSubDirectory:				Document.DiskDocument.SubDirectory
+								,importFileName:				diskFile.DisplayName
+								,importExtension:			diskFile.Extension
+								,importDiskFileName:			diskFile.ImportedFileName
+								,importPageCount:		diskFile.ImportedPdfPageCount
+								,exportPageCount:		format.PageCount
+								,exportDirectory:		""
+								,exportFileName:					""
+								,exportExtension:				""
+								,documentIndex:				-1
+								,documentCount:				-1
+								,documentExportDate:		new System.DateTime())
 				{
 					 SelectedFileName		= Path.Combine(DocumentProcessedDirectory, format.FileNames[0])
 					,MimeTypeExtension		=  ".JPG"
@@ -274,20 +274,20 @@ namespace MetaServer.Actions
 
 			var selectedFiles = new System.Collections.Generic.List<SelectedFile>
 			{
-				new SelectedFile(Source:				fileSourceLabels.Labels[16]
-								,WatchedDirectory:		Document.DiskDocument.WatchedDirectory
-								,SubDirectory:			Document.DiskDocument.SubDirectory
-								,TemplateName:			diskFile.DisplayName
-								,DiskFileExtension:		diskFile.Extension
-								,ImportedFileName:		diskFile.ImportedFileName
-								,ImportedPdfPageCount:	diskFile.ImportedPageCount
-								,ProcessedPageCount:	diskFile.ImportedPageCount
-								,DocumentFieldValues:	""
-								,EmailFrom:				""
-								,EmailSubject:			""
-								,DocumentIndex:			-1
-								,DocumentCount:			-1
-								,DocumentExportDate:	new System.DateTime())
+				new SelectedFile(importFileLabel:				fileSourceLabels.Labels[16]
+								,importDirectory:		Document.DiskDocument.WatchedDirectory
+								,importSubDirectory:			Document.DiskDocument.SubDirectory
+								,importFileName:			diskFile.DisplayName
+								,importExtension:		diskFile.Extension
+								,importDiskFileName:		diskFile.ImportedFileName
+								,importPageCount:	diskFile.ImportedPageCount
+								,exportPageCount:	diskFile.ImportedPageCount
+								,exportDirectory:	""
+								,exportFileName:				""
+								,exportExtension:			""
+								,documentIndex:			-1
+								,documentCount:			-1
+								,documentExportDate:	new System.DateTime())
 				{
 					 // Imported originals are read from the created-files directory under their
 					 // imported name, and both page counts report the imported page count.
@@ -308,20 +308,20 @@ namespace MetaServer.Actions
 
 			var selectedFiles = new System.Collections.Generic.List<SelectedFile>
 			{
-				new SelectedFile(Source:				fileSourceLabels.Labels[12]
-								,WatchedDirectory:		Document.DiskDocument.WatchedDirectory
-								,SubDirectory:			Document.DiskDocument.SubDirectory
-								,TemplateName:			diskFile.DisplayName
-								,DiskFileExtension:		diskFile.Extension
-								,ImportedFileName:		diskFile.ImportedFileName
-								,ImportedPdfPageCount:	diskFile.ImportedPageCount
-								,ProcessedPageCount:	diskFile.ImportedPageCount
-								,DocumentFieldValues:	""
-								,EmailFrom:				""
-								,EmailSubject:			""
-								,DocumentIndex:			-1
-								,DocumentCount:			-1
-								,DocumentExportDate:	new System.DateTime())
+				new SelectedFile(importFileLabel:				fileSourceLabels.Labels[12]
+								,importDirectory:		Document.DiskDocument.WatchedDirectory
+								,importSubDirectory:			Document.DiskDocument.SubDirectory
+								,importFileName:			diskFile.DisplayName
+								,importExtension:		diskFile.Extension
+								,importDiskFileName:		diskFile.ImportedFileName
+								,importPageCount:	diskFile.ImportedPageCount
+								,exportPageCount:	diskFile.ImportedPageCount
+								,exportDirectory:	""
+								,exportFileName:				""
+								,exportExtension:			""
+								,documentIndex:			-1
+								,documentCount:			-1
+								,documentExportDate:	new System.DateTime())
 				{
 					 SelectedFileName					= Path.Combine(DocumentCreatedFilesDirectory, diskFile.ImportedFileName)
 					,MimeTypeExtension					=  ".TIF"
@@ -340,20 +340,20 @@ namespace MetaServer.Actions
 
 			var selectedFiles = new System.Collections.Generic.List<SelectedFile>
 			{
-				new SelectedFile(Source:				fileSourceLabels.Labels[14]
-								,WatchedDirectory:		Document.DiskDocument.WatchedDirectory
-								,SubDirectory:			Document.DiskDocument.SubDirectory
-								,TemplateName:			diskFile.DisplayName
-								,DiskFileExtension:		diskFile.Extension
-								,ImportedFileName:		diskFile.ImportedFileName
-								,ImportedPdfPageCount:	diskFile.ImportedPageCount
-								,ProcessedPageCount:	diskFile.ImportedPageCount
-								,DocumentFieldValues:	""
-								,EmailFrom:				""
-								,EmailSubject:			""
-								,DocumentIndex:			-1
-								,DocumentCount:			-1
-								,DocumentExportDate:	new System.DateTime())
+				new SelectedFile(importFileLabel:				fileSourceLabels.Labels[14]
+								,importDirectory:		Document.DiskDocument.WatchedDirectory
+								,importSubDirectory:			Document.DiskDocument.SubDirectory
+								,importFileName:			diskFile.DisplayName
+								,importExtension:		diskFile.Extension
+								,importDiskFileName:		diskFile.ImportedFileName
+								,importPageCount:	diskFile.ImportedPageCount
+								,exportPageCount:	diskFile.ImportedPageCount
+								,exportDirectory:	""
+								,exportFileName:				""
+								,exportExtension:			""
+								,documentIndex:			-1
+								,documentCount:			-1
+								,documentExportDate:	new System.DateTime())
 				{
 					 SelectedFileName					= Path.Combine(DocumentCreatedFilesDirectory, diskFile.ImportedFileName)
 					,MimeTypeExtension					= ".JPG"
@@ -372,20 +372,20 @@ namespace MetaServer.Actions
 
 			var selectedFiles = new System.Collections.Generic.List<SelectedFile>
 			{
-				new SelectedFile(Source:				fileSourceLabels.Labels[15]
-								,WatchedDirectory:		Document.DiskDocument.WatchedDirectory
-								,SubDirectory:			Document.DiskDocument.SubDirectory
-								,TemplateName:			diskFile.DisplayName
-								,DiskFileExtension:		diskFile.Extension
-								,ImportedFileName:		diskFile.ImportedFileName
-								,ImportedPdfPageCount:	diskFile.ImportedPageCount
-								,ProcessedPageCount:	diskFile.ImportedPageCount
-								,DocumentFieldValues:	""
-								,EmailFrom:				""
-								,EmailSubject:			""
-								,DocumentIndex:			-1
-								,DocumentCount:			-1
-								,DocumentExportDate:	new System.DateTime())
+				new SelectedFile(importFileLabel:				fileSourceLabels.Labels[15]
+								,importDirectory:		Document.DiskDocument.WatchedDirectory
+								,importSubDirectory:			Document.DiskDocument.SubDirectory
+								,importFileName:			diskFile.DisplayName
+								,importExtension:		diskFile.Extension
+								,importDiskFileName:		diskFile.ImportedFileName
+								,importPageCount:	diskFile.ImportedPageCount
+								,exportPageCount:	diskFile.ImportedPageCount
+								,exportDirectory:	""
+								,exportFileName:				""
+								,exportExtension:			""
+								,documentIndex:			-1
+								,documentCount:			-1
+								,documentExportDate:	new System.DateTime())
 				{
 					 SelectedFileName					= Path.Combine(DocumentCreatedFilesDirectory, diskFile.ImportedFileName)
 					,MimeTypeExtension					= ".PNG"
@@ -404,20 +404,20 @@ namespace MetaServer.Actions
 
 			var selectedFiles = new System.Collections.Generic.List<SelectedFile>
 			{
-				new SelectedFile(Source:				fileSourceLabels.Labels[22]
-								,WatchedDirectory:		Document.DiskDocument.WatchedDirectory
-								,SubDirectory:			Document.DiskDocument.SubDirectory
-								,TemplateName:			diskFile.DisplayName
-								,DiskFileExtension:		diskFile.Extension
-								,ImportedFileName:		diskFile.ImportedFileName
-								,ImportedPdfPageCount:	diskFile.ImportedPageCount
-								,ProcessedPageCount:	diskFile.ImportedPageCount
-								,DocumentFieldValues:	""
-								,EmailFrom:				""
-								,EmailSubject:			""
-								,DocumentIndex:			-1
-								,DocumentCount:			-1
-								,DocumentExportDate:	new System.DateTime())
+				new SelectedFile(importFileLabel:				fileSourceLabels.Labels[22]
+								,importDirectory:		Document.DiskDocument.WatchedDirectory
+								,importSubDirectory:			Document.DiskDocument.SubDirectory
+								,importFileName:			diskFile.DisplayName
+								,importExtension:		diskFile.Extension
+								,importDiskFileName:		diskFile.ImportedFileName
+								,importPageCount:	diskFile.ImportedPageCount
+								,exportPageCount:	diskFile.ImportedPageCount
+								,exportDirectory:	""
+								,exportFileName:				""
+								,exportExtension:			""
+								,documentIndex:			-1
+								,documentCount:			-1
+								,documentExportDate:	new System.DateTime())
 				{
 					 SelectedFileName					= Path.Combine(DocumentCreatedFilesDirectory, diskFile.ImportedFileName)
 					,MimeTypeExtension					= Path.GetExtension(diskFile.ImportedFileName).ToUpper()
@@ -436,20 +436,20 @@ namespace MetaServer.Actions
 
 			var selectedFiles = new System.Collections.Generic.List<SelectedFile>
 			{
-				new SelectedFile(Source:				fileSourceLabels.Labels[23]
-								,WatchedDirectory:		Document.DiskDocument.WatchedDirectory
-								,SubDirectory:			Document.DiskDocument.SubDirectory
-								,TemplateName:			diskFile.DisplayName
-								,DiskFileExtension:		diskFile.Extension
-								,ImportedFileName:		diskFile.ImportedFileName
-								,ImportedPdfPageCount:	diskFile.ImportedPageCount
-								,ProcessedPageCount:	diskFile.ImportedPageCount
-								,DocumentFieldValues:	""
-								,EmailFrom:				""
-								,EmailSubject:			""
-								,DocumentIndex:			-1
-								,DocumentCount:			-1
-								,DocumentExportDate:	new System.DateTime())
+				new SelectedFile(importFileLabel:				fileSourceLabels.Labels[23]
+								,importDirectory:		Document.DiskDocument.WatchedDirectory
+								,importSubDirectory:			Document.DiskDocument.SubDirectory
+								,importFileName:			diskFile.DisplayName
+								,importExtension:		diskFile.Extension
+								,importDiskFileName:		diskFile.ImportedFileName
+								,importPageCount:	diskFile.ImportedPageCount
+								,exportPageCount:	diskFile.ImportedPageCount
+								,exportDirectory:	""
+								,exportFileName:				""
+								,exportExtension:			""
+								,documentIndex:			-1
+								,documentCount:			-1
+								,documentExportDate:	new System.DateTime())
 				{
 					 SelectedFileName					= Path.Combine(DocumentCreatedFilesDirectory, diskFile.ImportedFileName)
 					,MimeTypeExtension					= Path.GetExtension(diskFile.ImportedFileName).ToUpper()
@@ -478,20 +478,20 @@ namespace MetaServer.Actions
 
 			var selectedFiles = new System.Collections.Generic.List<SelectedFile>
 			{
-				new SelectedFile(Source:				fileSourceLabels.Labels[5]
-								,WatchedDirectory:		string.Empty
-								,SubDirectory:			string.Empty
-								,TemplateName:			string.Empty
-								,DiskFileExtension:		extension
-								,ImportedFileName:		selectedFile
-								,ImportedPdfPageCount:	pageCount
-								,ProcessedPageCount:	pageCount
-								,DocumentFieldValues:	""
-								,EmailFrom:				""
-								,EmailSubject:			""
-								,DocumentIndex:			-1
-								,DocumentCount:			-1
-								,DocumentExportDate:	new System.DateTime())
+				new SelectedFile(importFileLabel:				fileSourceLabels.Labels[5]
+								,importDirectory:		string.Empty
+								,importSubDirectory:			string.Empty
+								,importFileName:			string.Empty
+								,importExtension:		extension
+								,importDiskFileName:		selectedFile
+								,importPageCount:	pageCount
+								,exportPageCount:	pageCount
+								,exportDirectory:	""
+								,exportFileName:				""
+								,exportExtension:			""
+								,documentIndex:			-1
+								,documentCount:			-1
+								,documentExportDate:	new System.DateTime())
 				{
 					 SelectedFileName			= selectedFile
 					,MimeTypeExtension			= extension
@@ -517,20 +517,20 @@ namespace MetaServer.Actions
 			
 			var selectedFiles = new System.Collections.Generic.List<SelectedFile>
 			{
-				new SelectedFile(Source:				fileSourceLabels.Labels[6]
-								,WatchedDirectory:		string.Empty
-								,SubDirectory:			string.Empty
-								,TemplateName:			string.Empty
-								,DiskFileExtension:		extension
-								,ImportedFileName:		selectedFile
-								,ImportedPdfPageCount:	pageCount
-								,ProcessedPageCount:	pageCount
-								,DocumentFieldValues:	""
-								,EmailFrom:				""
-								,EmailSubject:			""
-								,DocumentIndex:			-1
-								,DocumentCount:			-1
-								,DocumentExportDate:	new System.DateTime())
+				new SelectedFile(importFileLabel:				fileSourceLabels.Labels[6]
+								,importDirectory:		string.Empty
+								,importSubDirectory:			string.Empty
+								,importFileName:			string.Empty
+								,importExtension:		extension
+								,importDiskFileName:		selectedFile
+								,importPageCount:	pageCount
+								,exportPageCount:	pageCount
+								,exportDirectory:	""
+								,exportFileName:				""
+								,exportExtension:			""
+								,documentIndex:			-1
+								,documentCount:			-1
+								,documentExportDate:	new System.DateTime())
 				{
 					 SelectedFileName			= selectedFile
 					,MimeTypeExtension			= extension
@@ -549,20 +549,20 @@ namespace MetaServer.Actions
 			var extension		= Path.GetExtension(selectedFile).ToUpper();
 			var selectedFiles = new System.Collections.Generic.List<SelectedFile>
 			{
-				new SelectedFile(Source:				fileSourceLabels.Labels[7]
-								,WatchedDirectory:		string.Empty
-								,SubDirectory:			string.Empty
-								,TemplateName:			string.Empty
-								,DiskFileExtension:		extension
-								,ImportedFileName:		selectedFile
-								,ImportedPdfPageCount:	0
-								,ProcessedPageCount:	0
-								,DocumentFieldValues:	""
-								,EmailFrom:				""
-								,EmailSubject:			""
-								,DocumentIndex:			-1
-								,DocumentCount:			-1
-								,DocumentExportDate:	new System.DateTime())
+				new SelectedFile(importFileLabel:				fileSourceLabels.Labels[7]
+								,importDirectory:		string.Empty
+								,importSubDirectory:			string.Empty
+								,importFileName:			string.Empty
+								,importExtension:		extension
+								,importDiskFileName:		selectedFile
+								,importPageCount:	0
+								,exportPageCount:	0
+								,exportDirectory:	""
+								,exportFileName:				""
+								,exportExtension:			""
+								,documentIndex:			-1
+								,documentCount:			-1
+								,documentExportDate:	new System.DateTime())
 				{
 					 SelectedFileName			= selectedFile
 					,MimeTypeExtension			= extension
@@ -581,20 +581,20 @@ namespace MetaServer.Actions
 			var extension		= Path.GetExtension(selectedFile).ToUpper();
 			var selectedFiles = new System.Collections.Generic.List<SelectedFile>
 			{
-				new SelectedFile(Source:				fileSourceLabels.Labels[8]
-								,WatchedDirectory:		string.Empty
-								,SubDirectory:			string.Empty
-								,TemplateName:			string.Empty
-								,DiskFileExtension:		extension
-								,ImportedFileName:		selectedFile
-								,ImportedPdfPageCount:	0
-								,ProcessedPageCount:	0
-								,DocumentFieldValues:	""
-								,EmailFrom:				""
-								,EmailSubject:			""
-								,DocumentIndex:			-1
-								,DocumentCount:			-1
-								,DocumentExportDate:	new System.DateTime())
+				new SelectedFile(importFileLabel:				fileSourceLabels.Labels[8]
+								,importDirectory:		string.Empty
+								,importSubDirectory:			string.Empty
+								,importFileName:			string.Empty
+								,importExtension:		extension
+								,importDiskFileName:		selectedFile
+								,importPageCount:	0
+								,exportPageCount:	0
+								,exportDirectory:	""
+								,exportFileName:				""
+								,exportExtension:			""
+								,documentIndex:			-1
+								,documentCount:			-1
+								,documentExportDate:	new System.DateTime())
 				{
 					 SelectedFileName			= selectedFile
 					,MimeTypeExtension			= extension
@@ -614,20 +614,20 @@ namespace MetaServer.Actions
 			return Document.Validated.SelectedAttachments.Select(attachmentIndex => Document.Email.Attachments[attachmentIndex])
 													.Where(documentAttachment => documentAttachment.Extension.IsPdf())
 													.Select(documentAttachment => Path.Combine(DocumentEmailDirectory, documentAttachment.FileName))
-													.Select(fileName => new SelectedFile(Source: fileSourceLabels.Labels[4]
-																						,WatchedDirectory: string.Empty
-																						,SubDirectory: string.Empty
-																						,TemplateName: diskFile.DisplayName
-																						,DiskFileExtension: diskFile.Extension
-																						,ImportedFileName: diskFile.ImportedFileName
-																						,ImportedPdfPageCount: diskFile.ImportedPageCount
-																						,ProcessedPageCount: diskFile.ImportedPdfPageCount
-																						,DocumentFieldValues: ""
-																						,EmailFrom: ""
-																						,EmailSubject: ""
-																						,DocumentIndex: -1
-																						,DocumentCount: -1
-																						,DocumentExportDate: new System.DateTime())
+													.Select(fileName => new SelectedFile(importFileLabel: fileSourceLabels.Labels[4]
+																						,importDirectory: string.Empty
+																						,importSubDirectory: string.Empty
+																						,importFileName: diskFile.DisplayName
+																						,importExtension: diskFile.Extension
+																						,importDiskFileName: diskFile.ImportedFileName
+																						,importPageCount: diskFile.ImportedPageCount
+																						,exportPageCount: diskFile.ImportedPdfPageCount
+																						,exportDirectory: ""
+																						,exportFileName: ""
+																						,exportExtension: ""
+																						,documentIndex: -1
+																						,documentCount: -1
+																						,documentExportDate: new System.DateTime())
 																						{
 																							SelectedFileName = fileName
 																							,MimeTypeExtension = ".PDF"
@@ -640,20 +640,20 @@ namespace MetaServer.Actions
 			return Document.Validated.SelectedAttachments.Select(attachmentIndex => Document.Email.Attachments[attachmentIndex])
 													.Where(documentAttachment => documentAttachment.Extension.IsTif())
 													.Select(documentAttachment => Path.Combine(DocumentEmailDirectory, documentAttachment.FileName))
-													.Select(fileName => new SelectedFile(Source: fileSourceLabels.Labels[9]
-																						,WatchedDirectory: string.Empty
-																						,SubDirectory: string.Empty
-																						,TemplateName: diskFile.DisplayName
-																						,DiskFileExtension: diskFile.Extension
-																						,ImportedFileName: diskFile.ImportedFileName
-																						,ImportedPdfPageCount: diskFile.ImportedPageCount
-																						,ProcessedPageCount: diskFile.ImportedPdfPageCount
-																						,DocumentFieldValues: ""
-																						,EmailFrom: ""
-																						,EmailSubject: ""
-																						,DocumentIndex: -1
-																						,DocumentCount: -1
-																						,DocumentExportDate: new System.DateTime())
+													.Select(fileName => new SelectedFile(importFileLabel: fileSourceLabels.Labels[9]
+																						,importDirectory: string.Empty
+																						,importSubDirectory: string.Empty
+																						,importFileName: diskFile.DisplayName
+																						,importExtension: diskFile.Extension
+																						,importDiskFileName: diskFile.ImportedFileName
+																						,importPageCount: diskFile.ImportedPageCount
+																						,exportPageCount: diskFile.ImportedPdfPageCount
+																						,exportDirectory: ""
+																						,exportFileName: ""
+																						,exportExtension: ""
+																						,documentIndex: -1
+																						,documentCount: -1
+																						,documentExportDate: new System.DateTime())
 																						{
 																							SelectedFileName = fileName
 																							,MimeTypeExtension = ".TIF"
@@ -666,20 +666,20 @@ namespace MetaServer.Actions
 			return Document.Validated.SelectedAttachments.Select(attachmentIndex => Document.Email.Attachments[attachmentIndex])
 													.Where(documentAttachment => documentAttachment.Extension.IsJpg())
 													.Select(documentAttachment => Path.Combine(DocumentEmailDirectory, documentAttachment.FileName))
-													.Select(fileName => new SelectedFile(Source: fileSourceLabels.Labels[10]
-																						,WatchedDirectory: string.Empty
-																						,SubDirectory: string.Empty
-																						,TemplateName: diskFile.DisplayName
-																						,DiskFileExtension: diskFile.Extension
-																						,ImportedFileName: diskFile.ImportedFileName
-																						,ImportedPdfPageCount: diskFile.ImportedPageCount
-																						,ProcessedPageCount: diskFile.ImportedPdfPageCount
-																						,DocumentFieldValues: ""
-																						,EmailFrom: ""
-																						,EmailSubject: ""
-																						,DocumentIndex: -1
-																						,DocumentCount: -1
-																						,DocumentExportDate: new System.DateTime())
+													.Select(fileName => new SelectedFile(importFileLabel: fileSourceLabels.Labels[10]
+																						,importDirectory: string.Empty
+																						,importSubDirectory: string.Empty
+																						,importFileName: diskFile.DisplayName
+																						,importExtension: diskFile.Extension
+																						,importDiskFileName: diskFile.ImportedFileName
+																						,importPageCount: diskFile.ImportedPageCount
+																						,exportPageCount: diskFile.ImportedPdfPageCount
+																						,exportDirectory: ""
+																						,exportFileName: ""
+																						,exportExtension: ""
+																						,documentIndex: -1
+																						,documentCount: -1
+																						,documentExportDate: new System.DateTime())
 																						{
 																							SelectedFileName = fileName
 																							,MimeTypeExtension = ".JPG"
@@ -692,20 +692,20 @@ namespace MetaServer.Actions
 			return Document.Validated.SelectedAttachments.Select(attachmentIndex => Document.Email.Attachments[attachmentIndex])
 													.Where(documentAttachment => documentAttachment.Extension.IsPng())
 													.Select(documentAttachment => Path.Combine(DocumentEmailDirectory, documentAttachment.FileName))
-													.Select(fileName => new SelectedFile(Source: fileSourceLabels.Labels[11]
-																						,WatchedDirectory: string.Empty
-																						,SubDirectory: string.Empty
-																						,TemplateName: diskFile.DisplayName
-																						,DiskFileExtension: diskFile.Extension
-																						,ImportedFileName: diskFile.ImportedFileName
-																						,ImportedPdfPageCount: diskFile.ImportedPageCount
-																						,ProcessedPageCount: diskFile.ImportedPdfPageCount
-																						,DocumentFieldValues: ""
-																						,EmailFrom: ""
-																						,EmailSubject: ""
-																						,DocumentIndex: -1
-																						,DocumentCount: -1
-																						,DocumentExportDate: new System.DateTime())
+													.Select(fileName => new SelectedFile(importFileLabel: fileSourceLabels.Labels[11]
+																						,importDirectory: string.Empty
+																						,importSubDirectory: string.Empty
+																						,importFileName: diskFile.DisplayName
+																						,importExtension: diskFile.Extension
+																						,importDiskFileName: diskFile.ImportedFileName
+																						,importPageCount: diskFile.ImportedPageCount
+																						,exportPageCount: diskFile.ImportedPdfPageCount
+																						,exportDirectory: ""
+																						,exportFileName: ""
+																						,exportExtension: ""
+																						,documentIndex: -1
+																						,documentCount: -1
+																						,documentExportDate: new System.DateTime())
 																						{
 																							SelectedFileName = fileName
 																							,MimeTypeExtension = ".PNG"
@@ -719,20 +719,20 @@ namespace MetaServer.Actions
 			// extension, since several extensions pass this test.
 			return Document.Validated.SelectedAttachments.Select(attachmentIndex => Document.Email.Attachments[attachmentIndex])
 													.Where(documentAttachment => documentAttachment.Extension.IsExcel())
-													.Select(documentAttachment => new SelectedFile(Source: fileSourceLabels.Labels[20]
-																						,WatchedDirectory: string.Empty
-																						,SubDirectory: string.Empty
-																						,TemplateName: diskFile.DisplayName
-																						,DiskFileExtension: diskFile.Extension
-																						,ImportedFileName: diskFile.ImportedFileName
-																						,ImportedPdfPageCount: diskFile.ImportedPageCount
-																						,ProcessedPageCount: diskFile.ImportedPdfPageCount
-																						,DocumentFieldValues: ""
-																						,EmailFrom: ""
-																						,EmailSubject: ""
-																						,DocumentIndex: -1
-																						,DocumentCount: -1
-																						,DocumentExportDate: new System.DateTime())
+													.Select(documentAttachment => new SelectedFile(importFileLabel: fileSourceLabels.Labels[20]
+																						,importDirectory: string.Empty
+																						,importSubDirectory: string.Empty
+																						,importFileName: diskFile.DisplayName
+																						,importExtension: diskFile.Extension
+																						,importDiskFileName: diskFile.ImportedFileName
+																						,importPageCount: diskFile.ImportedPageCount
+																						,exportPageCount: diskFile.ImportedPdfPageCount
+																						,exportDirectory: ""
+																						,exportFileName: ""
+																						,exportExtension: ""
+																						,documentIndex: -1
+																						,documentCount: -1
+																						,documentExportDate: new System.DateTime())
 																						{
 																							SelectedFileName = Path.Combine(DocumentEmailDirectory, documentAttachment.FileName)
 																							,MimeTypeExtension = documentAttachment.Extension
@@ -744,20 +744,20 @@ namespace MetaServer.Actions
 		{
 			return Document.Validated.SelectedAttachments.Select(attachmentIndex => Document.Email.Attachments[attachmentIndex])
 													.Where(documentAttachment => documentAttachment.Extension.IsWord())
-													.Select(documentAttachment => new SelectedFile(Source: fileSourceLabels.Labels[21]
-																						,WatchedDirectory: string.Empty
-																						,SubDirectory: string.Empty
-																						,TemplateName: diskFile.DisplayName
-																						,DiskFileExtension: diskFile.Extension
-																						,ImportedFileName: diskFile.ImportedFileName
-																						,ImportedPdfPageCount: diskFile.ImportedPageCount
-																						,ProcessedPageCount: diskFile.ImportedPdfPageCount
-																						,DocumentFieldValues: ""
-																						,EmailFrom: ""
-																						,EmailSubject: ""
-																						,DocumentIndex: -1
-																						,DocumentCount: -1
-																						,DocumentExportDate: new System.DateTime())
+													.Select(documentAttachment => new SelectedFile(importFileLabel: fileSourceLabels.Labels[21]
+																						,importDirectory: string.Empty
+																						,importSubDirectory: string.Empty
+																						,importFileName: diskFile.DisplayName
+																						,importExtension: diskFile.Extension
+																						,importDiskFileName: diskFile.ImportedFileName
+																						,importPageCount: diskFile.ImportedPageCount
+																						,exportPageCount: diskFile.ImportedPdfPageCount
+																						,exportDirectory: ""
+																						,exportFileName: ""
+																						,exportExtension: ""
+																						,documentIndex: -1
+																						,documentCount: -1
+																						,documentExportDate: new System.DateTime())
 																						{
 																							SelectedFileName = Path.Combine(DocumentEmailDirectory, documentAttachment.FileName)
 																							,MimeTypeExtension = documentAttachment.Extension

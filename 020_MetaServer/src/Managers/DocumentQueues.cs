@@ -2576,7 +2576,7 @@ namespace MetaServer.Managers
 						if (bodyDocumentStringId != Path.GetFileNameWithoutExtension(docProcessedName))
 						{
 							// Attachments to be counted
-							if (Validated.ValidatedType.Validate == docProcessed.ValidatedAs
+							if (Validated.ValidatedType.Valid == docProcessed.ValidatedAs
 								|| Validated.ValidatedType.ValidateSkipped == docProcessed.ValidatedAs)
 							{
 								validatedAttachments++;

@@ -787,7 +787,7 @@ namespace MetaServer.Managers
                     {
                         --actives;
                     }
-                    else if (!wd.Actions.HasMultipleSeparators() && activateWorkflowIds.Any(id => id == workflowId))
+                    else if (!WorkflowActions.HasMultipleSeparators(wd.Actions) && activateWorkflowIds.Any(id => id == workflowId))
                     {
                         ++actives;
                     }
@@ -822,7 +822,7 @@ namespace MetaServer.Managers
                             if (activateWorkflowIds.Any(id => id == workflowId))
                             {
                                 wd.Enabled = true;
-                                wd.Active = !wd.Actions.HasMultipleSeparators();
+                                wd.Active = !WorkflowActions.HasMultipleSeparators(wd.Actions);
                             }
                             else
                             {
@@ -2129,7 +2129,7 @@ namespace MetaServer.Managers
                         }
                     }
 
-                    if (workflow.Actions.HasMultipleSeparators())
+                    if (WorkflowActions.HasMultipleSeparators(workflow.Actions))
                     {
                         workflow.Enabled = false;
                     }

@@ -128,8 +128,8 @@ namespace MetaServer.Actions.Actions
 				if( null != mapException )
 					throw mapException;
 
-				// Index among enabled fields only of the first result other than NoMatch; stays -1
-				// when all match.
+				// Index among enabled fields only of the first result other than Valid; stays -1
+				// when all are valid.
 				int fvf = -1;
 				List<Validity> validities = new List<Validity>();
 				List<IFieldData> fieldDatas = new List<IFieldData>();
@@ -142,7 +142,7 @@ namespace MetaServer.Actions.Actions
 						Validity validity = field.CheckValidity( m_Share, m_FieldValues );
 						validities.Add( validity );
 						fieldDatas.Add( field.FieldData );
-						if( Validity.NoMatch != validity && -1 == fvf )
+						if( Validity.Valid != validity && -1 == fvf )
 						{
 							fvf = validities.Count - 1;
 						}

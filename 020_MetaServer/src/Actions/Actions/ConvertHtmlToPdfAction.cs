@@ -197,14 +197,14 @@ namespace MetaServer.Actions.Actions
 				// Taller pages are split into fixed pages 21 cm wide and 32 cm high (907 pt).
 				pdfConverter.PdfDocumentOptions.PdfPageSize = new PdfPageSize(595.27563f, 907.0867f);
 			}
-			pdfConverter.PdfDocumentOptions.PdfCompressionLevel  = (PdfCompressionLevel)settings.PdfCompressionLevel;
+			pdfConverter.PdfDocumentOptions.PdfCompressionLevel  = (PdfCompressionLevel)settings.DeprecatedPdfCompressionLevel;
 			// 0.5 * 28 = 14 pt, the same margin used for e-mails.
 			pdfConverter.PdfDocumentOptions.TopMargin     = pdfConverter.PdfDocumentOptions.BottomMargin = Margin * 28f;
 			pdfConverter.PdfDocumentOptions.RightMargin=pdfConverter.PdfDocumentOptions.LeftMargin = Margin * 28f;
 			pdfConverter.PdfDocumentOptions.EmbedFonts = true;
-			pdfConverter.PdfDocumentOptions.JpegCompressionEnabled = settings.JpegCompressionEnabled;
+			pdfConverter.PdfDocumentOptions.JpegCompressionEnabled = settings.DeprecatedJpegCompressionEnabled;
 			// Quality is inverted into a compression level, so quality 80 gives level 20.
-			pdfConverter.PdfDocumentOptions.JpegCompressionLevel = 100 - settings.JpegQuality;
+			pdfConverter.PdfDocumentOptions.JpegCompressionLevel = 100 - settings.DeprecatedJpegQuality;
 			// Page size is fixed above, so auto sizing stays off to keep the computed height.
 			pdfConverter.PdfDocumentOptions.AutoSizePdfPage = false;
 			pdfConverter.PdfDocumentOptions.LiveUrlsEnabled = false;
@@ -217,12 +217,12 @@ namespace MetaServer.Actions.Actions
 			PdfConverter pdfConverter = new PdfConverter(
 			                                             800, 0);
 			pdfConverter.PdfDocumentOptions.PdfPageSize                   = PdfPageSize.A4;
-			pdfConverter.PdfDocumentOptions.PdfCompressionLevel           = (PdfCompressionLevel)settings.PdfCompressionLevel;
+			pdfConverter.PdfDocumentOptions.PdfCompressionLevel           = (PdfCompressionLevel)settings.DeprecatedPdfCompressionLevel;
 			pdfConverter.PdfDocumentOptions.TopMargin=pdfConverter.PdfDocumentOptions.BottomMargin = 14;
 			pdfConverter.PdfDocumentOptions.RightMargin = pdfConverter.PdfDocumentOptions.LeftMargin = 14;
 			pdfConverter.PdfDocumentOptions.EmbedFonts                    = true;
-			pdfConverter.PdfDocumentOptions.JpegCompressionEnabled        = settings.JpegCompressionEnabled;
-			pdfConverter.PdfDocumentOptions.JpegCompressionLevel          = 100 - settings.JpegQuality;
+			pdfConverter.PdfDocumentOptions.JpegCompressionEnabled        = settings.DeprecatedJpegCompressionEnabled;
+			pdfConverter.PdfDocumentOptions.JpegCompressionLevel          = 100 - settings.DeprecatedJpegQuality;
 			pdfConverter.PdfDocumentOptions.AutoSizePdfPage               = false;
 			pdfConverter.PdfDocumentOptions.LiveUrlsEnabled               = false;
 			pdfConverter.PdfDocumentOptions.AvoidImageBreak               = true;

@@ -44,7 +44,7 @@ namespace MetaServer.Actions.Actions
     {
       System.Collections.Generic.List<string> deleteDirectories = new System.Collections.Generic.List<string>();
       ConvertToSearchablePdfSetupSettings setupSettings = (ConvertToSearchablePdfSetupSettings)ActionSettings;
-      AzureResourceSettings settings = setupSettings.ExtractEngine != ConvertToSearchablePdfSettings.Engine.Internet ?
+      AzureResourceSettings settings = setupSettings.ExtractEngine != ConvertToSearchablePdfSettings.Engine.Azure ?
         new AzureResourceSettings() :
         AzureResourceSettings.ResourceSettings(setupSettings.AzureServer.AzureResource);
       ConvertToSearchablePdfSettings toSearchablePdfSettings = new ConvertToSearchablePdfSettings(settings, setupSettings);
@@ -52,7 +52,7 @@ namespace MetaServer.Actions.Actions
       // An XFA file can only be processed when it is also an exact PDF.
       if (ImageFileFormat.Format.XFA == Document.FileFormat && ImageFileFormat.PdfFormat.Exact != Document.PdfFormat)
         throw new Exception("Unable to process XFA files.");
-      if (toSearchablePdfSettings.ExtractEngine == ConvertToSearchablePdfSettings.Engine.Internet)
+      if (toSearchablePdfSettings.ExtractEngine == ConvertToSearchablePdfSettings.Engine.Azure)
         ValidateLicense(settings.ResourceType == AzureResourceSettings.AzureResourceType.Doc2Pdf1 ?
           MsModule.ConvertToSearchablePdfAcrobat : MsModule.ConvertToSearchablePdfIp);
 
@@ -98,7 +98,7 @@ namespace MetaServer.Actions.Actions
           // local engine, pages are converted one at a time inside AssemblePdfPages.
           return new ConvertToSearchableHelper()
           {
-            IsParallelMode = toSearchablePdfSettings.ExtractEngine == ConvertToSearchablePdfSettings.Engine.Internet && 2 <= numberOfThreads,
+            IsParallelMode = toSearchablePdfSettings.ExtractEngine == ConvertToSearchablePdfSettings.Engine.Azure && 2 <= numberOfThreads,
             NumberParallelPages = numberOfThreads,
             JobTimeoutSeconds = 999,
             ReadDelayMillisecondsDefault = 99,
@@ -126,7 +126,7 @@ namespace MetaServer.Actions.Actions
             {
               ALogger aLogger = ALogger.GetALogger();
               if (toSearchablePdfSettings.AzureServer.Log)
-                aLogger.Open(helper.DocumentActionTempDirectory, "MetaServer", ActivityLog.Tag.Job, false);
+                aLogger.Open(helper.DocumentActionTempDirectory, "MetaServer", ActivityLog.Tag.AzureParallel, false);
               try
               {
                 try

@@ -72,7 +72,7 @@ namespace MetaServer.Actions.Actions
                     InputImageInfo inputImageInfo;
                     settings.ApplyEditVrs(sourceFile, diskFile.ProcessedPageCount, Document.StringId, DocumentActionTempDirectory, m_VrsEngineState, false, out pageCountAfterEditing, out blankDocumentMessage, out inputImageInfo, false);
                     // Closes the activity log of this job folder once editing is done.
-                    ActivityLog.Close(m_VrsEngineState.WorkerJobFolder, ActivityLog.Tag.B, false);
+                    ActivityLog.Close(m_VrsEngineState.WorkerJobFolder, ActivityLog.Tag.VrsWorker, false);
                     bool deskewed = settings.Deskew;
                     rotated = EditVrsSettings.Rotation.Auto == settings.Rotate;
                     // Only the pages the engine reported as processed get deskew or rotation

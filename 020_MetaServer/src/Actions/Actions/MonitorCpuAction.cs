@@ -149,7 +149,7 @@ namespace MetaServer.Actions.Actions {
                                 moreInfo.Add(("Cores configuration", ""));
                                 moreInfo.Add(("******************************************", ""));
                                 moreInfo.AddRange(Cores());
-                                LogException.WriteWarning("MetaServer", MetaServer.ServerValues(), Label, "\t\tCPU Overload", null, moreInfo);
+                                LogException.WriteWarning("MetaServer", MetaServer.ServerValues(), Label, "\t\tCPU Overload", (Exception)null, moreInfo);
                                 // Only one warning per episode; the outer loop waits a full
                                 // interval before a new episode can start.
                                 break;

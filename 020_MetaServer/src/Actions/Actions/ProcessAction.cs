@@ -298,6 +298,23 @@ namespace MetaServer.Actions.Actions
         internal abstract int ApplyAction(ref int validatedAs, ref int[] selectedAttachmentIndexes, ref string[] selectedLinks, ref int delaySeconds);
 
         /// <summary>
+        /// Runs one internet call of the action under a trace id naming the action, the call and
+        /// the document; a failure is passed on when throwOnError, else logged as a warning.
+        /// </summary>
+        internal void DoInternetCall(Action<string, object> call, string callName, string actionName, WfDocument document, object parameters, bool throwOnError)
+        {
+            string traceId = string.Format("{0}.{1}.{2}", actionName, callName, document.StringId);
+            try
+            {
+                call(traceId, parameters);
+            }
+            catch (Exception exception) when (!throwOnError)
+            {
+                LogException.WriteWarning("MetaServer", MetaServer.ServerValues(), actionName, callName + " " + traceId, exception);
+            }
+        }
+
+        /// <summary>
         /// Throws when the module is not licensed or expired; any other status passes.
         /// </summary>
         internal static void ValidateLicense(EvlaNia.Activation.LicenseInfo.MsModule module)
