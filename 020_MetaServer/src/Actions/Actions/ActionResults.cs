@@ -37,4 +37,18 @@ namespace MetaServer.Actions.Actions
         Erroneous = 0,
         Validated = 1,
     }
+
+    /// <summary>
+    /// Results of the actions that edit or separate a document: Repeat makes the same action
+    /// ready again, SetDocumentUnchanged takes the "Empty Document" branch (index 2).
+    /// </summary>
+    internal static class SettingsBase
+    {
+        internal enum ResultType
+        {
+            Repeat = -1,
+            Ok = 1,
+            SetDocumentUnchanged = 2,
+        }
+    }
 }

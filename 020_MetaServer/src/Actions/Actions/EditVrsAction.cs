@@ -121,11 +121,11 @@ namespace MetaServer.Actions.Actions
                     // continuing with an empty file.
                     if (0 == diskFile.ProcessedPageCount)
                     {
-                        return (int) ResultType.SetDocumentUnchanged;
+                        return (int) SettingsBase.ResultType.SetDocumentUnchanged;
                     }
                 }
             }
-            return (int)ResultType.Ok;
+            return (int)SettingsBase.ResultType.Ok;
         }
         
         internal override void Close()

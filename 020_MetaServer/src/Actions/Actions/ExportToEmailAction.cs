@@ -531,7 +531,7 @@ namespace MetaServer.Actions.Actions
           // is deleted first.
           string tempIndexPath = Path.Combine(DocumentForExportDirectory, string.Format("Index{0}.txt", counter++));
           Utilities.DeleteFile(tempIndexPath);
-          inputFormatter.Export(ServerInfo, Document, tempIndexPath, FileMode.Create, new ExportedFiles(Document, selectedFile));
+          inputFormatter.Export(ServerInfo, Document, tempIndexPath, FileMode.Create, new ExportedFiles(Document, new[] { selectedFile }));
           attachments.Add(new Attachment(tempIndexPath, fileName, RaltaVik.Mime.Type(inputFormatter.DefaultExtension)));
         }
       }

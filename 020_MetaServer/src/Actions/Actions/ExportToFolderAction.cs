@@ -933,7 +933,7 @@ namespace MetaServer.Actions.Actions
             if (exportFolders.DirectoryCount == 0)
             {
                 Utilities.DeleteFile(exportFoldersFileName);
-                Utilities.DeleteDirectory(WorkflowManager.Instance.WorkflowsDirectory, workDirectory, recursive: true);
+                Utilities.DeleteDirectory(WorkflowManager.Instance.WorkflowsDirectory, workDirectory, onlyIfEmpty: false);
             }
             else
             {
