@@ -1167,6 +1167,8 @@ namespace MetaServer.Managers
                 m_ActionHandlers.Add(new ActionHandler(new ApplySeparationAction(serverInfo, QueueStatus(), 50, m_PauseServer)));
                 m_ActionHandlers.Add(new ActionHandler(new ArchiveEmailAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
                 m_ActionHandlers.Add(new ActionHandler(new CheckValidityAction(serverInfo, QueueStatus(), 50, m_PauseServer)));
+                m_ActionHandlers.Add(new ActionHandler(new ClassifyAction(serverInfo, QueueStatus(), 50, m_PauseServer)));
+                m_ActionHandlers.Add(new ActionHandler(new ConvertHtmlToPdfAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
                 m_ActionHandlers.Add(new ActionHandler(new ConvertToBwAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
                 m_ActionHandlers.Add(new ActionHandler(new ConvertToImagePdfAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
                 m_ActionHandlers.Add(new ActionHandler(new ConvertToJpgAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
@@ -1210,6 +1212,7 @@ namespace MetaServer.Managers
                 m_ActionHandlers.Add(new ActionHandler(new MSDeleteDatabaseAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
                 m_ActionHandlers.Add(new ActionHandler(new EditDigitalImprinterAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
                 m_ActionHandlers.Add(new ActionHandler(new DistributeAction(serverInfo, QueueStatus(), 50, m_PauseServer)));
+                m_ActionHandlers.Add(new ActionHandler(new DownloadUrlAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
                 m_ActionHandlers.Add(new ActionHandler(new EmailAlertAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
                 m_ActionHandlers.Add(new ActionHandler(new ExportToAlfrescoAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
                 m_ActionHandlers.Add(new ActionHandler(new ExportToBoxAction(serverInfo, QueueStatus(), 5000, m_PauseExportToBox[0])));
@@ -1267,6 +1270,7 @@ namespace MetaServer.Managers
                 m_ActionHandlers.Add(new ActionHandler(new RunTaskAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
                 m_ActionHandlers.Add(new ActionHandler(new EditRedactAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
                 m_ActionHandlers.Add(new ActionHandler(new RepeatAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
+                m_ActionHandlers.Add(new ActionHandler(new SelectAction(serverInfo, QueueStatus(), 50, m_PauseServer)));
                 m_ActionHandlers.Add(new ActionHandler(new EditScalePageAction(serverInfo, QueueStatus(), 5000, m_PauseScale[0])));
                 m_ActionHandlers.Add(new ActionHandler(new EditScalePageAction(serverInfo, QueueStatus(), 5000, m_PauseScale[1])));
                 m_ActionHandlers.Add(new ActionHandler(new EditScalePageAction(serverInfo, QueueStatus(), 5000, m_PauseScale[2])));
@@ -1316,6 +1320,8 @@ namespace MetaServer.Managers
                 m_ActionHandlers.Add(new ActionHandler(new WebhookAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
                 m_ActionHandlers.Add(new ActionHandler(new MonitorCpuAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
                 m_ActionHandlers.Add(new ActionHandler(new MonitorQueuesAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
+                m_ActionHandlers.Add(new ActionHandler(new MonitoringAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
+                m_ActionHandlers.Add(new ActionHandler(new RefreshTokensAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
                 m_ActionHandlers.Add(new ActionHandler(new TaskScheduler(serverInfo, QueueStatus(), 5000, m_PauseServer)));
                 m_ActionHandlers.Add(new ActionHandler(new UnlockSessionsAction(serverInfo, QueueStatus(), 5000, m_PauseServer)));
                
