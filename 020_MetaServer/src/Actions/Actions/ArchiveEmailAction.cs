@@ -41,7 +41,7 @@ namespace MetaServer.Actions.Actions
                     EvlaNia.Office.OfficeConnector officeConnector = new EvlaNia.Office.OfficeConnector();
                     // The Archived and Deleted flags make a repeated run skip steps that already
                     // succeeded, so a retry after a failed delete does not copy again.
-                    if (ImapDestination.ArchiveMode.ArchiveKeepOriginal == destination.Archive && !Document.Email.Archived)
+                    if (ImapDestination.ArchiveMode.MoveToFolder == destination.Archive && !Document.Email.Archived)
                     {
                         string archiveFolder = destination.Folder;
                         string subfolder = new EvlaNia.Evaluate.Values.EvaluateEmail(destination.Subfolder, EvlaNia.Evaluate.EvaluateText.SyntaxType.Text).Evaluate(ServerInfo, Document).Text(true);
@@ -55,9 +55,9 @@ namespace MetaServer.Actions.Actions
                         ArchiveEmail(email, archiveFolder, officeConnector);
                         Document.Email.Archived = true;
                     }
-                    // Any archive mode other than NoArchive removes the original, including after
+                    // Any archive mode other than KeepInInbox removes the original, including after
                     // the copy above.
-                    if (ImapDestination.ArchiveMode.NoArchive != destination.Archive && !Document.Email.Deleted)
+                    if (ImapDestination.ArchiveMode.KeepInInbox != destination.Archive && !Document.Email.Deleted)
                     {
                         DeleteEmail(email, officeConnector);
                         Document.Email.Deleted = true;
