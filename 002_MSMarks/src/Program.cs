@@ -54,9 +54,9 @@ internal class
             var directory = '0' == commandLine[0]
                 ? MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ModuleDataDataDirectory, "MetaServer", "")
                 : Path.GetTempPath();
-            // Substring(2) skips the selector and one separator, so "0 Job1" gives folder Job1
-            // under the MetaServer area.
-            var copyDirectory = Path.Combine(directory, commandLine.Substring(2));
+            // The selector is followed by the folder, with or without a separator ("1\Job1", or
+            // "1Job1" where the temporary path ends in '/'), so "1\Job1" gives folder Job1.
+            var copyDirectory = Path.Combine(directory, commandLine.Substring(1).TrimStart('\\', '/'));
             try
             {
                 var documentFile = Path.Combine(copyDirectory, "Document.CBMSMarks");
@@ -66,9 +66,19 @@ internal class
                 using (TextDeserializer deserializer = new TextDeserializer(documentBytes))
                 {
                     string message = deserializer.ReadString();
-                    // The read text reaches the host only through the catch below, which writes it
-                    // to Results.CBMSMarks.
-                    throw new DeserializeException("MS_Marks", message);
+                    switch (message)
+                    {
+                        case "TestConnection":
+                            SapConnector.TestConnection(copyDirectory, message, deserializer);
+                            break;
+                        case "UploadFile":
+                            SapConnector.UploadFile(copyDirectory, message, deserializer);
+                            break;
+                        default:
+                            // An unknown label reaches the host only through the catch below, which
+                            // writes it to Results.CBMSMarks.
+                            throw new DeserializeException("MS_Marks", message);
+                    }
                 }
             }
             catch (Exception exception)

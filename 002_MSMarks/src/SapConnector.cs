@@ -120,11 +120,11 @@ namespace MS_Marks
 
                 isConnectionOpened = true;
 
-                // Only the collector and S-archiving scenarios check barcodes, and only when their
+                // Only the late and early barcode scenarios check barcodes, and only when their
                 // flag is set. Any other scenario goes straight to the upload.
                 switch (archivingScenario)
                 {
-                    case ArchivingScenario.Collctor:
+                    case ArchivingScenario.LateBarcode:
 
                         if (checkInternalBarcode)
                         {
@@ -139,7 +139,7 @@ namespace MS_Marks
 
                         break;
 
-                    case ArchivingScenario.SArchiving:
+                    case ArchivingScenario.EarlyBarcode:
 
                         if (checkExternalBarcode)
                         {
@@ -227,14 +227,14 @@ namespace MS_Marks
 
             switch (archivingScenario)
             {
-                case ArchivingScenario.Collctor:
-                case ArchivingScenario.SArchiving:
+                case ArchivingScenario.LateBarcode:
+                case ArchivingScenario.EarlyBarcode:
 
                     result = sap.DocumentBarcodeSend(sourceFileName, repositoryId, barcodeValue, documentClass, out errorString);
 
                     break;
 
-                case ArchivingScenario.Workflow:
+                case ArchivingScenario.EarlyWorkflow:
 
                     result = sap.DocumentWorkItemCreate(sourceFileName, repositoryId, documentType, documentClass, out errorString);
 

@@ -56,15 +56,15 @@ namespace MS_Text
                 // 入力の一文字目を取り除き, フルパスを取得する
                 string exeWorkingDir;
                 // The first character selects the base folder: '0' means the MetaServer special
-                // folder, anything else means the temp folder. The folder name starts at index 2,
-                // so the second character is skipped as a separator.
+                // folder, anything else means the temp folder. The folder name follows it, after
+                // a '\' or '/' separator where the caller's temp root left one ("1\Job7", "1Job7").
                 if (inputWord[0] == '0')
                 {
-                    exeWorkingDir = Path.Combine(MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ModuleDataDataDirectory, "MetaServer", ""), inputWord.Substring(2));
+                    exeWorkingDir = Path.Combine(MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ModuleDataDataDirectory, "MetaServer", ""), inputWord.Substring(1).TrimStart('\\', '/'));
                 }
                 else
                 {
-                    exeWorkingDir = Path.Combine(Path.GetTempPath(), inputWord.Substring(2));
+                    exeWorkingDir = Path.Combine(Path.GetTempPath(), inputWord.Substring(1).TrimStart('\\', '/'));
                 }
 
                 try

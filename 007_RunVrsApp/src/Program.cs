@@ -24,18 +24,18 @@ namespace RunVrsApp
 
         /// <summary>
         /// MS_RunVrsApp.exe command line usage:
-        ///     Vrs worker: "Run" "LogFolderName|docActionTempDirectory|logFolderName" "VrsModuleProcessToken|batchMode" "CallingProcessToken|callingProcessName" "ProcessIdToken|processId"
-        ///     PdfMrc:     "RunPdfMrc" "ProcessDirectoryToken|processDirectory" "CallingProcessNameToken|callingProcessName" "ProcessIdToken|processId"
+        ///     Vrs worker: "VrsWorker" "FolderLocation|docActionTempDirectory|logFolderName" "WaitForWorker|batchMode" "CallingProcessName|callingProcessName" "CallingProcessId|processId"
+        ///     PdfMrc:     "PdfMrcCompression" "FolderLocation|processDirectory" "CallingProcessName|callingProcessName" "CallingProcessId|processId"
         /// </summary>
         static void Main(string[] args)
         {
             try
             {
-                if (VrsEngine.RunToken.Run.ToString() == args[0])
+                if (VrsEngine.RunToken.VrsWorker.ToString() == args[0])
                 {
                     RunVrsWorker(args);
                 }
-                else if (PdfMrcEngine.RunToken.RunPdfMrc.ToString() == args[0])
+                else if (PdfMrcEngine.RunToken.PdfMrcCompression.ToString() == args[0])
                 {
                     RunPdfMrcCompression(args);
                 }
@@ -64,41 +64,41 @@ namespace RunVrsApp
 
             if (5 != args.Length)
             {
-                throw new Exception($"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.Run} usage incorrect number of arguments");
+                throw new Exception($"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.VrsWorker} usage incorrect number of arguments");
             }
 
             var split0 = args[1].Split('|');
             // Arguments have the form "Token|value"; the token must match exactly, otherwise the
             // argument is rejected.
-            if (VrsEngine.VrsJobToken.LogFolderName.ToString() != split0[0])
+            if (VrsEngine.VrsJobToken.FolderLocation.ToString() != split0[0])
             {
-                throw new Exception($"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.Run} unable to recognize parameter: {args[1]}");
+                throw new Exception($"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.VrsWorker} unable to recognize parameter: {args[1]}");
             }
             string logFolderName = split0[2];
             if (!Directory.Exists(logFolderName))
             {
-                throw new Exception($"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.Run} directory does not exist: {logFolderName}");
+                throw new Exception($"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.VrsWorker} directory does not exist: {logFolderName}");
             }
 
             // Start logging
             var vrsLogger = ALogger.GetALogger();
             // Logging starts only after the log folder is verified, so earlier argument errors are
             // only thrown, not logged.
-            vrsLogger.Attach(logFolderName, ActivityLog.Tag.MsRunVrsApp);
+            vrsLogger.Attach(logFolderName, ActivityLog.Tag.VrsWorker);
             vrsLogger.Append("MS_RunVrsApp: attached to log folder");
 
             string docActionTempDirectory = split0[1];
             if (!Directory.Exists(docActionTempDirectory))
             {
-                string msg = $"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.Run} directory does not exist: {docActionTempDirectory}";
+                string msg = $"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.VrsWorker} directory does not exist: {docActionTempDirectory}";
                 vrsLogger.Append(msg);
                 throw new Exception(msg);
             }
 
             var split1 = args[2].Split('|');
-            if (VrsEngine.VrsJobToken.VrsModuleProcessToken.ToString() != split1[0])
+            if (VrsEngine.VrsJobToken.WaitForWorker.ToString() != split1[0])
             {
-                string msg = $"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.Run} unable to recognize parameter: {args[2]}";
+                string msg = $"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.VrsWorker} unable to recognize parameter: {args[2]}";
                 vrsLogger.Append(msg);
                 throw new Exception(msg);
             }
@@ -106,16 +106,16 @@ namespace RunVrsApp
 
             // The exception file lives in the job temp folder, which is where the caller reads
             // details for the SeeExternalExeFile error codes.
-            externalExeExceptionFileName = Path.Combine(docActionTempDirectory, "Exception.ZALSANORRunVrsApp");
+            externalExeExceptionFileName = Path.Combine(docActionTempDirectory, VrsEngine.ExternalExeExceptionFileName);
 
             vrsLogger.Append("MS_RunVrsApp: Calling CreateVrs");
             VrsEngineNonMetaServer.CreateVrs();
             vrsLogger.Append("MS_RunVrsApp: CreateVrs success");
 
             var split2 = args[3].Split('|');
-            if (VrsEngine.VrsJobToken.CallingProcessToken.ToString() != split2[0])
+            if (VrsEngine.VrsJobToken.CallingProcessName.ToString() != split2[0])
             {
-                string msg = $"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.Run} unable to recognize parameter: {split2[0]}";
+                string msg = $"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.VrsWorker} unable to recognize parameter: {split2[0]}";
                 vrsLogger.Append(msg);
                 throw new Exception(msg);
             }
@@ -123,9 +123,9 @@ namespace RunVrsApp
             vrsLogger.Append($"MS_RunVrsApp: callingProcessName: {callingProcessName}");
 
             var split3 = args[4].Split('|');
-            if (VrsEngine.VrsJobToken.ProcessIdToken.ToString() != split3[0])
+            if (VrsEngine.VrsJobToken.CallingProcessId.ToString() != split3[0])
             {
-                string msg = $"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.Run} unable to recognize parameter: {split3[0]}";
+                string msg = $"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.VrsWorker} unable to recognize parameter: {split3[0]}";
                 vrsLogger.Append(msg);
                 throw new Exception(msg);
             }
@@ -169,13 +169,13 @@ namespace RunVrsApp
 
                     var split = text.Split('|');
 
-                    if (VrsEngine.VrsJobToken.Job.ToString() == split[0])
+                    if (VrsEngine.VrsJobToken.ProcessEditVrs.ToString() == split[0])
                     {
                         // Process job
 
                         if (split.Length != 8)
                         {
-                            throw new VrsInternalException(-11, $"{VrsEngine.VrsJobToken.Job} internal error (jobSplit.Length != 8), found {split.Length}", null);
+                            throw new VrsInternalException(-11, $"{VrsEngine.VrsJobToken.ProcessEditVrs} internal error (jobSplit.Length != 8), found {split.Length}", null);
                         }
 
                         string pdfFileName = split[1];
@@ -264,19 +264,19 @@ namespace RunVrsApp
                     }
                     else if (null != vxe)
                     {
-                        resultString = $"{VrsEngine.VrsJobToken.JobError}|{vxe.Message}|{vxe.ErrCode}";
+                        resultString = $"{VrsEngine.VrsJobToken.ResultItemException}|{vxe.Message}|{vxe.ErrCode}";
                     }
                     else
                     {
                         var e = new VrsInternalException(-3, "Internal error: no job results to serialize", null);
-                        resultString = $"{VrsEngine.VrsJobToken.JobError}|{e.Message}|{e.ErrCode}";
+                        resultString = $"{VrsEngine.VrsJobToken.ResultItemException}|{e.Message}|{e.ErrCode}";
                     }
                 }
                 catch (Exception e)
                 {
                     EditVrsCommon.ExternalExeExceptionSerialize(e, externalExeExceptionFileName);
                     var vrsException = new VrsInternalException(-4, EditVrsCommon.SeeExternalExeFile, e);
-                    resultString = $"{VrsEngine.VrsJobToken.JobError}|{vrsException.Message}|{vrsException.ErrCode}";
+                    resultString = $"{VrsEngine.VrsJobToken.ResultItemException}|{vrsException.Message}|{vrsException.ErrCode}";
                 }
 
                 WriteJobResultFile(Path.Combine(docActionTempDirectory, "VrsWorkerJobResult.txt"), resultString);
@@ -369,7 +369,7 @@ namespace RunVrsApp
                     // Vrs per instructions from the Admin
                     if (rasterizedFileNames[largestTifSizeIndex].IsTooSmallForVrs)
                     {
-                        Utilities.CopyFileWithRetry(inputTif, vrsOutputTiffFileName, overWriteAllowed: false);
+                        Utilities.CopyFileWithRetry(inputTif, vrsOutputTiffFileName, overwrite: false);
                     }
                     else
                     {
@@ -594,14 +594,14 @@ namespace RunVrsApp
                                     if (isJpegOutput)
                                     {
                                         ConvertToPdf.ToPdf("MS_RunVrsApp", documentActionTempDirectory, "",
-                                            new[] { prepVrsPlusProcessImageFileName }, new[] { EvlaNia.Document.ImageFileFormat.Format.COLOR_JPG },
+                                            new[] { prepVrsPlusProcessImageFileName }, new[] { EvlaNia.Document.ImageFileFormat.Format.Jpg },
                                             new string[0], new ImportPageSetupSettings
                                             { ImageJpegQuality = rasterizeResult.JpegQuality }, documentPdf);
                                     }
                                     else
                                     {
                                         ConvertToPdf.ToPdf("MS_RunVrsApp", documentActionTempDirectory, "",
-                                            new[] { prepVrsPlusProcessImageFileName }, new[] { EvlaNia.Document.ImageFileFormat.Format.COLOR_TIF },
+                                            new[] { prepVrsPlusProcessImageFileName }, new[] { EvlaNia.Document.ImageFileFormat.Format.Tif },
                                             new string[0], new ImportPageSetupSettings(), documentPdf);
                                     }
                                 }
@@ -658,7 +658,7 @@ namespace RunVrsApp
             {
                 // The rebuilt document replaces the caller's PDF in place; this runs only after a
                 // successful save of resultPdf.
-                Utilities.CopyFileWithRetry(resultPdf, pdfFileName, overWriteAllowed: true);
+                Utilities.CopyFileWithRetry(resultPdf, pdfFileName, overwrite: true);
             }
             catch (Exception e)
             {
@@ -673,34 +673,34 @@ namespace RunVrsApp
 
             if (4 != args.Length)
             {
-                throw new Exception($"Error: MS_RunVrsApp.exe {PdfMrcEngine.RunToken.RunPdfMrc} usage incorrect number of arguments");
+                throw new Exception($"Error: MS_RunVrsApp.exe {PdfMrcEngine.RunToken.PdfMrcCompression} usage incorrect number of arguments");
             }
 
             var split0 = args[1].Split('|');
-            if (PdfMrcEngine.PdfMrcJobToken.ProcessDirectoryToken.ToString() != split0[0])
+            if (PdfMrcEngine.PdfMrcJobToken.FolderLocation.ToString() != split0[0])
             {
-                throw new Exception($"Error: MS_RunVrsApp.exe {PdfMrcEngine.RunToken.RunPdfMrc} unable to recognize parameter: {args[1]}");
+                throw new Exception($"Error: MS_RunVrsApp.exe {PdfMrcEngine.RunToken.PdfMrcCompression} unable to recognize parameter: {args[1]}");
             }
             string processDirectory = split0[1];
             if (!Directory.Exists(processDirectory))
             {
-                throw new Exception($"Error: MS_RunVrsApp.exe {PdfMrcEngine.RunToken.RunPdfMrc} directory does not exist: {processDirectory}");
+                throw new Exception($"Error: MS_RunVrsApp.exe {PdfMrcEngine.RunToken.PdfMrcCompression} directory does not exist: {processDirectory}");
             }
-            externalExeExceptionFileName = Path.Combine(processDirectory, "Exception.ZALSANORRunVrsApp");
+            externalExeExceptionFileName = Path.Combine(processDirectory, PdfMrcEngine.ExternalExeExceptionFileName);
             var directory = new DirectoryInfo(processDirectory);
             string uniqueName = directory.Name;
 
             var split1 = args[2].Split('|');
-            if (PdfMrcEngine.PdfMrcJobToken.CallingProcessNameToken.ToString() != split1[0])
+            if (PdfMrcEngine.PdfMrcJobToken.CallingProcessName.ToString() != split1[0])
             {
-                throw new Exception($"Error: MS_RunVrsApp.exe {PdfMrcEngine.RunToken.RunPdfMrc} unable to recognize parameter: {split1[0]}");
+                throw new Exception($"Error: MS_RunVrsApp.exe {PdfMrcEngine.RunToken.PdfMrcCompression} unable to recognize parameter: {split1[0]}");
             }
             string callingProcessName = split1[1];
 
             var split2 = args[3].Split('|');
-            if (PdfMrcEngine.PdfMrcJobToken.ProcessIdToken.ToString() != split2[0])
+            if (PdfMrcEngine.PdfMrcJobToken.CallingProcessId.ToString() != split2[0])
             {
-                throw new Exception($"Error: MS_RunVrsApp.exe {PdfMrcEngine.RunToken.RunPdfMrc} unable to recognize parameter: {split2[0]}");
+                throw new Exception($"Error: MS_RunVrsApp.exe {PdfMrcEngine.RunToken.PdfMrcCompression} unable to recognize parameter: {split2[0]}");
             }
             int processId = int.Parse(split2[1]);
 
@@ -729,12 +729,12 @@ namespace RunVrsApp
 
                 var split = text.Split('|');
 
-                if (PdfMrcEngine.PdfMrcJobToken.Job.ToString() == split[0])
+                if (PdfMrcEngine.PdfMrcJobToken.Item.ToString() == split[0])
                 {
                     // Process job
                     if (7 != split.Length)
                     {
-                        throw new VrsInternalException(-51, $"{VrsEngine.VrsJobToken.Job} internal error (jobSplit.Length != 7), found {split.Length}", null);
+                        throw new VrsInternalException(-51, $"{VrsEngine.VrsJobToken.ProcessEditVrs} internal error (jobSplit.Length != 7), found {split.Length}", null);
                     }
 
                     // The engine is initialized once per process and guarded by a static flag;
@@ -748,8 +748,8 @@ namespace RunVrsApp
                     string pdfFileName = split[1];
                     string pdfMrcSettings = split[2];
                     string pdfMrcProcessDirectory = split[4];
-                    bool keepFirstPage = split[5] == PdfMrcEngine.PdfMrcJobToken.KeepFirstPage.ToString();
-                    bool pageListFlag = split[6] == PdfMrcEngine.PdfMrcJobToken.PageListFlag.ToString();
+                    bool keepFirstPage = split[5] == PdfMrcEngine.PdfMrcJobToken.CalledFromAdminUi.ToString();
+                    bool pageListFlag = split[6] == PdfMrcEngine.PdfMrcJobToken.AssumeAllPagesImageBased.ToString();
                     var convertToPdfMrcSettings = JsonConvert.DeserializeObject<ConvertToPdfMrcSettings>(pdfMrcSettings);
 
                     try
@@ -766,9 +766,9 @@ namespace RunVrsApp
                             pageList = convertToPdfMrcSettings.GetPageList(pdfFileName, pageListFlag);
                         }
 
-                        // An EMPTY page list means no page needs conversion, so the result is
+                        // A None page list means no page needs conversion, so the result is
                         // returned without touching the PDF.
-                        if (PdfMrcEngine.PageList.EMPTY.ToString() == pageList)
+                        if (PdfMrcEngine.PageList.None.ToString() == pageList)
                         {
                             result = new ConvertToPdfMrcResult(pageList);
                         }
@@ -786,7 +786,7 @@ namespace RunVrsApp
                             }
                             else
                             {
-                                Utilities.CopyFileWithRetry(pdfMrcJoinFileName, pdfFileName, overWriteAllowed: true);
+                                Utilities.CopyFileWithRetry(pdfMrcJoinFileName, pdfFileName, overwrite: true);
                             }
                         }
                     }
@@ -830,20 +830,20 @@ namespace RunVrsApp
                 }
                 else if (null != vxe)
                 {
-                    resultString = $"{PdfMrcEngine.PdfMrcJobToken.JobError}|{vxe.Message}|{vxe.ErrCode}";
+                    resultString = $"{PdfMrcEngine.PdfMrcJobToken.ResultItemException}|{vxe.Message}|{vxe.ErrCode}";
                 }
                 else
                 {
                     var e = new VrsInternalException(-54, "Internal error: no job results to serialize", null);
-                    resultString = $"{PdfMrcEngine.PdfMrcJobToken.JobError}|{e.Message}|{e.ErrCode}";
+                    resultString = $"{PdfMrcEngine.PdfMrcJobToken.ResultItemException}|{e.Message}|{e.ErrCode}";
                 }
             }
             catch (Exception e)
             {
                 EditVrsCommon.ExternalExeExceptionSerialize(e, externalExeExceptionFileName);
                 var vrsException = new VrsInternalException(-55, EditVrsCommon.SeeExternalExeFile, e);
-                // This fallback uses the Vrs JobError token rather than the PdfMrc one.
-                resultString = $"{VrsEngine.VrsJobToken.JobError}|{vrsException.Message}|{vrsException.ErrCode}";
+                // This fallback uses the Vrs ResultItemException token rather than the PdfMrc one.
+                resultString = $"{VrsEngine.VrsJobToken.ResultItemException}|{vrsException.Message}|{vrsException.ErrCode}";
             }
 
             WriteJobResultFile(Path.Combine(processDirectory, "PdfMrcWorkerJobResult.txt"), resultString);

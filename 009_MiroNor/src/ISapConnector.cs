@@ -5,7 +5,10 @@ namespace MiroNor
     /// </summary>
     public enum ArchivingScenario
     {
-        LateBarcode, EarlyBarcode, EarlyWorkflow
+        LateBarcode, EarlyBarcode, EarlyWorkflow,
+        // The names EvlaNia's SAP export and its setup dialog give the same scenarios.
+        Late = LateBarcode, Early = EarlyBarcode,
+        DocumentArchiving = LateBarcode, DocumentArchivingWithAccessibility = EarlyBarcode, CreateWorkitem = EarlyWorkflow
     }
 
     /// <summary>

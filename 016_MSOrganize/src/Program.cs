@@ -54,15 +54,22 @@ namespace MS_Organize
                 // gives " 0 Job". Trim drops that leading space so arg[0] is the selector
                 // character.
                 arg = arg.Trim();
-                // The argument is a selector character, one separator, then the folder name. For
-                // example, "0 Job" puts Job under the MetaServer user folder, and any other first
+                // The argument is a selector character, a '\' or '/' separator where the caller left one,
+                // then the folder name. For example, "0\Job" puts Job under the MetaServer folder, and any other first
                 // character puts it under the temp path. An empty argument throws here, before any
                 // results path exists, so only the exit code reports it.
-                string documentActionTempDirectory = Path.Combine((('0' == arg[0]) ? EvlaNia.Environment.MsEnvironment.GetSpecialName(EvlaNia.Environment.MsEnvironment.SpecialName.ModuleDataDataDirectory, "MetaServer", "") : Path.GetTempPath()), arg.Substring(2));
+                string documentActionTempDirectory = Path.Combine((('0' == arg[0]) ? EvlaNia.Environment.MsEnvironment.GetSpecialName(EvlaNia.Environment.MsEnvironment.SpecialName.ModuleDataDataDirectory, "MetaServer", "") : Path.GetTempPath()), arg.Substring(1).TrimStart('\\', '/'));
                 // From here on, failures are also written to the results file in the job folder.
+                string resultsName = "Results.CBMSOrganize";
                 try
                 {
                     string documentPath = Path.Combine(documentActionTempDirectory, "Document.CBMSOrganize");
+                    // Some callers name the request and their results Document/Results.ZALSANOROrganize.
+                    if (!File.Exists(documentPath))
+                    {
+                        documentPath = Path.Combine(documentActionTempDirectory, "Document.ZALSANOROrganize");
+                        resultsName = "Results.ZALSANOROrganize";
+                    }
                     // The request is read fully into memory and deleted before dispatch, so a
                     // failed task leaves no request file behind. If the read itself fails, the
                     // file stays in place.
@@ -208,7 +215,7 @@ namespace MS_Organize
                     {
                         // The error goes to the same file a handler's result would, so the caller
                         // finds one outcome in either case.
-                        RaltaVik.Exceptions.ExternalExeException.Serialize(e, Path.Combine(documentActionTempDirectory, "Results.CBMSOrganize"));
+                        RaltaVik.Exceptions.ExternalExeException.Serialize(e, Path.Combine(documentActionTempDirectory, resultsName));
                     }
                     catch
                     {

@@ -43,7 +43,7 @@ class Program
             // anything else the temp folder. Characters from index 2 on name the job subfolder, so
             // an argument shorter than two characters throws here or below.
             string folder = '0' == commandLine[0] ? MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ModuleDataDataDirectory, "MetaServer", "") : Path.GetTempPath();
-            string folderPath = Path.Combine(folder, commandLine.Substring(2));
+            string folderPath = Path.Combine(folder, commandLine.Substring(1).TrimStart('\\', '/'));
             try
             {
                 string filename = Path.Combine(folderPath, "Page.CBMSOrganize");
@@ -57,7 +57,7 @@ class Program
                 // above.
                 if (1 == deserializer.ReadInt32())
                 {
-                    ExtractRuleExtractBarcode.Apply(Path.Combine(folder, commandLine.Substring(2)), deserializer.ReadString(), deserializer.ReadInt32(), deserializer.ReadInt32(), deserializer.Read<ImageSelection>(), deserializer.Read<SoftekSettings>(), deserializer.ReadBoolean());
+                    ExtractRuleExtractBarcode.Apply(Path.Combine(folder, commandLine.Substring(1).TrimStart('\\', '/')), deserializer.ReadString(), deserializer.ReadInt32(), deserializer.ReadInt32(), deserializer.Read<ImageSelection>(), deserializer.Read<SoftekSettings>(), deserializer.ReadBoolean());
                 }
                 else
                 {
