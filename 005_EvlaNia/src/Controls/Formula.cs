@@ -138,7 +138,7 @@ namespace EvlaNia.Controls
             {
                 var block = m_Menu.Evaluate(txtValue.Text);
                 if (m_Preview)
-                    PreviewValue = block.Text(Syntax, "\r\n", PreviewPrefix, " ");
+                    PreviewValue = block.Text(Syntax, "\r\n", PreviewPrefix, " ") + PreviewSuffix;
                 txtValue.Properties.Appearance.ForeColor = m_ValidForeColor;
             }
             catch

@@ -15,20 +15,23 @@ namespace EvlaNia.Dialogs
   /// <summary>
   /// The Azure resources the server holds: New opens the resource setup for a resource of the type
   /// chosen, Edit opens it for the resource selected (downloaded from the server), Delete removes
-  /// it from the server. The setup dialog uploads what it saves.
+  /// it from the server. The setup dialog uploads what it saves. The resource the caller names (if any) is
+  /// selected when the list is shown.
   /// </summary>
   public class AzureResourcesDialog : XtraForm
   {
     private readonly AppSettings m_AppSettings;
     private readonly ServerInfo m_ServerInfo;
+    private readonly Guid m_ResourceId;
     private ListBoxControl lstResources;
     private ComboBoxEdit lstType;
 
-    public AzureResourcesDialog(AppSettings appSettings, ServerInfo serverInfo)
+    public AzureResourcesDialog(AppSettings appSettings, ServerInfo serverInfo, Guid resourceId = default(Guid))
     {
       InitializeComponent();
       m_AppSettings = appSettings;
       m_ServerInfo = serverInfo;
+      m_ResourceId = resourceId;
       lstType.Properties.Items.AddRange(Enum.GetValues(typeof(AzureResourceSettings.AzureResourceType)).Cast<object>()
         .Where(type => AzureResourceSettings.AzureResourceType.Unavailable != (AzureResourceSettings.AzureResourceType)type).ToArray());
       lstType.SelectedIndex = 0;
@@ -47,6 +50,7 @@ namespace EvlaNia.Dialogs
         lstResources.Items.Clear();
         using (new WaitCursor(this))
           lstResources.Items.AddRange(Server.ListAzureResources(m_ServerInfo.Url));
+        lstResources.SelectedItem = lstResources.Items.Cast<AzureResource>().FirstOrDefault(resource => m_ResourceId == resource.Id);
       }
       catch (Exception ex)
       {

@@ -55,6 +55,14 @@ namespace EvlaNia.Dialogs
       ShowFolder();
     }
 
+    /// <summary>
+    /// Lays the folder list out in this many columns.
+    /// </summary>
+    public int Columns
+    {
+      set { lstFolders.MultiColumn = 1 < value; }
+    }
+
     private RemoteNetworkFolder Selected => lstFolders.SelectedIndex >= 0 && lstFolders.SelectedIndex < m_Folders.Count ? m_Folders[lstFolders.SelectedIndex] : null;
 
     private void ShowFolder()
