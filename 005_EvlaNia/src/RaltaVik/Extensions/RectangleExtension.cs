@@ -46,6 +46,11 @@ namespace RaltaVik.Extensions
             return new RectangleF(rectanglePx.Left / scale, rectanglePx.Top / scale, rectanglePx.Width / scale, rectanglePx.Height / scale);
         }
 
+        public static Point ScToPx(this Point pointSc, float imageScale)
+        {
+            return new Point((int)((pointSc.X / imageScale) + 0.5f), (int)((pointSc.Y / imageScale) + 0.5f));
+        }
+
         public static Rectangle ScToPx(this Rectangle rectangleSc, float imageScale)
         {
             // Divides by the display scale and rounds half up. For example, 15 at scale 0.5 gives
