@@ -57,11 +57,6 @@ namespace RaltaVik.Extensions
             // 30 px.
             return new Rectangle((int)((rectangleSc.X / imageScale) + 0.5f), (int)((rectangleSc.Y / imageScale) + 0.5f), (int)((rectangleSc.Width / imageScale) + 0.5f), (int)((rectangleSc.Height / imageScale) + 0.5f));
         }
-        
-        public static Point ScToPx(this Point pointSc, float imageScale)
-        {
-            return new Point((int)((pointSc.X / imageScale) + 0.5f), (int)((pointSc.Y / imageScale) + 0.5f));
-        }
 
         /// <summary>
         /// The offset is added after rounding.
