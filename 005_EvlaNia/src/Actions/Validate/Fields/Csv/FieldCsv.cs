@@ -23,6 +23,7 @@ using System.Drawing;
 using System.Linq;
 using System.Text;
 using System.Windows.Forms;
+using CsvText = EvlaNia.Actions.Extract.Format.CSV.Types.CsvText;
 namespace EvlaNia.Actions.Validate.Fields.Csv
 {
     public class FieldCsv : XtraUserControl, IValidateControlBase

@@ -18,6 +18,7 @@ using Database = EvlaNia.Actions.Validate.Fields.Csv.Column.CsvColumnDatabase;
 using Date = EvlaNia.Actions.Validate.Fields.Csv.Column.CsvColumnDate;
 using Number = EvlaNia.Actions.Validate.Fields.Csv.Column.CsvColumnNumber;
 
+using CsvText = EvlaNia.Actions.Extract.Format.CSV.Types.CsvText;
 namespace EvlaNia.Actions.Validate.Fields.Csv
 {
 	public class ValidateCsv : IValidateField, ISerializable

@@ -3,13 +3,14 @@ using System.Windows.Forms;
 namespace EvlaNia.Actions.Extract.Format.CSV.Types
 {
 	/// <summary>
-	/// Setup of a column that needs no more than its field: the Text and the CSV column.
+	/// Setup of a column that needs no more than its field: the Text (and whether Excel keeps it as text) and the CSV column.
 	/// </summary>
 	public class CsvColumnSetupDialog : RuleSetupForm
 	{
 		private readonly ICsvColumn m_Column;
 		private readonly TextBox txtDescription;
 		private readonly ComboBox lstField;
+		private readonly CheckBox chkExcel;
 
 		public CsvColumnSetupDialog(ICsvColumn column, string fieldNumber, Field[] fields)
 			: base(fieldNumber + " " + column + " - Setup")
@@ -17,6 +18,8 @@ namespace EvlaNia.Actions.Extract.Format.CSV.Types
 			m_Column = column;
 			txtDescription = AddRow("Description", new TextBox { Text = column.Description });
 			lstField = AddFieldRow("Field", fields, column.FieldId);
+			if (column is CsvText csvText)
+				chkExcel = AddRow("Excel", new CheckBox { Text = "Keep the text as it is in Excel", Checked = csvText.Excel });
 		}
 
 		protected override string Save()
@@ -27,6 +30,7 @@ namespace EvlaNia.Actions.Extract.Format.CSV.Types
 				case CsvText text:
 					text.Description = txtDescription.Text.Trim();
 					text.FieldId = FieldId(lstField);
+					text.Excel = chkExcel.Checked;
 					break;
 				case CsvCsv csv:
 					csv.Description = txtDescription.Text.Trim();

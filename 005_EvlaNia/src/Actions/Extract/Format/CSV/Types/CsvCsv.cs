@@ -69,6 +69,14 @@ namespace EvlaNia.Actions.Extract.Format.CSV.Types
 			return new CsvTable { Column = this, Lines = lines, Width = width };
 		}
 
+		/// <summary>The rows of a CSV text as values, its delimiter found in the first row.</summary>
+		public static List<List<EvlaNia.MetaServer.CsvValue>> LinesFromCsv(string text, out char delimiter)
+		{
+			delimiter = EvlaNia.MetaServer.CsvParser.Delimiter(text.Split('\n')[0]);
+			using (var reader = new System.IO.StreamReader(new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(text))))
+				return EvlaNia.MetaServer.CsvParser.ParseEx(reader, delimiter, '"').Select(line => line.ToList()).ToList();
+		}
+
 		/// <summary>The cells of one CSV row; a delimiter inside quotes belongs to its cell.</summary>
 		private static List<string> Cells(string row, string delimiter)
 		{

@@ -9,7 +9,8 @@ using EvlaNia.Text;
 namespace EvlaNia.Actions.Extract.Format.CSV.Types
 {
 	/// <summary>
-	/// Text column: each line of the field becomes one quoted cell, its quotes doubled.
+	/// Text column: each line of the field becomes one quoted cell, its quotes doubled; for Excel
+	/// the cell is written as a formula (="...") so that Excel keeps the text as it is.
 	/// </summary>
 	public class CsvText : ICsvColumn, ISerializable
 	{
@@ -21,6 +22,9 @@ namespace EvlaNia.Actions.Extract.Format.CSV.Types
 		public bool Enabled { get; set; } = true;
 		public string Description { get; set; } = string.Empty;
 		public Guid FieldId { get; set; } = Guid.Empty;
+		public bool Excel { get; set; }
+
+		public static string Format(string text, bool hasEqualSign) => (hasEqualSign ? "=" : "") + "\"" + text.Replace("\"", "\"\"") + "\"";
 
 		public string Settings(Field[] fields) => Field.IdToLabel(fields, FieldId, "Field not found");
 
@@ -28,7 +32,7 @@ namespace EvlaNia.Actions.Extract.Format.CSV.Types
 		{
 			int version = reader.ReadInt32();
 			if (0 == version)
-				return new CsvText { Enabled = reader.ReadBoolean(), Description = reader.ReadString(), FieldId = reader.ReadGuid() };
+				return new CsvText { Enabled = reader.ReadBoolean(), Description = reader.ReadString(), FieldId = reader.ReadGuid(), Excel = reader.ReadBoolean() };
 			throw new DeserializeException(GetType(), version);
 		}
 
@@ -38,6 +42,7 @@ namespace EvlaNia.Actions.Extract.Format.CSV.Types
 			writer.Write(Enabled);
 			writer.Write(Description);
 			writer.Write(FieldId);
+			writer.Write(Excel);
 		}
 
 		public bool Setup(AppSettings appSettings, Control parent, string fieldNumber, Field[] fields)
@@ -53,7 +58,7 @@ namespace EvlaNia.Actions.Extract.Format.CSV.Types
 			{
 				Line line = fieldValue.Lines[i];
 				string text = line.Text(false);
-				lines.Add(new CsvTableLine { Line = new Line("\"" + text.Replace("\"", "\"\"") + "\"", line.SourceInfo()), IsEmpty = string.IsNullOrEmpty(text) });
+				lines.Add(new CsvTableLine { Line = new Line(Format(text, Excel), line.SourceInfo()), IsEmpty = string.IsNullOrEmpty(text) });
 			}
 			return new CsvTable { Column = this, Lines = lines, Width = 1 };
 		}
