@@ -34,6 +34,7 @@ namespace DevExpress.XtraEditors.Controls
 
         public EditorButton() { }
         public EditorButton(ButtonPredefines kind) { Kind = kind; }
+        public EditorButton(ButtonPredefines kind, Image image, SuperToolTip superTip) { Kind = kind; ImageOptions.Image = image; SuperTip = superTip; }
         public EditorButton(ButtonPredefines kind, string caption, int width, bool enabled, bool visible, bool isLeft,
             EditorButtonImageOptions imageOptions, KeyShortcut shortcut, SerializableAppearanceObject appearance,
             SerializableAppearanceObject appearanceHovered, SerializableAppearanceObject appearancePressed,

@@ -69,10 +69,11 @@ namespace EvlaNia.Actions.Extract.Format.CSV.Types
 			return new CsvTable { Column = this, Lines = lines, Width = width };
 		}
 
-		/// <summary>The rows of a CSV text as values, its delimiter found in the first row.</summary>
-		public static List<List<EvlaNia.MetaServer.CsvValue>> LinesFromCsv(string text, out char delimiter)
+		/// <summary>The rows of a CSV field (a line a row) as values, its delimiter found in the first row.</summary>
+		public static List<List<EvlaNia.MetaServer.CsvValue>> LinesFromCsv(Block fieldValue, out char delimiter)
 		{
-			delimiter = EvlaNia.MetaServer.CsvParser.Delimiter(text.Split('\n')[0]);
+			string text = fieldValue.Text("\r\n", "", "\t", false);
+			delimiter = EvlaNia.MetaServer.CsvParser.Delimiter(0 < fieldValue.LineCount ? fieldValue.Lines[0].Text(false) : "");
 			using (var reader = new System.IO.StreamReader(new System.IO.MemoryStream(System.Text.Encoding.UTF8.GetBytes(text))))
 				return EvlaNia.MetaServer.CsvParser.ParseEx(reader, delimiter, '"').Select(line => line.ToList()).ToList();
 		}
