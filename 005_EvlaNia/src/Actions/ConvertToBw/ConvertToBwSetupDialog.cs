@@ -324,7 +324,7 @@ namespace EvlaNia.Actions.ConvertToBw
 						grpPage.Text = string.Format( "Page {0} / {1}", 1 + m_PageIndex, m_Browser.PageCount );
 						grpPage.Update();
 
-						imgPage.SetPage( m_Browser, m_PageIndex, null, Extract.Settings_V3_00.UnTilt.Undefined, 300 );
+						imgPage.SetPage( m_Browser, m_PageIndex, null, 0, 300 );
 						imgPage.ClearPreview();
 						txtImageCoversPage.Text = "";
 						txtBW.Text = "";

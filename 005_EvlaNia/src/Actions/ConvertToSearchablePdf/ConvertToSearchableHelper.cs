@@ -6,7 +6,6 @@ using System.Linq;
 using System.Threading.Tasks;
 using Task = System.Threading.Tasks.Task;
 using EvlaNia.Actions.EditVrs;
-using MS_WebApi.ClassObjects.Quasar3;
 
 namespace EvlaNia.Actions.ConvertToSearchablePdf
 {

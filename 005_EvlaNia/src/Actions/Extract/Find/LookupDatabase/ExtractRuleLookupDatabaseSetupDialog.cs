@@ -253,7 +253,7 @@ namespace EvlaNia.Actions.Extract.Find.LookupDatabase
                         ? m_ServerInfo.Url
                         : DbType is RaltaVik.Database.SqlMetaServer.SqlMetaServerDb
                             ? ServerUrl + "\n" + m_ServerInfo.Url + "\n" + "Setup"
-                            : (object)ServerUrl;
+                            : ServerUrl;
 
                     m_Db = DbType.Connect(logDirectory, location, new Dialogs.LicenseProxySettings(), DbName, UserName, Password, Extra, TimeoutSeconds);
                     // Restores the wait cursor after the connect call.

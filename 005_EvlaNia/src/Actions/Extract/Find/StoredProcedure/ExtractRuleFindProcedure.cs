@@ -6,6 +6,7 @@ using System.Linq;
 using System.Windows.Forms;
 using RaltaVik;
 using RaltaVik.Exceptions;
+using RaltaVik.Database;
 using MiroNor;
 using EvlaNia.Actions.Extract.Find.StoredProcedure.DbType;
 using EvlaNia.DebugInfo;
