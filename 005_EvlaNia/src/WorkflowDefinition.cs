@@ -11,6 +11,7 @@ using EvlaNia.Actions.ApplySeparation;
 using EvlaNia.Actions.ArchiveEmail;
 using EvlaNia.Actions.CheckValidity;
 using EvlaNia.Actions.Classify;
+using EvlaNia.Actions.ConvertEmailToPdf;
 using EvlaNia.Actions.ConvertHtmlToPdf;
 using EvlaNia.Actions.ConvertSetPdfProperties;
 using EvlaNia.Actions.ConvertToBw;
