@@ -83,6 +83,7 @@ using System.Linq;
 using System.Text;
 using System.Windows.Forms;
 
+using EvlaNia.Actions.ImportFromWorkflow;
 namespace EvlaNia
 {
   public class WorkflowDefinition : ISerializable

@@ -206,6 +206,8 @@ namespace Rebex.Mail
             return message;
         }
 
+        public void Save(string path) => Save(path, MailFormat.Mime);
+
         public void Save(string path, MailFormat format)
         {
             // No Outlook .msg writer is to be had: every format is written as MIME.

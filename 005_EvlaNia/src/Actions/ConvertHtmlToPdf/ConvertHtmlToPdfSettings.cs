@@ -20,7 +20,6 @@ using EvlaNia.Document;
 using Rebex.Mail;
 using Rebex.Mime.Headers;
 using RaltaVik.Exceptions;
-using EvlaNia.RebexExt;
 
 namespace EvlaNia.Actions.ConvertHtmlToPdf
 {

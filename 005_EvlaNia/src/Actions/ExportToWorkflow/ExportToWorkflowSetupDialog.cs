@@ -20,6 +20,7 @@ using System.Linq;
 using System.Windows.Forms;
 using System.Drawing;
 
+using EvlaNia.Actions.ImportFromWorkflow;
 namespace EvlaNia.Actions.ExportToWorkflow
 {
     public class ExportToWorkflowSetupDialog : XtraForm

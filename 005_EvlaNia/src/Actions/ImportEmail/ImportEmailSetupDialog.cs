@@ -214,10 +214,10 @@ namespace EvlaNia.Actions.ImportEmail
 
 			// Subfolder formulas are previewed against a sample document dated ten minutes before
 			// the dialog opened.
-			var evaluateImap = new EvaluateEmail(properties: null, syntaxType: EvaluateText.SyntaxType.Text);
+			var evaluateImap = new EvaluateEmail(normalized: null, syntax: EvaluateText.SyntaxType.Text);
 			evaluateImap.Evaluate(
 				serverInfo: serverInfo,
-				doc: Document.WfDocument.PreviewDocument(start - TimeSpan.FromMinutes(10), fields: fields)
+				document: Document.WfDocument.PreviewDocument(start - TimeSpan.FromMinutes(10), fields: fields)
 			);
 			foreach (var txt in txtSubfolder)
 			{
@@ -591,7 +591,7 @@ namespace EvlaNia.Actions.ImportEmail
 						txtOfficeUserName.Text = m_OfficeConnector.Login();
 					}
 
-					var log = new Log(Log.DirectoryName(tempFolder: false, subfolder: m_AppSettings.ModuleLabel), "Office");
+					var log = new Log(Log.DirectoryName(log: false, moduleId: m_AppSettings.ModuleLabel), "Office");
 					m_OfficeConnector.Connect(log, txtOfficeUserName.Text); // Only need to query for authentication code once per connection.
 					// The connector may report a different user name than the one passed in, so
 					// its value is shown.

@@ -1,3 +1,5 @@
+using RaltaVik.Extensions;
+
 namespace EvlaNia.Actions.RunTask
 {
 	partial class RunTaskSetupDialog

@@ -32,6 +32,7 @@ using EvlaNia.Tasks.Trigger;
 using EvlaNia.WorkflowService;
 using EvlaNia.LicenseService;
 
+using EvlaNia.Tasks.RetryAction;
 namespace EvlaNia.Controls.MainView
 {
     public partial class TasksControl : XtraUserControl, ITabControl

@@ -40,6 +40,7 @@ using EvlaNia.Actions.ValidateSkipped;
 using EvlaNia.Actions.Webhook;
 using RaltaVik;
 
+using EvlaNia.Actions.ImportFromWorkflow;
 namespace EvlaNia.Controls.MainView;
 
 public partial class WorkflowsControl : XtraUserControl, ITabControl

@@ -257,7 +257,7 @@ namespace EvlaNia.Actions.Extract.Extract.TextHiAcc
         private void Display(ExtractRuleExtractTextHiAcc settings)
         {
             this.txtDescription.Text = settings.Description;
-            this.lstField.SelectTypeId<Field>(settings.FieldId);
+            this.lstField.SelectTypeId(settings.FieldId);
             if (settings.ImageSelection == null)
                 return;
             switch (settings.ImageSelection.SelectionType)
