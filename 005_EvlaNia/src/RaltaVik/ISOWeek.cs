@@ -20,9 +20,14 @@ namespace System.Globalization
 
     private static int WeeksInYear(int year)
     {
-      // A year has 53 weeks when it starts on a Thursday, or on a Wednesday in a leap year.
-      int P(int y) => (y + y / 4 - y / 100 + y / 400) % 7;
-      return P(year) == 4 || P(year - 1) == 3 ? 53 : 52;
+      // A year has 53 weeks when it ends on a Thursday, or when the year before ends on a
+      // Wednesday (the year then starts on a Thursday, or is a leap year starting on a Wednesday).
+      return 4 == LastWeekday(year) || 3 == LastWeekday(year - 1) ? 53 : 52;
+    }
+
+    private static int LastWeekday(int year)
+    {
+      return (year + year / 4 - year / 100 + year / 400) % 7;
     }
   }
 }
