@@ -34,6 +34,20 @@ namespace EvlaNia.Document
     public int ImportedPdfPageCount = -1; // Imported Pdf page count, needed when pushing pdf pages
     public int ProcessedPageCount = -1;
     public DiskFile() { }
+
+    /// <summary>
+    /// Bit flags as for email attachments: 1 TIF, 2 PDF, 4 JPG, 8 PNG, 16 Word, 32 Excel, 64 text.
+    /// </summary>
+    public bool IsOfImageFileType(int imageFileTypes)
+    {
+      return ((imageFileTypes & 1) != 0 && RaltaVik.Extensions.StringExtension.IsTif(Extension))
+        || ((imageFileTypes & 2) != 0 && RaltaVik.Extensions.StringExtension.IsPdf(Extension))
+        || ((imageFileTypes & 4) != 0 && RaltaVik.Extensions.StringExtension.IsJpg(Extension))
+        || ((imageFileTypes & 8) != 0 && RaltaVik.Extensions.StringExtension.IsPng(Extension))
+        || ((imageFileTypes & 16) != 0 && RaltaVik.Extensions.StringExtension.IsWord(Extension))
+        || ((imageFileTypes & 32) != 0 && RaltaVik.Extensions.StringExtension.IsExcel(Extension))
+        || ((imageFileTypes & 64) != 0 && RaltaVik.Extensions.StringExtension.IsTxt(Extension));
+    }
     // v6 obsolete
     private DiskFile(string fileName, string displayName, int pageCount = -1) : this(fileName, fileName, displayName, pageCount, pageCount, pageCount) { }
 

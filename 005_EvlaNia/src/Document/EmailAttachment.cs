@@ -156,6 +156,30 @@ namespace EvlaNia.Document
     }
 
     /// <summary>
+    /// Whether the attachment, saved in documentEmailDirectory, is the XML of a Brazilian electronic
+    /// invoice (NF-e): its root element is in the NF-e namespace. Unreadable XML is not.
+    /// </summary>
+    public bool IsNfeXml(string documentEmailDirectory)
+    {
+      if (".XML" != Extension)
+      {
+        return false;
+      }
+      try
+      {
+        using (var reader = System.Xml.XmlReader.Create(Path.Combine(documentEmailDirectory, FileName)))
+        {
+          reader.MoveToContent();
+          return "http://www.portalfiscal.inf.br/nfe" == reader.NamespaceURI;
+        }
+      }
+      catch (System.Xml.XmlException)
+      {
+        return false;
+      }
+    }
+
+    /// <summary>
     /// Returns the extension only when it is one of the supported kinds, else an empty string.
     /// </summary>
     public String FileExtension()
