@@ -46,16 +46,16 @@ namespace RaltaVik.Extensions
             return new RectangleF(rectanglePx.Left / scale, rectanglePx.Top / scale, rectanglePx.Width / scale, rectanglePx.Height / scale);
         }
 
+        public static Point ScToPx(this Point pointSc, float imageScale)
+        {
+            return new Point((int)((pointSc.X / imageScale) + 0.5f), (int)((pointSc.Y / imageScale) + 0.5f));
+        }
+
         public static Rectangle ScToPx(this Rectangle rectangleSc, float imageScale)
         {
             // Divides by the display scale and rounds half up. For example, 15 at scale 0.5 gives
             // 30 px.
             return new Rectangle((int)((rectangleSc.X / imageScale) + 0.5f), (int)((rectangleSc.Y / imageScale) + 0.5f), (int)((rectangleSc.Width / imageScale) + 0.5f), (int)((rectangleSc.Height / imageScale) + 0.5f));
-        }
-        
-        public static Point ScToPx(this Point pointSc, float imageScale)
-        {
-            return new Point((int)((pointSc.X / imageScale) + 0.5f), (int)((pointSc.Y / imageScale) + 0.5f));
         }
 
         /// <summary>

@@ -8,6 +8,7 @@ using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
 
+using CSV = EvlaNia.Actions.Extract.Format.CSV.Types;
 namespace EvlaNia.Actions.Validate.Fields.Number
 {
     public class CalculateTotalSettings : ICalculateNumber
