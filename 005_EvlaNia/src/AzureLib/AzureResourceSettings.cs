@@ -39,6 +39,11 @@ namespace EvlaNia.AzureLib
         public override string ToString() => Name;
 
         /// <summary>
+        /// The resource type in words ("Document Intelligence", "Content Understanding", ...).
+        /// </summary>
+        public string ResourceTypeName() => System.Text.RegularExpressions.Regex.Replace(ResourceType.ToString(), "(?<=[a-z])(?=[A-Z])", " ");
+
+        /// <summary>
         /// The first label of the endpoint's host ("https://invoices.cognitiveservices.azure.com/"
         /// gives "invoices"), or the endpoint as it stands when it is no address.
         /// </summary>
