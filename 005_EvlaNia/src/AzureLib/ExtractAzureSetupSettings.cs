@@ -16,6 +16,9 @@ namespace EvlaNia.AzureLib
         public string Label => "Extract Text (Azure AI Vision)";
         public string Category => "Settings";
 
+        /// <summary>The values of AzureServerSettings.ReadModel: the latest read model, or the preview one it names.</summary>
+        public static class ReadModel { public const int Latest = 0, Preview = 1; }
+
         public AzureFormConnectSettings ServerSettings = new AzureFormConnectSettings();
         public ExtractRuleAzureDropoutSettings DropOut = new ExtractRuleAzureDropoutSettings();
 

@@ -19,6 +19,12 @@ namespace EvlaNia.Document
         public int Authentication = 0;
         public bool CheckInternet = true;
 
+        /// <summary>The values of ServerType, in the order of the setup screen's server type list.</summary>
+        public static class ServerTypeIndex { public const int Gmail = 0, Office365 = 1, Smtp = 2; }
+
+        /// <summary>The values of Authentication, as the server's login indexes them (Auto picks one).</summary>
+        public static class AuthenticationMethod { public const int Auto = 0, PlainText = 2; }
+
         public System.Guid TypeId
         {
             get { return new System.Guid("{AF03EDD8-964D-4109-9CFF-7A9AB27AB7D8}"); }

@@ -147,7 +147,7 @@ namespace MetaServer.Managers
 
                 foreach (var task in m_Tasks)
                 {
-                    if (SmtpServer.ServerTypes.Office365 == task.EmailAlert.SmtpServer.ServerType && 0 == string.Compare(task.EmailAlert.SmtpServer.UserName, userName, StringComparison.CurrentCultureIgnoreCase))
+                    if (SmtpServer.ServerTypeIndex.Office365 == task.EmailAlert.SmtpServer.ServerType && 0 == string.Compare(task.EmailAlert.SmtpServer.UserName, userName, StringComparison.CurrentCultureIgnoreCase))
                     {
                         users.Add(task.TaskId);
                     }
@@ -242,7 +242,7 @@ namespace MetaServer.Managers
                 if (Guid.Empty == sourceTaskId)
                 {
                     DateTime lastRunTime = DateTime.MinValue;
-                    var smtpServer = new SmtpServer(SmtpServer.ServerTypes.SmtpServer, "smtp.dorrenia.example", 0, 587, "metaserver@dorrenia.example", "<smtp-password>", 30, SmtpServer.AutoDetectPortTypes.No, true);
+                    var smtpServer = new SmtpServer(SmtpServer.ServerTypeIndex.Smtp, "smtp.dorrenia.example", 0, 587, "metaserver@dorrenia.example", "<smtp-password>", 30, SmtpServer.AuthenticationMethod.Auto, true);
                     var emailAlert = new EmailAlertSettings() { Enabled = false, SmtpServer = smtpServer, From = "metaserver@dorrenia.example", FromName = "MetaServer", To = "change.this.asap@dorrenia.example", Subject = new string[] { "DorreNia MetaServer ", "CoNa", ": task ", "TkNa", " could not be processed." }, NextActionOffsets = new int[][] { new int[] { }, new int[] { } } };
                     task = new TaskDefinition(taskId, name, default, default, description, lastRunTime, default, emailAlert, new ITaskSettings[] { });
                 }

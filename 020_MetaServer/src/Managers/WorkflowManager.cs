@@ -619,21 +619,21 @@ namespace MetaServer.Managers
             {
                 if (actionSettings is EmailAlertSettings em)
                 {
-                    if (SmtpServerType.Office == em.SmtpServer.ServerType && string.Compare(em.SmtpServer.UserName, userName, StringComparison.CurrentCultureIgnoreCase) == 0)
+                    if (SmtpServer.ServerTypeIndex.Office365 == em.SmtpServer.ServerType && string.Compare(em.SmtpServer.UserName, userName, StringComparison.CurrentCultureIgnoreCase) == 0)
                     {
                         return true;
                     }
                 }
                 else if (actionSettings is ExportToEmailSettings ee)
                 {
-                    if (SmtpServerType.Office == ee.SmtpServer.ServerType && string.Compare(ee.SmtpServer.UserName, userName, StringComparison.CurrentCultureIgnoreCase) == 0)
+                    if (SmtpServer.ServerTypeIndex.Office365 == ee.SmtpServer.ServerType && string.Compare(ee.SmtpServer.UserName, userName, StringComparison.CurrentCultureIgnoreCase) == 0)
                     {
                         return true;
                     }
                 }
                 else if (actionSettings is ForwardEmailSettings fe)
                 {
-                    if (SmtpServerType.Office == fe.SmtpServer.ServerType && string.Compare(fe.SmtpServer.UserName, userName, StringComparison.CurrentCultureIgnoreCase) == 0)
+                    if (SmtpServer.ServerTypeIndex.Office365 == fe.SmtpServer.ServerType && string.Compare(fe.SmtpServer.UserName, userName, StringComparison.CurrentCultureIgnoreCase) == 0)
                     {
                         return true;
                     }
@@ -872,7 +872,7 @@ namespace MetaServer.Managers
                         new EmailAlertSettings()
                         {
                             Enabled = false,
-                            SmtpServer = new SmtpServer(SmtpServerType.SmtpServer, "smtp.mail.example", 0, 587, "alerts@mail.example", "<SMTP_PASSWORD>", 30, SmtpServerAuthentication.None, true),
+                            SmtpServer = new SmtpServer(SmtpServer.ServerTypeIndex.Smtp, "smtp.mail.example", 0, 587, "alerts@mail.example", "<SMTP_PASSWORD>", 30, SmtpServer.AuthenticationMethod.Auto, true),
                             From = "alerts@mail.example",
                             FromName = "MetaServer",
                             To = "change.this.asap@mail.example",

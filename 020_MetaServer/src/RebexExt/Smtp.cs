@@ -132,7 +132,7 @@ namespace MetaServer.RebexExt
 			// configured url, port, security and authentication index.
 			switch (smtpServer.ServerType)
 			{
-				case (int)SmtpServer.EmailServer.Gmail:
+				case SmtpServer.ServerTypeIndex.Gmail:
 					// UserName is the key for the stored Gmail token file, not a password login.
 					string accessToken = GmailConnector.GetAccessToken(new GmailServerDataStore(), smtpServer.UserName);
 					if (string.IsNullOrEmpty(accessToken))
@@ -145,7 +145,7 @@ namespace MetaServer.RebexExt
 					smtp.Login(initialResponse, SmtpAuthentication.XOAuth2);
 					return userName;
 
-				case (int)SmtpServer.EmailServer.Office365:
+				case SmtpServer.ServerTypeIndex.Office365:
 					// For Office365 the UserName field carries the user access token passed to
 					// OfficeConnector.
 					if (string.IsNullOrEmpty(smtpServer.UserName))

@@ -21,7 +21,7 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using static EvlaNia.AzureLib.AzureForm;
+using static EvlaNia.Actions.Extract.Extract.AzureForm.AzureForm;
 
 namespace EvlaNia.Actions.Extract.Extract.AzureForm
 {
