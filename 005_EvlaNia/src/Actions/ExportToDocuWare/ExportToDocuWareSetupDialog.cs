@@ -30,6 +30,7 @@ using EvlaNia.Actions.ExportToFolder;
 using EvlaNia.Document;
 using EvlaNia.MetaServer;
 using EvlaNia.Dialogs;
+using EvlaNia.Controls;
 
 
 
@@ -202,7 +203,7 @@ namespace EvlaNia.Actions.ExportToDocuWare
 			txtDocumentName.Evaluator = new EvaluateFileFileNamePreview(txtDocumentName);
 			// Both previews use a sample document stamped ten minutes before the dialog opened.
 			var all = WfDocument.PreviewDocument(m_SetupStart - TimeSpan.FromMinutes(10), fields);
-			((EvaluateFileFileNamePreview) txtDocumentName.Evaluator).Evaluate(serverInfo, all, null);
+			((EvaluateFileFileNamePreview) txtDocumentName.Evaluator).Evaluate(serverInfo, all, null, 2, "");
 
 			var menu =  new EvaluateDocument(null, EvaluateText.SyntaxType.Text);
 			menu.Evaluate(m_ServerInfo,	WfDocument.PreviewDocument(m_SetupStart - TimeSpan.FromMinutes(10), m_Fields),

@@ -256,7 +256,7 @@ namespace EvlaNia.Actions.ExportToEmail
                               m_Settings.HtmlContentRaw,
                               m_ServerInfo,
                               doc,
-                              (Formatter.SelectedFile)null,
+                              (ExportToFolder.Formatter.SelectedFile)null,
                               thumbnails,
                               images).Text("\r\n", "", " ", false) +
 
@@ -419,7 +419,7 @@ namespace EvlaNia.Actions.ExportToEmail
                         Utilities.DeleteFile(targetImage);
 
                         //Download image file to the temporary directory
-                        MetaServer.Server.DownloadImageFile(m_ServerInfo.Url, index, targetImage);
+                        EvlaNia.MetaServer.Server.DownloadImageFile(m_ServerInfo.Url, index, targetImage);
 
                         // The image is opened only to read its size, and it is disposed at once so
                         // the file is not left locked for the browser preview.

@@ -252,7 +252,7 @@ namespace EvlaNia.Actions.ExportToEnadoc
 					// url; "Cloud" uses the EnadocConnector defaults. An explicit login starts
 					// from a blank EnadocUser; the automatic connect reuses the user info stored
 					// on the server under m_UserName.
-					m_EnadocConnection.Connect(m_AppSettings.ModuleLabel, Log.DirectoryName(chkLog.Checked, m_AppSettings.ModuleLabel), false, txtUrl.Text.Trim().TrimEnd('/'), txtEipUrl.Text.Trim().TrimEnd('/'), 1 == lstServer.SelectedIndex ? txtClientId.Text : EnadocConnector.ClientId, 1 == lstServer.SelectedIndex ? txtClientSecret.Text : EnadocConnector.ClientSecret, 1 == lstServer.SelectedIndex ? txtRedirectUrl.Text : EnadocConnector.RedirectUrl, TimeoutSeconds, RetryDelaySeconds, forceLogin ? new EnadocUser() : EnadocUser.FromBytes(MetaServer.Server.UserInfo(m_ServerInfo.Url, "Enadoc", m_UserName, 0)));
+					m_EnadocConnection.Connect(m_AppSettings.ModuleLabel, Log.DirectoryName(chkLog.Checked, m_AppSettings.ModuleLabel), false, txtUrl.Text.Trim().TrimEnd('/'), txtEipUrl.Text.Trim().TrimEnd('/'), 1 == lstServer.SelectedIndex ? txtClientId.Text : EnadocConnector.ClientId, 1 == lstServer.SelectedIndex ? txtClientSecret.Text : EnadocConnector.ClientSecret, 1 == lstServer.SelectedIndex ? txtRedirectUrl.Text : EnadocConnector.RedirectUrl, TimeoutSeconds, RetryDelaySeconds, forceLogin ? new EnadocUser() : EnadocUser.FromBytes(EvlaNia.MetaServer.Server.UserInfo(m_ServerInfo.Url, "Enadoc", m_UserName, 0)));
 
                     Cursor.Current = Cursors.WaitCursor;
 
@@ -278,7 +278,7 @@ namespace EvlaNia.Actions.ExportToEnadoc
 
                 if (m_EnadocConnection.Connected)
                 {
-                    MetaServer.Server.SaveUserInfo(m_ServerInfo.Url, "Enadoc", "", m_EnadocConnection.User.ToBytes(), 0);
+                    EvlaNia.MetaServer.Server.SaveUserInfo(m_ServerInfo.Url, "Enadoc", "", m_EnadocConnection.User.ToBytes(), 0);
 
                     lstTagProfile.Properties.Items.Clear();
 

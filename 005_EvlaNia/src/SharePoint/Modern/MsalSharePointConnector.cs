@@ -9,6 +9,7 @@ using System.Threading.Tasks;
 using RaltaVik.Extensions;
 using EvlaNia.DebugInfo;
 using EvlaNia.Text;
+using EvlaNia.SP.Copy;
 
 namespace EvlaNia.SharePoint.Modern;
 

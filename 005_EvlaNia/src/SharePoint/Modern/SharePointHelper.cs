@@ -10,6 +10,7 @@ using System.Threading.Tasks;
 using Newtonsoft.Json.Linq;
 using System.Net;
 using System.Threading;
+using EvlaNia.SP.Copy;
 
 namespace EvlaNia.SharePoint.Modern
 {
