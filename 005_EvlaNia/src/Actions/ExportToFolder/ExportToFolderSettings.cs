@@ -163,7 +163,7 @@ namespace EvlaNia.Actions.ExportToFolder
                                                 true,
                                                 reader.ReadPassword(),
                                                 string.Empty,
-                                                new EvlaNia.Document.ProxySettings(),
+                                                new ProxySettings(),
                                                 false);
 
                         FileFtpDirectory = reader.ReadString();
@@ -211,7 +211,7 @@ namespace EvlaNia.Actions.ExportToFolder
                                                 true,
                                                 reader.ReadPassword(),
                                                 string.Empty,
-                                                new EvlaNia.Document.ProxySettings(),
+                                                new ProxySettings(),
                                                 false),
                             FileSource = reader.ReadInt32(),
                             FileSourceLabels = new EvlaNia.Dialogs.FileSourceLabelsSettings(reader.ReadArrayStrings()),

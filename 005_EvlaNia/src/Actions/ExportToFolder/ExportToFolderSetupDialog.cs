@@ -14,6 +14,7 @@ using EvlaNia.Dialogs;
 using EvlaNia.Evaluate.Values;
 using EvlaNia.MetaServer;
 using Rebex.Net;
+using EvlaNia.Actions.ExportToFolder.Formatter.Document.Custom;
 
 namespace EvlaNia.Actions.ExportToFolder
 {

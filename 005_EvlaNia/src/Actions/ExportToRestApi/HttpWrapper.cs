@@ -346,7 +346,7 @@ namespace EvlaNia.Actions.ExportToRestApi
 
 			// set display format:
 			string conType = (result.ContentType ?? "").ToLower();
-			result.DisplayFormat = conType.Contains("json") ? DisplayFormatType.Json : (conType.Contains("xml") ? DisplayFormatType.Xml : (conType.Contains("htm") ? DisplayFormatType.Html : (DisplayFormatType.Text)));
+			result.DisplayFormat = conType.Contains("json") ? DisplayFormatType.JSON : (conType.Contains("xml") ? DisplayFormatType.XML : (conType.Contains("htm") ? DisplayFormatType.HTML : (DisplayFormatType.Raw)));
 			log.Write("RequestReply", [
 				("ContentType", result.ContentType ?? ""),
 				("DisplayFormat", result.DisplayFormat.ToString()),

@@ -14,6 +14,15 @@ using System.Windows.Forms;
 namespace EvlaNia.Actions.ExportToSap
 {
     /// <summary>
+    /// The values of ExportToSapSettings.FileSource: the file-source bits of the processed PDF and
+    /// the processed TIFF (the server sends the processed file for PDF, the TIFF form otherwise).
+    /// </summary>
+    public static class ExportFileSource
+    {
+        public const int PDF = 8192, TIF = 131072;
+    }
+
+    /// <summary>
     /// Settings for one export-to-SAP step, written as version 2 and readable from versions 0 to 2.
     /// </summary>
     public class ExportToSapSettings : IDescActionSettings

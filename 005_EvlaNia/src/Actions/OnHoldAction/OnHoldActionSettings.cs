@@ -85,7 +85,7 @@ namespace EvlaNia.Actions.OnHoldAction
         {
             // The dialog edits the e-mail settings object, so it gets the current routes first.
             this.ExportToEmail.NextActionOffsets = NextActionOffsets;
-            using (ExportToEmailSetupDialog dialog = new ExportToEmailSetupDialog(appSettings, enableFileIndex: true, this.ExportToEmail, actionNumber, serverInfo, workflowId, fields.AllFields, trace))
+            using (ExportToEmailSetupDialog dialog = new ExportToEmailSetupDialog(appSettings, processedSet: true, this.ExportToEmail, actionNumber, serverInfo, workflowId, fields.AllFields, trace))
                 return DialogResult.OK == dialog.ShowDialog(parent);
         }
 

@@ -52,7 +52,7 @@ namespace EvlaNia.Evaluate.Values
         /// ContentType, m_Raw and the selected file. If selectedFile is null, the document's last
         /// export file is used.
         /// </summary>
-        public Block Evaluate(string contentType, bool raw, ServerInfo serverInfo, WfDocument document, int fileLineNumber, int fileLineCount, SelectedFile selectedFile)
+        public Block Evaluate(string contentType, bool raw, ServerInfo serverInfo, WfDocument document, int fileLineNumber, int fileLineCount, SelectedFile selectedFile = null)
         {
             ContentType = contentType;
             m_Raw = raw;

@@ -117,7 +117,7 @@ namespace EvlaNia.Actions.ExportToFolder.Formatter
         internal void AppendFile()
         {
             // Does nothing if there is no writer or no insert file.
-            if (m_Writer != null && File.Exists(InsertFileName))
+            if (m_Writer != null && System.IO.File.Exists(InsertFileName))
             {
                 // Closing flushes the buffered text, so the inserted bytes land after it.
                 m_Writer.Close();
