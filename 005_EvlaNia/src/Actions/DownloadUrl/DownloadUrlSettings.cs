@@ -31,6 +31,11 @@ public class DownloadUrlSettings: IActionSettings
 
 	public int FileTypes;
 
+	public static class FileTypeCheckboxes
+	{
+		public const int None = 0;
+	}
+
 	public string Settings(Field[] fields) => "Download";
 
 	public ISerializable Deserialize(TextDeserializer reader) 

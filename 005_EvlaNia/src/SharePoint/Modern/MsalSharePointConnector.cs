@@ -231,7 +231,7 @@ public class MsalSharePointConnector : ISharePointConnector
 
           try
           {
-            fields.Add(new FieldInformation { InternalName = contentTypeIndexField.InternalName, Type = fieldType, Value = Value(fieldType, data.Value, contentTypeIndexField.MaxLength, dateFormat) });
+            fields.Add(new FieldInformation { InternalName = contentTypeIndexField.InternalName, Type = fieldType, Value = string.Join(",", Value(fieldType, data.Value, contentTypeIndexField.MaxLength, dateFormat)) });
           }
           catch (Exception ex)
           {

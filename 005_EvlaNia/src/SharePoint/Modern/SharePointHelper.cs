@@ -286,9 +286,9 @@ namespace EvlaNia.SharePoint.Modern
 
             foreach (var field in metadata)
             {
-                // MultiChoice values are sent as a JSON array built from Value. Every other type
-                // is sent as the single string in Line.
-                payload[field.InternalName] = field.Type == EvlaNia.SP.Copy.FieldType.MultiChoice ? JToken.FromObject(field.Value) : field.Line;
+                // MultiChoice values (joined with ',' in Value) are sent as a JSON array. Every
+                // other type is sent as the single string in Value.
+                payload[field.InternalName] = field.Type == EvlaNia.SP.Copy.FieldType.MultiChoice ? JToken.FromObject(field.Value.Split(',')) : field.Value;
             }
 
             // Create a PATCH request for updating item metadata
