@@ -1,14 +1,17 @@
 using System;
+using System.Diagnostics;
 using System.IO;
 using MiroNor;
+using RaltaVik.Exceptions;
 using Xunit;
 
 namespace Tests.Plugins
 {
     /// <summary>
-    /// MS_Marks' SAP connection test and upload, as its Main dispatches the request Document.CBMSMarks: each goes
-    /// through KGSActivatorL.SAPSYSClass to ArchiveLink.SAPOle (on the SAP and content-server stand-ins), whose
-    /// licence check refuses the key MS_Marks sends.
+    /// MS_Marks.exe run as the plug-in protocol runs it (no EvlaNia class starts it): the request Document.CBMSMarks
+    /// in a folder under the temp path, "1" and that folder, failures in Results.CBMSMarks. The SAP connection test
+    /// and the upload go through KGSActivatorL.SAPSYSClass to ArchiveLink.SAPOle (on the SAP and content-server
+    /// stand-ins), whose licence check refuses the key MS_Marks sends.
     /// </summary>
     [Collection("ArchiveLink")]
     public class MsMarksTests
@@ -20,46 +23,54 @@ namespace Tests.Plugins
             this.fixture = fixture;
         }
 
-        static TextDeserializer Request(Action<TextSerializer> write)
+        static Exception Run(string label, Action<TextSerializer> write)
         {
-            var stream = new MemoryStream();
-            using (var writer = new TextSerializer(stream))
+            string directory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "MsMarks" + Guid.NewGuid().ToString("N"))).FullName;
+            try
             {
-                write(writer);
+                using (var writer = new TextSerializer(Path.Combine(directory, "Document.CBMSMarks")))
+                {
+                    writer.Write(label);
+                    writer.Write(1);
+                    write(writer);
+                }
+                string temp = Path.GetTempPath().Trim('\\');
+                using (var process = new Process { StartInfo = { FileName = "MS_Marks.exe", Arguments = "1" + directory.Substring(temp.Length), UseShellExecute = false } })
+                {
+                    process.Start();
+                    process.WaitForExit();
+                    Assert.False(File.Exists(Path.Combine(directory, "Document.CBMSMarks")));
+                    Assert.NotEqual(0, process.ExitCode);
+                    return ExternalExeException.Deserialize(label, process.StartInfo.FileName, process.ExitCode, Path.Combine(directory, "Results.CBMSMarks"));
+                }
             }
-            return new TextDeserializer(stream.ToArray());
+            finally
+            {
+                Directory.Delete(directory, true);
+            }
         }
 
         [Fact]
         public void TestConnectionIsRefusedByTheLicenceCheck()
         {
-            var reader = Request(w =>
+            var exception = Run("TestConnection", w =>
             {
-                w.Write("TestConnection");
-                w.Write(1);
-                w.Write("100"); w.Write("TESTER"); w.Write("secret"); w.Write("localhost"); w.Write(0); w.Write(""); w.Write(""); w.Write("EN");
+                w.Write("100"); w.Write("TESTER"); w.Write("secret"); w.Write("localhost"); w.Write(0); w.Write("gw"); w.Write("sapgw00"); w.Write("EN");
             });
-            string label = reader.ReadString();
-            var exception = Assert.Throws<Exception>(() => MS_Marks.SapConnector.TestConnection(Path.GetTempPath(), label, reader));
-            Assert.Equal("Unable to connect to SAP, error Invalid Licence Key", exception.Message);
+            Assert.IsType<ExternalExeException>(exception);
+            Assert.Contains("Unable to connect to SAP, error Invalid Licence Key", exception.Message);
         }
 
         [Fact]
         public void UploadOpensTheSapConnectionAndIsRefusedAtTheStore()
         {
             string file = fixture.NewFile("marks.pdf", "%PDF-1.4 marks");
-            string directory = Directory.CreateDirectory(Path.Combine(fixture.Dir, "marks")).FullName;
-            var reader = Request(w =>
+            var exception = Run("UploadFile", w =>
             {
-                w.Write("UploadFile");
-                w.Write(1);
                 w.Write(""); w.Write("100"); w.Write("TESTER"); w.Write("secret"); w.Write("localhost"); w.Write(0); w.Write("gw"); w.Write("sapgw00"); w.Write("EN");
                 w.Write(file); w.Write("PDF"); w.Write("A1"); w.Write((int)ArchivingScenario.EarlyBarcode); w.Write(false); w.Write(false); w.Write("EXT-1"); w.Write("");
             });
-            string label = reader.ReadString();
-            var exception = Assert.Throws<Exception>(() => MS_Marks.SapConnector.UploadFile(directory, label, reader));
-            Assert.Equal("Unable to export to SAP, error Invalid Licence Key", exception.Message);
-            Assert.False(File.Exists(Path.Combine(directory, "Results.CBMSMarks")));
+            Assert.Contains("Unable to export to SAP, error Invalid Licence Key", exception.Message);
         }
     }
 }

@@ -1,4 +1,0 @@
-using System.Runtime.CompilerServices;
-
-// The tests reach SapConnector, the plug-in's work, directly while its Main waits for EvlaNia's MsEnvironment and Utilities.
-[assembly: InternalsVisibleTo("Tests")]
