@@ -8,9 +8,9 @@ using Xunit;
 namespace Tests.Plugins
 {
     /// <summary>
-    /// MS_Organize.exe run by EvlaNia's own callers: each writes Document.CBMSOrganize in a folder under the temp
+    /// MS_Organize.exe run by EvlaNia's own callers: each writes Document.CBMSOrganize (some Document.ZALSANOROrganize) in a folder under the temp
     /// path, starts "MS_Organize.exe" by bare name (found beside the tests, their working directory) with
-    /// "1" and that folder, and reads Results.CBMSOrganize.
+    /// "1" and that folder, and reads the matching Results file.
     /// </summary>
     public class MsOrganizeTests : IDisposable
     {
@@ -33,6 +33,16 @@ namespace Tests.Plugins
             var exception = Assert.Throws<ExternalExeException>(() => PdfFile.Type(directory, "7", Path.Combine(directory, "missing.pdf")));
 
             Assert.Contains("missing.pdf", exception.Message);
+        }
+
+        [Fact]
+        public void MakePdfPageInfoWritesTheZalsanorRequestAndGetsItsErrorBack()
+        {
+            var exception = Assert.Throws<ExternalExeException>(() => EvlaNia.AzureLib.PdfPageInfo.MakePdfPageInfo(directory, "7", Path.Combine(directory, "missing.pdf"), "1"));
+
+            Assert.Contains("MS_Organize.exe failed on document 7", exception.Message);
+            Assert.Contains("missing.pdf", exception.Message);
+            Assert.False(File.Exists(Path.Combine(directory, "Document.ZALSANOROrganize")));
         }
     }
 }
