@@ -1,6 +1,4 @@
-// Tests of core paths that wait for the whole of 005 to compile (RaltaVik Utilities, the MetaServer
-// SQLite database, Evaluate, TextType and Environment sit in one knot with the action and screen
-// files); kept out of the test build by tests/Tests.csproj until then.
+// Tests of core paths: RaltaVik Utilities, the MetaServer SQLite database, Evaluate, TextType and Environment.
 using System;
 using System.Collections.Generic;
 using System.IO;
@@ -16,6 +14,8 @@ using Xunit;
 
 namespace Tests.EvlaNiaCore
 {
+    // Sets DORRENIA_DRIVE for the process, as the server tests do: not run beside them.
+    [Collection("MetaServer")]
     public class CoreKnotTests : IDisposable
     {
         private readonly string m_Directory = Path.Combine(Path.GetTempPath(), "core-knot-" + Guid.NewGuid().ToString("N"));
