@@ -324,10 +324,12 @@ namespace DevExpress.XtraBars.Ribbon
     }
 
     /// <summary>Full-window page of tabs (a list on the left, the chosen tab's content on the right); Escape or Back hides it.</summary>
-    public class BackstageViewControl : Control
+    public class BackstageViewControl : Control, ISupportInitialize
     {
         readonly ListBox list = new ListBox { Dock = DockStyle.Left, Width = 160, IntegralHeight = false };
         readonly Panel content = new Panel { Dock = DockStyle.Fill };
+        void ISupportInitialize.BeginInit() { }
+        void ISupportInitialize.EndInit() { }
         BackstageViewTabItem selected;
 
         public BackstageViewControl()

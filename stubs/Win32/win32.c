@@ -1,0 +1,18 @@
+/* Stand-in for the Windows libraries user32.dll (icons and cursors) and urlmon.dll (Internet Explorer
+ * feature controls), which Mono lacks: the native libraries libuser32.so and liburlmon.so (one source) with
+ * the calls EvlaNia's RaltaVik makes on the designer's start (NativeMethods in PngLib.Png.CreateCursor,
+ * WebBrowserExtension.ClickSound). A plain stand-in: X11 cursors are not made from icons here, so
+ * GetIconInfo reports no bitmaps and CreateIconIndirect makes no cursor (a Cursor on handle 0 shows the
+ * default one); DestroyIcon leaves the icon, which libgdiplus frees with its bitmap. Mono's WebBrowser
+ * plays no navigation sounds and has no other feature controls, so CoInternetSetFeatureEnabled succeeds
+ * without a change. */
+#include <stdint.h>
+#include <string.h>
+
+typedef struct { int32_t fIcon; int32_t xHotspot; int32_t yHotspot; void *hbmMask; void *hbmColor; } ICONINFO;
+
+int32_t GetIconInfo(void *hIcon, ICONINFO *info) { memset(info, 0, sizeof *info); return 0; }
+void *CreateIconIndirect(ICONINFO *info) { return 0; }
+int32_t DestroyIcon(void *hIcon) { return 1; }
+
+int32_t CoInternetSetFeatureEnabled(int32_t feature, uint32_t flags, int32_t enable) { return 0; }
