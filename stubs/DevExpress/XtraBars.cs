@@ -245,7 +245,7 @@ namespace DevExpress.XtraBars
             if (Edit == null) return base.CreateView(link, inMenu);
             editor = Edit.CreateEditor();
             editor.Width = Width;
-            editor.EditValue = editValue;
+            editor.InitValue(editValue);
             editor.EditValueChanged += (s, e) => EditValue = editor.EditValue;
             return Track(new ToolStripControlHost(editor) { AutoSize = false, Width = Width }, link);
         }

@@ -52,6 +52,9 @@ namespace DevExpress.XtraEditors
             return true;
         }
 
+        /// <summary>Sets the value shown without raising the change events (an in-place editor taking its item's value).</summary>
+        internal void InitValue(object value) { editValue = value; PushValue(); }
+
         void PushValue()
         {
             if (Updating) return;
@@ -690,7 +693,7 @@ namespace DevExpress.XtraEditors
             Host(box);
             box.CheckStateChanged += (s, e) => { if (!Updating) SetEditValue(box.CheckState == CheckState.Indeterminate ? null : (object)box.Checked, false); };
             box.Text = Properties.Caption;
-            SetEditValue(false, true);
+            InitValue(false);
         }
 
         public new RepositoryItemCheckEdit Properties => (RepositoryItemCheckEdit)base.Properties;
