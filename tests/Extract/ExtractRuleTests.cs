@@ -56,17 +56,39 @@ namespace Tests.Extract
         }
 
         // The document's processed directory, holding its file.
-        private static readonly string Dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "extract-rules")).FullName;
+        private static readonly string Dir = ProcessedDirectory();
 
-        internal static void Run(IExtractRule rule, WfDocument doc, DbManager db = null)
+        private static string ProcessedDirectory()
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "extract-rules-" + Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllText(Path.Combine(dir, "in.pdf"), "%PDF-1.4");
+            return dir;
+        }
+
+        internal static void Run(IExtractRule rule, WfDocument doc, DbManager db = null, EvlaNia.Activation.LicenseInfo license = null)
         {
             var dir = Dir;
-            File.WriteAllText(Path.Combine(dir, "in.pdf"), "%PDF-1.4");
-            rule.Apply(null, db, new ServerInfo { Info = { ["SI.IsMetric"] = "True" } }, null, false, true, new SeparatePageInfo { PageIndex = -1 }, new DocumentDirectories(dir, dir, ""), doc);
+            rule.Apply(null, db, new ServerInfo { Info = { ["SI.IsMetric"] = "True" } }, license, false, true, new SeparatePageInfo { PageIndex = -1 }, new DocumentDirectories(dir, dir, ""), doc);
         }
 
         private static string[] Lines(WfDocument doc, Guid id) =>
             doc.FieldValues.GetValue(id).Value.Lines.Select(line => line.Text()).ToArray();
+
+        // Rules that read the document itself stay behind their licence: without one they refuse.
+
+        [Fact]
+        public void ExtractText_RefusesWithoutLicence()
+        {
+            var ex = Assert.Throws<Exception>(() => Run(new EvlaNia.Actions.Extract.Extract.Text.ExtractRuleExtractText(), Doc(new string[0]), null, new EvlaNia.Activation.LicenseInfo()));
+            Assert.Equal("Module 'Extraction' is not licensed.", ex.Message);
+        }
+
+        [Fact]
+        public void ExtractBarcode_RefusesWithoutLicence()
+        {
+            var ex = Assert.Throws<Exception>(() => Run(new EvlaNia.Actions.Extract.Extract.Barcode.ExtractRuleExtractBarcode(), Doc(new string[0]), null, new EvlaNia.Activation.LicenseInfo()));
+            Assert.Equal("Module 'Barcode' is not licensed.", ex.Message);
+        }
 
         // Find rules
 
