@@ -41,7 +41,9 @@ namespace Tests.EvlaNiaCore
         {
             new object[] { new TextTypeBsn(), "111222333", "111222334" },
             new object[] { new TextTypeVatNl(), "NL123456782B01", "NL123456783B01" },
+            new object[] { new TextTypeVatNl(), "NL000099998B57", "NL000099998B58" },        // since 2020: the id modulo 97 is 1
             new object[] { new TextTypeVatPt(), "501964843", "501964842" },
+            new object[] { new TextTypeVatPt(), "500000000", "500000001" },                  // 11 - remainder 1 gives 0
             new object[] { new TextTypeVatPl(), "5260250995", "5260250994" },
             new object[] { new TextTypeVatCh(), "116281710", "116281711" },
             new object[] { new TextTypeCpf(), "11144477735", "11144477734" },
@@ -84,6 +86,7 @@ namespace Tests.EvlaNiaCore
             new object[] { new TextTypeVatSp(), "ESA58818501", "ESA58818502" },
             // Boleto: each field carries a Luhn digit, the whole barcode a mod-11 digit (index 32).
             new object[] { new TextTypeBoletoBancario(), "00190500954014481606906809350314112340000010000", "00190500954014481606906809350315112340000010000" },
+            new object[] { new TextTypeBoletoBancario(), "836400000011154100481006500000000009012345678903", "836400000011154100481006500000000009012345678904" }, // a utility bill: a Luhn digit per block
             new object[] { new TextTypeBoletoBancario { Format = 1 }, "00191123400000100000500940144816060680935031", "00192123400000100000500940144816060680935031" },
         };
 
@@ -99,6 +102,7 @@ namespace Tests.EvlaNiaCore
         {
             AssertCheck(new TextTypeAbn(), "51824753556", "51824753557");                 // weights, modulo 89
             AssertCheck(new TextTypeVatDe(), "136695976", "136695977");                   // ISO 7064 MOD 11,10
+            AssertCheck(new TextTypeVatDe(), "136695030", "136695031");                   // ... where 10 gives 0
             AssertCheck(new TextTypeVatSp(), "12345678Z", "12345678T");                   // DNI letter, modulo 23
             AssertCheck(new TextTypeVatSp(), "X1234567L", "X1234567T");                   // NIE: X counts as 0
             AssertCheck(new TextTypeCzechSlovakPid(), "7801231240", "7801231241");        // whole number modulo 11
