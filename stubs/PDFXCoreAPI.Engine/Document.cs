@@ -737,8 +737,10 @@ namespace PDFXCoreAPI.Engine
                     {
                         m_Chars[i] = (ushort)Pdfium.FPDFText_GetUnicode(text, i);
                         m_Sizes[i] = (float)Pdfium.FPDFText_GetFontSize(text, i);
-                        Pdfium.FPDFText_GetCharBox(text, i, out var left, out var right, out var bottom, out var top);
-                        m_Rects[i] = new PXC_Rect { left = left, right = right, bottom = bottom, top = top };
+                        // The character's cell (advance width by font ascent to descent), as PDF-XChange gives it, not the glyph's ink.
+                        var box = new float[4];
+                        Pdfium.FPDFText_GetLooseCharBox(text, i, box);
+                        m_Rects[i] = new PXC_Rect { left = box[0], top = box[1], right = box[2], bottom = box[3] };
                         m_Lines[i] = line;
                         if (m_Chars[i] == '\n')
                             line++;

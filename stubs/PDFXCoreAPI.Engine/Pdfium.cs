@@ -105,6 +105,7 @@ namespace PDFXCoreAPI.Engine
         [DllImport(Lib)] internal static extern int FPDFText_CountChars(IntPtr textPage);
         [DllImport(Lib)] internal static extern uint FPDFText_GetUnicode(IntPtr textPage, int index);
         [DllImport(Lib)] internal static extern double FPDFText_GetFontSize(IntPtr textPage, int index);
-        [DllImport(Lib)] internal static extern bool FPDFText_GetCharBox(IntPtr textPage, int index, out double left, out double right, out double bottom, out double top);
+        /// <summary>rect: left, top, right, bottom (FS_RECTF).</summary>
+        [DllImport(Lib)] internal static extern bool FPDFText_GetLooseCharBox(IntPtr textPage, int index, [Out] float[] rect);
     }
 }

@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using EvlaNia.Actions.Extract.Extract.Barcode;
 using EvlaNia.Actions.Extract.Extract.Text;
 using EvlaNia.Controls;
 using MiroNor;
@@ -23,6 +24,13 @@ namespace Tests.Plugins
 
         Exception Run(string exe, string request, string results, Action<TextSerializer> write)
         {
+            int exitCode = Start(exe, request, write);
+            Assert.NotEqual(0, exitCode);
+            return ExternalExeException.Deserialize("", exe, "7", exitCode, Path.Combine(directory, results));
+        }
+
+        int Start(string exe, string request, Action<TextSerializer> write)
+        {
             using (var writer = new TextSerializer(Path.Combine(directory, request)))
             {
                 write(writer);
@@ -32,9 +40,75 @@ namespace Tests.Plugins
             {
                 process.Start();
                 process.WaitForExit();
-                Assert.NotEqual(0, process.ExitCode);
-                return ExternalExeException.Deserialize("", exe, "7", process.ExitCode, Path.Combine(directory, results));
+                return process.ExitCode;
             }
+        }
+
+        [Fact]
+        public void ExtractTextReadsThePdfTextLayer()
+        {
+            string pdf = Path.Combine(directory, "text.pdf");
+            File.WriteAllBytes(pdf, TextPdf("Invoice 4711"));
+            int exitCode = Start("MS_Text.exe", "Document.CBMSText", w =>
+            {
+                w.Write("ExtractText");
+                w.Write(0);
+                w.Write(new ExtractPdfFileSettings { PdfFileName = pdf, PageList = "1", PageProcessing = new EvlaNia.Document.VrsPageProcessing[0], PageSettings = new ExtractPdfPageSettings { TextToImageDpi = 300, ExtractTextSettings = new EvlaNia.OcrLib.ExtractTextSettings { TextLayerOnly = true } }, BrowseFileName = "" });
+            });
+            Assert.Equal(0, exitCode);
+            MSTextText text = TextDeserializer.FromFile<MSTextText>(Path.Combine(directory, "Results.CBMSText"));
+            Assert.Equal(new[] { 0 }, text.TextLayerPageIndexes);
+            Assert.Contains("Invoice 4711", text.Text.Text());
+        }
+
+        [Fact]
+        public void ReadBarcodesReadsTheCode128OnThePage()
+        {
+            // A Code 128 drawn by ZXing, 400 x 100 px, as the page's 8-bit gray image over 200 x 50 pt.
+            var matrix = new ZXing.OneD.Code128Writer().encode("ORDER-4711", ZXing.BarcodeFormat.CODE_128, 400, 100);
+            var pixels = new char[400 * 100];
+            for (int y = 0; y < 100; y++)
+                for (int x = 0; x < 400; x++)
+                    pixels[y * 400 + x] = matrix[x, y] ? '\0' : '\xff';
+            string pdf = Path.Combine(directory, "barcode.pdf");
+            File.WriteAllBytes(pdf, Pdf("q 200 0 0 50 0 0 cm /Im1 Do Q", "/XObject << /Im1 5 0 R >>",
+                "<< /Type /XObject /Subtype /Image /Width 400 /Height 100 /ColorSpace /DeviceGray /BitsPerComponent 8 /Length 40000 >>\nstream\n" + new string(pixels) + "\nendstream"));
+
+            ExtractRuleExtractBarcode.Apply(directory, "7", pdf, 200, "1", new ImageSelection(), new SoftekSettings(), false);
+
+            using (var reader = new TextDeserializer(Path.Combine(directory, "Results.CBMSOrganize")))
+            {
+                Assert.Equal(1, reader.ReadInt32());
+                Assert.Equal("ORDER-4711", reader.Read<EvlaNia.Text.Block>().Text());
+            }
+        }
+
+        /// <summary>A one-page PDF holding the given line in Helvetica.</summary>
+        static byte[] TextPdf(string line) => Pdf("BT /F1 12 Tf 20 50 Td (" + line + ") Tj ET", "/Font << /F1 5 0 R >>", "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>");
+
+        /// <summary>A one-page PDF (200 x 100 pt) drawing the content with the resources, object 5 the last.</summary>
+        static byte[] Pdf(string content, string resources, string object5)
+        {
+            string[] objects =
+            {
+                "<< /Type /Catalog /Pages 2 0 R >>",
+                "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 200 100] /Resources << " + resources + " >> /Contents 4 0 R >>",
+                "<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream",
+                object5
+            };
+            var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
+            var offsets = new System.Collections.Generic.List<int>();
+            for (int i = 0; i < objects.Length; i++)
+            {
+                offsets.Add(pdf.Length);
+                pdf.Append(i + 1).Append(" 0 obj\n").Append(objects[i]).Append("\nendobj\n");
+            }
+            int xref = pdf.Length;
+            pdf.Append("xref\n0 ").Append(objects.Length + 1).Append("\n0000000000 65535 f \n");
+            foreach (int offset in offsets) pdf.Append(offset.ToString("D10")).Append(" 00000 n \n");
+            pdf.Append("trailer\n<< /Size ").Append(objects.Length + 1).Append(" /Root 1 0 R >>\nstartxref\n").Append(xref).Append("\n%%EOF\n");
+            return System.Text.Encoding.GetEncoding(28591).GetBytes(pdf.ToString());
         }
 
         [Fact]
