@@ -9,6 +9,7 @@ using EvlaNia.Actions.ConvertToImagePdf;
 using EvlaNia.Actions.ConvertToJpg;
 using EvlaNia.Actions.ConvertToMultipageTif;
 using EvlaNia.Actions.ConvertToPdfA;
+using EvlaNia.Actions.ConvertToPdfMrc;
 using EvlaNia.PdfLib;
 using EvlaNia.PdfLib.Exceptions;
 using Xunit;
@@ -200,6 +201,27 @@ namespace Tests.ConvertEdit
                 pdf.OpenDocument(output, new[] { "open" });
                 Assert.Equal(2, pdf.PageCount());
             }
+        }
+        /// <summary>
+        /// The JPEG 2000 choice goes through the OCR engine's PDF library (stubs/RecPDF, which hands
+        /// on to qpdf): every page selected, the document is optimized in one pass.
+        /// </summary>
+        [Fact]
+        public void ConvertToPdfMrc_Jpeg2000KeepsEveryPage()
+        {
+            string output = Path.Combine(Dir, "mrc.pdf");
+            PdfMrcEngine.Convert(Scan(Dir), new ConvertToPdfMrcSettings { Compression = 1 }, "1-2", output, Path.Combine(Dir, "Exception.ZALSANORRunVrsApp"));
+
+            Assert.Equal(2, PageCount(output));
+        }
+
+        /// <summary>
+        /// The MRC engine starts only with its licence file, which this installation lacks.
+        /// </summary>
+        [Fact]
+        public void ConvertToPdfMrc_EngineRefusesWithoutItsLicence()
+        {
+            Assert.Throws<InvalidOperationException>(() => PdfMrcEngine.Init());
         }
     }
 }
