@@ -21,6 +21,7 @@ namespace Tests.ConvertEdit
     /// settings' Apply, which hands the request to MS_Organize; that calls the in-process Apply
     /// tested here), on a two-page colour scan written with the product's PdfWriter.
     /// </summary>
+    [Collection("ConvertEdit")]
     public class ConvertTests : IDisposable
     {
         internal readonly string Dir = Path.Combine(Path.GetTempPath(), "convert-edit-" + Guid.NewGuid().ToString("N"));

@@ -18,6 +18,7 @@ namespace Tests.ConvertEdit
     /// The edit actions' work as MS_Organize runs it: the request file the settings' Apply writes
     /// (tag, version, settings, document), read back and handed to the job's static Apply.
     /// </summary>
+    [Collection("ConvertEdit")]
     public class EditTests : IDisposable
     {
         readonly string m_Dir = Path.Combine(Path.GetTempPath(), "convert-edit-" + Guid.NewGuid().ToString("N"));

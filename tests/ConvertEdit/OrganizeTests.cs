@@ -13,6 +13,7 @@ namespace Tests.ConvertEdit
     /// Jobs through the whole path the server takes: the settings' Apply writes the request, starts
     /// MS_Organize.exe (beside the tests) and reads its results.
     /// </summary>
+    [Collection("ConvertEdit")]
     public class OrganizeTests : IDisposable
     {
         readonly string m_Dir = Path.Combine(Path.GetTempPath(), "convert-edit-" + Guid.NewGuid().ToString("N"));
