@@ -8,6 +8,7 @@ using EvlaNia.Actions.EditDigitalImprinter;
 using EvlaNia.Actions.EditRedact;
 using EvlaNia.Actions.EditScalePage;
 using EvlaNia.Actions.EditSplitBooklet;
+using EvlaNia.Actions.EditVrs;
 using EvlaNia.PdfLib;
 using MiroNor;
 using Xunit;
@@ -171,6 +172,21 @@ namespace Tests.ConvertEdit
                             changed++;
                 Assert.True(changed > 20, "changed " + changed);
             }
+        }
+        /// <summary>
+        /// The VRS clean-up engine counts as installed only when its uninstaller lies in the working
+        /// directory; it does not here, so the job stops before any page goes to the engine.
+        /// </summary>
+        [Fact]
+        public void EditVrs_RefusesWhenTheEngineIsNotInstalled()
+        {
+            string scan = ConvertTests.Scan(m_Dir);
+            byte[] before = File.ReadAllBytes(scan);
+            var e = Assert.Throws<Exception>(() => new EditVrsSettings().ApplyEditVrs(scan, 2, "Doc1", m_Dir,
+                new VrsEngineState(Path.Combine(m_Dir, "worker")), false, out _, out _, out _));
+
+            Assert.Equal("VRS not installed, please re-install the MetaServer Server.", e.Message);
+            Assert.Equal(before, File.ReadAllBytes(scan));
         }
     }
 }
