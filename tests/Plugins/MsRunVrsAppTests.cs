@@ -12,6 +12,7 @@ namespace Tests.Plugins
     /// the worker started by bare name with its "Token|value" arguments, the result or the worker's exception read back.
     /// The OCR engine's licence check (no licence file) stays in force, so the job comes back refused.
     /// </summary>
+    [Collection("ConvertEdit")] // both put or miss the VRS runtime's install marker in the working directory
     public class MsRunVrsAppTests : IDisposable
     {
         readonly string directory = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "MsRunVrsApp" + Guid.NewGuid().ToString("N"))).FullName;
