@@ -1860,7 +1860,7 @@ namespace EvlaNia.Evaluate
 		{
 			switch (Syntax)
 			{
-			case SyntaxType.Text:
+			// Text (URLs, bodies, subjects) keeps its characters; only paths are filtered.
 			case SyntaxType.WindowsPath:
 			case SyntaxType.UnixPath:
 				foreach (Line line in block.Lines)
