@@ -55,11 +55,11 @@ namespace EvlaNia.Actions.ExportToAlfresco
         m_Password = password;
         m_Authorization = authorization;
 
-        if (AuthorizationMode.BasicAuthentication == m_Authorization)
+        if (AuthorizationMode.Ticket == m_Authorization)
         {
           m_Log.Write("Ticket_Request", m_Url + "\r\n" + userName);
-          // With Basic mode, a login ticket is fetched and kept as well. Authorization() still
-          // sends user:password in Basic mode and the ticket otherwise.
+          // In Ticket mode a login ticket is fetched and kept; Authorization() sends it, and
+          // user:password in Basic mode.
           XmlDocument ticketDocument = HttpWrapper.Get(m_Url + string.Format("/s/api/login?u={0}&pw={1}", Uri.EscapeDataString(userName ?? ""), Uri.EscapeDataString(password ?? "")), "");
           m_Log.Write("Ticket_Reply", ticketDocument.InnerXml);
 
