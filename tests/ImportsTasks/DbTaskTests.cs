@@ -6,11 +6,12 @@ using EvlaNia.MetaServer;
 using EvlaNia.Tasks;
 using EvlaNia.Tasks.DbBackup;
 using EvlaNia.Tasks.DbCleanup;
+using EvlaNia.Tasks.DbImport;
 using Xunit;
 
 namespace Tests.ImportsTasks
 {
-    /// <summary>The database backup and cleanup steps as TaskScheduler applies them, against the MetaServer's own CSV/SQLite store.</summary>
+    /// <summary>The database backup, cleanup and import steps as TaskScheduler applies them, against the MetaServer's own CSV/SQLite store.</summary>
     public class DbTaskTests : IDisposable
     {
         readonly string m_Directory = Path.Combine(Path.GetTempPath(), "it-db-" + Guid.NewGuid());
@@ -70,6 +71,28 @@ namespace Tests.ImportsTasks
 
             var lines = File.ReadAllLines(Path.Combine(m_Temp, "Customers.csv")).Where(l => l.Length > 0).ToArray();
             Assert.Equal(new[] { "Name,City", "Johnson,Leeds", "Brown,Hull" }, lines.Select(l => l.Replace("\"", "")).ToArray());
+        }
+        [Fact]
+        public void ImportReplacesTheDatabaseFromACsvAndDeletesTheSource()
+        {
+            var source = Path.Combine(m_Temp, "new.csv");
+            File.WriteAllLines(source, new[] { "Name,City,Zip", "Adams,Bath,BA1" });
+            ITaskActionSettings import = new TaskDbImportSettings { SourceFileName = source, TargetDatabaseName = "Customers", DeleteSource = true };
+            import.Apply(new ServerInfo(), m_Temp, new TaskDefinition("Import"));
+
+            Assert.False(File.Exists(source));
+            Assert.Contains("Zip", MetaServerDbManager.Instance.GetFieldNames("Customers"));
+        }
+
+        [Fact]
+        public void ImportSkipsASourceThatIsNotCsv()
+        {
+            var source = Path.Combine(m_Temp, "new.txt");
+            File.WriteAllLines(source, new[] { "Name,City,Zip" });
+            new TaskDbImportSettings { SourceFileName = source, TargetDatabaseName = "Customers", DeleteSource = true }.Apply(new ServerInfo(), m_Temp, new TaskDefinition("Import"));
+
+            Assert.True(File.Exists(source));
+            Assert.DoesNotContain("Zip", MetaServerDbManager.Instance.GetFieldNames("Customers"));
         }
     }
 }
