@@ -15,8 +15,8 @@ namespace Tests.EvlaNiaCore
     public class EvaluateAndCheckDigitTests
     {
         [Theory]
-        // Text keeps the value; ':', '?', '*' and '<>' become look-alikes so they act as nothing.
-        [InlineData(EvaluateText.SyntaxType.Text, "Scans / Week 01 \\ a꞉b¿˟(c).pdf")]
+        // Text (URLs, request bodies, subjects) keeps the value as it is.
+        [InlineData(EvaluateText.SyntaxType.Text, "Scans / Week 01 \\ a:b?*<c>.pdf")]
         // Path syntaxes trim each level and join the levels with their own separator.
         [InlineData(EvaluateText.SyntaxType.WindowsPath, "Scans\\Week 01\\a꞉b¿˟(c).pdf")]
         [InlineData(EvaluateText.SyntaxType.UnixPath, "Scans/Week 01/a꞉b¿˟(c).pdf")]

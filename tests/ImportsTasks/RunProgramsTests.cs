@@ -12,11 +12,10 @@ namespace Tests.ImportsTasks
     public class RunProgramsTests
     {
         // Evaluating the arguments needs the date/time menu parameters in Resources.resx that branch jobs-extract brings (02891e6); drop Skip after merging it.
-        const string NeedsMenuParameters = "needs Resources.resx from jobs-extract (02891e6)";
         // A document at the server always carries its workflow.
         static WfDocument Document() => new WfDocument(DateTime.Now) { WorkflowDefinition = new WorkflowDefinition("Invoices") };
 
-        [Fact(Skip = NeedsMenuParameters)]
+        [Fact]
         public void RunsTheProgramWithItsArgumentsInItsStartFolder()
         {
             var folder = Path.Combine(Path.GetTempPath(), "it-run-" + Guid.NewGuid());
@@ -37,7 +36,7 @@ namespace Tests.ImportsTasks
             }
         }
 
-        [Fact(Skip = NeedsMenuParameters)]
+        [Fact]
         public void MissingProgramFailsWithItsSettings()
         {
             var program = new RunProgramSettings { Program = "/nonexistent/program", Arguments = new[] { "x" } };
