@@ -40,7 +40,9 @@ namespace EvlaNia.Document
         public enum ValidatedType
         {
             Valid = 1,
+            ValidateSkipped = 2,
             Deleted = 3,
+            InvalidFile = 4,
             Rejected = 5
         }
 

@@ -56,7 +56,15 @@ namespace MetaServer.RebexExt
 		/// it propagates unretried.
 		/// </summary>
 		public static void SendMessage(string actionLabel, SmtpServer smtpServer, bool log, string moduleId,
-			string traceId, MailMessage message)
+			string traceId, MailMessage message) =>
+			SendMessage(actionLabel, smtpServer, log, moduleId, traceId, message.From, from => message.From = from, smtp => smtp.Send(message));
+
+		public static void SendMessage(string actionLabel, SmtpServer smtpServer, bool log, string moduleId,
+			string traceId, global::Rebex.Mime.MimeMessage message) =>
+			SendMessage(actionLabel, smtpServer, log, moduleId, traceId, message.From, from => message.From = from, smtp => smtp.Send(message));
+
+		private static void SendMessage(string actionLabel, SmtpServer smtpServer, bool log, string moduleId,
+			string traceId, MailAddressCollection messageFrom, Action<MailAddressCollection> setFrom, Action<global::Rebex.Net.Smtp> send)
 		{
 			using (global::Rebex.Net.Smtp smtp = new global::Rebex.Net.Smtp())
 			{
@@ -82,10 +90,10 @@ namespace MetaServer.RebexExt
 						{
 							// This is needed for Gmail: else it would remain the email of the user even if a different
 							// display name is given.
-							message.From = new MailAddressCollection
+							setFrom(new MailAddressCollection
 							{
-								new MailAddress(emailAddress, message.From[0].DisplayName)
-							};
+								new MailAddress(emailAddress, messageFrom[0].DisplayName)
+							});
 						}
 
 						break;
@@ -115,7 +123,7 @@ namespace MetaServer.RebexExt
 					Thread.Sleep(5000);
 				}
 
-				smtp.Send(message);
+				send(smtp);
 			}
 		}
 

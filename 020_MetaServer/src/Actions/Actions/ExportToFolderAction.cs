@@ -126,7 +126,7 @@ namespace MetaServer.Actions.Actions
                             // Field values are trimmed of path levels with '/' as the FTP
                             // separator. An empty result makes the whole action end here with
                             // offset 1, and no index files are written.
-                            string directory = Document.FieldValues.GetValue(m_Settings.FileFtpDirectory, includeListTags: true).TrimPathLevels("/");
+                            string directory = Document.FieldValues.GetValue(m_Settings.FileFtpDirectory, true).TrimPathLevels("/");
                             if (string.IsNullOrEmpty(directory))
                             {
                                 return 1; // Skip exporting for empty directory path
@@ -175,7 +175,7 @@ namespace MetaServer.Actions.Actions
                         if (exportFolder.CheckFolder) // only check when used
                         {
                             // disk specification protects from special zero directory path; no other parameter to influence disk
-                            string checkDirectory = Document.FieldValues.GetValue(exportFolder.DiskDirectory, includeListTags: true).TrimPathLevels("\\");
+                            string checkDirectory = Document.FieldValues.GetValue(exportFolder.DiskDirectory, true).TrimPathLevels("\\");
 
                             if (!string.IsNullOrEmpty(checkDirectory))
                             {
@@ -245,7 +245,7 @@ namespace MetaServer.Actions.Actions
                             if (0 < m_Settings.FileSource)
                             {
                                 m_EvaluateFileFileName = new EvaluateFileFileName(m_Settings.FileFileName, EvaluateText.SyntaxType.WindowsPath);
-                                string directory = Document.FieldValues.GetValue(m_Settings.FileDiskDirectory, includeListTags: true).TrimPathLevels("\\");
+                                string directory = Document.FieldValues.GetValue(m_Settings.FileDiskDirectory, true).TrimPathLevels("\\");
                                 if (string.IsNullOrEmpty(directory))
                                 {
                                     return 1; // Skip exporting for empty directory path

@@ -66,13 +66,13 @@ namespace MetaServer.Actions.Actions
 			// empty.
 			switch (settings.ArchivingScenario)
 			{
-				case ArchivingScenario.Undefined:
+				case ArchivingScenario.Late:
 					barcode7 = Document.FieldValues.GetValue(settings.LateBarcodeId).Value.Text();
 					break;
-				case ArchivingScenario.EarlyArchiving:
+				case ArchivingScenario.Early:
 					barcode7 = Document.FieldValues.GetValue(settings.EarlyBarcodeId).Value.Text();
 					break;
-				case ArchivingScenario.LateArchiving:
+				case ArchivingScenario.EarlyWorkflow:
 					try
 					{
 						documentType = new EvaluateFields(settings.DocumentType).Evaluate(ServerInfo, Document.FieldValues).Text();

@@ -22,6 +22,7 @@ using System.IO;
 using System.Linq;
 using System.Text.RegularExpressions;
 using System.Threading;
+using SharpCompress.Archives;
 using static EvlaNia.Document.Email;
 using EmailAttachment = EvlaNia.RebexExt.EmailAttachment;
 using ZipArchive = DevExpress.Compression.ZipArchive;
@@ -81,7 +82,7 @@ namespace MetaServer.Actions.Actions
             ActionId = settings.TypeId;
             QueueStatus = queueStatus;
             m_WorkflowDefinition = WorkflowManager.Instance.ActiveWorkflow(workflowId);
-            m_LabelInfo = " (" + m_WorkflowDefinition.Name + ", " + (ImportEmailSettings.SourceType.Folder == settings.Source ? settings.WatchedDirectory : settings.ImapServer.InboxName + ", " + settings.ImapServer.UserName) + ")";
+            m_LabelInfo = " (" + m_WorkflowDefinition.Name + ", " + (ImportEmailSettings.AttachmentMode.Disk == settings.Source ? settings.WatchedDirectory : settings.ImapServer.InboxName + ", " + settings.ImapServer.UserName) + ")";
             QueueStatus.Description = Label;
 
             m_HalfDelayMilliseconds = delayMilliseconds / 2;
@@ -123,7 +124,7 @@ namespace MetaServer.Actions.Actions
         {
             Status = ProcessAction.ActionStatus.Running;
 
-            if (ImportEmailSettings.SourceType.Folder == m_Settings.Source)
+            if (ImportEmailSettings.AttachmentMode.Disk == m_Settings.Source)
                 WatchFiles();
             else
                 WatchEmails();
@@ -313,7 +314,7 @@ namespace MetaServer.Actions.Actions
                 values.Add(("Computer", Environment.MsEnvironment.ComputerName));
                 values.Add(("Workflow", m_WorkflowDefinition.Name));
                 values.Add(("Source", new[] { "IMAP Server", "Disk", "Gmail", "Office 365" }[(int)m_Settings.Source]));
-                if (ImportEmailSettings.SourceType.Folder == m_Settings.Source)
+                if (ImportEmailSettings.AttachmentMode.Disk == m_Settings.Source)
                     values.Add(("Watched folder", m_Settings.WatchedDirectory));
                 else
                 {
@@ -776,13 +777,8 @@ namespace MetaServer.Actions.Actions
                     break;
 
                 case ".rar":
-                    using (var rar = new Unrar())
-                    {
-                        rar.DestinationPath = folder;
-                        rar.Open(archiveFileName, Unrar.OpenMode.Extract);
-                        while (rar.ReadHeader())
-                            rar.Extract();
-                    }
+                    using (var rar = SharpCompress.Archives.Rar.RarArchive.Open(archiveFileName))
+                        rar.WriteToDirectory(folder, new SharpCompress.Common.ExtractionOptions { ExtractFullPath = true, Overwrite = true });
                     break;
 
                 default:
@@ -895,9 +891,9 @@ namespace MetaServer.Actions.Actions
                 }
             }
 
-            if (ImportEmailSettings.ImportMode.File == m_Settings.Import || 0 == selectedAttachments.Count)
-                StartDocument(watchedFolder, subDirectory, msgFileName, messageUniqueId, messageIndex, messageCount, message, attachments.ToArray(), ImportEmailSettings.ImportMode.File == m_Settings.Import ? ImportConditionType.AllFilesConditionMet : ImportConditionType.NoFileConditionMet, bodyText, m_WorkflowDefinition, null);
-            else if (ImportEmailSettings.ImportMode.Set == m_Settings.Import)
+            if (ImportEmailSettings.ImportMode.EmailBody == m_Settings.Import || 0 == selectedAttachments.Count)
+                StartDocument(watchedFolder, subDirectory, msgFileName, messageUniqueId, messageIndex, messageCount, message, attachments.ToArray(), ImportEmailSettings.ImportMode.EmailBody == m_Settings.Import ? ImportConditionType.AllFilesConditionMet : ImportConditionType.NoFileConditionMet, bodyText, m_WorkflowDefinition, null);
+            else if (ImportEmailSettings.ImportMode.EmailBodyAndAttachments == m_Settings.Import)
                 StartDocument(watchedFolder, subDirectory, msgFileName, messageUniqueId, messageIndex, messageCount, message, attachments.ToArray(), attachments.Count == selectedAttachments.Count ? ImportConditionType.AllFilesConditionMet : ImportConditionType.SomeFilesConditionMet, bodyText, m_WorkflowDefinition, selectedAttachments);
             else if (1 == selectedAttachments.Count)
                 StartDocument(watchedFolder, subDirectory, msgFileName, messageUniqueId, messageIndex, messageCount, message, attachments.ToArray(), ImportConditionType.AllFilesConditionMet, bodyText, m_WorkflowDefinition, null, selectedAttachments[0]);
@@ -948,13 +944,13 @@ namespace MetaServer.Actions.Actions
                     case -1:
                         break;
 
-                    case ImportEmailSettings.SourceType.Folder:
+                    case ImportEmailSettings.AttachmentMode.Disk:
                         description = Path.GetFileNameWithoutExtension(msgFileName);
                         break;
 
-                    case ImportEmailSettings.SourceType.IMAP:
-                    case ImportEmailSettings.SourceType.Gmail:
-                    case ImportEmailSettings.SourceType.Office:
+                    case ImportEmailSettings.AttachmentMode.Imap:
+                    case ImportEmailSettings.AttachmentMode.ImapGmail:
+                    case ImportEmailSettings.AttachmentMode.ImapOffice:
                     default:
                         if (0 < email.Header.From.Length)
                             description = "From: " + email.Header.From[0].Address + " ";
@@ -994,11 +990,11 @@ namespace MetaServer.Actions.Actions
             }
             else
             {
-                document.SetDiskDocument(m_DocumentManager.DocumentCreatedFilesDirectory(document.Id), m_DocumentManager.DocumentProcessedDirectory(document.Id), watchedFolder, subDirectory, msgFileName, email, DiskDocument.DocumentType.MsgFile, -2, 0 + (ImportEmailSettings.SourceType.Folder == email.Source ? Path.GetExtension(msgFileName).ToUpper() : ".PDF"), ImportEmailSettings.SourceType.Folder == email.Source ? Path.GetFileNameWithoutExtension(msgFileName) : "Email body", m_InvalidPdfFileName, m_InvalidPdfPageCount);
+                document.SetDiskDocument(m_DocumentManager.DocumentCreatedFilesDirectory(document.Id), m_DocumentManager.DocumentProcessedDirectory(document.Id), watchedFolder, subDirectory, msgFileName, email, DiskDocument.DocumentType.MsgFile, -2, 0 + (ImportEmailSettings.AttachmentMode.Disk == email.Source ? Path.GetExtension(msgFileName).ToUpper() : ".PDF"), ImportEmailSettings.AttachmentMode.Disk == email.Source ? Path.GetFileNameWithoutExtension(msgFileName) : "Email body", m_InvalidPdfFileName, m_InvalidPdfPageCount);
                 document.MergeFitTypes = m_Settings.ImportPageSetupSettings.ImageFitTypes;
                 document.MergePageSize = m_Settings.ImportPageSetupSettings.ImagePageSize;
                 document.ImportMode = m_Settings.Import;
-                document.MergeBody = ImportEmailSettings.MergeBodyMode.Only;
+                document.MergeBody = ImportEmailSettings.MergeBodyMode.BeforeAttachments;
                 document.MergeAttachments = new int[] { };
                 document.ConvertEmailBody = new[] { m_Settings.ConvertBodySettings };
                 document.FileFormat = ImageFileFormat.Format.Email;

@@ -71,7 +71,7 @@ namespace MetaServer.Actions.Actions
                     }
                     else
                     {
-                        if (!m_Settings.Enabled)
+                        if (!m_Settings.MonitorQueues)
                         {
                             LogTimeoutSeconds = (int)TimeSpan.FromMinutes(1).TotalSeconds;
                         }
@@ -108,7 +108,7 @@ namespace MetaServer.Actions.Actions
 
                                 try
                                 {
-                                    File.WriteAllText(Path.Combine(m_Settings.Folder, m_Settings.FileName), JsonConvert.SerializeObject(
+                                    File.WriteAllText(Path.Combine(m_Settings.Folder, m_Settings.QueuesFileName), JsonConvert.SerializeObject(
                                         movingAverages,
                                         Formatting.Indented,
                                         new JsonSerializerSettings()
@@ -134,7 +134,7 @@ namespace MetaServer.Actions.Actions
         private void LogQueueStatus()
         {
             string next = (DateTime.Now + TimeSpan.FromSeconds(LogTimeoutSeconds)).ToLongTimeString();
-            LogQueueStatus(m_Settings.Enabled ? "Next log at " + next : "No log, next check at " + next, QueueProgress.QueueStatus.Running);
+            LogQueueStatus(m_Settings.MonitorQueues ? "Next log at " + next : "No log, next check at " + next, QueueProgress.QueueStatus.Running);
         }
 
         public void Stop()
@@ -181,7 +181,7 @@ namespace MetaServer.Actions.Actions
                 {
                     m_TimeStamp = timestamp;
                     m_Settings = TextDeserializer.FromFile<Monitoring>(m_SettingsFileName);
-                    if (m_Settings.Enabled)
+                    if (m_Settings.MonitorQueues)
                     {
                         LogTimeoutSeconds = m_Settings.DelayMinutes * 60;
                         Utilities.CreateDirectory(m_Settings.Folder);

@@ -36,7 +36,7 @@ namespace MetaServer.Actions.Actions {
             bool needsForms = true;
 
             // AlwaysCheck sends every document past forms, just like Mode None.
-            if (validationSettings.Mode == SettingsBase<ValidationSettings>.Modes.None || validationSettings.AlwaysCheck) { // No validation at all
+            if (0 == validationSettings.Mode || validationSettings.AlwaysCheck) { // No validation at all
                 needsForms = false;
             } else if (separateDocuments.Documents.Select(document => document.FieldValues.GetValue(validationSettings.ClassifyFieldId)).Any(classifyFieldValue => classifyFieldValue.ConfidenceLevel() <= validationSettings.ClassifyLowLevel)) { // Low confidence level field
                 needsForms = false;

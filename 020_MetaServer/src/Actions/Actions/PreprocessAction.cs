@@ -150,7 +150,7 @@ namespace MetaServer.Actions.Actions {
                     // This first merge always puts the body at the start and writes Message.PDF in
                     // the e-mail folder. Its result is used only when there are no attachments;
                     // with attachments it is replaced below.
-                    SeparateDocument[] separateDocuments = Merge(DocumentActionTempDirectory, Document, messageEmlFileName, settings.RepairPdf, emlFileName, ImportEmailSettings.MergeBodyMode.Begin, attachmentInfos, newFileName);
+                    SeparateDocument[] separateDocuments = Merge(DocumentActionTempDirectory, Document, messageEmlFileName, settings.RepairPdf, emlFileName, ImportEmailSettings.MergeBodyMode.BeforeAttachments, attachmentInfos, newFileName);
                     if(0 == attachmentInfos.Length) {
                         pdfFileName = emlFileName;
                         pageCount = PdfInfo.PageCount(pdfFileName);
@@ -169,7 +169,7 @@ namespace MetaServer.Actions.Actions {
                         }
                         // Only separate and multi-document import modes store the split, and the
                         // document count then equals the number of parts, body included.
-                        if(ImportEmailSettings.ImportMode.SeparateDocs == Document.ImportMode || ImportEmailSettings.ImportMode.MultiDocs == Document.ImportMode) {
+                        if(ImportEmailSettings.ImportMode.Attachments == Document.ImportMode || ImportEmailSettings.ImportMode.EmailBodyAndAttachments == Document.ImportMode) {
                             Document.SetInfo.DocumentCount = separateDocuments.Length;
                             DocumentManager.SaveSeparateDocuments(Document.Id, new SeparateDocuments { IsEmailAttachments = true, Documents = separateDocuments });
                         }
@@ -177,7 +177,7 @@ namespace MetaServer.Actions.Actions {
                     Utilities.CopyFileWithRetry(pdfFileName, fileName, true);
                     // Multi-document e-mails are always marked PDF type 3 / PDF/A-3, overriding
                     // any format set from a single attachment.
-                    if (ImportEmailSettings.ImportMode.MultiDocs == Document.ImportMode) {
+                    if (ImportEmailSettings.ImportMode.EmailBodyAndAttachments == Document.ImportMode) {
                         Document.FileFormat = ImageFileFormat.Format.PdfType3;
                         Document.PdfFormat = ImageFileFormat.PdfFormat.PdfA3;
                     }
@@ -363,7 +363,7 @@ namespace MetaServer.Actions.Actions {
             List<SeparateDocument> documents = new List<SeparateDocument>();
             using (PdfDocumentProcessor pdf = new PdfDocumentProcessor()) {
                 pdf.CreateEmptyDocument(newPdfFileName);
-                if (ImportEmailSettings.MergeBodyMode.Begin == mergeBody) {
+                if (ImportEmailSettings.MergeBodyMode.BeforeAttachments == mergeBody) {
                     // The body gets attachment index -1 so it can be told apart from real
                     // attachments, whose indexes start at 0.
                     documents.Add(Append(pdf, new AttachmentInfo(-1, bodyPdfFileName, ImageFileFormat.Format.PdfType3, ImageFileFormat.PdfFormat.PdfA3, "{ Email Body }")));
@@ -377,7 +377,7 @@ namespace MetaServer.Actions.Actions {
                         throw new InvalidPdfException(index, ex);
                     }
                 }
-                if (ImportEmailSettings.MergeBodyMode.End == mergeBody) {
+                if (ImportEmailSettings.MergeBodyMode.AfterAttachments == mergeBody) {
                     documents.Add(Append(pdf, new AttachmentInfo(-1, bodyPdfFileName, ImageFileFormat.Format.PdfType3, ImageFileFormat.PdfFormat.PdfA3, "{ Email Body }")));
                 }
                 pdf.SaveDocument(newPdfFileName);
