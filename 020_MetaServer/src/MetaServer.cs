@@ -56,6 +56,7 @@ namespace MetaServer
                 m_Managers.Add(new EvlaNia.Actions.ExportToRestApi.RestManager(Path.Combine(dataDirectory, "RestApi")));
                 m_Managers.Add(new GmailManager(Path.Combine(dataDirectory, "Gmail")));
                 m_Managers.Add(new EvlaNia.Office.OfficeManager(Path.Combine(dataDirectory, "Office")));
+                m_Managers.Add(new Managers.OfficeManager(Path.Combine(dataDirectory, "Office")));
                 m_Managers.Add(new EvlaNia.SharePoint.SharePointManager(Path.Combine(dataDirectory, "SharePoint")));
                 foreach (IManager manager in m_Managers)
                 {
@@ -181,6 +182,8 @@ namespace MetaServer
         {
             var host = new ServiceHost(service, address);
             host.AddServiceEndpoint(contract, binding, "");
+            // The clients' service references were made from this metadata (?wsdl).
+            host.Description.Behaviors.Add(new ServiceMetadataBehavior { HttpGetEnabled = true });
             if (discoverable)
             {
                 host.Description.Behaviors.Add(new ServiceDiscoveryBehavior());

@@ -25,12 +25,14 @@ namespace Tests.Server
     [Collection("MetaServer")]
     public class ServerPathTests : IDisposable
     {
-        private readonly string m_Root = Path.Combine(Path.GetTempPath(), "server-" + Guid.NewGuid().ToString("N"));
+        // The server's settings are read once per process from the data drive, so all tests share one drive.
+        private static readonly string Drive = Path.Combine(Path.GetTempPath(), "server-" + Guid.NewGuid().ToString("N"));
+        private readonly string m_Root = Path.Combine(Drive, Guid.NewGuid().ToString("N"));
         private readonly string m_Workflows, m_Watched, m_Export;
 
         public ServerPathTests()
         {
-            System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", m_Root);
+            System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", Drive);
             m_Workflows = Directory.CreateDirectory(Path.Combine(m_Root, "Workflows")).FullName;
             m_Watched = Directory.CreateDirectory(Path.Combine(m_Root, "In")).FullName;
             m_Export = Path.Combine(m_Root, "Out");
@@ -49,7 +51,7 @@ namespace Tests.Server
         private string WriteWorkflow(string name, string exportDirectory)
         {
             var import = new ImportFromFolderSettings { WatchedDirectory = m_Watched, NextActionOffsets = new[] { new int[0], new[] { 1 } } };
-            var export = new ExportToFolderSettings { FileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedPdf, FileDiskDirectory = exportDirectory, NextActionOffsets = new[] { new int[0], new int[0], new int[0] } };
+            var export = new ExportToFolderSettings { FileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedPdf, FileDiskDirectory = exportDirectory, FileFileName = new[] { "Document-", "SNW0,3", "", "FTEx" }, NextActionOffsets = new[] { new int[0], new int[0], new int[0] } };
             var workflow = new WorkflowDefinition(Guid.NewGuid(), name, true, DateTime.Now, "", new Field[0], "", false, false, new IActionSettings[] { import, export });
             string path = Path.Combine(m_Workflows, name + ".CBEvlaNia");
             File.WriteAllBytes(path, TextSerializer.ToBytes(workflow));
@@ -86,8 +88,11 @@ namespace Tests.Server
         private static WfDocument Import(DocumentManager documents, WorkflowDefinition workflow, string watched, string fileName)
         {
             WfDocument document = documents.CreateDocument("[Server Import from Folder]", workflow, 0, 80);
+            // The importer reserves the file by renaming it, and hands on the install folder's page for invalid files.
+            File.Move(Path.Combine(watched, fileName), Path.Combine(watched, fileName + ".test_Reserved"));
+            string invalidPdf = Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles), @"DorreNia\Programs\MetaServer", "Invalid File.pdf");
             document.SetDiskDocument(DiskDocument.DocumentSource.Folder, documents.DocumentCreatedFilesDirectory(document.Id),
-                documents.DocumentProcessedDirectory(document.Id), watched, "", new[] { fileName }, true, null, "", ".test_Reserved", 0);
+                documents.DocumentProcessedDirectory(document.Id), watched, "", new[] { fileName }, true, new Metadata(), invalidPdf, ".test_Reserved", 1);
             documents.StartNewDocument(document, 0, 1);
             return document;
         }
@@ -133,25 +138,26 @@ namespace Tests.Server
             WfDocument document = Import(documents, workflow, m_Watched, "scan.pdf");
             RunQueueOnce(new ExportToFolderAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()), documents);
 
-            Assert.Equal(new[] { ActionState.Done, ActionState.Done }, document.WorkflowStatus.ActionsStates.Select(state => state.State));
+            Assert.Equal(new[] { ActionState.Done, ActionState.Done }, document.WorkflowStatus.ActionsStates.Select(state => state.State).ToArray());
             Assert.Equal("", document.Validated.ErrorMessage);
-            Assert.Single(Directory.GetFiles(m_Export, "*.pdf"));
+            Assert.Single(Directory.GetFiles(m_Export));
         }
 
         [Fact]
         public void FailingActionLeavesTheDocumentInErrorWithItsMessage()
         {
-            string blocked = Path.Combine(m_Root, "blocked");
-            File.WriteAllText(blocked, "a file where the export folder should be");
-            string path = WriteWorkflow("Blocked", Path.Combine(blocked, "Out"));
+            string path = WriteWorkflow("Lost", m_Export);
             WriteOnePagePdf(Path.Combine(m_Watched, "scan.pdf"));
             DocumentManager documents = StartManagers();
 
             WfDocument document = Import(documents, TextDeserializer.FromFile<WorkflowDefinition>(path), m_Watched, "scan.pdf");
+            // The imported files are gone before the export runs.
+            Directory.Delete(documents.DocumentCreatedFilesDirectory(document.Id), true);
+            Directory.Delete(documents.DocumentProcessedDirectory(document.Id), true);
             RunQueueOnce(new ExportToFolderAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()), documents);
 
             Assert.StartsWith("Action #(1), Export to Folder: ", document.Validated.ErrorMessage);
-            Assert.False(File.Exists(Path.Combine(blocked, "Out", "scan.pdf")));
+            Assert.Empty(Directory.Exists(m_Export) ? Directory.GetFiles(m_Export) : new string[0]);
         }
 
         [Fact]

@@ -2725,9 +2725,10 @@ namespace MetaServer.Managers
 		/// <param name="nextActionOffsetIndex">Index of next action offset</param>
 		internal void FinishAction(WfDocument document, ActionsState[] states, int actionIndex, int nextActionOffsetIndex = 1)
 		{
-			// Only an Open action can be finished. Anything else shows that the close does not
-			// match an open.
-			if (ActionState.Open != states[actionIndex].State)
+			// Only an opened action can be finished: Open, or Pending as OpenDocument leaves it for
+			// the server's own queues and CreateDocument for an import. Anything else shows that
+			// the close does not match an open.
+			if (ActionState.Open != states[actionIndex].State && ActionState.Pending != states[actionIndex].State)
 			{
 				throw new Exception("Unexpected document status: " + states[actionIndex].State);
 			}
