@@ -48,10 +48,10 @@ namespace Tests.Server
         }
 
         /// <summary>Import from the watched folder, then export to a folder: the workflow as the designer uploads it.</summary>
-        private string WriteWorkflow(string name, string exportDirectory)
+        private string WriteWorkflow(string name, string exportDirectory, params string[] fileName)
         {
             var import = new ImportFromFolderSettings { WatchedDirectory = m_Watched, NextActionOffsets = new[] { new int[0], new[] { 1 } } };
-            var export = new ExportToFolderSettings { FileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedPdf, FileDiskDirectory = exportDirectory, FileFileName = new[] { "Document-", "SNW0,3", "", "FTEx" }, NextActionOffsets = new[] { new int[0], new int[0], new int[0] } };
+            var export = new ExportToFolderSettings { FileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedPdf, FileDiskDirectory = exportDirectory, FileFileName = 0 == fileName.Length ? new[] { "Document-", "SNW0,3", "", "FTEx" } : fileName, NextActionOffsets = new[] { new int[0], new int[0], new int[0] } };
             var workflow = new WorkflowDefinition(Guid.NewGuid(), name, true, DateTime.Now, "", new Field[0], "", false, false, new IActionSettings[] { import, export });
             string path = Path.Combine(m_Workflows, name + ".CBEvlaNia");
             File.WriteAllBytes(path, TextSerializer.ToBytes(workflow));
@@ -146,17 +146,15 @@ namespace Tests.Server
         [Fact]
         public void FailingActionLeavesTheDocumentInErrorWithItsMessage()
         {
-            string path = WriteWorkflow("Lost", m_Export);
+            // A file name formula that gives no name.
+            string path = WriteWorkflow("Unnamed", m_Export, "");
             WriteOnePagePdf(Path.Combine(m_Watched, "scan.pdf"));
             DocumentManager documents = StartManagers();
 
             WfDocument document = Import(documents, TextDeserializer.FromFile<WorkflowDefinition>(path), m_Watched, "scan.pdf");
-            // The imported files are gone before the export runs.
-            Directory.Delete(documents.DocumentCreatedFilesDirectory(document.Id), true);
-            Directory.Delete(documents.DocumentProcessedDirectory(document.Id), true);
             RunQueueOnce(new ExportToFolderAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()), documents);
 
-            Assert.StartsWith("Action #(1), Export to Folder: ", document.Validated.ErrorMessage);
+            Assert.Equal("Action #(1), Export to Folder: Invalid export file name.", document.Validated.ErrorMessage);
             Assert.Empty(Directory.Exists(m_Export) ? Directory.GetFiles(m_Export) : new string[0]);
         }
 
