@@ -42,7 +42,7 @@ namespace MetaServer.Actions.Actions
       // Default done
       int actionResult = 1;
       ExportToRestApiSettings settings = (ExportToRestApiSettings)ActionSettings;
-      if (settings.FileSource == ExportToRestApiSettings.Source.None)
+      if (settings.FileSource == 0)
         throw new Exception("No File source selected in the setup dialog box.");
       List<SelectedFile> selectedFiles = new DocumentSelection(Document, DocumentEmailDirectory, DocumentCreatedFilesDirectory, SetCreatedFilesDirectory, DocumentProcessedDirectory)
         .SelectedFiles(settings.FileSource, settings.FileSourceLabels);
