@@ -1,4 +1,4 @@
-/* Stand-in for the Windows libraries user32.dll (icons and cursors) and urlmon.dll (Internet Explorer
+/* Stand-in for the Windows libraries user32.dll (icons and cursors), shell32.dll (see below) and urlmon.dll (Internet Explorer
  * feature controls), which Mono lacks: the native libraries libuser32.so and liburlmon.so (one source) with
  * the calls EvlaNia's RaltaVik makes on the designer's start (NativeMethods in PngLib.Png.CreateCursor,
  * WebBrowserExtension.ClickSound). A plain stand-in: X11 cursors are not made from icons here, so
@@ -16,3 +16,9 @@ void *CreateIconIndirect(ICONINFO *info) { return 0; }
 int32_t DestroyIcon(void *hIcon) { return 1; }
 
 int32_t CoInternetSetFeatureEnabled(int32_t feature, uint32_t flags, int32_t enable) { return 0; }
+
+/* shell32: there is no shell here. A known folder is not found (its callers fall back to a folder of
+   their own), a file has no shell icon, and no shell item is made. */
+int32_t SHGetKnownFolderPath(const void *rfid, uint32_t flags, void *token, void **path) { *path = 0; return (int32_t)0x80004005; }
+void *SHGetFileInfo(const void *path, uint32_t attributes, void *info, uint32_t size, uint32_t flags) { return 0; }
+int32_t SHCreateItemFromParsingName(const void *path, void *bindContext, const void *riid, void **item) { *item = 0; return (int32_t)0x80004001; }
