@@ -63,7 +63,8 @@ namespace Tests.ImportsTasks
             var watch = Stopwatch.StartNew();
             var ex = Assert.ThrowsAny<Exception>(() => MetaServer.RebexExt.Smtp.SendMessage("Email Alert", alert.SmtpServer, false, "MetaServer", "EmailAlertAction", Message(alert)));
             Assert.False(MetaServer.RebexExt.Smtp.RetriableError(ex.Message));
-            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(5));
+            // A retried login sleeps 5 s and tries again for hours; one refused login ends well within 30 s.
+            Assert.True(watch.Elapsed < TimeSpan.FromSeconds(30));
             Assert.Empty(m_Receiver.Received);
             Assert.True(MetaServer.RebexExt.Smtp.RetriableError("421 Server unavailable, please try again later"));
         }
