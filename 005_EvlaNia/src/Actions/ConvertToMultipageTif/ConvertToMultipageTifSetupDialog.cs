@@ -1,62 +1,30 @@
 // The setup screen ConvertToMultipageTifSettings.Setup opens, in its plainest working form: the controls for what the
-// settings class reads and writes, with OK and Cancel.
+// settings class reads and writes, with OK and Cancel (the shared plain setup dialog).
 using System;
-using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using RaltaVik;
+using EvlaNia.Actions.Validate;
 
 namespace EvlaNia.Actions.ConvertToMultipageTif
 {
-    public class ConvertToMultipageTifSetupDialog : XtraForm
+    public class ConvertToMultipageTifSetupDialog : PlainSetupDialog
     {
         private readonly ConvertToMultipageTifSettings m_Settings;
-        private readonly TextEdit txtDescription = new TextEdit();
-        private readonly TextEdit txtJpegQuality = new TextEdit();
+        private readonly TextEdit txtDescription;
+        private readonly TextEdit txtJpegQuality;
 
         public ConvertToMultipageTifSetupDialog(AppSettings appSettings, ConvertToMultipageTifSettings settings, string actionNumber)
+            : base(actionNumber + " " + settings.Label + " - Setup")
         {
             m_Settings = settings;
-            Text = actionNumber + " " + settings.Label + " - Setup";
-            var table = new TableLayoutPanel { Dock = DockStyle.Fill, ColumnCount = 2, AutoSize = true };
-            table.Controls.Add(new LabelControl { Text = "Description" });
-            table.Controls.Add(txtDescription);
-            table.Controls.Add(new LabelControl { Text = "JPEG quality" });
-            table.Controls.Add(txtJpegQuality);
-            var btnOK = new SimpleButton { Text = "OK" };
-            var btnCancel = new SimpleButton { Text = "Cancel", DialogResult = DialogResult.Cancel };
-            btnOK.Click += btnOK_Click;
-            table.Controls.Add(btnOK);
-            table.Controls.Add(btnCancel);
-            Controls.Add(table);
-            AcceptButton = btnOK;
-            CancelButton = btnCancel;
-            Display(settings);
+            txtDescription = Row("Description", new TextEdit { Text = settings.Description });
+            txtJpegQuality = Row("JPEG quality", new TextEdit { Text = Convert.ToString(settings.JpegQuality) });
         }
 
-        private void Display(ConvertToMultipageTifSettings settings)
+        protected override void Save()
         {
-            txtDescription.Text = settings.Description;
-            txtJpegQuality.Text = Convert.ToString(settings.JpegQuality);
-        }
-
-        private void Save(ConvertToMultipageTifSettings settings)
-        {
-            settings.Description = txtDescription.Text.Trim();
-            settings.JpegQuality = Convert.ToInt32(txtJpegQuality.Text.Trim());
-        }
-
-        private void btnOK_Click(object sender, EventArgs e)
-        {
-            DialogResult = DialogResult.None;
-            try
-            {
-                Save(m_Settings);
-                DialogResult = DialogResult.OK;
-            }
-            catch (Exception ex)
-            {
-                XtraMessageBox.Show(this, ex.Message, Text);
-            }
+            m_Settings.Description = txtDescription.Text.Trim();
+            m_Settings.JpegQuality = Convert.ToInt32(txtJpegQuality.Text.Trim());
         }
     }
 }
