@@ -136,6 +136,12 @@ namespace RaltaVik.Database.Odbc
             return new SqlFormat(bracketFormat, caseFormat, qualifyFormat, terminatorFormat, countFormat);
         };
 
+        // Mono's System.Data carries no ODBC schema metadata for GetSchema: the stand-in supplies it.
+        static OdbcConnector()
+        {
+            OdbcMetaData.OdbcSchema.Register();
+        }
+
         public OdbcConnector(string logDirectory, string databaseName, string userName, string password, int timeoutSeconds)
         {
             Disconnect();
