@@ -31,6 +31,7 @@ namespace Tests.Database
         private static string Lookup(PostgresOdbc pg, string vat)
         {
             var doc = Doc(vat);
+            doc.SetFieldValue(Name, new Block("(as extracted)"));
             var rule = new ExtractRuleLookupDatabase
             {
                 Db = pg.Settings("vat"),
@@ -50,6 +51,16 @@ namespace Tests.Database
             {
                 pg.Execute("INSERT INTO " + pg.Table + " VALUES (?, ?), (?, ?)", "BE0123456789", "Acme NV", "NL999", "Other BV");
                 Assert.Equal("Acme NV", Lookup(pg, "BE0123456789"));
+            }
+        }
+
+        [Fact]
+        public void Lookup_WithNoRowLeavesTheFieldAsItWas()
+        {
+            using (var pg = new PostgresOdbc("vat varchar(20), name varchar(50)"))
+            {
+                pg.Execute("INSERT INTO " + pg.Table + " VALUES (?, ?)", "NL999", "Other BV");
+                Assert.Equal("(as extracted)", Lookup(pg, "BE0123456789"));
             }
         }
     }

@@ -1,6 +1,5 @@
-// Lookup in a database through the product's ODBC connector (the settings' default type). Only the
-// path before the connection's schema calls runs here: Mono 6.8's System.Data.Odbc has no metadata
-// for OdbcConnection.GetSchema, which the connector calls on every connection.
+// Lookup in a database through the product's ODBC connector (the settings' default type): a data source
+// name that is not set up. The lookups against PostgreSQL are in tests/Database.
 using System;
 using System.Collections.Generic;
 using EvlaNia;

@@ -501,7 +501,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
 
         public static DbRecords FindMatchingRecords(RaltaVik.Database.DbConnectionSettings connectionSettings, DatabaseSettings db, IDictionary<Guid, FieldValue> fieldValues, BlacklistSettings blacklistSettings, Guid fieldId, string[] filterValues, string value, DbSearchSettings searchSettings, FindCount count)
         {
-            // Only FindCount.Multiple (0) maps to the library's Single; Maxi maps to Multiple. The
+            // Only FindCount.Multiple (0) maps to the library's Exact; Maxi maps to Multiple. The
             // blacklist is applied after the search, so fewer rows than requested can come back.
             return FilterBlacklist(fieldValues, blacklistSettings, fieldId, connectionSettings.Find(db, filterValues, value, searchSettings, count == 0 ? RaltaVik.Database.FindCount.Exact : RaltaVik.Database.FindCount.Multiple));
         }
