@@ -12,6 +12,7 @@ using Xunit;
 namespace Tests.ImportsTasks
 {
     /// <summary>The database backup, cleanup and import steps as TaskScheduler applies them, against the MetaServer's own CSV/SQLite store.</summary>
+    [Collection("MetaServerDb")]
     public class DbTaskTests : IDisposable
     {
         readonly string m_Directory = Path.Combine(Path.GetTempPath(), "it-db-" + Guid.NewGuid());
