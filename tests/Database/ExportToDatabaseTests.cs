@@ -12,6 +12,7 @@ using EvlaNia.Actions;
 using MetaServer.Managers;
 using MetaServer.Actions.Actions;
 using RaltaVik;
+using RaltaVik.Database;
 using Xunit;
 
 namespace Tests.Database
@@ -58,6 +59,17 @@ namespace Tests.Database
                 Export(settings, "INV-1", "99");
                 Assert.Equal(new[] { new[] { "INV-1", "Acme NV", "99.00" } }, pg.Rows("invoice, vendor, amount", "invoice"));
             }
+        }
+
+        [Fact]
+        public void ExportToAnUnknownDataSourceFails()
+        {
+            var settings = new ExportToDatabaseSettings
+            {
+                Db = new DatabaseSettings { DbName = "NoSuchDsn", Table = new DbTableName("invoices", "invoices", ""), LookupField = "invoice" },
+                FieldId = Invoice, FieldMapping = new Dictionary<string, string[]> { { "vendor", new[] { "Acme NV" } } }
+            };
+            Assert.Equal("Data source not found: NoSuchDsn", Assert.ThrowsAny<Exception>(() => Export(settings, "INV-1", "1")).Message);
         }
     }
 }
