@@ -41,12 +41,13 @@ namespace CB_RestService {
         [WebInvoke( Method = "POST", UriTemplate = "/UploadDocument", ResponseFormat = WebMessageFormat.Json )]
         string UploadDocument( Stream data );
 
+        // The webhooks: the server's Webhook action sends its multipart form with PUT
         [OperationContract]
-        [WebInvoke( Method = "POST", UriTemplate = "/DocumentFailed" )]
+        [WebInvoke( Method = "PUT", UriTemplate = "/DocumentFailed" )]
         void DocumentFailed( Stream data );
 
         [OperationContract]
-        [WebInvoke( Method = "POST", UriTemplate = "/DocumentProcessed" )]
+        [WebInvoke( Method = "PUT", UriTemplate = "/DocumentProcessed" )]
         void DocumentProcessed( Stream data );
     }
 }

@@ -187,7 +187,9 @@ namespace CB_RestService {
         /// </summary>
         private static string SettingsFileName {
             get {
-                string sFileName = Path.Combine( Environment.GetFolderPath( Environment.SpecialFolder.CommonApplicationData ),
+                // DORRENIA_DRIVE stands in for the C: drive as it does for the server (ProgramData below it)
+                string drive = Environment.GetEnvironmentVariable( "DORRENIA_DRIVE" );
+                string sFileName = Path.Combine( null == drive ? Environment.GetFolderPath( Environment.SpecialFolder.CommonApplicationData ) : Path.Combine( drive, "ProgramData" ),
                     "DorreNia\\Programs\\RestService" );
                 Directory.CreateDirectory( sFileName );
                 return Path.Combine( sFileName, "RestService.CBMSRSSettings" );

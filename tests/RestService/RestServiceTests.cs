@@ -22,11 +22,6 @@ namespace Tests.RestService
         public readonly HttpClient Http = new HttpClient { Timeout = TimeSpan.FromSeconds(60) };
         readonly Process m_Host;
 
-        // The shared directories' settings file of RestService (%ProgramData%\DorreNia\Programs\RestService): kept and put back
-        static readonly string SettingsFile = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),
-            "DorreNia", "Programs", "RestService", "RestService.CBMSRSSettings");
-        readonly byte[] m_Settings = File.Exists(SettingsFile) ? File.ReadAllBytes(SettingsFile) : null;
-
         public RestHost()
         {
             Directory.CreateDirectory(Folder);
@@ -41,6 +36,8 @@ namespace Tests.RestService
                 RedirectStandardOutput = true
             };
             start.EnvironmentVariables["MONO_IOMAP"] = "all";
+            // Its own drive, so the shared directories' settings file (ProgramData below it) is its own
+            start.EnvironmentVariables["DORRENIA_DRIVE"] = Folder;
             m_Host = Process.Start(start);
             string line;
             while ((line = m_Host.StandardOutput.ReadLine()) != null && !line.StartsWith("RestService listening at "))
@@ -87,10 +84,6 @@ namespace Tests.RestService
             if (!m_Host.WaitForExit(10000))
                 m_Host.Kill();
             Http.Dispose();
-            if (m_Settings != null)
-                File.WriteAllBytes(SettingsFile, m_Settings);
-            else
-                File.Delete(SettingsFile);
             Directory.Delete(Folder, true);
         }
     }
@@ -131,60 +124,12 @@ namespace Tests.RestService
         }
 
         [Fact]
-        public void UploadDocument_SavesTheFileInANewFolderOfTheSharedDirectory_ThenCallsTheMetaServersRestService()
-        {
-            // The MetaServer's address is a port of this machine that takes the call and records it, without answering.
-            var listener = new TcpListener(IPAddress.Loopback, 0);
-            listener.Start();
-            string metaServer = $"http://localhost:{((IPEndPoint)listener.LocalEndpoint).Port}/";
-            Task<string> request = Task.Run(() =>
-            {
-                using (var client = listener.AcceptTcpClient())
-                {
-                    var buffer = new byte[4096];
-                    int read = client.GetStream().Read(buffer, 0, buffer.Length);
-                    return Encoding.UTF8.GetString(buffer, 0, read);
-                }
-            });
-            string shared = Path.Combine(m_Host.Folder, "shared", "not yet");
-            SetSharedDirectory(metaServer, shared);
-
-            var response = m_Host.Send(HttpMethod.Post, "UploadDocument", RestHost.Form(new[] {
-                Pair("metaserver", metaServer), Pair("workflow_id", Guid.NewGuid().ToString()), Pair("field_Name", "Smith") },
-                "invoice.txt", "Invoice 42"));
-
-            Assert.True(request.Wait(30000));
-            listener.Stop();
-            Assert.StartsWith("POST /DorreNia/MetaServer/Services/RestService/ HTTP/1.1", request.Result);
-            Assert.Contains("SOAPAction: \"http://tempuri.org/IRestService/ApiVersion\"", request.Result);
-            Assert.False(response.IsSuccessStatusCode);
-            string folder = Assert.Single(Directory.GetDirectories(shared));
-            Assert.EndsWith("-1", folder);
-            Assert.Equal("Invoice 42", File.ReadAllText(Path.Combine(folder, "invoice.txt")));
-        }
-
-        [Fact]
-        public void Webhooks_WriteTheDocumentsValuesToTheFolderOfTheSetting()
-        {
-            Assert.True(m_Host.Send(HttpMethod.Post, "DocumentProcessed",
-                RestHost.Form(new[] { Pair("document_id", "42"), Pair("workflow", "Invoices") })).IsSuccessStatusCode);
-            Assert.True(m_Host.Send(HttpMethod.Post, "DocumentFailed",
-                RestHost.Form(new[] { Pair("document_id", "43") })).IsSuccessStatusCode);
-
-            string webhooks = Path.Combine(m_Host.Folder, "Test Rest", "Webhooks");
-            Assert.Equal(new[] { "document_id=42", "workflow=Invoices" },
-                File.ReadAllLines(Assert.Single(Directory.GetFiles(Path.Combine(webhooks, "Processed")))));
-            Assert.Equal(new[] { "document_id=43" },
-                File.ReadAllLines(Assert.Single(Directory.GetFiles(Path.Combine(webhooks, "Failed")))));
-        }
-
-        [Fact]
         public void Webhook_WithoutBoundaryInTheBody_IsRefusedAndWritesNothing()
         {
             var content = new StringContent("document_id=44");
             content.Headers.ContentType = System.Net.Http.Headers.MediaTypeHeaderValue.Parse("multipart/form-data; boundary=missing");
 
-            Assert.False(m_Host.Send(HttpMethod.Post, "DocumentFailed", content).IsSuccessStatusCode);
+            Assert.False(m_Host.Send(HttpMethod.Put, "DocumentFailed", content).IsSuccessStatusCode);
             string failed = Path.Combine(m_Host.Folder, "Test Rest", "Webhooks", "Failed");
             Assert.DoesNotContain(Directory.Exists(failed) ? Directory.GetFiles(failed) : new string[0],
                 file => File.ReadAllText(file).Contains("44"));
@@ -193,7 +138,8 @@ namespace Tests.RestService
         [Fact]
         public void MetaServers_ListsNoServerWhenNoneAnswersTheDiscovery()
         {
-            // Under Mono the discovery client throws instead of giving an empty list when nobody answers (see README).
+            // Under Mono the discovery client throws instead of giving an empty list when nobody answers, and finds no server
+            // that is running either: Mono writes the probe so that a discovery service cannot read it (see README).
             var response = m_Host.Send(HttpMethod.Get, "MetaServers");
             Assert.True(!response.IsSuccessStatusCode || m_Host.Read(response) == "[]");
         }

@@ -26,7 +26,7 @@ namespace Tests.Server
     public class ServerPathTests : IDisposable
     {
         // The server's settings are read once per process from the data drive, so all tests share one drive.
-        private static readonly string Drive = Path.Combine(Path.GetTempPath(), "server-" + Guid.NewGuid().ToString("N"));
+        internal static readonly string Drive = Path.Combine(Path.GetTempPath(), "server-" + Guid.NewGuid().ToString("N"));
         private readonly string m_Root = Path.Combine(Drive, Guid.NewGuid().ToString("N"));
         private readonly string m_Workflows, m_Watched, m_Export;
 
@@ -59,7 +59,7 @@ namespace Tests.Server
         }
 
         /// <summary>A one-page PDF, as a scanner leaves it in the watched folder.</summary>
-        private static void WriteOnePagePdf(string path)
+        internal static void WriteOnePagePdf(string path)
         {
             string[] objects = { "<< /Type /Catalog /Pages 2 0 R >>", "<< /Type /Pages /Kids [3 0 R] /Count 1 >>", "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 595 842] >>" };
             var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
@@ -84,6 +84,20 @@ namespace Tests.Server
             return new DocumentManager(Path.Combine(m_Root, "Emails"), Path.Combine(m_Root, "Sets"), Path.Combine(m_Root, "Documents"), int.MaxValue);
         }
 
+        /// <summary>
+        /// Under Mono opening a service host leaves a transaction ambient on the thread and closing it a completed one,
+        /// which SQLite connections opened later on that thread take up (see README): hosts open and close on a thread of their own.
+        /// </summary>
+        internal static void OnOwnThread(Action action)
+        {
+            Exception error = null;
+            var thread = new Thread(() => { try { action(); } catch (Exception exception) { error = exception; } });
+            thread.Start();
+            thread.Join();
+            if (null != error)
+                throw error;
+        }
+
         /// <summary>What ImportFromFolderAction.ImportDocument does with a file it has listed.</summary>
         private static WfDocument Import(DocumentManager documents, WorkflowDefinition workflow, string watched, string fileName)
         {
@@ -98,7 +112,7 @@ namespace Tests.Server
         }
 
         /// <summary>One turn of ProcessAction.Start once ValidateLicense has passed: open, apply, close (with the error when the action throws).</summary>
-        private static void RunQueueOnce(ProcessAction queue, DocumentManager documents)
+        internal static void RunQueueOnce(ProcessAction queue, DocumentManager documents)
         {
             WfDocument document = documents.OpenFirstDocument(new MetaServer.Services.Workflows { All = true }, queue.ActionId, "[Server " + queue.Label + "]", new string[0], out int actionIndex);
             Assert.NotNull(document);
@@ -184,24 +198,34 @@ namespace Tests.Server
         }
 
         [Fact]
-        public void StartedServerAnswersTheDesignerAndLoadsNoWorkflowUnlicensed()
+        public void StartedServerAnswersTheDesignerWithItsWorkflowsBehindTheGate()
         {
             string dataDirectory = MetaServer.Environment.MsEnvironment.GetSpecialName(MetaServer.Environment.MsEnvironment.SpecialName.ModuleDataDataDirectory, MetaServer.MetaServer.ServiceName);
             Directory.CreateDirectory(Path.Combine(dataDirectory, "Workflows"));
-            File.Copy(WriteWorkflow("Listed", m_Export), Path.Combine(dataDirectory, "Workflows", "Listed.CBEvlaNia"));
+            string path = Path.Combine(dataDirectory, "Workflows", "Listed.CBEvlaNia");
+            File.Copy(WriteWorkflow("Listed", m_Export), path, true);
 
-            MetaServer.MetaServer.StartServer(true, true);
+            OnOwnThread(() => MetaServer.MetaServer.StartServer(true, true));
             try
             {
                 var client = new EvlaNia.WorkflowService.WorkflowServiceClient(new BasicHttpBinding(),
                     new EndpointAddress("http://localhost:8733/DorreNia/MetaServer/Services/WorkflowService/"));
+                // Unlicensed, the server loads no workflow.
                 Assert.Empty(client.ListWorkflowIds());
+
+                // Behind the gate: the workflow as LoadWorkflows loads it once the licence check has passed.
+                WorkflowDefinition workflow = TextDeserializer.FromFile<WorkflowDefinition>(path);
+                workflow.Active = workflow.Enabled;
+                typeof(WorkflowManager).GetField("m_Workflows", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(WorkflowManager.Instance, new[] { workflow });
+                Guid id = Assert.Single(client.ListWorkflowIds());
+                Assert.Equal(workflow.WorkflowId, id);
+                Assert.Equal("Listed", client.WorkflowHeader(id).Name);
                 client.Close();
             }
             finally
             {
                 MetaServer.MetaServer.StopServer();
-                MetaServer.MetaServer.CloseServices();
+                OnOwnThread(MetaServer.MetaServer.CloseServices);
             }
         }
     }
