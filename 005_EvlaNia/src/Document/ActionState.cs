@@ -7,12 +7,14 @@ namespace EvlaNia.Document
     public enum ActionState
     {
         ToDo,
+        // The server's queues name the not-yet-reached state both ways (a new status sets Waiting,
+        // a branch not taken changes ToDo to Skipped): one state.
+        Waiting = ToDo,
         Ready,
         Open,
         Edit,
         Done,
         Skipped,
-        Waiting,
         Pending
     }
 }

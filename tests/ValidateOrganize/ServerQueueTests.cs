@@ -1,0 +1,255 @@
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using DevExpress.Pdf;
+using EvlaNia;
+using EvlaNia.Actions;
+using EvlaNia.Actions.CheckValidity;
+using EvlaNia.Actions.Classify;
+using EvlaNia.Actions.DelayedApply;
+using EvlaNia.Actions.Distribute;
+using EvlaNia.Actions.ImportFromFolder;
+using EvlaNia.Actions.Preorganize;
+using EvlaNia.Actions.Select;
+using EvlaNia.Actions.Validate;
+using EvlaNia.Actions.Validate.Fields;
+using EvlaNia.Actions.Validate.Fields.Number;
+using EvlaNia.Actions.Validate.Fields.Text;
+using EvlaNia.Document;
+using EvlaNia.Text;
+using MetaServer.Actions.Actions;
+using MetaServer.Managers;
+using MiroNor;
+using RaltaVik.Extensions;
+using Xunit;
+
+namespace Tests.ValidateOrganize
+{
+    /// <summary>
+    /// The jobs as the server's queues run them: a workflow saved as the designer uploads it, a
+    /// scanned PDF imported into its first action, then one turn of the action's queue (the steps
+    /// ProcessAction.Start takes once its licence check has passed; no licence can be had here),
+    /// and the branch the document goes on to.
+    /// </summary>
+    [Collection("MetaServer")]
+    public class ServerQueueTests : IDisposable
+    {
+        private static readonly string Drive = Path.Combine(Path.GetTempPath(), "vo-server-" + Guid.NewGuid().ToString("N"));
+        private readonly string m_Root = Path.Combine(Drive, Guid.NewGuid().ToString("N"));
+        private DocumentManager m_Documents;
+
+        public ServerQueueTests()
+        {
+            System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", Drive);
+            Directory.CreateDirectory(m_Root);
+        }
+
+        public void Dispose()
+        {
+            WorkflowManager.Instance = null;
+            DocumentManager.Instance = null;
+            LicenseManager.Instance = null;
+            System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", null);
+            try { Directory.Delete(m_Root, true); } catch (IOException) { }
+        }
+
+        /// <summary>
+        /// Saves a workflow (an import from a folder, then the given actions), starts the managers
+        /// and imports a PDF of the given page count into it.
+        /// </summary>
+        private WfDocument Start(Field[] fields, int pages, params IActionSettings[] actions)
+        {
+            string watched = Directory.CreateDirectory(Path.Combine(m_Root, "In")).FullName;
+            var import = new ImportFromFolderSettings { WatchedDirectory = watched, NextActionOffsets = new[] { new int[0], new[] { 1 } } };
+            string path = Path.Combine(Directory.CreateDirectory(Path.Combine(m_Root, "Workflows")).FullName, "Test.CBEvlaNia");
+            File.WriteAllBytes(path, TextSerializer.ToBytes(new WorkflowDefinition(Guid.NewGuid(), "Test", true, DateTime.Now, "", fields, "", false, false, new IActionSettings[] { import }.Concat(actions).ToArray())));
+
+            new LicenseManager(Directory.CreateDirectory(Path.Combine(m_Root, "License")).FullName);
+            new WorkflowManager(Path.GetDirectoryName(path), Path.Combine(m_Root, "Masters"), Path.Combine(m_Root, "Resources"), true, true);
+            m_Documents = new DocumentManager(Path.Combine(m_Root, "Emails"), Path.Combine(m_Root, "Sets"), Path.Combine(m_Root, "Documents"), int.MaxValue);
+
+            string batch = Path.Combine(watched, "scan.pdf");
+            using (var pdf = new PdfDocumentProcessor())
+            {
+                pdf.CreateEmptyDocument(batch);
+                for (int page = 0; page < pages; page++)
+                    pdf.AddNewPage(new PdfRectangle(0, 0, 595, 842));
+                pdf.SaveDocument(batch);
+            }
+            // As ImportFromFolderAction.ImportDocument: the file reserved by renaming, then the document started.
+            WfDocument document = m_Documents.CreateDocument("[Server Import from Folder]", TextDeserializer.FromFile<WorkflowDefinition>(path), 0, 80);
+            File.Move(batch, batch + ".test_Reserved");
+            document.SetDiskDocument(DiskDocument.DocumentSource.Folder, m_Documents.DocumentCreatedFilesDirectory(document.Id), m_Documents.DocumentProcessedDirectory(document.Id),
+                watched, "", new[] { "scan.pdf" }, true, new Metadata(), Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles), @"DorreNia\Programs\MetaServer", "Invalid File.pdf"), ".test_Reserved", 1);
+            m_Documents.StartNewDocument(document, 0, 1);
+            return document;
+        }
+
+        /// <summary>
+        /// One turn of ProcessAction.Start: open the first document waiting for the action, apply it
+        /// and close the document with the branch it gives (with its message when it throws).
+        /// </summary>
+        private int Run(ProcessAction queue, out int delaySeconds)
+        {
+            WfDocument document = m_Documents.OpenFirstDocument(new MetaServer.Services.Workflows { All = true }, queue.ActionId, "[Server " + queue.Label + "]", new string[0], out int actionIndex);
+            Assert.NotNull(document);
+            void Set(string property, object value) => typeof(ProcessAction).GetProperty(property, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(queue, value);
+            Set("DocumentManager", m_Documents);
+            Set("LicenseManager", LicenseManager.Instance);
+            Set("ActionIndex", actionIndex);
+            Set("ActionSettings", document.WorkflowDefinition.Actions[actionIndex].DeepCopy<IActionSettings>());
+            Set("Document", document);
+            Set("DocumentEmailDirectory", m_Documents.DocumentEmailDirectory(document.Id));
+            Set("DocumentCreatedFilesDirectory", m_Documents.DocumentCreatedFilesDirectory(document.Id));
+            Set("SetCreatedFilesDirectory", m_Documents.DocumentCreatedFilesDirectory(document.SetInfo.Id));
+            Set("DocumentProcessedDirectory", m_Documents.DocumentProcessedDirectory(document.Id));
+            Set("DocumentForExportDirectory", m_Documents.DocumentForExportDirectory(document.Id));
+            Set("DocumentActionTempDirectory", m_Documents.DocumentActionTempDirectory(document.Id, queue.ActionId, actionIndex));
+            int validatedAs = -1; int[] attachments = null; string[] links = null;
+            delaySeconds = 0;
+            int result = 0;
+            string error = "";
+            try
+            {
+                result = queue.ApplyAction(ref validatedAs, ref attachments, ref links, ref delaySeconds);
+            }
+            catch (Exception exception)
+            {
+                error = "Action #(" + actionIndex + "), " + queue.Label + ": " + exception.Message;
+            }
+            m_Documents.CloseDocument(document, "[Server " + queue.Label + "]", actionIndex, result, validatedAs, "", "", queue.ErrorNumber, error, new string[0], false, attachments, links);
+            return result;
+        }
+
+        private int Run(ProcessAction queue) => Run(queue, out _);
+
+        private static readonly EvlaNia.MetaServer.ServerInfo Server = new EvlaNia.MetaServer.ServerInfo();
+
+        private static ActionState[] States(WfDocument document) => document.WorkflowStatus.ActionsStates.Select(state => state.State).ToArray();
+
+        /// <summary>An action that only marks where a branch leads.</summary>
+        private static SelectSettings Mark() => new SelectSettings { NextActionOffsets = new[] { new int[0], new int[0] } };
+
+        [Fact]
+        public void SelectTakesTheDocumentOn()
+        {
+            WfDocument document = Start(new Field[0], 1, new SelectSettings { SelectAllAttachments = true, NextActionOffsets = new[] { new int[0], new[] { 1 } } }, Mark());
+
+            Assert.Equal(1, Run(new SelectAction(Server, new QueueProgress(1), 50, new RefBoolean())));
+            Assert.Equal(new[] { ActionState.Done, ActionState.Done, ActionState.Ready }, States(document));
+        }
+
+        [Fact]
+        public void DistributeSendsTheDocumentByItsFieldValue()
+        {
+            var country = new Field { Id = Guid.NewGuid(), FieldLabel = "Country" };
+            var distribute = new DistributeSettings { FieldId = country.Id, Conditions = new[] { "NL", "BE" }, NextActionOffsets = new[] { new int[0], new[] { 1 }, new[] { 2 }, new[] { 3 } } };
+            WfDocument document = Start(new[] { country }, 1, distribute, Mark(), Mark(), Mark());
+            document.FieldValues[country.Id] = new FieldValue(new Block("be"));
+
+            Assert.Equal(2, Run(new DistributeAction(Server, new QueueProgress(1), 50, new RefBoolean())));
+            Assert.Equal(new[] { ActionState.Skipped, ActionState.Ready, ActionState.Skipped }, States(document).Skip(2).ToArray());
+        }
+
+        [Fact]
+        public void DistributeByMailSendsAFolderDocumentToElse()
+        {
+            var distribute = new DistributeSettings { IfEmail = true, Conditions = new string[0], NextActionOffsets = new[] { new int[0], new[] { 1 }, new[] { 2 }, new[] { 3 } } };
+            WfDocument document = Start(new Field[0], 1, distribute, Mark(), Mark(), Mark());
+
+            Assert.Equal(3, Run(new DistributeAction(Server, new QueueProgress(1), 50, new RefBoolean())));
+            Assert.Equal(ActionState.Ready, States(document)[4]);
+        }
+
+        [Fact]
+        public void DelayedApplyHoldsTheDocumentThenAppliesItsValidation()
+        {
+            var delayed = new DelayedApplySettings { NextActionOffsets = new[] { new int[0], new[] { 0 }, new int[0], new[] { 1 }, new[] { 2 }, new int[0], new int[0] } };
+            delayed.ValidationSettings.DelaySeconds = 3600;
+            WfDocument document = Start(new Field[0], 1, delayed, Mark(), Mark());
+            document.Validated.ValidatedAs = Validated.ValidatedType.Valid;
+
+            Assert.Equal(1, Run(new DelayedApplyAction(Server, new QueueProgress(1), 50, new RefBoolean()), out int delaySeconds));
+            Assert.Equal(1, delaySeconds);
+            Assert.Equal(ActionState.Ready, States(document)[1]);
+
+            // The delay over (it counts from when the action became ready), a validated document goes on as Valid.
+            document.WorkflowStatus.ActionsStates[1].ReadyForDelayedApply = DateTime.Now.AddHours(-2);
+            Assert.Equal(3, Run(new DelayedApplyAction(Server, new QueueProgress(1), 50, new RefBoolean())));
+            Assert.Equal(new[] { ActionState.Done, ActionState.Ready, ActionState.Skipped }, States(document).Skip(1).ToArray());
+        }
+
+        [Fact]
+        public void DelayedApplyOfARejectedDocumentTakesTheRejectBranch()
+        {
+            var delayed = new DelayedApplySettings { NextActionOffsets = new[] { new int[0], new[] { 0 }, new int[0], new[] { 1 }, new[] { 2 }, new int[0], new int[0] } };
+            delayed.ValidationSettings.DelaySeconds = 0;
+            WfDocument document = Start(new Field[0], 1, delayed, Mark(), Mark());
+            document.Validated.ValidatedAs = Validated.ValidatedType.Rejected;
+            document.WorkflowStatus.ActionsStates[1].ReadyForDelayedApply = DateTime.Now.AddSeconds(-1);
+
+            Assert.Equal(4, Run(new DelayedApplyAction(Server, new QueueProgress(1), 50, new RefBoolean())));
+            Assert.Equal(new[] { ActionState.Skipped, ActionState.Ready }, States(document).Skip(2).ToArray());
+        }
+
+        [Fact]
+        public void ClassifyKnowsAFileOfTheChosenTypes()
+        {
+            var classify = new ClassifySettings { EmailType = (int)EmailType.Generic, ImageFileTypes = 2, NextActionOffsets = new[] { new[] { 1 }, new[] { 2 }, new int[0] } };
+            WfDocument document = Start(new Field[0], 1, classify, Mark(), Mark());
+
+            Assert.Equal(1, Run(new ClassifyAction(Server, new QueueProgress(1), 50, new RefBoolean())));
+            Assert.Equal(3, document.Classified.DocumentType);
+            Assert.Equal(new[] { ActionState.Skipped, ActionState.Ready }, States(document).Skip(2).ToArray());
+        }
+
+        [Fact]
+        public void ClassifySendsAFileOfAnotherTypeToError()
+        {
+            // TIF and JPG only: the imported PDF is not one of them.
+            var classify = new ClassifySettings { EmailType = (int)EmailType.Generic, ImageFileTypes = 1 | 4, NextActionOffsets = new[] { new[] { 1 }, new[] { 2 }, new int[0] } };
+            WfDocument document = Start(new Field[0], 1, classify, Mark(), Mark());
+
+            Assert.Equal(0, Run(new ClassifyAction(Server, new QueueProgress(1), 50, new RefBoolean())));
+            Assert.Equal(new[] { ActionState.Ready, ActionState.Skipped }, States(document).Skip(2).ToArray());
+        }
+
+        private static CheckValiditySettings CheckValidity(params IValidateField[] fields)
+        {
+            var settings = new CheckValiditySettings { NextActionOffsets = new[] { new int[0], new[] { 1 }, new[] { 2 } } };
+            settings.ValidationSettings.Fields = fields;
+            return settings;
+        }
+
+        [Fact]
+        public void CheckValiditySendsValidAndInvalidDocumentsTheirWays()
+        {
+            var number = new Field { Id = Guid.NewGuid(), FieldLabel = "Total" };
+            var name = new Field { Id = Guid.NewGuid(), FieldLabel = "Name" };
+            CheckValiditySettings settings = CheckValidity(new ValidateText(name.Id) { Name = "Name", FieldLabel = "Name", Required = true },
+                new ValidateNumber { Name = "Total", FieldLabel = "Total", m_FieldId = number.Id, DecimalSeparator = ".", MinDecimals = 0, MaxDecimals = 2, MinimumValue = 1, MaximumValue = 1000 });
+
+            WfDocument document = Start(new[] { number, name }, 1, settings, Mark(), Mark());
+            document.FieldValues[name.Id] = new FieldValue(new Block("ACME"));
+            document.FieldValues[number.Id] = new FieldValue(new Block("12.50"));
+            Assert.Equal(1, Run(new CheckValidityAction(Server, new QueueProgress(1), 50, new RefBoolean())));
+            Assert.Equal(new[] { ActionState.Ready, ActionState.Skipped }, States(document).Skip(2).ToArray());
+            // The next action gets the results: no field to look at first.
+            Assert.Equal(-1, TextDeserializer.FromBytes<ValidateUISettings>(document.WorkflowStatus.ActionsStates[2].Settings).FieldIndex);
+        }
+
+        [Fact]
+        public void CheckValiditySendsAnInvalidDocumentToInvalid()
+        {
+            var number = new Field { Id = Guid.NewGuid(), FieldLabel = "Total" };
+            CheckValiditySettings settings = CheckValidity(new ValidateNumber { Name = "Total", FieldLabel = "Total", m_FieldId = number.Id, DecimalSeparator = ".", MinDecimals = 0, MaxDecimals = 2, MinimumValue = 1, MaximumValue = 1000 });
+
+            WfDocument document = Start(new[] { number }, 1, settings, Mark(), Mark());
+            document.FieldValues[number.Id] = new FieldValue(new Block("1000.01"));
+            Assert.Equal(2, Run(new CheckValidityAction(Server, new QueueProgress(1), 50, new RefBoolean())));
+            Assert.Equal(new[] { ActionState.Skipped, ActionState.Ready }, States(document).Skip(2).ToArray());
+        }
+    }
+}
