@@ -6,13 +6,17 @@ using System.Reflection;
 using DevExpress.Pdf;
 using EvlaNia;
 using EvlaNia.Actions;
+using EvlaNia.Actions.ApplySeparation;
 using EvlaNia.Actions.CheckValidity;
 using EvlaNia.Actions.Classify;
 using EvlaNia.Actions.DelayedApply;
 using EvlaNia.Actions.Distribute;
 using EvlaNia.Actions.ImportFromFolder;
+using EvlaNia.Actions.Organize;
 using EvlaNia.Actions.Preorganize;
+using EvlaNia.Actions.Preprocess;
 using EvlaNia.Actions.Select;
+using EvlaNia.Actions.Separate;
 using EvlaNia.Actions.Validate;
 using EvlaNia.Actions.Validate.Fields;
 using EvlaNia.Actions.Validate.Fields.Number;
@@ -66,7 +70,10 @@ namespace Tests.ValidateOrganize
             string path = Path.Combine(Directory.CreateDirectory(Path.Combine(m_Root, "Workflows")).FullName, "Test.CBEvlaNia");
             File.WriteAllBytes(path, TextSerializer.ToBytes(new WorkflowDefinition(Guid.NewGuid(), "Test", true, DateTime.Now, "", fields, "", false, false, new IActionSettings[] { import }.Concat(actions).ToArray())));
 
-            new LicenseManager(Directory.CreateDirectory(Path.Combine(m_Root, "License")).FullName);
+            // Behind the gate the licence has been read: its module table (here empty, licensing
+            // nothing) is what the actions hand on to the helper programs.
+            typeof(LicenseManager).GetField("m_ModulesLicenseInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(new LicenseManager(Directory.CreateDirectory(Path.Combine(m_Root, "License")).FullName),
+                new Dictionary<EvlaNia.Activation.LicenseInfo.MsModule, EvlaNia.Activation.ModuleLicenseInfo>());
             new WorkflowManager(Path.GetDirectoryName(path), Path.Combine(m_Root, "Masters"), Path.Combine(m_Root, "Resources"), true, true);
             m_Documents = new DocumentManager(Path.Combine(m_Root, "Emails"), Path.Combine(m_Root, "Sets"), Path.Combine(m_Root, "Documents"), int.MaxValue);
 
@@ -214,6 +221,135 @@ namespace Tests.ValidateOrganize
 
             Assert.Equal(0, Run(new ClassifyAction(Server, new QueueProgress(1), 50, new RefBoolean())));
             Assert.Equal(new[] { ActionState.Ready, ActionState.Skipped }, States(document).Skip(2).ToArray());
+        }
+
+        private static PreprocessSettings Preprocess() => new PreprocessSettings { NextActionOffsets = new[] { new int[0], new[] { 1 }, new int[0], new int[0] } };
+
+        /// <summary>The documents waiting at the given action: their page counts in set order.</summary>
+        private int[] Waiting(Guid actionId)
+        {
+            var pages = new SortedList<int, int>();
+            WfDocument document;
+            while (null != (document = m_Documents.OpenFirstDocument(new MetaServer.Services.Workflows { All = true }, actionId, "[Test]", new string[0], out int actionIndex)))
+                pages.Add(document.SetInfo.DocumentIndex, EvlaNia.PdfLib.Pdf.FilePageCount(Path.Combine(m_Documents.DocumentProcessedDirectory(document.Id), document.DiskDocument.DiskFiles[0].ProcessedFileName)));
+            return pages.Values.ToArray();
+        }
+
+        [Fact]
+        public void SeparateEveryTwoPagesThenApplyTheSeparation()
+        {
+            var separate = new SeparateDocumentSettings { SeparatePageMode1 = SeparateDocumentSettings.SeparateMode.EveryNPage, SeparatePageCount1 = 2, NextActionOffsets = new[] { new int[0], new[] { 1 }, new int[0] } };
+            var apply = new ApplySeparationSettings { NextActionOffsets = new[] { new int[0], new int[0], new[] { 1 } } };
+            WfDocument document = Start(new Field[0], 5, Preprocess(), separate, apply, Mark());
+
+            int preprocessed = Run(new PreprocessAction(Server, new QueueProgress(1), 50, new RefBoolean()));
+            Assert.True("" == document.Validated.ErrorMessage, document.Validated.ErrorMessage);
+            Assert.Equal(1, preprocessed);
+            Assert.Equal(5, document.DiskDocument.DiskFiles[0].ProcessedPageCount);
+            int separated = Run(new SeparateDocumentAction(Server, new QueueProgress(1), 50, new RefBoolean()));
+            Assert.True("" == document.Validated.ErrorMessage, document.Validated.ErrorMessage);
+            Assert.Equal(1, separated);
+            Assert.Equal(new[] { new[] { 0, 1 }, new[] { 2, 3 }, new[] { 4 } }, m_Documents.SeparateDocuments(document.Id).Documents.Select(d => d.PageIndexes).ToArray());
+            Assert.Equal(3, document.SetInfo.DocumentCount);
+
+            Assert.Equal(1, Run(new ApplySeparationAction(Server, new QueueProgress(1), 50, new RefBoolean())));
+            Assert.Equal("", document.Validated.ErrorMessage);
+            Assert.Equal(new[] { 2, 2, 1 }, Waiting(new SelectSettings().TypeId));
+        }
+
+        [Fact]
+        public void SeparateByAnEmptyFieldGivesNoDocumentAndTakesTheEmptyBranch()
+        {
+            // Every page is to be deleted when its (empty) field is empty: nothing is left.
+            var field = new Field { Id = Guid.NewGuid(), FieldLabel = "Barcode" };
+            var separate = new SeparateDocumentSettings
+            {
+                DeletePageMode = SeparateDocumentSettings.DeleteMode.IfField,
+                DeleteCondition = SeparateDocumentSettings.ApplyDeleteCondition.Empty,
+                DeleteConditionFieldId = field.Id,
+                NextActionOffsets = new[] { new int[0], new[] { 1 }, new[] { 2 } }
+            };
+            WfDocument document = Start(new[] { field }, 2, Preprocess(), separate, Mark(), Mark());
+
+            Run(new PreprocessAction(Server, new QueueProgress(1), 50, new RefBoolean()));
+            Assert.Equal(2, Run(new SeparateDocumentAction(Server, new QueueProgress(1), 50, new RefBoolean())));
+            Assert.Equal(new[] { ActionState.Skipped, ActionState.Ready }, States(document).Skip(3).ToArray());
+        }
+
+        [Fact]
+        public void PreprocessRefusesAFileThatIsNoPdf()
+        {
+            WfDocument document = Start(new Field[0], 1, Preprocess(), Mark());
+            foreach (string imported in Directory.GetFiles(m_Documents.DocumentCreatedFilesDirectory(document.Id)))
+                File.WriteAllText(imported, "not a PDF");
+
+            Assert.Equal(0, Run(new PreprocessAction(Server, new QueueProgress(1), 50, new RefBoolean())));
+            Assert.StartsWith("Action #(1), Preprocess Document: ", document.Validated.ErrorMessage);
+        }
+
+        [Fact]
+        public void PreorganizeWithoutFormsMakesTheThumbnails()
+        {
+            var preorganize = new PreorganizeSettings { NextActionOffsets = new[] { new int[0], new[] { 1 }, new[] { 2 } } };
+            WfDocument document = Start(new Field[0], 2, Preprocess(), preorganize, Mark(), Mark());
+            Run(new PreprocessAction(Server, new QueueProgress(1), 50, new RefBoolean()));
+
+            int preorganized = Run(new PreorganizeAction(Server, new QueueProgress(1), 50, new RefBoolean()));
+            Assert.True("" == document.Validated.ErrorMessage, document.Validated.ErrorMessage);
+            Assert.Equal(2, preorganized);
+            Assert.Equal(new[] { ActionState.Skipped, ActionState.Ready }, States(document).Skip(3).ToArray());
+            string thumbnails = Path.Combine(m_Documents.DocumentProcessedDirectory(document.Id), Path.ChangeExtension(document.DiskDocument.DiskFiles[0].ProcessedFileName, ".Thumbnails.PDF"));
+            Assert.Equal(2, EvlaNia.PdfLib.Pdf.FilePageCount(thumbnails));
+        }
+
+        [Fact]
+        public void PreorganizeSendsASurelyClassifiedDocumentToForms()
+        {
+            var type = new Field { Id = Guid.NewGuid(), FieldLabel = "Type" };
+            var preorganize = new PreorganizeSettings { NextActionOffsets = new[] { new int[0], new[] { 1 }, new[] { 2 } } };
+            preorganize.ValidationSettings.Mode = 1;
+            preorganize.ValidationSettings.AlwaysCheck = false;
+            preorganize.ValidationSettings.ClassifyFieldId = type.Id;
+            WfDocument document = Start(new[] { type }, 1, Preprocess(), preorganize, Mark(), Mark());
+            Run(new PreprocessAction(Server, new QueueProgress(1), 50, new RefBoolean()));
+            var separated = new SeparateDocument { PageIndexes = new[] { 0 }, Rotations = new[] { 0 } };
+            separated.FieldValues[type.Id] = new FieldValue(new Block("Invoice"));
+            m_Documents.SaveSeparateDocuments(document.Id, new SeparateDocuments(new[] { separated }));
+
+            Assert.Equal(1, Run(new PreorganizeAction(Server, new QueueProgress(1), 50, new RefBoolean())));
+            Assert.Equal(new[] { ActionState.Ready, ActionState.Skipped }, States(document).Skip(3).ToArray());
+            // The classify field is kept for the organizer's preview.
+            Assert.Equal(type.Id, m_Documents.SeparateDocuments(document.Id).ClassifyFieldId);
+        }
+
+        /// <summary>
+        /// Organize is a person's work in the designer: it opens the document waiting there through
+        /// the workflow service and closes it as valid with the documents it has organized (written
+        /// as OrganizerControl.SetDocumentActionSettings writes them); Apply Separation then cuts them.
+        /// </summary>
+        [Fact]
+        public void OrganizedDocumentsAreAppliedAsTheOrganizerLeftThem()
+        {
+            var organize = new OrganizeSettings { NextActionOffsets = new[] { new int[0], new int[0], new int[0], new[] { 1 }, new int[0], new int[0], new int[0] } };
+            var apply = new ApplySeparationSettings { NextActionOffsets = new[] { new int[0], new int[0], new[] { 1 } } };
+            WfDocument document = Start(new Field[0], 3, Preprocess(), organize, apply, Mark());
+            Run(new PreprocessAction(Server, new QueueProgress(1), 50, new RefBoolean()));
+
+            var service = new MetaServer.Services.WorkflowService();
+            var remote = service.OpenNextDocument(new MetaServer.Services.Workflows { All = true }, new MetaServer.Services.RemoteDocumentId { ActionId = organize.TypeId, Id = new DateTime() }, "alice", new string[0], false, false);
+            Assert.Equal(document.Id, remote.DocumentId.Id);
+            var stream = new MemoryStream();
+            using (var writer = new TextSerializer(stream))
+            {
+                writer.Write(3);
+                writer.Write(new SeparateDocuments(new[] { new SeparateDocument { PageIndexes = new[] { 2, 0 }, Rotations = new[] { 0, 0 } }, new SeparateDocument { PageIndexes = new[] { 1 }, Rotations = new[] { 0 } } }));
+            }
+            service.CloseDocument(remote, "alice", false, 3, 1, "pc", "alice", 0, "", false, null, null, stream.ToArray());
+            Assert.Equal(Validated.ValidatedType.Valid, document.Validated.ValidatedAs);
+            Assert.Equal(ActionState.Ready, States(document)[3]);
+
+            Assert.Equal(1, Run(new ApplySeparationAction(Server, new QueueProgress(1), 50, new RefBoolean())));
+            Assert.Equal(new[] { 2, 1 }, Waiting(new SelectSettings().TypeId));
         }
 
         private static CheckValiditySettings CheckValidity(params IValidateField[] fields)

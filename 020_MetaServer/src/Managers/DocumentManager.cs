@@ -195,19 +195,21 @@ namespace MetaServer.Managers
       return m_Queues.WorkflowsDocumentCounts();
     }
 
+    // The folders are joined by this system's separator: the helper programs get them on their command
+    // line, where Mono drops backslashes.
     internal String DocumentDirectory(DateTime documentId)
     {
-      return Path.Combine(m_DocumentsDirectory, documentId.ToString(@"yyyy\\MM.dd\\HH.mm.ss.fff", CultureInfo.InvariantCulture));
+      return Path.Combine(m_DocumentsDirectory, documentId.ToString(@"yyyy\\MM.dd\\HH.mm.ss.fff", CultureInfo.InvariantCulture).Replace('\\', Path.DirectorySeparatorChar));
     }
 
     internal String DocumentEmailSetDirectory(DateTime documentSetId)
     {
-      return Path.Combine(m_EmailsDirectory, documentSetId.ToString(@"yyyy\\MM.dd\\HH.mm.ss.fff", CultureInfo.InvariantCulture));
+      return Path.Combine(m_EmailsDirectory, documentSetId.ToString(@"yyyy\\MM.dd\\HH.mm.ss.fff", CultureInfo.InvariantCulture).Replace('\\', Path.DirectorySeparatorChar));
     }
 
     internal String DocumentSetDirectory(DateTime documentSetId)
     {
-      return Path.Combine(this.SetsDirectory, documentSetId.ToString(@"yyyy\\MM.dd\\HH.mm.ss.fff", CultureInfo.InvariantCulture));
+      return Path.Combine(this.SetsDirectory, documentSetId.ToString(@"yyyy\\MM.dd\\HH.mm.ss.fff", CultureInfo.InvariantCulture).Replace('\\', Path.DirectorySeparatorChar));
     }
 
     internal String DocumentCreatedDirectory(DateTime documentId)

@@ -61,7 +61,9 @@ namespace RaltaVik.Extensions
             switch (pageSize)
             {
                 case "":
-                    ((Bitmap)image).SetResolution(image.HorizontalResolution, image.HorizontalResolution);
+                    // A bitmap made in memory has the screen's 96 DPI under Windows; libgdiplus leaves it 0.
+                    float dpi = 0 == image.HorizontalResolution ? 96 : image.HorizontalResolution;
+                    ((Bitmap)image).SetResolution(dpi, dpi);
                     break;
                 case "A4":
                     image.SetResolution(new System.Drawing.SizeF(21.0f / 2.54f, 29.7f / 2.54f));
