@@ -132,7 +132,8 @@ namespace DevExpress.XtraEditors
             split.SplitterMoved += (s, e) =>
             {
                 if (split.Capture || Applies(position)) position = -1;
-                SplitterMoved?.Invoke(this, EventArgs.Empty);
+                // Moved on a shown control only: the layout a form's InitializeComponent makes does not move it.
+                if (IsHandleCreated) SplitterMoved?.Invoke(this, EventArgs.Empty);
                 SplitterPositionChanged?.Invoke(this, EventArgs.Empty);
             };
             Controls.Add(split);

@@ -51,7 +51,8 @@ namespace Tests.ValidateOrganize
             using (dialog)
             {
                 dialog.Show();
-                var ok = All(dialog).OfType<SimpleButton>().FirstOrDefault(button => "OK" == button.Text || "&OK" == button.Text) ?? (IButtonControl)dialog.AcceptButton;
+                var ok = (IButtonControl)dialog.GetType().GetField("btnOK", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(dialog)
+                    ?? All(dialog).OfType<SimpleButton>().First(button => "OK" == button.Text);
                 ok.PerformClick();
                 Assert.True(DialogResult.OK == dialog.DialogResult, dialog.Text);
             }
@@ -60,13 +61,41 @@ namespace Tests.ValidateOrganize
         /// <summary>
         /// This area's setup screens opened on settings already made: confirmed as they stand, they
         /// keep every value. (The CSV database column and database field screens call
-        /// RaltaVik.KeyBoard in their constructor and stay out until PresentationCore runs here.)
+        /// RaltaVik.KeyBoard in their constructor and stay out until PresentationCore runs here; the
+        /// separate screen asks the server for its information through EvlaNia.exe.config's endpoints.)
         /// </summary>
         [Fact]
         public void SetupScreensKeepWhatIsSet()
         {
             var fields = new[] { new Field { Id = Guid.NewGuid(), FieldLabel = "Date" }, new Field { Id = Guid.NewGuid(), FieldLabel = "Total" } };
             global::RaltaVik.AppSettings appSettings = null;
+            var designer = new global::RaltaVik.AppSettings("Test");
+            var server = new EvlaNia.MetaServer.ServerInfo();
+
+            var validation = new ValidationSettings { Description = "check", AllowReject = true, DelaySeconds = 30 };
+            Confirm(new EvlaNia.Actions.Organize.OrganizeSetupDialog(designer, validation, "Organize", "2", server, fields));
+            Confirm(new EvlaNia.Actions.Validate.ValidateSetupDialog(designer, validation, "Validate", "2", server, Guid.Empty, "", new string[0], 0, "", 80, fields));
+            Assert.Equal(new object[] { "check", true, 30 }, new object[] { validation.Description, validation.AllowReject, validation.DelaySeconds });
+
+            var text = new EvlaNia.Actions.Validate.Fields.Text.ValidateText(fields[1].Id) { Name = "Total", FieldLabel = "Total", Required = true };
+            Confirm(new EvlaNia.Actions.Validate.Fields.Text.ValidateTextSetupDialog(designer, text, "1", server, new TestFolderSettings(), new string[0], 0, "", 80, fields, fields));
+            Assert.True(text.Required);
+            var amount = new EvlaNia.Actions.Validate.Fields.Number.ValidateNumber { Name = "Total", FieldLabel = "Total", m_FieldId = fields[1].Id, MaxDecimals = 2, DecimalSeparator = ",", MaximumValue = 100 };
+            Confirm(new EvlaNia.Actions.Validate.Fields.Number.ValidateNumberSetupDialog(designer, amount, "1", server, new TestFolderSettings(), new string[0], 0, "", 80, fields, fields));
+            Assert.Equal(new object[] { 2, ",", 100m }, new object[] { amount.MaxDecimals, amount.DecimalSeparator, (decimal)amount.MaximumValue });
+            var day = new EvlaNia.Actions.Validate.Fields.Date.ValidateDate { Name = "Date", FieldLabel = "Date", m_FieldId = fields[0].Id, Required = true, Format = new[] { "", "FmDa,DD", ".", "FmDa,MM", ".", "FmDa,YYYY" } };
+            Confirm(new EvlaNia.Actions.Validate.Fields.Date.ValidateDateSetupDialog(designer, day, "1", server, new TestFolderSettings(), new string[0], 0, "", 80, fields, fields));
+            Assert.True(day.Required);
+            Assert.Equal(6, day.Format.Length);
+            var note = new EvlaNia.Actions.Validate.Fields.Note.ValidateNote(fields[1].Id) { Name = "Total", FieldLabel = "Total", Required = true };
+            Confirm(new EvlaNia.Actions.Validate.Fields.Note.ValidateNoteSetupDialog(designer, note, "1", server, new TestFolderSettings(), new string[0], 0, "", 80, fields, fields));
+            Assert.True(note.Required);
+            var link = new EvlaNia.Actions.Validate.Fields.Hyperlink.ValidateHyperlink { FieldIds = new[] { fields[1].Id } };
+            Confirm(new EvlaNia.Actions.Validate.Fields.Hyperlink.ValidateHyperlinkSetupDialog(designer, link, "1", server, new TestFolderSettings(), new string[0], 0, "", 80, fields, fields));
+            Assert.Equal(fields[1].Id, link.FieldIds[0]);
+            var csv = new EvlaNia.Actions.Validate.Fields.Csv.ValidateCsv(fields[1].Id) { Name = "Lines", FieldLabel = "Lines" };
+            Confirm(new EvlaNia.Actions.Validate.Fields.Csv.ValidateCsvSetupDialog(designer, csv, "1", server, new TestFolderSettings(), new string[0], 0, "", 80, fields, fields));
+            Assert.Equal(fields[1].Id, csv.FieldIds[0]);
 
             var apply = new EvlaNia.Actions.ApplySeparation.ApplySeparationSettings { Description = "cut" };
             Confirm(new EvlaNia.Actions.ApplySeparation.ApplySeparationSetupDialog(appSettings, apply, "4"));
