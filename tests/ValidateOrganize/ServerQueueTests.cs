@@ -277,6 +277,17 @@ namespace Tests.ValidateOrganize
         }
 
         [Fact]
+        public void SeparateAndClassifyRefusesWithoutItsClassificationModule()
+        {
+            var classify = new EvlaNia.Actions.SeparateAndClassify.SeparateAndClassifySettings { NextActionOffsets = new[] { new int[0], new[] { 1 }, new int[0] } };
+            WfDocument document = Start(new Field[0], 1, Preprocess(), classify, Mark());
+            Run(new PreprocessAction(Server, new QueueProgress(1), 50, new RefBoolean()));
+
+            Assert.Equal(0, Run(new SeparateAndClassifyAction(Server, new QueueProgress(1), 50, new RefBoolean())));
+            Assert.Equal("Action #(2), Separate & Classify: Module 'AzureClassification' is not licensed.", document.Validated.ErrorMessage);
+        }
+
+        [Fact]
         public void PreprocessRefusesAFileThatIsNoPdf()
         {
             WfDocument document = Start(new Field[0], 1, Preprocess(), Mark());
