@@ -175,5 +175,26 @@ namespace Tests.ValidateOrganize
             values[FieldId] = new FieldValue(new Block(new[] { "Widget;12.50", ";3" }));
             Assert.Equal(Validity.Invalid, Check(field, values));
         }
+
+        [Fact]
+        public void CsvFieldChecksDateAndCheckBoxColumns()
+        {
+            var field = new ValidateCsv(FieldId)
+            {
+                Columns = new ICsvColumn[]
+                {
+                    new CsvColumnDate { FieldId = Guid.NewGuid(), Format = DayMonthYear, CheckIfBlank = false },
+                    new CsvColumnCheckBox { FieldId = Guid.NewGuid(), Required = true }
+                }
+            };
+            var values = Values("");
+            values[FieldId] = new FieldValue(new Block(new[] { "12.03.2024;X", "01.04.2024;X" }));
+            Assert.Equal(Validity.Valid, Check(field, values));
+
+            values[FieldId] = new FieldValue(new Block(new[] { "12.03.2024;X", "1st of April;X" }));
+            Assert.Equal(Validity.Invalid, Check(field, values));
+            values[FieldId] = new FieldValue(new Block(new[] { "12.03.2024;", "01.04.2024;X" }));
+            Assert.Equal(Validity.Invalid, Check(field, values));
+        }
     }
 }
