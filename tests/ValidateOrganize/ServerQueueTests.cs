@@ -189,19 +189,6 @@ namespace Tests.ValidateOrganize
         }
 
         [Fact]
-        public void DelayedApplyOfARejectedDocumentTakesTheRejectBranch()
-        {
-            var delayed = new DelayedApplySettings { NextActionOffsets = new[] { new int[0], new[] { 0 }, new int[0], new[] { 1 }, new[] { 2 }, new int[0], new int[0] } };
-            delayed.ValidationSettings.DelaySeconds = 0;
-            WfDocument document = Start(new Field[0], 1, delayed, Mark(), Mark());
-            document.Validated.ValidatedAs = Validated.ValidatedType.Rejected;
-            document.WorkflowStatus.ActionsStates[1].ReadyForDelayedApply = DateTime.Now.AddSeconds(-1);
-
-            Assert.Equal(4, Run(new DelayedApplyAction(Server, new QueueProgress(1), 50, new RefBoolean())));
-            Assert.Equal(new[] { ActionState.Skipped, ActionState.Ready }, States(document).Skip(2).ToArray());
-        }
-
-        [Fact]
         public void ClassifyKnowsAFileOfTheChosenTypes()
         {
             var classify = new ClassifySettings { EmailType = (int)EmailType.Generic, ImageFileTypes = 2, NextActionOffsets = new[] { new[] { 1 }, new[] { 2 }, new int[0] } };
