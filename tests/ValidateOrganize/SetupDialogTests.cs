@@ -5,6 +5,8 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using EvlaNia.Actions;
 using EvlaNia.Actions.Distribute;
+using EvlaNia.Actions.Validate.Conditions;
+using EvlaNia.Actions.Validate.Fields;
 using Xunit;
 
 namespace Tests.ValidateOrganize
@@ -41,6 +43,92 @@ namespace Tests.ValidateOrganize
             }
             Assert.Equal(fields[0].Id, settings.FieldId);
             Assert.Equal(new[] { "NL", "BE" }, settings.Conditions);
+        }
+
+        /// <summary>Shows a setup screen and confirms it unchanged, as a person pressing OK.</summary>
+        private static void Confirm(Form dialog)
+        {
+            using (dialog)
+            {
+                dialog.Show();
+                var ok = (IButtonControl)dialog.GetType().GetField("btnOK", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic)?.GetValue(dialog)
+                    ?? All(dialog).OfType<SimpleButton>().First(button => "OK" == button.Text);
+                ok.PerformClick();
+                Assert.True(DialogResult.OK == dialog.DialogResult, dialog.Text);
+            }
+        }
+
+        /// <summary>
+        /// This area's setup screens opened on settings already made: confirmed as they stand, they
+        /// keep every value. (The CSV database column and database field screens call
+        /// RaltaVik.KeyBoard in their constructor and stay out until PresentationCore runs here; the
+        /// separate screen asks the server for its information through EvlaNia.exe.config's endpoints.)
+        /// </summary>
+        [Fact]
+        public void SetupScreensKeepWhatIsSet()
+        {
+            var fields = new[] { new Field { Id = Guid.NewGuid(), FieldLabel = "Date" }, new Field { Id = Guid.NewGuid(), FieldLabel = "Total" } };
+            global::RaltaVik.AppSettings appSettings = null;
+            var designer = new global::RaltaVik.AppSettings("Test");
+            var server = new EvlaNia.MetaServer.ServerInfo();
+
+            var validation = new ValidationSettings { Description = "check", AllowReject = true, DelaySeconds = 30 };
+            Confirm(new EvlaNia.Actions.Organize.OrganizeSetupDialog(designer, validation, "Organize", "2", server, fields));
+            Confirm(new EvlaNia.Actions.Validate.ValidateSetupDialog(designer, validation, "Validate", "2", server, Guid.Empty, "", new string[0], 0, "", 80, fields));
+            Assert.Equal(new object[] { "check", true, 30 }, new object[] { validation.Description, validation.AllowReject, validation.DelaySeconds });
+
+            var text = new EvlaNia.Actions.Validate.Fields.Text.ValidateText(fields[1].Id) { Name = "Total", FieldLabel = "Total", Required = true };
+            Confirm(new EvlaNia.Actions.Validate.Fields.Text.ValidateTextSetupDialog(designer, text, "1", server, new TestFolderSettings(), new string[0], 0, "", 80, fields, fields));
+            Assert.True(text.Required);
+            var amount = new EvlaNia.Actions.Validate.Fields.Number.ValidateNumber { Name = "Total", FieldLabel = "Total", m_FieldId = fields[1].Id, MaxDecimals = 2, DecimalSeparator = ",", MaximumValue = 100 };
+            Confirm(new EvlaNia.Actions.Validate.Fields.Number.ValidateNumberSetupDialog(designer, amount, "1", server, new TestFolderSettings(), new string[0], 0, "", 80, fields, fields));
+            Assert.Equal(new object[] { 2, ",", 100m }, new object[] { amount.MaxDecimals, amount.DecimalSeparator, (decimal)amount.MaximumValue });
+            var day = new EvlaNia.Actions.Validate.Fields.Date.ValidateDate { Name = "Date", FieldLabel = "Date", m_FieldId = fields[0].Id, Required = true, Format = new[] { "", "FmDa,DD", ".", "FmDa,MM", ".", "FmDa,YYYY" } };
+            Confirm(new EvlaNia.Actions.Validate.Fields.Date.ValidateDateSetupDialog(designer, day, "1", server, new TestFolderSettings(), new string[0], 0, "", 80, fields, fields));
+            Assert.True(day.Required);
+            Assert.Equal(6, day.Format.Length);
+            var note = new EvlaNia.Actions.Validate.Fields.Note.ValidateNote(fields[1].Id) { Name = "Total", FieldLabel = "Total", Required = true };
+            Confirm(new EvlaNia.Actions.Validate.Fields.Note.ValidateNoteSetupDialog(designer, note, "1", server, new TestFolderSettings(), new string[0], 0, "", 80, fields, fields));
+            Assert.True(note.Required);
+            var link = new EvlaNia.Actions.Validate.Fields.Hyperlink.ValidateHyperlink { FieldIds = new[] { fields[1].Id } };
+            Confirm(new EvlaNia.Actions.Validate.Fields.Hyperlink.ValidateHyperlinkSetupDialog(designer, link, "1", server, new TestFolderSettings(), new string[0], 0, "", 80, fields, fields));
+            Assert.Equal(fields[1].Id, link.FieldIds[0]);
+            var csv = new EvlaNia.Actions.Validate.Fields.Csv.ValidateCsv(fields[1].Id) { Name = "Lines", FieldLabel = "Lines" };
+            Confirm(new EvlaNia.Actions.Validate.Fields.Csv.ValidateCsvSetupDialog(designer, csv, "1", server, new TestFolderSettings(), new string[0], 0, "", 80, fields, fields));
+            Assert.Equal(fields[1].Id, csv.FieldIds[0]);
+
+            var apply = new EvlaNia.Actions.ApplySeparation.ApplySeparationSettings { Description = "cut" };
+            Confirm(new EvlaNia.Actions.ApplySeparation.ApplySeparationSetupDialog(appSettings, apply, "4"));
+            Assert.Equal("cut", apply.Description);
+
+            var classify = new EvlaNia.Actions.SeparateAndClassify.SeparateAndClassifySettings { Description = "classes", FieldId = fields[1].Id, Deskew = true, AutoRotate = true, LowLevel = 40, VeryLowLevel = 10 };
+            Confirm(new EvlaNia.Actions.SeparateAndClassify.SeparateAndClassifySetupDialog(appSettings, classify, "2", null, new string[0], Guid.Empty, "", new string[0], 0, "", 80, fields));
+            Assert.Equal(new object[] { "classes", fields[1].Id, true, true, 40, 10 }, new object[] { classify.Description, classify.FieldId, classify.Deskew, classify.AutoRotate, classify.LowLevel, classify.VeryLowLevel });
+
+            var number = new EvlaNia.Actions.Validate.Fields.Number.CalculateNumberSettings { FieldId1 = fields[1].Id, Operation = 2, Field2 = "1.5", RoundDown = true, CalculateTooltip = "times" };
+            Confirm(new EvlaNia.Actions.Validate.Fields.Number.CalculateNumberSetupDialog(appSettings, number, fields, ".", 2));
+            Assert.Equal(new object[] { fields[1].Id, 2, "1.5", true, "times" }, new object[] { number.FieldId1, number.Operation, number.Field2, number.RoundDown, number.CalculateTooltip });
+
+            var total = new EvlaNia.Actions.Validate.Fields.Number.CalculateTotalSettings { FieldId = fields[1].Id, ColumnIndex = 2, CalculateTooltip = "sum" };
+            Confirm(new EvlaNia.Actions.Validate.Fields.Number.CalculateTotalSetupDialog(appSettings, total, fields, ".", 2));
+            Assert.Equal(new object[] { fields[1].Id, 2, "sum" }, new object[] { total.FieldId, total.ColumnIndex, total.CalculateTooltip });
+
+            var date = new EvlaNia.Actions.Validate.Fields.Date.CalculateDateSettings { FieldId1 = fields[0].Id, Operation = 1, Field2 = fields[1].Id.ToString("B"), InputFormat = new[] { "", "FmDa,DD" }, Tooltip = "due" };
+            Confirm(new EvlaNia.Actions.Validate.Fields.Date.CalculateDateSetupDialog(appSettings, date, fields));
+            Assert.Equal(new object[] { fields[0].Id, 1, fields[1].Id.ToString("B"), "due" }, new object[] { date.FieldId1, date.Operation, date.Field2, date.Tooltip });
+
+            var condition = new LogicCondition { Enabled = true, Description = "big", FieldId = fields[1].Id, Condition = LogicCondition.ApplyCondition.GreaterThan, Values = new[] { "1000" }, FieldIds = new[] { fields[0].Id }, AlwaysCheck = new[] { (int)LogicCondition.AlwaysCheckMode.Set } };
+            Confirm(new LogicConditionSetupDialog(appSettings, condition, "1", fields));
+            Assert.Equal(new object[] { "big", fields[1].Id, LogicCondition.ApplyCondition.GreaterThan, "1000", fields[0].Id, (int)LogicCondition.AlwaysCheckMode.Set },
+                new object[] { condition.Description, condition.FieldId, condition.Condition, condition.Values.Single(), condition.FieldIds.Single(), condition.AlwaysCheck.Single() });
+
+            var blacklist = new BlacklistSettings { Enabled = true, FieldId = fields[1].Id, Values = new[] { "X" } };
+            Confirm(new BlacklistSetupDialog(blacklist, fields));
+            Assert.Equal(new object[] { true, fields[1].Id, "X" }, new object[] { blacklist.Enabled, blacklist.FieldId, blacklist.Values.Single() });
+
+            var distribute = new DistributeSettings { Description = "by total", FieldId = fields[1].Id, Conditions = new[] { "1", "2" } };
+            Confirm(new DistributeSetupDialog(appSettings, distribute, "5", null, fields));
+            Assert.Equal(new object[] { "by total", fields[1].Id, "1", "2" }, new object[] { distribute.Description, distribute.FieldId, distribute.Conditions[0], distribute.Conditions[1] });
         }
     }
 }
