@@ -15,11 +15,13 @@ namespace Tests.Exports
     /// A document imported from a watched folder into a workflow whose second action is the export
     /// under test, then one turn of the export's queue as the server takes it once its licence check
     /// has passed (the managers as MetaServer.StartServer creates them, as in tests/Server). The
-    /// workflow has the index field Invoice (InvoiceId), set to "4711".
+    /// workflow has the index fields Invoice (InvoiceId), set to "4711", and Link (LinkId), empty.
     /// </summary>
     public sealed class ServerRun : IDisposable
     {
         public static readonly Guid InvoiceId = new Guid("6d1c3f0e-5a2b-4c7e-9f10-2b3c4d5e6f70");
+        /// <summary>An empty field that exports write the target's link into.</summary>
+        public static readonly Guid LinkId = new Guid("6d1c3f0e-5a2b-4c7e-9f10-2b3c4d5e6f71");
         // The server's settings are read once per process from the data drive, so all runs share one drive.
         private static readonly string Drive = Path.Combine(Path.GetTempPath(), "exports-server-" + Guid.NewGuid().ToString("N"));
         public readonly string Root = Path.Combine(Drive, Guid.NewGuid().ToString("N"));
@@ -33,7 +35,7 @@ namespace Tests.Exports
             string watched = Directory.CreateDirectory(Path.Combine(Root, "In")).FullName;
             WriteOnePagePdf(Path.Combine(watched, fileName));
             var import = new ImportFromFolderSettings { WatchedDirectory = watched, NextActionOffsets = new[] { new int[0], new[] { 1 } } };
-            var fields = new[] { new Field { Id = InvoiceId, FieldLabel = "Invoice" } };
+            var fields = new[] { new Field { Id = InvoiceId, FieldLabel = "Invoice" }, new Field { Id = LinkId, FieldLabel = "Link" } };
             var workflow = new WorkflowDefinition(Guid.NewGuid(), "Exports", true, DateTime.Now, "", fields, "", false, false, new[] { import, export });
 
             new LicenseManager(Directory.CreateDirectory(Path.Combine(Root, "License")).FullName);
