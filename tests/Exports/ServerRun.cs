@@ -1,5 +1,6 @@
 using System;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using EvlaNia;
 using EvlaNia.Actions;
@@ -28,15 +29,16 @@ namespace Tests.Exports
         private readonly DocumentManager m_Documents;
         public readonly WfDocument Document;
 
-        /// <summary>Imports a one-page PDF named fileName into [import, export].</summary>
-        public ServerRun(IActionSettings export, string fileName = "scan.pdf")
+        /// <summary>Imports a one-page PDF scan.pdf into [import, export, after...].</summary>
+        public ServerRun(IActionSettings export, params IActionSettings[] after)
         {
+            const string fileName = "scan.pdf";
             System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", Drive);
             string watched = Directory.CreateDirectory(Path.Combine(Root, "In")).FullName;
             WriteOnePagePdf(Path.Combine(watched, fileName));
             var import = new ImportFromFolderSettings { WatchedDirectory = watched, NextActionOffsets = new[] { new int[0], new[] { 1 } } };
             var fields = new[] { new Field { Id = InvoiceId, FieldLabel = "Invoice" }, new Field { Id = LinkId, FieldLabel = "Link" } };
-            var workflow = new WorkflowDefinition(Guid.NewGuid(), "Exports", true, DateTime.Now, "", fields, "", false, false, new[] { import, export });
+            var workflow = new WorkflowDefinition(Guid.NewGuid(), "Exports", true, DateTime.Now, "", fields, "", false, false, new IActionSettings[] { import, export }.Concat(after).ToArray());
 
             new LicenseManager(Directory.CreateDirectory(Path.Combine(Root, "License")).FullName);
             new WorkflowManager(Directory.CreateDirectory(Path.Combine(Root, "Workflows")).FullName, Path.Combine(Root, "Masters"), Path.Combine(Root, "Resources"), true, true);
