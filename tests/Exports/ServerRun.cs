@@ -63,13 +63,13 @@ namespace Tests.Exports
             try { Directory.Delete(Root, true); } catch (IOException) { }
         }
 
-        /// <summary>One turn of ProcessAction.Start: open, apply, close (with the error when the action throws). Returns the action's result.</summary>
+        /// <summary>One turn of ProcessAction.Start: open the queue's first document, apply, close (with the error when the action throws). Returns the action's result.</summary>
         internal int Run(ProcessAction queue) => Run(queue, out _);
 
         internal int Run(ProcessAction queue, out int delaySeconds)
         {
             WfDocument document = m_Documents.OpenFirstDocument(new MetaServer.Services.Workflows { All = true }, queue.ActionId, "[Server " + queue.Label + "]", new string[0], out int actionIndex);
-            Assert.Same(Document, document);
+            Assert.NotNull(document);
             void Set(string property, object value) => typeof(ProcessAction).GetProperty(property, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(queue, value);
             Set("DocumentManager", m_Documents);
             Set("ActionIndex", actionIndex);
@@ -97,6 +97,8 @@ namespace Tests.Exports
         }
 
         public string ErrorMessage => Document.Validated.ErrorMessage;
+
+        internal DocumentManager Documents => m_Documents;
 
         /// <summary>A one-page PDF, as a scanner leaves it in the watched folder.</summary>
         public static void WriteOnePagePdf(string path)
