@@ -1,13 +1,17 @@
-// Plain stand-in for the DocuWare Platform .NET client (DocuWare.Platform.ServerClient): the types
-// and members the product calls. No DocuWare server can be had here, so ServiceConnection.Create
-// refuses to connect, and every call that would go to a server refuses the same way. The index
-// field values the product builds before an upload are plain data and work.
+// Stand-in for the DocuWare Platform .NET client (DocuWare.Platform.ServerClient): the types and
+// members the product calls. ServiceConnection.Create logs on at the platform address it is given
+// (POST Account/Logon, the cookie it sets goes with every later call); the organizations, the file
+// cabinets with their fields and the document upload (the index fields as JSON and the files as
+// multipart form data) go to that address, where stubs/DocuWareServer answers on 127.0.0.1. The
+// document queries the setup dialog reads back still refuse: no caller on the export path needs them.
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Net.Http;
 using System.Net.Http.Headers;
 using System.Threading.Tasks;
+using Newtonsoft.Json;
 
 namespace DocuWare.Platform.ServerClient
 {
@@ -49,30 +53,74 @@ namespace DocuWare.Platform.ServerClient
 
     public class ServiceConnection
     {
-        private ServiceConnection()
+        private readonly HttpClient m_Client;
+
+        private ServiceConnection(HttpClient client)
         {
+            m_Client = client;
         }
 
         public static ServiceConnection Create(Uri uri, string userName, string password, string organization = null, DWProductTypes? licenseType = null,
                                                HttpMessageHandler httpClientHandler = null, ProductInfoHeaderValue[] userAgent = null)
         {
-            throw NoServer.Error();
+            var client = new HttpClient(httpClientHandler ?? new HttpClientHandler { CookieContainer = new CookieContainer() }) { BaseAddress = new Uri(uri.ToString().TrimEnd('/') + "/") };
+            var logon = new Dictionary<string, string> { ["UserName"] = userName, ["Password"] = password, ["Organization"] = organization ?? "" };
+            client.PostAsync("Account/Logon", new FormUrlEncodedContent(logon)).Result.EnsureSuccessStatusCode();
+            return new ServiceConnection(client);
         }
 
-        public Organization[] Organizations => throw NoServer.Error();
+        internal T Get<T>(string path)
+        {
+            HttpResponseMessage response = m_Client.GetAsync(path).Result;
+            response.EnsureSuccessStatusCode();
+            return JsonConvert.DeserializeObject<T>(response.Content.ReadAsStringAsync().Result);
+        }
 
-        public FileCabinet GetFileCabinet(string fileCabinetId) => throw NoServer.Error();
+        internal T Post<T>(string path, HttpContent content)
+        {
+            HttpResponseMessage response = m_Client.PostAsync(path, content).Result;
+            response.EnsureSuccessStatusCode();
+            return JsonConvert.DeserializeObject<T>(response.Content.ReadAsStringAsync().Result);
+        }
+
+        public Organization[] Organizations
+        {
+            get
+            {
+                Organization[] organizations = Get<Organization[]>("Organizations");
+                foreach (Organization organization in organizations) organization.Connection = this;
+                return organizations;
+            }
+        }
+
+        public FileCabinet GetFileCabinet(string fileCabinetId)
+        {
+            FileCabinet cabinet = Get<FileCabinet>("FileCabinets/" + Uri.EscapeDataString(fileCabinetId));
+            cabinet.Connection = this;
+            return cabinet;
+        }
 
         public Task<DocumentsQueryResult> GetFromDocumentsForDocumentsQueryResultAsync(string fileCabinetId, int? count = null) => throw NoServer.Error();
 
         public void Disconnect()
         {
+            m_Client.PostAsync("Account/Logoff", new StringContent("")).Wait();
+            m_Client.Dispose();
         }
     }
 
     public class Organization
     {
-        public FileCabinets GetFileCabinetsFromFilecabinetsRelation() => throw NoServer.Error();
+        [JsonIgnore] internal ServiceConnection Connection;
+        public string Id { get; set; }
+        public string Name { get; set; }
+
+        public FileCabinets GetFileCabinetsFromFilecabinetsRelation()
+        {
+            FileCabinets cabinets = Connection.Get<FileCabinets>("FileCabinets?orgid=" + Uri.EscapeDataString(Id ?? ""));
+            foreach (FileCabinet cabinet in cabinets.FileCabinet) cabinet.Connection = Connection;
+            return cabinets;
+        }
     }
 
     public class FileCabinets
@@ -100,7 +148,18 @@ namespace DocuWare.Platform.ServerClient
         public string AssignedCabinetId { get; set; }
         public List<FileCabinetField> Fields { get; set; } = new List<FileCabinetField>();
 
-        public Document UploadDocument(Document document, FileInfo[] files) => throw NoServer.Error();
+        [JsonIgnore] internal ServiceConnection Connection;
+
+        public Document UploadDocument(Document document, FileInfo[] files)
+        {
+            using (var content = new MultipartFormDataContent())
+            {
+                content.Add(new StringContent(JsonConvert.SerializeObject(document), System.Text.Encoding.UTF8, "application/json"), "document");
+                foreach (FileInfo file in files)
+                    content.Add(new ByteArrayContent(File.ReadAllBytes(file.FullName)), "file[]", file.Name);
+                return Connection.Post<Document>("FileCabinets/" + Uri.EscapeDataString(Id) + "/Documents", content);
+            }
+        }
     }
 
     public class DocumentIndexFieldKeywords
