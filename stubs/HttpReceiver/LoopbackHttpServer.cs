@@ -1,5 +1,6 @@
 // The HTTP side of the web stand-ins: a plain HTTP/1.1 server bound to 127.0.0.1 (keep-alive,
-// Content-Length and chunked bodies, "Expect: 100-continue"), handing each request to a handler.
+// Content-Length and chunked bodies, "Expect: 100-continue"), handing each request to a handler;
+// with a tunnel certificate it also takes CONNECT, as an HTTPS proxy, and serves the tunnel over TLS.
 // HttpListener is not used because the exports post some requests with no body and no
 // Content-Length, which HttpListener refuses (411) and a real server takes as an empty body.
 using System;
@@ -7,7 +8,10 @@ using System.Collections.Generic;
 using System.Collections.Specialized;
 using System.IO;
 using System.Net;
+using System.Net.Security;
 using System.Net.Sockets;
+using System.Security.Authentication;
+using System.Security.Cryptography.X509Certificates;
 using System.Text;
 using System.Threading;
 using System.Web;
@@ -55,6 +59,10 @@ namespace HttpReceiver
 
         public string Url { get; }
 
+        /// <summary>With a certificate, the server also acts as an HTTPS proxy for its clients: a CONNECT
+        /// is answered at once and the tunnel is served here over TLS with this certificate.</summary>
+        public X509Certificate2 TunnelCertificate { get; set; }
+
         public void Start()
         {
             listener.Start();
@@ -75,7 +83,7 @@ namespace HttpReceiver
             new Thread(() => { try { using (client) Serve(client.GetStream()); } catch (Exception) { } }) { IsBackground = true }.Start();
         }
 
-        void Serve(NetworkStream stream)
+        void Serve(Stream stream)
         {
             while (true)
             {
@@ -97,6 +105,16 @@ namespace HttpReceiver
                     Copy(stream, body, int.Parse(headers["Content-Length"]));
 
                 string[] parts = requestLine.Split(' ');
+                if (parts[0] == "CONNECT" && TunnelCertificate != null)
+                {
+                    Write(stream, "HTTP/1.1 200 Connection established\r\n\r\n");
+                    using (var tls = new SslStream(stream))
+                    {
+                        tls.AuthenticateAsServer(TunnelCertificate, false, SslProtocols.Tls12, false);
+                        Serve(tls);
+                    }
+                    return;
+                }
                 int question = parts[1].IndexOf('?');
                 var request = new ReceivedRequest
                 {
