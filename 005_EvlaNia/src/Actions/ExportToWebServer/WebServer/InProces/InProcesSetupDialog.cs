@@ -56,6 +56,8 @@ namespace EvlaNia.Actions.ExportToWebServer.WebServer.InProces
             foreach (KeyValuePair<string, string[]> kvp in settings.FieldMapping)
                 lstMapping.Rows.Add(kvp.Key, m_Menu.Localize(kvp.Value, false));
             txtDateFormat = Row("Date format", new FormulaMultiLine { Height = 40, Evaluator = new EvaluateExtractDate(null, EvaluateText.SyntaxType.Text) });
+            // The date evaluator builds its menu on a first evaluation, as in the other setup screens.
+            ((EvaluateExtractDate)txtDateFormat.Evaluator).Evaluate(654321);
             txtDateFormat.Value = settings.DateFormat;
             lstReplyField = FieldChoice("Reply field", fields, settings.ReplyFieldId);
         }

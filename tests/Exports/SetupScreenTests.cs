@@ -1,0 +1,129 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Linq;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
+using EvlaNia.Actions;
+using EvlaNia.Actions.ExportToBox;
+using EvlaNia.Actions.ExportToEmail;
+using EvlaNia.Actions.ExportToEmail.Formatter.Attachment.Custom;
+using EvlaNia.Actions.ExportToFolder;
+using EvlaNia.Actions.ExportToFolder.Formatter;
+using EvlaNia.Actions.ExportToFolder.Formatter.Document.Custom;
+using EvlaNia.Actions.ExportToFolder.Formatter.File.Custom;
+using EvlaNia.Actions.ExportToRestApi.Dialogs;
+using EvlaNia.Actions.ExportToWebServer;
+using EvlaNia.Actions.ExportToWebServer.WebServer.InProces;
+using EvlaNia.Actions.ExportToWebServer.WebServer.Zaaksysteem;
+using MiroNor;
+using RaltaVik;
+using Xunit;
+
+namespace Tests.Exports
+{
+    /// <summary>
+    /// The export setup screens open with a settings object and give back what is set: confirmed
+    /// unchanged, each hands back the settings it was given; a choice changed is kept. Left out: the
+    /// screens that read RaltaVik.KeyBoard in their constructor (see README), and those that need
+    /// the server or a sign-in to open (Box, REST API, export to workflow).
+    /// </summary>
+    public class SetupScreenTests
+    {
+        private static readonly AppSettings App = new AppSettings("EvlaNia");
+        private static readonly Field Invoice = new Field { Id = Guid.NewGuid(), FieldLabel = "Invoice" };
+        private static readonly Field[] Fields = { Invoice };
+
+        private static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                yield return control;
+                foreach (var child in All(control))
+                    yield return child;
+            }
+        }
+
+        /// <summary>Opens the screen, lets change do what a person does, and presses OK.</summary>
+        private static void Confirm(Form dialog, Action<List<Control>> change = null)
+        {
+            using (dialog)
+            {
+                // FormulaMultiLine (Controls, the designer's area) leaves its overridden Text null, and Mono's
+                // X11 window creation refuses a null window text: the screens with a formula cannot be shown
+                // under Mono until that control starts its Text empty, so the test does it.
+                foreach (var formula in All(dialog).OfType<EvlaNia.Controls.FormulaMultiLine>().Where(formula => formula.Text == null))
+                    formula.Text = "";
+                dialog.Show();
+                var controls = All(dialog).ToList();
+                change?.Invoke(controls);
+                controls.OfType<SimpleButton>().Single(button => "OK" == button.Text).PerformClick();
+                Assert.True(DialogResult.OK == dialog.DialogResult, dialog.GetType().Name);
+            }
+        }
+
+        private static void KeepsWhatIsSet<T>(T settings, Func<T, Form> open) where T : ISerializable
+        {
+            byte[] before = TextSerializer.ToBytes(settings);
+            Confirm(open(settings));
+            Assert.Equal(System.Text.Encoding.UTF8.GetString(before), System.Text.Encoding.UTF8.GetString(TextSerializer.ToBytes(settings)));
+        }
+
+        private static readonly string[] Formula = { "Invoice ", "IxVa," + Invoice.Id };
+
+        [Fact]
+        public void ScreensGiveBackTheSettingsTheyWereGiven()
+        {
+            var server = new EvlaNia.MetaServer.ServerInfo();
+            var inProces = new InProcesSettings { Url = "http://127.0.0.1:8097/upload", UserName = "scanner", Password = "secret", FileKey = "document", TimeoutSeconds = 20, Log = true,
+                FieldMapping = new Dictionary<string, string[]> { ["kenmerk"] = Formula }, ReplyFieldId = Invoice.Id,
+                // Not the default: its "1 Character" marker (MkCh) has no value name in Properties/Resources.resx, so the date formula drops it.
+                DateFormat = new[] { "", "FmDa,YYYY", "-", "FmDa,MM" } };
+            KeepsWhatIsSet(inProces, s => new InProcesSetupDialog(App, s, server, DateTime.Now, Fields));
+            KeepsWhatIsSet(new ZaaksysteemSettings { Url = "http://127.0.0.1:8098", ApiKey = "key", ApiInterface = "7", Zaaknummer = Invoice.Id, FileName = Formula,
+                MappingDocument = new Dictionary<string, string[]> { ["omschrijving"] = Formula }, EmailAddress = Invoice.Id },
+                s => new ZaaksysteemSetupDialog(App, s, server, DateTime.Now, Fields));
+            KeepsWhatIsSet(new ExportToWebServerSettings { Description = "Invoices", FileSource = 0x00010000 | 0x00002000, WebServerId = inProces.TypeId, NextActionOffsets = new[] { new int[0], new int[0] },
+                WebServerSettings = new Dictionary<Guid, byte[]> { [inProces.TypeId] = TextSerializer.ToBytes(inProces) } },
+                s => new ExportToWebServerSetupDialog(App, s, "2", server, Fields, false));
+            KeepsWhatIsSet(new ProxySettings { ProxyType = 2, ProxyHost = "127.0.0.1", ProxyPort = 1080, ProxyUserName = "proxy", ProxyPassword = "secret" },
+                s => new ProxySetupDialog(App, s, new[] { "None", "Socks4", "Socks5", "HTTP connect" }));
+            KeepsWhatIsSet(new FormatterDCustomSettings { FileExtension = ".CSV", Encoding = CustomDocument.Encoding.ANSI, Header = new[] { "Invoice;Pages" } },
+                s => new DCustomSetupDialog(App, s, true, server, DateTime.Now, Fields));
+            // ANSI: the screen's encoding radio items carry no values, and the DevExpress stand-in's
+            // RadioGroup then reads any choice back as the first.
+            KeepsWhatIsSet(new FormatterFCustomSettings { FileExtension = ".CSV", Encoding = CustomDocument.Encoding.ANSI, Header = new[] { "Invoice;Pages" }, FooterRaw = true },
+                s => new FCustomSetupDialog(App, s, true, server, DateTime.Now, Fields, 10));
+            KeepsWhatIsSet(new FormatterACustomSettings { FileExtension = ".XML", Header = new[] { "<invoices>" }, Footer = new[] { "</invoices>" }, RawContent = true },
+                s => new ACustomSetupDialog(App, s, true, server, DateTime.Now, Fields, 10));
+            KeepsWhatIsSet(new OAuth2Settings { Provider = "Local", AuthorizationUrl = "http://127.0.0.1:8099/authorize", TokenUrl = "http://127.0.0.1:8099/token", ClientId = "client",
+                ClientSecret = "secret", RedirectUrl = "http://127.0.0.1/done", Scope = "documents", Parameters = new Dictionary<string, string> { ["audience"] = "archive" } },
+                s => new OAuth2Dialog(App, server, Guid.NewGuid(), s));
+            KeepsWhatIsSet(new SubfolderSettings { SubfolderId = Invoice.Id, SubfolderName = Formula }, s => new SubfolderDialog(App, s, server, Fields, "Imported_PDF", ".PDF"));
+
+            // The email export's small screens hand their values back through properties.
+            var cc = new CcListSetupDialog(App) { Cc = new[] { "archive@example.test\r\nArchive" } };
+            var thumbnail = new HtmlThumbnailSetupDialog(App) { ThumbnailSize = new Size(120, 160), ThumbnailBorder = 2, ThumbnailBorderColor = Color.Navy };
+            var images = new HtmlImageSetupDialog(App, server) { FileNames = new[] { "/srv/logo.png" } };
+            Confirm(cc);
+            Confirm(thumbnail);
+            Confirm(images);
+            Assert.Equal(new[] { "archive@example.test\r\nArchive" }, cc.Cc);
+            Assert.Equal((new Size(120, 160), 2, Color.Navy.ToArgb()), (thumbnail.ThumbnailSize, thumbnail.ThumbnailBorder, thumbnail.ThumbnailBorderColor.ToArgb()));
+            Assert.Equal(new[] { "/srv/logo.png" }, images.FileNames);
+        }
+
+        [Fact]
+        public void WebServerScreenKeepsTheChosenServerAndFiles()
+        {
+            var settings = new ExportToWebServerSettings { FileSource = 0x00010000 };
+            Confirm(new ExportToWebServerSetupDialog(App, settings, "2", new EvlaNia.MetaServer.ServerInfo(), Fields, false), controls =>
+            {
+                controls.OfType<CheckedListBox>().Single().SetItemChecked(18, true);   // Processed PDF
+                controls.OfType<ComboBoxEdit>().Single().SelectedIndex = 3;             // Zaaksysteem
+            });
+            Assert.Equal(0x00010000 | 0x00002000, settings.FileSource);
+            Assert.Equal(new ZaaksysteemSettings().TypeId, settings.WebServerId);
+        }
+    }
+}
