@@ -29,9 +29,11 @@ namespace Tests.Exports
         public BoxExportTests()
         {
             m_Server.Start();
-            WebRequest.DefaultWebProxy = new WebProxy(m_Server.Url);
+            // Local addresses (the other stand-ins other tests reach meanwhile) stay direct.
+            WebRequest.DefaultWebProxy = new WebProxy(m_Server.Url, true);
             string thumbprint = m_Server.Certificate.Thumbprint;
-            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) => new System.Security.Cryptography.X509Certificates.X509Certificate2(certificate).Thumbprint == thumbprint;
+            ServicePointManager.ServerCertificateValidationCallback = (sender, certificate, chain, errors) =>
+                errors == System.Net.Security.SslPolicyErrors.None || new System.Security.Cryptography.X509Certificates.X509Certificate2(certificate).Thumbprint == thumbprint;
         }
 
         public void Dispose()
