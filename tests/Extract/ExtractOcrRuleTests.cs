@@ -21,7 +21,7 @@ namespace Tests.Extract
 
         public void Dispose() => Directory.Delete(m_Dir, true);
 
-        private string Value(WfDocument document) => document.FieldValues.GetValue(Text).Value.Text(" ", "", "\n", true);
+        private string Value(WfDocument document) => document.FieldValues.GetValue(Text).Value.Text("\n");
 
         [Fact]
         public void Ocr_ReadsTheScannedPageWithTheOcrEngine()
