@@ -35,7 +35,7 @@ namespace Tests.Extract
             m_Azure = new AzureAiServer.AzureAiServer(port, Key);
             m_Azure.Start();
             // The workers' traces go below the data drive.
-            System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", Path.Combine(m_Dir, "Drive"));
+            System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", ExtractDocuments.Drive);
             new AzureResourceManager(Path.Combine(m_Dir, "Resources"));
         }
 

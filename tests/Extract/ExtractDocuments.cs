@@ -15,6 +15,9 @@ namespace Tests.Extract
 {
     internal static class ExtractDocuments
     {
+        /// <summary>The data drive (DORRENIA_DRIVE) of the tests that start the server's parts: the server's settings are read once per process from it, so it stays.</summary>
+        public static readonly string Drive = Path.Combine(Path.GetTempPath(), "extract-drive-" + Guid.NewGuid().ToString("N"));
+
         /// <summary>A 200 dpi scan of a 6 x 3 in page with the lines printed on it and, when asked, a ticked box at 1 in, 2 in.</summary>
         public static Bitmap Scan(string[] lines, bool tickedBox)
         {
