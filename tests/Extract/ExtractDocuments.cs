@@ -18,8 +18,8 @@ namespace Tests.Extract
         /// <summary>The data drive (DORRENIA_DRIVE) of the tests that start the server's parts: the server's settings are read once per process from it, so it stays.</summary>
         public static readonly string Drive = Path.Combine(Path.GetTempPath(), "extract-drive-" + Guid.NewGuid().ToString("N"));
 
-        /// <summary>A 200 dpi scan of a 6 x 3 in page with the lines printed on it and, when asked, a ticked box at 1 in, 2 in.</summary>
-        public static Bitmap Scan(string[] lines, bool tickedBox)
+        /// <summary>A 200 dpi scan of a 6 x 3 in page with the lines printed on it and, when asked, a ticked box at 1 in, 2 in and a Code 128 below the lines.</summary>
+        public static Bitmap Scan(string[] lines, bool tickedBox, string barcode = null)
         {
             var bitmap = new Bitmap(1200, 600);
             bitmap.SetResolution(200, 200);
@@ -29,6 +29,12 @@ namespace Tests.Extract
                 g.Clear(Color.White);
                 for (int i = 0; i < lines.Length; i++)
                     g.DrawString(lines[i], font, Brushes.Black, 60, 60 + i * 80);
+                if (barcode != null)
+                {
+                    var bars = new ZXing.OneD.Code128Writer().encode(barcode, ZXing.BarcodeFormat.CODE_128, 600, 120);
+                    for (int x = 0; x < 600; x++)
+                        if (bars[x, 0]) g.FillRectangle(Brushes.Black, 500 + x, 420, 1, 120);
+                }
                 if (tickedBox)
                 {
                     g.DrawRectangle(new Pen(Color.Black, 4), 200, 400, 60, 60);
@@ -39,10 +45,10 @@ namespace Tests.Extract
         }
 
         /// <summary>A one-page PDF (432 x 216 pt) holding only the JPEG of the scan.</summary>
-        public static void ScannedPdf(string path, string[] lines, bool tickedBox = false)
+        public static void ScannedPdf(string path, string[] lines, bool tickedBox = false, string barcode = null)
         {
             byte[] jpeg;
-            using (var bitmap = Scan(lines, tickedBox))
+            using (var bitmap = Scan(lines, tickedBox, barcode))
             using (var stream = new MemoryStream())
             {
                 bitmap.Save(stream, ImageFormat.Jpeg);
