@@ -1,6 +1,9 @@
 // The Extract setup screens opened with settings and confirmed with OK, as in the designer: what was set stays.
 // Left out: the Lookup in a Database and Stored Procedure screens, which read Ctrl+Shift through RaltaVik.KeyBoard
-// (WPF's PresentationCore, missing under Mono) in their constructor.
+// (WPF's PresentationCore, missing under Mono) in their constructor; the Text, Text (high accuracy) and Azure AI Vision
+// screens (the DevExpress stand-in's split container raises SplitterMoved while the form is built, before their
+// settings are set), the Mark screen (its image editor calls user32 GetFocus, which stubs/Win32 lacks) and the Azure
+// Document Intelligence screen (it opens the server's workflow service client, whose endpoint the designer's config holds).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -10,6 +13,8 @@ using EvlaNia.Actions;
 using EvlaNia.Actions.Extract;
 using EvlaNia.Actions.Extract.Edit.CalcTotal;
 using EvlaNia.Actions.Extract.Edit.Reserve;
+using EvlaNia.Actions.Extract.Extract.Barcode;
+using EvlaNia.Actions.Extract.Find.SelectedText;
 using EvlaNia.Actions.Extract.Find.WithRegularExpression;
 using EvlaNia.Actions.Extract.Format.AzureAISummarize;
 using EvlaNia.Actions.Extract.Format.ChangeCase;
@@ -32,6 +37,8 @@ namespace Tests.Extract
             }
         }
 
+        private static string Text(global::MiroNor.ISerializable rule) => rule.Label + ": " + System.Text.Encoding.UTF8.GetString(TextSerializer.ToBytes(rule));
+
         private static void ConfirmWithOk(Form dialog)
         {
             dialog.Show();
@@ -52,28 +59,34 @@ namespace Tests.Extract
             var total = new ExtractRuleEditCalcTotal { SourceFieldId = source.Id, FieldId = target.Id, DecimalSeparator = ",", Decimals = 3 };
             var summarize = new ExtractRuleFormatSummarizeSetup { SourceFieldId = source.Id, FieldId = target.Id, SummaryType = "Extractive", Sentences = 2, SummaryLength = 2, Language = "German" };
             var reserve = new ExtractRuleEditReserve { ReserveMode = 0, ReservedName = new[] { "jane" } };
+            var barcode = new ExtractRuleExtractBarcode { FieldId = target.Id, PageList = "2", Overwrite = false };
+            var selected = new ExtractRuleFindSelectedText { SourceFieldId = source.Id, FieldId = target.Id, ConfidenceLevel = 70 };
+            Guid workflowId = Guid.NewGuid();
 
             // The rule screens.
-            var screens = new (global::MiroNor.ISerializable Rule, Func<Form> Open)[]
+            // The page rules' screens also keep the page size the selection is drawn on: their other settings are compared.
+            var screens = new (Func<string> Settings, Func<Form> Open)[]
             {
-                (regex, () => new ExtractRuleFindWithRegExSetupDialog(appSettings, regex, "1", serverInfo, fields)),
-                (changeCase, () => new ExtractRuleFormatChangeCaseSetupDialog(appSettings, changeCase, "2", serverInfo, fields)),
-                (total, () => new ExtractRuleEditCalcTotalSetupDialog(appSettings, total, "3", serverInfo, fields)),
-                (summarize, () => new ExtractRuleFormatAzureAISummarizeSetupDialog(appSettings, summarize, "4", serverInfo, fields)),
-                (reserve, () => new ExtractRuleEditReserveSetupDialog(appSettings, reserve, "5", serverInfo, new[] { "Sales" }, fields)),
+                (() => Text(regex), () => new ExtractRuleFindWithRegExSetupDialog(appSettings, regex, "1", serverInfo, fields)),
+                (() => Text(changeCase), () => new ExtractRuleFormatChangeCaseSetupDialog(appSettings, changeCase, "2", serverInfo, fields)),
+                (() => Text(total), () => new ExtractRuleEditCalcTotalSetupDialog(appSettings, total, "3", serverInfo, fields)),
+                (() => Text(summarize), () => new ExtractRuleFormatAzureAISummarizeSetupDialog(appSettings, summarize, "4", serverInfo, fields)),
+                (() => Text(reserve), () => new ExtractRuleEditReserveSetupDialog(appSettings, reserve, "5", serverInfo, new[] { "Sales" }, fields)),
+                (() => $"{barcode.FieldId} {barcode.PageList} {barcode.Overwrite} {barcode.ImageSelection.SelectionType}", () => new ExtractRuleExtractBarcodeSetupDialog(appSettings, barcode, "6", serverInfo, workflowId, "Orders", new string[0], 0, "A4", 80, fields, true, 0)),
+                (() => $"{selected.SourceFieldId} {selected.FieldId} {selected.ConfidenceLevel} {selected.ImageSelection.SelectionType}", () => new ExtractRuleFindSelectedTextSetupDialog(appSettings, selected, "7", serverInfo, workflowId, new string[0], 0, "A4", 80, fields, true, 0)),
             };
             foreach (var screen in screens)
             {
-                byte[] before = TextSerializer.ToBytes(screen.Rule);
+                string before = screen.Settings();
                 using (Form dialog = screen.Open())
                     ConfirmWithOk(dialog);
-                Assert.Equal(before, TextSerializer.ToBytes(screen.Rule));
+                Assert.Equal(before, screen.Settings());
             }
 
             // The action's screen with its rule list.
             var settings = new ExtractSettings { Description = "Orders", Rules = new IExtractRule[] { regex, changeCase }, NextActionOffsets = new[] { new int[0], new int[0] } };
             byte[] rules = TextSerializer.ToBytes(regex).Concat(TextSerializer.ToBytes(changeCase)).ToArray();
-            using (var dialog = new ExtractSetupDialog(appSettings, settings, "2", serverInfo, new string[0], Guid.NewGuid(), "Orders", new string[0], 0, "A4", 80, new Fields(fields)))
+            using (var dialog = new ExtractSetupDialog(appSettings, settings, "2", serverInfo, new string[0], workflowId, "Orders", new string[0], 0, "A4", 80, new Fields(fields)))
             {
                 Assert.StartsWith("2 Extract - Setup", dialog.Text);
                 ConfirmWithOk(dialog);
