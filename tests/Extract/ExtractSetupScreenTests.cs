@@ -63,8 +63,7 @@ namespace Tests.Extract
             var selected = new ExtractRuleFindSelectedText { SourceFieldId = source.Id, FieldId = target.Id, ConfidenceLevel = 70 };
             Guid workflowId = Guid.NewGuid();
 
-            // The rule screens.
-            // The page rules' screens also keep the page size the selection is drawn on: their other settings are compared.
+            // The rule screens. The page rules' screens also keep the page size the selection is drawn on: their other settings are compared.
             var screens = new (Func<string> Settings, Func<Form> Open)[]
             {
                 (() => Text(regex), () => new ExtractRuleFindWithRegExSetupDialog(appSettings, regex, "1", serverInfo, fields)),
