@@ -47,34 +47,50 @@ namespace Tests.Extract
         /// <summary>A one-page PDF (432 x 216 pt) holding only the JPEG of the scan.</summary>
         public static void ScannedPdf(string path, string[] lines, bool tickedBox = false, string barcode = null)
         {
-            byte[] jpeg;
             using (var bitmap = Scan(lines, tickedBox, barcode))
             using (var stream = new MemoryStream())
             {
                 bitmap.Save(stream, ImageFormat.Jpeg);
-                jpeg = stream.ToArray();
+                WritePdf(path, "q 432 0 0 216 0 0 cm /Im1 Do Q", "/XObject << /Im1 5 0 R >>",
+                    "<< /Type /XObject /Subtype /Image /Width 1200 /Height 600 /ColorSpace /DeviceRGB /BitsPerComponent 8 /Filter /DCTDecode /Length " + stream.Length + " >>", stream.ToArray());
             }
+        }
+
+        /// <summary>A one-page PDF (432 x 216 pt) with the lines as its text (Helvetica 12 pt, 20 pt apart from the top).</summary>
+        public static void TextPdf(string path, string[] lines)
+        {
+            var content = new StringBuilder("BT /F1 12 Tf 14 TL 72 180 Td");
+            foreach (string line in lines) content.Append(" (" + line + ") Tj T*");
+            WritePdf(path, content.Append(" ET").ToString(), "/Font << /F1 5 0 R >>", "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>", null);
+        }
+
+        /// <summary>The page drawing the content with the resources, object 5 the last (with its stream when given).</summary>
+        private static void WritePdf(string path, string content, string resources, string object5, byte[] stream5)
+        {
             var pdf = new MemoryStream();
             var offsets = new long[5];
             void Write(string text) { var bytes = Encoding.ASCII.GetBytes(text); pdf.Write(bytes, 0, bytes.Length); }
             Write("%PDF-1.4\n");
-            string content = "q 432 0 0 216 0 0 cm /Im1 Do Q";
             string[] objects =
             {
                 "<< /Type /Catalog /Pages 2 0 R >>",
                 "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
-                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 432 216] /Resources << /XObject << /Im1 5 0 R >> >> /Contents 4 0 R >>",
+                "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 432 216] /Resources << " + resources + " >> /Contents 4 0 R >>",
                 "<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream",
+                object5
             };
             for (int i = 0; i < objects.Length; i++)
             {
                 offsets[i] = pdf.Position;
-                Write(i + 1 + " 0 obj\n" + objects[i] + "\nendobj\n");
+                Write(i + 1 + " 0 obj\n" + objects[i]);
+                if (i == 4 && stream5 != null)
+                {
+                    Write("\nstream\n");
+                    pdf.Write(stream5, 0, stream5.Length);
+                    Write("\nendstream");
+                }
+                Write("\nendobj\n");
             }
-            offsets[4] = pdf.Position;
-            Write("5 0 obj\n<< /Type /XObject /Subtype /Image /Width 1200 /Height 600 /ColorSpace /DeviceRGB /BitsPerComponent 8 /Filter /DCTDecode /Length " + jpeg.Length + " >>\nstream\n");
-            pdf.Write(jpeg, 0, jpeg.Length);
-            Write("\nendstream\nendobj\n");
             long xref = pdf.Position;
             Write("xref\n0 6\n0000000000 65535 f \n");
             foreach (long offset in offsets) Write(offset.ToString("D10") + " 00000 n \n");

@@ -1,5 +1,5 @@
-// The rules that read a scanned page: Extract Text (its OCR engine TOCR, answered by Tesseract through
-// stubs/Tocr), Extract Text (high accuracy, PaddleOCR). Licensed modules: run as their setup dialogs test
+// Extract Text (the text layer; on a scanned page its OCR engine TOCR, answered by Tesseract through stubs/Tocr)
+// and Extract Text (high accuracy, PaddleOCR). Licensed modules: run as their setup dialogs test
 // them, the way with no licence check.
 using System;
 using System.IO;
@@ -22,6 +22,15 @@ namespace Tests.Extract
         public void Dispose() => Directory.Delete(m_Dir, true);
 
         private string Value(WfDocument document) => document.FieldValues.GetValue(Text).Value.Text("\n");
+
+        [Fact]
+        public void ExtractText_ReadsTheTextLayer()
+        {
+            ExtractDocuments.TextPdf(Pdf, new[] { "Invoice Number 4711", "Total 128.50 EUR" });
+            WfDocument document = ExtractDocuments.Document(Text);
+            ExtractDocuments.Apply(new ExtractRuleExtractText { FieldId = Text, PageList = "1", BrowseFileName = Pdf }, document, m_Dir, true);
+            Assert.Equal("Invoice Number 4711\nTotal 128.50 EUR", Value(document));
+        }
 
         [Fact]
         public void Ocr_ReadsTheScannedPageWithTheOcrEngine()
