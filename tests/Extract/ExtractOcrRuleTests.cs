@@ -1,6 +1,6 @@
 // Extract Text (the text layer; on a scanned page its OCR engine TOCR, answered by Tesseract through stubs/Tocr)
-// and Extract Text (high accuracy, PaddleOCR). Licensed modules: run as their setup dialogs test
-// them, the way with no licence check.
+// and Extract Text (high accuracy, PaddleOCR). Both need the Extraction module: they run as their setup dialogs test
+// them, where no licence is checked.
 using System;
 using System.IO;
 using System.Linq;
