@@ -467,6 +467,8 @@ namespace EvlaNia.PdfLib {
                 else {
                     thumbnail = new Bitmap(pageWidth, pageHeight, PixelFormat.Format24bppRgb);
                     using (var g1 = Graphics.FromImage(thumbnail)) {
+                        // The screen's resolution, which GDI+ gives a new bitmap (Mono's libgdiplus gives 0).
+                        thumbnail.SetResolution(g1.DpiX, g1.DpiY);
                         var dc = g1.GetHdc();
                         tagRECT rect = new tagRECT { top = 0, left = 0, bottom = pageHeight, right = pageWidth };
                         page.DrawToDevice((UInt32)dc.ToInt32(), ref rect, ref viewMatrix, 0u);
