@@ -1,10 +1,15 @@
 using System;
+using System.Drawing;
 using System.IO;
 using EvlaNia.Actions.ConvertHtmlToPdf;
 using EvlaNia.Actions.ConvertHtmlToText;
 using EvlaNia.Actions.ConvertToImagePdf;
+using EvlaNia.Actions.ConvertToBw;
 using EvlaNia.Actions.ConvertToSearchablePdf;
+using EvlaNia.Actions.RenderThumbnails;
+using EvlaNia.PdfLib;
 using MiroNor;
+using RaltaVik.Exceptions;
 using Xunit;
 
 namespace Tests.ConvertEdit
@@ -79,24 +84,83 @@ namespace Tests.ConvertEdit
                 Assert.Equal(1, pdf.Document.Pages.Count);
                 Assert.Equal(595, (int)Math.Round(pdf.Document.Pages[0].CropBox.Width));
             }
-            using (var pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdfFileName + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }))
-                Assert.Contains("Two boxes of paper.", pdftotext.StandardOutput.ReadToEnd());
+            Assert.Contains("Two boxes of paper.", PdfToText(pdfFileName));
         }
 
         /// <summary>
-        /// The Tesseract engine is looked for in "DorreNia\Programs\SearchablePdf" under Program
-        /// Files, which Mono gives as "" (so a folder of that name under the working directory);
-        /// Debian's tesseract is not in that layout, and the page stops there.
+        /// As the server's ConvertToSearchableHelper.ConvertPage: the page goes to MS_Organize, which runs
+        /// Tesseract from its install folder (the launcher the build puts beside the programs); the
+        /// upscaled page's text layer comes back over the original image.
         /// </summary>
         [Fact]
-        public void ConvertToSearchablePdf_TesseractNotInItsInstallFolder()
+        public void ConvertToSearchablePdf_PageGetsItsTextLayer()
         {
             string scan = ConvertTests.Scan(m_Dir);
-            var settings = new ConvertToSearchablePdfSettings();
-            var e = Assert.Throws<Exception>(() => settings.Apply(m_Dir, scan, 0, false, false));
+            string page = new ConvertToSearchablePdfSettings().Apply(m_Dir, "Doc1", scan, 1, false);
 
-            Assert.Equal("SearchablePDF is not installed.", e.Message);
-            Assert.True(File.Exists(Path.Combine(m_Dir, "Searchable_0.tif")));
+            Assert.Equal(Path.Combine(m_Dir, "Searchable_1100.pdf"), page);
+            string text = PdfToText(page);
+            Assert.Contains("INVOICE", text);
+            Assert.Contains("Total due", text);
+            Assert.Contains("1234.56", text);
+            using (var pdf = new Pdf(page))
+            {
+                Assert.Equal(100, pdf.ImageDpi(0, out Size size, out _));
+                Assert.Equal(new Size(850, 1100), size);
+            }
+        }
+
+        [Fact]
+        public void ConvertToSearchablePdf_UnreadableFileFails()
+        {
+            string bad = Path.Combine(m_Dir, "bad.pdf");
+            File.WriteAllText(bad, "not a pdf");
+            var e = Assert.Throws<ExternalExeException>(() => new ConvertToSearchablePdfSettings().Apply(m_Dir, "Doc1", bad, 0, false));
+            Assert.Contains("Unable to open file", e.Message);
+        }
+
+        /// <summary>
+        /// As ConvertToBwAction: a colour scan page is made bitonal, and its TIFF is written as CCITT G4
+        /// by the GDI+ encoder, which libgdiplus lacks for 1 bpp; MS_Organize fails and the document is
+        /// left as it was.
+        /// </summary>
+        [Fact]
+        public void ConvertToBw_BitonalTiffStopsAtLibgdiplus()
+        {
+            string scan = ConvertTests.Scan(m_Dir);
+            byte[] before = File.ReadAllBytes(scan);
+            var e = Assert.Throws<ExternalExeException>(() => new ConvertToBwSettings().Apply(m_Dir, "Doc1", scan, false));
+
+            Assert.Contains("NotImplemented", e.Message);
+            Assert.Equal(before, File.ReadAllBytes(scan));
+        }
+
+        /// <summary>
+        /// As PreorganizeAction: one thumbnail page a page, its longest side 251 px at the screen's 96 dpi.
+        /// </summary>
+        [Fact]
+        public void RenderThumbnails_WritesAThumbnailAPage()
+        {
+            string thumbnails = Path.Combine(m_Dir, "scan.Thumbnails.PDF");
+            RenderThumbnailsSettings.Apply(m_Dir, "Doc1", ConvertTests.Scan(m_Dir), 80, thumbnails);
+
+            using (var pdf = new Pdf(thumbnails))
+            {
+                Assert.Equal(2, pdf.PageCount());
+                Assert.Equal(96, pdf.ImageDpi(1, out Size size, out _));
+                Assert.Equal(new Size(193, 251), size);
+                using (var image = pdf.Image(1, 96, true, 0, false))
+                {
+                    Color stamp = image.Bitmap.GetPixel(136, 182);
+                    Assert.True(stamp.R > 200 && stamp.G < 60, stamp.ToString());
+                }
+            }
+        }
+
+        static string PdfToText(string pdfFileName)
+        {
+            using (var pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdfFileName + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }))
+                return pdftotext.StandardOutput.ReadToEnd();
         }
     }
 }
