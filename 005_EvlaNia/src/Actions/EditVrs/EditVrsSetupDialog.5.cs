@@ -349,6 +349,9 @@ namespace EvlaNia.Actions.EditVrs
             this.splitSettings.Panel1.Controls.Add(this.btnDocumentPreviousLarge);
             this.splitSettings.Panel1.Controls.Add(this.txtSize);
             this.splitSettings.Panel1.Controls.Add(this.txtSizeProcessed);
+            // The blank-page level of the blank-delete drop-down menu, a percentage.
+            this.btnBlankDeleteLevel.Edit = this.txtBlankDelete;
+            this.txtBlankDelete.MaxValue = 100;
         }
     }
 }

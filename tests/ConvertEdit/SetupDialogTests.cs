@@ -1,0 +1,119 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using EvlaNia.Actions.ApplyPageProcessing;
+using EvlaNia.Actions.ConvertHtmlToPdf;
+using EvlaNia.Actions.ConvertToImagePdf;
+using EvlaNia.Actions.ConvertToJpg;
+using EvlaNia.Actions.ConvertToMultipageTif;
+using EvlaNia.Actions.ConvertToPdfMrc;
+using EvlaNia.Actions.EditAddDocument;
+using EvlaNia.Actions.EditDeletePage;
+using EvlaNia.Actions.EditDigitalImprinter;
+using EvlaNia.Actions.EditRedact;
+using EvlaNia.Actions.EditScalePage;
+using EvlaNia.Actions.EditSplitBooklet;
+using EvlaNia.Actions.EditVrs;
+using EvlaNia.MetaServer;
+using RaltaVik;
+using Xunit;
+
+namespace Tests.ConvertEdit
+{
+    /// <summary>
+    /// Each convert and edit setup screen, opened as the settings' Setup opens it with the values a
+    /// workflow holds and confirmed with OK, writes those values back unchanged.
+    /// </summary>
+    [Collection("ConvertEdit")]
+    public class SetupDialogTests
+    {
+        static readonly AppSettings App = new AppSettings("ConvertEdit");
+        static readonly ServerInfo Server = new ServerInfo();
+        static readonly EvlaNia.Actions.Field[] Fields = { new EvlaNia.Actions.Field { Id = Guid.NewGuid(), FieldLabel = "Areas" } };
+
+        static IEnumerable<Control> All(Control parent)
+        {
+            foreach (Control control in parent.Controls)
+            {
+                yield return control;
+                foreach (var child in All(control))
+                    yield return child;
+            }
+        }
+
+        static void Confirm(Form dialog)
+        {
+            using (dialog)
+            {
+                dialog.Show();
+                All(dialog).OfType<Button>().First(button => "btnOK" == button.Name || "OK" == button.Text).PerformClick();
+                Assert.True(DialogResult.OK == dialog.DialogResult, dialog.GetType().Name);
+            }
+        }
+
+        [Fact]
+        public void PlainScreensKeepWhatIsSet()
+        {
+            var jpg = new ConvertToJpgSettings { JpegQuality = 55 };
+            var tif = new ConvertToMultipageTifSettings { JpegQuality = 45 };
+            var imagePdf = new ConvertToImagePdfSettings { JpegQuality = 35 };
+            var deletePage = new EditDeletePageSettings { PageList = "2,4-5" };
+            var scalePage = new EditScalePageSettings { Dpi = 120, JpegQuality = 60 };
+            var pageProcessing = new ApplyPageProcessingSettings();
+            var html = new ConvertHtmlToPdfSettings { PageSize = "Letter", MarginCmTop = 2.5f, DownloadImages = false };
+            var booklet = new EditSplitBookletSettings { PageList = "3", Dpi = 240, InsertNext = true };
+            var redact = new EditRedactSettings { Description = "Hide the account", FieldId = Fields[0].Id };
+
+            Confirm(new ConvertToJpgSetupDialog(App, jpg, "1"));
+            Confirm(new ConvertToMultipageTifSetupDialog(App, tif, "2"));
+            Confirm(new ConvertToImagePdfSetupDialog(App, imagePdf, "3"));
+            Confirm(new EditDeletePageSetupDialog(App, deletePage, "4"));
+            Confirm(new EditScalePageSetupDialog(App, scalePage, "5"));
+            Confirm(new ApplyPageProcessingSetupDialog(App, pageProcessing, "6"));
+            Confirm(new ConvertHtmlToPdfSetupDialog(App, html, "7", true));
+            Confirm(new EditSplitBookletSetupDialog(App, booklet, "8"));
+            Confirm(new EditRedactSetupDialog(App, redact, "9", Fields));
+
+            Assert.Equal(55, jpg.JpegQuality);
+            Assert.Equal(45, tif.JpegQuality);
+            Assert.Equal(35, imagePdf.JpegQuality);
+            Assert.Equal("2,4-5", deletePage.PageList);
+            Assert.Equal(new[] { 120, 60 }, new[] { scalePage.Dpi, scalePage.JpegQuality });
+            Assert.Equal("Letter", html.PageSize);
+            Assert.Equal(2.5f, html.MarginCmTop);
+            Assert.False(html.DownloadImages);
+            Assert.Equal("3", booklet.PageList);
+            Assert.Equal(240, booklet.Dpi);
+            Assert.True(booklet.InsertNext);
+            Assert.Equal("Hide the account", redact.Description);
+            Assert.Equal(Fields[0].Id, redact.FieldId);
+        }
+
+        /// <summary>
+        /// The screens with a test-document viewer beside the settings. (Convert to B/W's screen does not
+        /// open here: the DevExpress stand-in's split container reports a splitter move while the form is
+        /// laid out, before the screen holds its settings. The searchable PDF screen lists the server's
+        /// Azure resources as it opens, so it needs a server.)
+        /// </summary>
+        [Fact]
+        public void ViewerScreensKeepWhatIsSet()
+        {
+            var workflowId = Guid.NewGuid();
+            var mrc = new ConvertToPdfMrcSettings { Description = "Small", Compression = 0, CompressionMrc = 0, ConvertTextBased = true };
+            var addDocument = new EditAddDocumentSettings { Description = "Attach", Directories = new[] { "/var/tmp/attachments", "", "" }, Days = 30, Append = false };
+            var imprinter = new EditDigitalImprinterSettings { Description = "Stamp", Pages = 1, BottomEdge = true };
+            var vrs = new EditVrsSettings { Description = "Clean", Crop = true, BlankDeleteLevel = 128 };
+
+            Confirm(new ConvertToPdfMrcSetupDialog(App, mrc, "2", Server, workflowId, "Workflow", new string[0], 0, "A4", 70, Fields, DateTime.Now, false));
+            Confirm(new EditAddDocumentSetupDialog(App, addDocument, "4", Server, Fields));
+            Confirm(new EditDigitalImprinterSetupDialog(App, imprinter, "5", Server, workflowId, "Workflow", 70, Fields));
+            Confirm(new EditVrsSetupDialog(App, vrs, "6", Server, workflowId, "Workflow", new string[0], 0, "A4", 70, Fields, DateTime.Now, false));
+
+            Assert.Equal(new object[] { "Small", 0, 0, true }, new object[] { mrc.Description, mrc.Compression, mrc.CompressionMrc, mrc.ConvertTextBased });
+            Assert.Equal(new object[] { "Attach", "/var/tmp/attachments", 30, false }, new object[] { addDocument.Description, addDocument.Directories[0], addDocument.Days, addDocument.Append });
+            Assert.Equal(new object[] { "Stamp", 1, true }, new object[] { imprinter.Description, imprinter.Pages, imprinter.BottomEdge });
+            Assert.Equal(new object[] { "Clean", true, 128 }, new object[] { vrs.Description, vrs.Crop, vrs.BlankDeleteLevel });
+        }
+    }
+}
