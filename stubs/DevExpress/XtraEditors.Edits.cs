@@ -759,9 +759,12 @@ namespace DevExpress.XtraEditors
 
         public int SelectedIndex
         {
-            get { for (int i = 0; i < Properties.Items.Count; i++) if (Equals(Properties.Items[i].Value, EditValue)) return i; return -1; }
-            set => EditValue = value >= 0 && value < Properties.Items.Count ? Properties.Items[value].Value : null;
+            get { for (int i = 0; i < Properties.Items.Count; i++) if (Equals(ItemValue(i), EditValue)) return i; return -1; }
+            set => EditValue = value >= 0 && value < Properties.Items.Count ? ItemValue(value) : null;
         }
+
+        /// <summary>An item without a value stands for itself, so items with no values are still told apart.</summary>
+        object ItemValue(int index) => Properties.Items[index].Value ?? Properties.Items[index];
 
         protected override void OnPropertiesChanged() => Build();
         protected override void OnResize(EventArgs e) { base.OnResize(e); Arrange(); }
@@ -775,7 +778,7 @@ namespace DevExpress.XtraEditors
             {
                 int index = i;
                 var b = new RadioButton { Text = p.Items[i].Description, Enabled = p.Items[i].Enabled && !p.ReadOnly, AutoSize = false };
-                b.CheckedChanged += (s, e) => { if (b.Checked && !Updating) SetEditValue(Properties.Items[index].Value, false); };
+                b.CheckedChanged += (s, e) => { if (b.Checked && !Updating) SetEditValue(ItemValue(index), false); };
                 buttons.Add(b);
                 panel.Controls.Add(b);
             }

@@ -49,11 +49,6 @@ namespace Tests.Exports
         {
             using (dialog)
             {
-                // FormulaMultiLine (Controls, the designer's area) leaves its overridden Text null, and Mono's
-                // X11 window creation refuses a null window text: the screens with a formula cannot be shown
-                // under Mono until that control starts its Text empty, so the test does it.
-                foreach (var formula in All(dialog).OfType<EvlaNia.Controls.FormulaMultiLine>().Where(formula => formula.Text == null))
-                    formula.Text = "";
                 dialog.Show();
                 var controls = All(dialog).ToList();
                 change?.Invoke(controls);
@@ -76,9 +71,7 @@ namespace Tests.Exports
         {
             var server = new EvlaNia.MetaServer.ServerInfo();
             var inProces = new InProcesSettings { Url = "http://127.0.0.1:8097/upload", UserName = "scanner", Password = "secret", FileKey = "document", TimeoutSeconds = 20, Log = true,
-                FieldMapping = new Dictionary<string, string[]> { ["kenmerk"] = Formula }, ReplyFieldId = Invoice.Id,
-                // Not the default: its "1 Character" marker (MkCh) has no value name in Properties/Resources.resx, so the date formula drops it.
-                DateFormat = new[] { "", "FmDa,YYYY", "-", "FmDa,MM" } };
+                FieldMapping = new Dictionary<string, string[]> { ["kenmerk"] = Formula }, ReplyFieldId = Invoice.Id };
             KeepsWhatIsSet(inProces, s => new InProcesSetupDialog(App, s, server, DateTime.Now, Fields));
             KeepsWhatIsSet(new ZaaksysteemSettings { Url = "http://127.0.0.1:8098", ApiKey = "key", ApiInterface = "7", Zaaknummer = Invoice.Id, FileName = Formula,
                 MappingDocument = new Dictionary<string, string[]> { ["omschrijving"] = Formula }, EmailAddress = Invoice.Id },
@@ -90,9 +83,7 @@ namespace Tests.Exports
                 s => new ProxySetupDialog(App, s, new[] { "None", "Socks4", "Socks5", "HTTP connect" }));
             KeepsWhatIsSet(new FormatterDCustomSettings { FileExtension = ".CSV", Encoding = CustomDocument.Encoding.ANSI, Header = new[] { "Invoice;Pages" } },
                 s => new DCustomSetupDialog(App, s, true, server, DateTime.Now, Fields));
-            // ANSI: the screen's encoding radio items carry no values, and the DevExpress stand-in's
-            // RadioGroup then reads any choice back as the first.
-            KeepsWhatIsSet(new FormatterFCustomSettings { FileExtension = ".CSV", Encoding = CustomDocument.Encoding.ANSI, Header = new[] { "Invoice;Pages" }, FooterRaw = true },
+            KeepsWhatIsSet(new FormatterFCustomSettings { FileExtension = ".CSV", Encoding = CustomDocument.Encoding.UTF16, Header = new[] { "Invoice;Pages" }, FooterRaw = true },
                 s => new FCustomSetupDialog(App, s, true, server, DateTime.Now, Fields, 10));
             KeepsWhatIsSet(new FormatterACustomSettings { FileExtension = ".XML", Header = new[] { "<invoices>" }, Footer = new[] { "</invoices>" }, RawContent = true },
                 s => new ACustomSetupDialog(App, s, true, server, DateTime.Now, Fields, 10));

@@ -40,7 +40,7 @@ namespace EvlaNia.Controls
         private bool m_MenuUpdated;
 
         [Browsable(false)]
-        public override string Text { get; set; }
+        public override string Text { get; set; } = "";
         [Browsable(false)]
         public override bool AutoSize { get; set; }
         [Browsable(false)]
