@@ -8,6 +8,7 @@
  * without a change. */
 #include <stdint.h>
 #include <string.h>
+#include <dirent.h>
 
 typedef struct { int32_t fIcon; int32_t xHotspot; int32_t yHotspot; void *hbmMask; void *hbmColor; } ICONINFO;
 
@@ -22,3 +23,17 @@ int32_t CoInternetSetFeatureEnabled(int32_t feature, uint32_t flags, int32_t ena
 int32_t SHGetKnownFolderPath(const void *rfid, uint32_t flags, void *token, void **path) { *path = 0; return (int32_t)0x80004005; }
 void *SHGetFileInfo(const void *path, uint32_t attributes, void *info, uint32_t size, uint32_t flags) { return 0; }
 int32_t SHCreateItemFromParsingName(const void *path, void *bindContext, const void *riid, void **item) { *item = 0; return (int32_t)0x80004001; }
+
+/* shlwapi: PathIsDirectoryEmpty (RaltaVik's NativeMethods, the folder importer's clean-up), as Windows answers it:
+   true only for an existing folder that holds no entries. */
+int32_t PathIsDirectoryEmpty(const char *path)
+{
+    DIR *dir = opendir(path);
+    struct dirent *entry;
+    int32_t empty = 1;
+    if (!dir) return 0;
+    while (empty && (entry = readdir(dir)))
+        if (strcmp(entry->d_name, ".") && strcmp(entry->d_name, "..")) empty = 0;
+    closedir(dir);
+    return empty;
+}

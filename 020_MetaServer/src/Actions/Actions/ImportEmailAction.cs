@@ -597,7 +597,7 @@ namespace MetaServer.Actions.Actions
                 {
                     var jobFileName = Path.GetFileName(fileName);
                     var scanDateIndex = fileInfo.LastWriteTime.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture) + string.Format("{0:D10}", availableDocuments.Count);
-                    var availableDocument = new DocumentInfo(Path.GetFileNameWithoutExtension(fileName), fileName.Substring(m_Settings.WatchedDirectory.Length, fileName.Length - m_Settings.WatchedDirectory.Length - jobFileName.Length).Trim('\\'), jobFileName, "");
+                    var availableDocument = new DocumentInfo(Path.GetFileNameWithoutExtension(fileName), fileName.Substring(m_Settings.WatchedDirectory.Length, fileName.Length - m_Settings.WatchedDirectory.Length - jobFileName.Length).Trim('\\', '/'), jobFileName, "");
                     availableDocuments.Add(scanDateIndex, availableDocument);
                 }
             }

@@ -771,7 +771,7 @@ namespace MetaServer.Actions.Actions
             // Without a shared counter, the current list size is used.
             string key = prefix + string.Format(suffix, count == -1 ? availableDocuments.Count : ++count);
             DocumentInfo documentInfo = new DocumentInfo(Path.GetFileNameWithoutExtension(fileName),
-                                                         fileName.Substring(m_Settings.WatchedDirectory.Length, fileName.Length - m_Settings.WatchedDirectory.Length - name.Length).Trim('\\'),
+                                                         fileName.Substring(m_Settings.WatchedDirectory.Length, fileName.Length - m_Settings.WatchedDirectory.Length - name.Length).Trim('\\', '/'),
                                                          name, mimeType);
             availableDocuments.Add(key, documentInfo);
             return count;
