@@ -91,6 +91,35 @@ namespace Tests.ImportsTasks
         internal static void PassDailyLicenceCheck(object action) =>
             action.GetType().GetField("m_LicenseCheck", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(action, DateTime.Today);
 
+        /// <summary>One turn of ProcessAction.Start once ValidateLicense has passed: open the queue's first document, apply, close.</summary>
+        internal void RunQueueOnce(MetaServer.Actions.Actions.ProcessAction queue)
+        {
+            WfDocument document = Documents.OpenFirstDocument(new MetaServer.Services.Workflows { All = true }, queue.ActionId, "[Server " + queue.Label + "]", new string[0], out int actionIndex);
+            if (null == document)
+                throw new InvalidOperationException("No document waits for " + queue.Label);
+            void Set(string property, object value) => typeof(MetaServer.Actions.Actions.ProcessAction).GetProperty(property, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(queue, value);
+            Set("DocumentManager", Documents);
+            Set("ActionIndex", actionIndex);
+            Set("ActionSettings", document.WorkflowDefinition.Actions[actionIndex]);
+            Set("Document", document);
+            Set("DocumentEmailDirectory", Documents.DocumentEmailDirectory(document.Id));
+            Set("DocumentCreatedFilesDirectory", Documents.DocumentCreatedFilesDirectory(document.Id));
+            Set("SetCreatedFilesDirectory", Documents.DocumentCreatedFilesDirectory(document.SetInfo.Id));
+            Set("DocumentProcessedDirectory", Documents.DocumentProcessedDirectory(document.Id));
+            Set("DocumentForExportDirectory", Documents.DocumentForExportDirectory(document.Id));
+            Set("DocumentActionTempDirectory", Documents.DocumentActionTempDirectory(document.Id, queue.ActionId, actionIndex));
+            int validatedAs = -1; int[] attachments = null; string[] links = null; int delay = 0;
+            try
+            {
+                int result = queue.ApplyAction(ref validatedAs, ref attachments, ref links, ref delay);
+                Documents.CloseDocument(document, "[Server " + queue.Label + "]", actionIndex, result, validatedAs, "", "", queue.ErrorNumber, "", new string[0], false, attachments, links);
+            }
+            catch (Exception exception)
+            {
+                Documents.CloseDocument(document, "[Server " + queue.Label + "]", actionIndex, 0, -1, null, null, 0, "Action #(" + actionIndex + "), " + queue.Label + ": " + exception.Message, new string[0], false, null, null);
+            }
+        }
+
         /// <summary>Runs the action on its own thread as ActionHandler does until done() or the timeout, then stops it.</summary>
         internal static void RunUntil(IAction action, Func<bool> done, int seconds = 30)
         {

@@ -777,6 +777,7 @@ namespace MetaServer.Actions.Actions
                     break;
 
                 case ".rar":
+                    Utilities.CreateDirectory(folder); // SharpCompress extracts only into an existing folder
                     using (var rar = SharpCompress.Archives.Rar.RarArchive.Open(archiveFileName))
                         rar.WriteToDirectory(folder, new SharpCompress.Common.ExtractionOptions { ExtractFullPath = true, Overwrite = true });
                     break;
