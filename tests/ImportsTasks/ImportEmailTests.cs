@@ -191,6 +191,24 @@ namespace Tests.ImportsTasks
         }
 
         [Fact]
+        public void ForwardRefusedByTheSmtpServerLeavesTheDocumentInError()
+        {
+            m_Receiver.RefusedRecipients.Add("accounts@example.test");
+            Imap("APPEND " + m_Watched, Mail("Invoice 8", "Please pay", ("invoice.pdf", "application/pdf", Encoding.ASCII.GetBytes("%PDF-1.4 invoice"))));
+            var import = Settings(ImportEmailSettings.ImportMode.EmailBodyAndAttachments);
+            using (var server = Start(import, out var action))
+            {
+                ImportUnseen(action, import.ImapServer);
+                server.RunQueueOnce(new ForwardEmailAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(2), 50, new RefBoolean()));
+
+                var document = server.Documents.DeserializeDocument(server.Documents.DocumentFileName(server.Documents.ListWorkflowDocumentIds(m_WorkflowId, DateTime.MinValue, false, 10)[0]));
+                Assert.StartsWith("Action #(2), Forward Email: ", document.Validated.ErrorMessage);
+                Assert.Contains("accounts@example.test", document.Validated.ErrorMessage);
+                Assert.Empty(m_Receiver.Received);
+            }
+        }
+
+        [Fact]
         public void UnlicensedImporterWaitsAndLeavesTheMailUnseen()
         {
             Imap("APPEND " + m_Watched, Mail("Scan", "One scan", ("a.pdf", "application/pdf", Encoding.ASCII.GetBytes("%PDF-1.4 a"))));
