@@ -4,51 +4,16 @@ using System.IO;
 using EvlaNia.Actions.ImportFromWebService;
 using MetaServer.Actions.Actions;
 using MetaServer.Managers;
-using EvlaNia;
 using EvlaNia.Actions.RunPrograms;
-using EvlaNia.Document;
 using EvlaNia.MetaServer;
 using Xunit;
 
 namespace Tests.ImportsTasks
 {
-    /// <summary>A program of the Run Programs action, applied to a document as RunProgramsAction does (programSettings.Apply(ServerInfo, Document)).</summary>
+    /// <summary>The Run Programs queue applying its programs to a document (programSettings.Apply(ServerInfo, Document)), started in their folder with their arguments.</summary>
     [Collection("MetaServer")]
     public class RunProgramsTests
     {
-        // A document at the server always carries its workflow.
-        static WfDocument Document() => new WfDocument(DateTime.Now) { WorkflowDefinition = new WorkflowDefinition("Invoices") };
-
-        [Fact]
-        public void RunsTheProgramWithItsArgumentsInItsStartFolder()
-        {
-            var folder = Path.Combine(Path.GetTempPath(), "it-run-" + Guid.NewGuid());
-            Directory.CreateDirectory(folder);
-            try
-            {
-                var script = Path.Combine(folder, "job.sh");
-                File.WriteAllText(script, "echo \"$1\" > ran.txt\n");
-                var program = new RunProgramSettings { Program = "/bin/sh", Arguments = new[] { script + " done" }, StartIn = new[] { folder } };
-
-                program.Apply(new ServerInfo(), Document());
-
-                Assert.Equal("done", File.ReadAllText(Path.Combine(folder, "ran.txt")).Trim());
-            }
-            finally
-            {
-                Directory.Delete(folder, true);
-            }
-        }
-
-        [Fact]
-        public void MissingProgramFailsWithItsSettings()
-        {
-            var program = new RunProgramSettings { Program = "/nonexistent/program", Arguments = new[] { "x" } };
-            var ex = Assert.Throws<Exception>(() => program.Apply(new ServerInfo(), Document()));
-            Assert.StartsWith("Run Program failed:", ex.Message);
-            Assert.Contains("nonexistent", ex.Message);
-        }
-    
         [Fact]
         public void QueueRunsTheEnabledProgramsInOrderAndAFailureStopsTheRest()
         {
@@ -73,7 +38,9 @@ namespace Tests.ImportsTasks
                     server.RunQueueOnce(new RunProgramsAction(new ServerInfo(), new QueueProgress(2), 50, new RefBoolean()));
 
                     Assert.Equal(new[] { "first", "second" }, File.ReadAllLines(Path.Combine(folder, "ran.txt")));
-                    Assert.StartsWith("Action #(2), Run Programs: Run Program failed:", server.Documents.DeserializeDocument(server.Documents.DocumentFileName(id)).Validated.ErrorMessage);
+                    var error = server.Documents.DeserializeDocument(server.Documents.DocumentFileName(id)).Validated.ErrorMessage;
+                    Assert.StartsWith("Action #(2), Run Programs: Run Program failed:", error);
+                    Assert.Contains("nonexistent", error);
                 }
             }
             finally
