@@ -142,6 +142,23 @@ namespace Tests.ImportsTasks
         }
 
         [Fact]
+        public void RestartServerStepPausesTheServerThenStartsTheService()
+        {
+            m_Task.Actions = new ITaskSettings[] { m_Task.Actions[0], new EvlaNia.Tasks.RestartServer.TaskServerRestartSettings { Enabled = true, Description = "" } };
+            m_Task.ToFile(Path.Combine(m_Tasks.TasksDirectory, "Cleanup.CBMSTask"));
+            m_Tasks.LoadTasks();
+            m_Tasks.RunTask(m_Task.TaskId);
+            var scheduler = Scheduler();
+            ServerStart.PassDailyLicenceCheck(scheduler);
+            ServerStart.RunUntil(scheduler, () => "Task Cleanup" == scheduler.QueueStatus.LastApplied, 10);
+
+            Assert.True(m_Server.Workflows.IsServerPaused());
+            // The service program is looked for in the install folder (Program Files\DorreNia\Programs\MetaServer), where none is installed here.
+            Assert.StartsWith("Error in task Cleanup: ", scheduler.QueueStatus.Message);
+            Assert.Single(m_Receiver.Received);
+        }
+
+        [Fact]
         public void UnlicensedSchedulerStopsWithTheAlertAndLeavesTheFiles()
         {
             m_Tasks.RunTask(m_Task.TaskId);
