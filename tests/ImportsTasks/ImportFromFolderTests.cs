@@ -80,6 +80,27 @@ namespace Tests.ImportsTasks
         string[] Archived() => Directory.Exists(m_Archive) ? Directory.GetFiles(m_Archive, "*", SearchOption.AllDirectories) : new string[0];
 
         [Fact]
+        public void WithAMetadataFileTypeOnlyFilesWithTheirMetadataFileAreImportedWithItsFields()
+        {
+            Scan("scan.pdf");
+            var xml = Scan("scan.xml", content: "<data><index id=\"Customer\">Adams</index></data>");
+            var alone = Scan("alone.pdf");
+            var import = Settings();
+            import.MetadataFileType = 1;
+            using (var server = Start(import, out var action))
+            {
+                ServerStart.PassDailyLicenceCheck(action);
+                ServerStart.RunUntil(action, () => File.Exists(Path.Combine(m_Archive, "scan.xml")) || QueueProgress.QueueStatus.Aborted == action.QueueStatus.Status);
+
+                var id = Assert.Single(server.Documents.ListWorkflowDocumentIds(m_WorkflowId, DateTime.MinValue, false, 10));
+                var field = Assert.Single(server.Documents.DeserializeDocument(server.Documents.DocumentFileName(id)).DiskDocument.Metadata.Fields);
+                Assert.Equal(("Customer", "Adams"), (field.Name, field.Value));
+                Assert.True(File.Exists(alone));
+                Assert.False(File.Exists(xml));
+            }
+        }
+
+        [Fact]
         public void ScheduledImportNotYetDueLeavesTheFiles()
         {
             var scan = Scan("scan.pdf");
