@@ -12,6 +12,8 @@ using Xunit;
 namespace Tests.ImportsTasks
 {
     /// <summary>The database backup, cleanup and import steps as TaskScheduler applies them, against the MetaServer's own CSV/SQLite store.</summary>
+    // MetaServerDbManager.Instance is one per process, as for the scheduled task tests.
+    [Collection("MetaServer")]
     public class DbTaskTests : IDisposable
     {
         readonly string m_Directory = Path.Combine(Path.GetTempPath(), "it-db-" + Guid.NewGuid());
