@@ -16,7 +16,7 @@ using Xunit;
 namespace Tests.Database
 {
     // The MetaServer database manager is one per process, as in tests/ImportsTasks/DbTaskTests.
-    [Collection("MetaServerDb")]
+    [Collection("MetaServer")]
     public class MSDeleteDatabaseTests
     {
         [Fact]

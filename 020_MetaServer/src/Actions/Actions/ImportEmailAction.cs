@@ -597,7 +597,7 @@ namespace MetaServer.Actions.Actions
                 {
                     var jobFileName = Path.GetFileName(fileName);
                     var scanDateIndex = fileInfo.LastWriteTime.ToString("yyyyMMddHHmmssfff", CultureInfo.InvariantCulture) + string.Format("{0:D10}", availableDocuments.Count);
-                    var availableDocument = new DocumentInfo(Path.GetFileNameWithoutExtension(fileName), fileName.Substring(m_Settings.WatchedDirectory.Length, fileName.Length - m_Settings.WatchedDirectory.Length - jobFileName.Length).Trim('\\'), jobFileName, "");
+                    var availableDocument = new DocumentInfo(Path.GetFileNameWithoutExtension(fileName), fileName.Substring(m_Settings.WatchedDirectory.Length, fileName.Length - m_Settings.WatchedDirectory.Length - jobFileName.Length).Trim('\\', '/'), jobFileName, "");
                     availableDocuments.Add(scanDateIndex, availableDocument);
                 }
             }
@@ -777,6 +777,7 @@ namespace MetaServer.Actions.Actions
                     break;
 
                 case ".rar":
+                    Utilities.CreateDirectory(folder); // SharpCompress extracts only into an existing folder
                     using (var rar = SharpCompress.Archives.Rar.RarArchive.Open(archiveFileName))
                         rar.WriteToDirectory(folder, new SharpCompress.Common.ExtractionOptions { ExtractFullPath = true, Overwrite = true });
                     break;
