@@ -26,7 +26,7 @@ namespace PDFXCoreAPI.Engine
         Doc(Inst inst, string path, IntPtr handle)
         {
             m_Inst = inst;
-            // pdfium opens the file itself: Windows separators are turned here.
+            // pdfium opens the file itself, without Mono's MONO_IOMAP: Windows separators are turned here.
             m_Path = Path.DirectorySeparatorChar == '/' ? path.Replace('\\', '/') : path;
             m_Handle = handle;
         }

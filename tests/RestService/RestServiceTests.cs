@@ -33,6 +33,7 @@ namespace Tests.RestService
                 RedirectStandardInput = true,
                 RedirectStandardOutput = true
             };
+            start.EnvironmentVariables["MONO_IOMAP"] = "all";
             // Its own drive, so the shared directories' settings file (ProgramData below it) is its own
             start.EnvironmentVariables["DORRENIA_DRIVE"] = Folder;
             m_Host = Process.Start(start);
