@@ -141,28 +141,28 @@ namespace Tests.ImportsTasks
             int.Parse(Imap("STATUS " + folder + " (MESSAGES)").Split('\n').First(line => line.StartsWith("* STATUS")).Split(new[] { "MESSAGES " }, StringSplitOptions.None)[1].TrimEnd(')', '\r'));
 
         [Fact]
-        public void AttachmentsBecomeDocumentsWithTheZipAndTheRarInsideItUnpacked()
+        public void AttachmentsBecomeDocumentsWithTheZipAndTheRarsUnpacked()
         {
-            Assert.Contains("\nb OK", Imap("APPEND " + m_Watched, Mail("Scans", "Two scans", ("scans.zip", "application/zip", Zip()))));
+            Assert.Contains("\nb OK", Imap("APPEND " + m_Watched, Mail("Scans", "Three scans", ("scans.zip", "application/zip", Zip()), ("more.rar", "application/octet-stream", Convert.FromBase64String(Rar)))));
             var import = Settings(ImportEmailSettings.ImportMode.Attachments);
             using (var server = Start(import, out var action))
             {
                 ImportUnseen(action, import.ImapServer);
 
                 var ids = server.Documents.ListWorkflowDocumentIds(m_WorkflowId, DateTime.MinValue, false, 10);
-                Assert.Equal(2, ids.Length);
+                Assert.Equal(3, ids.Length);
                 foreach (var id in ids)
                 {
                     var email = server.Documents.DeserializeDocument(server.Documents.DocumentFileName(id)).Email;
                     Assert.Equal("Scans", email.Header.Subject);
-                    Assert.Equal(new[] { "a.pdf", "c.pdf" }, email.Attachments.Select(attachment => attachment.DisplayName).OrderBy(name => name));
+                    Assert.Equal(new[] { "a.pdf", "c.pdf", "c.pdf" }, email.Attachments.Select(attachment => attachment.DisplayName).OrderBy(name => name));
                 }
                 var saved = ids.SelectMany(id => Directory.GetFiles(server.Documents.DocumentEmailDirectory(id), "*.att")).Select(File.ReadAllText);
                 Assert.Contains("%PDF-1.4 rar page", saved);
                 Assert.Contains("%PDF-1.4 zip page", saved);
                 // Imported mails are marked seen: the next listing finds none.
                 ImportUnseen(action, import.ImapServer);
-                Assert.Equal(2, server.Documents.ListWorkflowDocumentIds(m_WorkflowId, DateTime.MinValue, false, 10).Length);
+                Assert.Equal(3, server.Documents.ListWorkflowDocumentIds(m_WorkflowId, DateTime.MinValue, false, 10).Length);
             }
         }
 

@@ -15,7 +15,11 @@ namespace RaltaVik
         {
             if (string.IsNullOrEmpty(extension))
                 return null;
-            return MimeMapping.GetMimeMapping("file" + (extension.StartsWith(".") ? extension : "." + extension));
+            extension = extension.StartsWith(".") ? extension : "." + extension;
+            // The mail importer unpacks RAR archives by this type, which Mono's list lacks.
+            if (".rar" == extension.ToLowerInvariant())
+                return "application/x-rar-compressed";
+            return MimeMapping.GetMimeMapping("file" + extension);
         }
     }
 }
