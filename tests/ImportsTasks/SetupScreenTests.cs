@@ -81,8 +81,7 @@ namespace Tests.ImportsTasks
                 // The designer's own screen (internal to EvlaNia), opened as ImportFromFolderSettings.Setup opens it.
                 Confirm((Form)Activator.CreateInstance(typeof(ImportFromFolderSettings).Assembly.GetType("EvlaNia.Actions.ImportFromFolder.ImportFromFolderSetupDialog"), BindingFlags.Instance | BindingFlags.Public | BindingFlags.NonPublic, null,
                     new object[] { new global::RaltaVik.AppSettings("EvlaNia"), folder, "1", new ServerInfo(), new EvlaNia.Actions.Field[0], false }, null));
-                // Not its Delete/Move choice: the DevExpress stand-in's RadioGroup tells its items apart by value, and these have none.
-                Assert.Equal(("/srv/in", 6, 30, "/srv/done", true), (folder.WatchedDirectory, folder.FileTypes, folder.ImportDelaySeconds, folder.ArchiveDirectory, folder.OnlyImportFromSubfolders));
+                Assert.Equal(("/srv/in", 6, 30, true, "/srv/done", true), (folder.WatchedDirectory, folder.FileTypes, folder.ImportDelaySeconds, folder.ArchiveFile, folder.ArchiveDirectory, folder.OnlyImportFromSubfolders));
             }
             finally
             {
