@@ -14,6 +14,9 @@ typedef struct { int32_t fIcon; int32_t xHotspot; int32_t yHotspot; void *hbmMas
 int32_t GetIconInfo(void *hIcon, ICONINFO *info) { memset(info, 0, sizeof *info); return 0; }
 void *CreateIconIndirect(ICONINFO *info) { return 0; }
 int32_t DestroyIcon(void *hIcon) { return 1; }
+/* Mono keeps the keyboard focus in its own X11 driver, out of reach of a native library: no focused window is
+   reported (ImageEditor's idle handler, which asks for it, then keeps no control to give the focus back to). */
+void *GetFocus(void) { return 0; }
 
 int32_t CoInternetSetFeatureEnabled(int32_t feature, uint32_t flags, int32_t enable) { return 0; }
 
