@@ -1,0 +1,204 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Reflection;
+using System.ServiceModel;
+using EvlaNia;
+using MetaServer.Managers;
+using MetaServer.Services;
+using MiroNor;
+using RaltaVik.Extensions;
+using Xunit;
+using DesignerServer = EvlaNia.MetaServer.Server;
+
+namespace Tests.Designer
+{
+    /// <summary>
+    /// Workflow management as the designer does it: its own client (EvlaNia.MetaServer.Server, the WCF
+    /// clients of EvlaNia.exe.config) against the server's WorkflowService and TransferService, hosted
+    /// in-process on a free port over the server's bindings, with the server's managers as it starts them.
+    /// No licence can be had: unlicensed the server loads no workflow; the other tests begin behind that
+    /// gate, with the manager holding what it loads once the check has passed.
+    /// </summary>
+    [Collection("MetaServer")]
+    public class WorkflowManagementTests : IDisposable
+    {
+        // The server's settings are read once per process from the data drive, so the tests share one drive.
+        private static readonly string Drive = Path.Combine(Path.GetTempPath(), "designer-" + Guid.NewGuid().ToString("N"));
+        private readonly string m_Root = Path.Combine(Drive, Guid.NewGuid().ToString("N"));
+        private readonly string m_Workflows;
+        private readonly ServerAndDesigner m_Designer;
+        private readonly string m_ServerUrl;
+
+        public WorkflowManagementTests()
+        {
+            System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", Drive);
+            m_Workflows = Path.Combine(m_Root, "Workflows");
+            // Server and designer run in a domain of their own, configured as EvlaNia.exe is (its App.config names the
+            // designer's client endpoints); the state WCF leaves on the threads that served the calls goes with it.
+            string bin = AppDomain.CurrentDomain.BaseDirectory;
+            AppDomain domain = AppDomain.CreateDomain("EvlaNia", null, new AppDomainSetup { ApplicationBase = bin, ConfigurationFile = Path.Combine(bin, "EvlaNia.exe.config") });
+            m_Designer = (ServerAndDesigner)domain.CreateInstanceAndUnwrap(typeof(ServerAndDesigner).Assembly.FullName, typeof(ServerAndDesigner).FullName);
+            m_ServerUrl = m_Designer.Start(m_Root);
+        }
+
+        public void Dispose()
+        {
+            // The domain is not unloaded: Mono's unloading ends the process while WCF's listener threads are in it.
+            m_Designer.Stop();
+            System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", null);
+            try { Directory.Delete(m_Root, true); } catch (IOException) { }
+        }
+
+        public sealed class ServerAndDesigner : MarshalByRefObject
+        {
+            private ServiceHost[] m_Hosts;
+            private string m_Workflows;
+
+            /// <summary>The managers as the server creates them (no licence is present), its two services on a free port; gives the server URL.</summary>
+            public string Start(string root)
+            {
+                Directory.CreateDirectory(MetaServer.Environment.MsEnvironment.GetSpecialName(MetaServer.Environment.MsEnvironment.SpecialName.ModuleDataDirectory, "MetaServer"));
+                m_Workflows = Directory.CreateDirectory(Path.Combine(root, "Workflows")).FullName;
+                new LicenseManager(Directory.CreateDirectory(Path.Combine(root, "License")).FullName);
+                new WorkflowManager(m_Workflows, Path.Combine(root, "Masters"), Path.Combine(root, "Resources"), true, true);
+
+                var listener = new TcpListener(IPAddress.Loopback, 0);
+                listener.Start();
+                int port = ((IPEndPoint)listener.LocalEndpoint).Port;
+                listener.Stop();
+                string serverUrl = "http://localhost:" + port + "/DorreNia/MetaServer/Services/";
+
+                // The bindings MetaServer.OpenServices gives the two services.
+                var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = { MaxStringContentLength = int.MaxValue, MaxArrayLength = int.MaxValue } };
+                var streamedBinding = new BasicHttpBinding { TransferMode = TransferMode.Streamed, MaxReceivedMessageSize = long.MaxValue };
+                m_Hosts = new[] { (typeof(WorkflowService), typeof(IWorkflowService), binding), (typeof(TransferService), typeof(ITransferService), streamedBinding) }
+                    .Select(s =>
+                    {
+                        var host = new ServiceHost(s.Item1, new Uri(serverUrl + s.Item1.Name + "/"));
+                        host.AddServiceEndpoint(s.Item2, s.Item3, "");
+                        host.Open();
+                        return host;
+                    }).ToArray();
+                return serverUrl;
+            }
+
+            public void Stop()
+            {
+                foreach (ServiceHost host in m_Hosts ?? new ServiceHost[0])
+                    host.Close();
+                WorkflowManager.Instance = null;
+                LicenseManager.Instance = null;
+            }
+
+            /// <summary>What WorkflowManager.LoadWorkflows holds once its licence check has passed: the definitions in the workflows folder.</summary>
+            public void PastTheLicenceGate()
+            {
+                WorkflowDefinition[] loaded = Directory.GetFiles(m_Workflows, "*.CBEvlaNia").Select(path => TextDeserializer.FromFile<WorkflowDefinition>(path)).ToArray();
+                typeof(WorkflowManager).GetField("m_Workflows", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(WorkflowManager.Instance, loaded);
+            }
+
+            /// <summary>The workflow list as the designer's workflow management dialog reads it: ids, then each header.</summary>
+            public string[] Names(string serverUrl) => DesignerServer.ListWorkflowIds(serverUrl).Select(id => DesignerServer.WorkflowHeader(serverUrl, id).Name).ToArray();
+
+            /// <summary>One of the designer's calls to the server (EvlaNia.MetaServer.Server).</summary>
+            public object Call(string method, params object[] args)
+            {
+                try
+                {
+                    return typeof(DesignerServer).GetMethod(method).Invoke(null, args);
+                }
+                catch (TargetInvocationException e)
+                {
+                    throw new InvalidOperationException(e.InnerException.GetType().Name + ": " + e.InnerException.Message);
+                }
+            }
+        }
+
+        private void PastTheLicenceGate() => m_Designer.PastTheLicenceGate();
+
+        private string[] Files() => Directory.GetFiles(m_Workflows, "*.CBEvlaNia").Select(Path.GetFileNameWithoutExtension).OrderBy(name => name).ToArray();
+
+        [Fact]
+        public void UnlicensedTheServerListsNoWorkflowAndANewOneOnlyBecomesAFile()
+        {
+            var id = (Guid)m_Designer.Call("CreateWorkflow", m_ServerUrl, "Invoices", "incoming", Guid.Empty);
+
+            WorkflowDefinition written = TextDeserializer.FromFile<WorkflowDefinition>(Path.Combine(m_Workflows, "Invoices.CBEvlaNia"));
+            Assert.Equal((id, "Invoices", "incoming", false), (written.WorkflowId, written.Name, written.Description, written.Enabled));
+            Assert.Empty(m_Designer.Names(m_ServerUrl));
+            // Not loaded, so it cannot be renamed.
+            Assert.Throws<InvalidOperationException>(() => m_Designer.Call("RenameWorkflow", m_ServerUrl, id, "Bills"));
+            Assert.Equal(new[] { "Invoices" }, Files());
+        }
+
+        [Fact]
+        public void NewRenameAndDeleteChangeTheWorkflowList()
+        {
+            var id = (Guid)m_Designer.Call("CreateWorkflow", m_ServerUrl, "Invoices", "", Guid.Empty);
+            PastTheLicenceGate();
+            Assert.Equal(new[] { "Invoices" }, m_Designer.Names(m_ServerUrl));
+
+            // A copy takes the source's actions under a new id.
+            var copy = (Guid)m_Designer.Call("CreateWorkflow", m_ServerUrl, "Orders", "", id);
+            PastTheLicenceGate();
+            Assert.NotEqual(id, copy);
+            Assert.Equal(new[] { "Invoices", "Orders" }, m_Designer.Names(m_ServerUrl).OrderBy(name => name));
+            Assert.Throws<InvalidOperationException>(() => m_Designer.Call("CreateWorkflow", m_ServerUrl, "Orders", "", Guid.Empty));
+
+            m_Designer.Call("RenameWorkflow", m_ServerUrl, id, "Bills");
+            PastTheLicenceGate();
+            Assert.Equal(new[] { "Bills", "Orders" }, Files());
+            Assert.Equal(id, TextDeserializer.FromFile<WorkflowDefinition>(Path.Combine(m_Workflows, "Bills.CBEvlaNia")).WorkflowId);
+
+            m_Designer.Call("DeleteWorkflow", m_ServerUrl, copy);
+            PastTheLicenceGate();
+            Assert.Equal(new[] { "Bills" }, m_Designer.Names(m_ServerUrl));
+            Assert.Equal(new[] { "Bills" }, Files());
+        }
+
+        [Fact]
+        public void ActivatingIsRefusedBeyondTheLicensedCountDeletingIsApplied()
+        {
+            var keep = (Guid)m_Designer.Call("CreateWorkflow", m_ServerUrl, "Invoices", "", Guid.Empty);
+            var drop = (Guid)m_Designer.Call("CreateWorkflow", m_ServerUrl, "Orders", "", Guid.Empty);
+            PastTheLicenceGate();
+
+            // The management dialog's check (apply false), then the workflows view's apply: no workflow is licensed.
+            Assert.Equal(new[] { 1, 0, 0 }, (int[])m_Designer.Call("ChangeWorkflows", m_ServerUrl, false, new Guid[0], new[] { keep }));
+            Assert.Equal(new[] { 1, 0, 0 }, (int[])m_Designer.Call("ChangeWorkflows", m_ServerUrl, true, new Guid[0], new[] { keep }));
+            Assert.False(TextDeserializer.FromFile<WorkflowDefinition>(Path.Combine(m_Workflows, "Invoices.CBEvlaNia")).Enabled);
+
+            Assert.Empty((int[])m_Designer.Call("ChangeWorkflows", m_ServerUrl, true, new[] { drop }, new Guid[0]));
+            Assert.Equal(new[] { "Invoices" }, Files());
+        }
+
+        [Fact]
+        public void APublishedDefinitionReplacesTheWorkflowAndDownloadsAsPublished()
+        {
+            var id = (Guid)m_Designer.Call("CreateWorkflow", m_ServerUrl, "Invoices", "", Guid.Empty);
+            PastTheLicenceGate();
+
+            // Publish: the designer writes its definition (renamed, described, one more action) and uploads it.
+            string publishing = Path.Combine(m_Root, "Publishing.CBEvlaNia");
+            WorkflowDefinition created = TextDeserializer.FromFile<WorkflowDefinition>(Path.Combine(m_Workflows, "Invoices.CBEvlaNia"));
+            int index = created.Actions.Length;
+            var actions = WorkflowDefinition.InsertAction(created.Actions, new EvlaNia.Actions.ExportToFolder.ExportToFolderSettings { FileDiskDirectory = "Out", NextActionOffsets = new[] { new int[0], new int[0], new int[0] } }, ref index, false);
+            new WorkflowDefinition(id, "Supplier invoices", false, DateTime.Now, "published", created.Fields, "", false, false, actions).ToFile(publishing);
+            m_Designer.Call("UploadWorkflowDefinition", m_ServerUrl, false, id, publishing);
+            PastTheLicenceGate();
+            Assert.Equal(new[] { "Supplier invoices" }, Files());
+
+            string downloaded = Path.Combine(m_Root, "Downloaded.CBEvlaNia");
+            m_Designer.Call("DownloadWorkflowDefinition", m_ServerUrl, id, downloaded);
+            WorkflowDefinition loaded = TextDeserializer.FromFile<WorkflowDefinition>(downloaded);
+            Assert.Equal((id, "Supplier invoices", "published"), (loaded.WorkflowId, loaded.Name, loaded.Description));
+            Assert.Equal("Out", loaded.Actions.OfType<EvlaNia.Actions.ExportToFolder.ExportToFolderSettings>().Single().FileDiskDirectory);
+
+            // An upload for a workflow the server does not hold is refused.
+            Assert.Throws<InvalidOperationException>(() => m_Designer.Call("UploadWorkflowDefinition", m_ServerUrl, false, Guid.NewGuid(), publishing));
+        }
+    }
+}
