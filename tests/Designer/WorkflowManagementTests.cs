@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Linq;
 using System.Net;
@@ -64,6 +65,7 @@ namespace Tests.Designer
                 m_Workflows = Directory.CreateDirectory(Path.Combine(root, "Workflows")).FullName;
                 new LicenseManager(Directory.CreateDirectory(Path.Combine(root, "License")).FullName);
                 new WorkflowManager(m_Workflows, Path.Combine(root, "Masters"), Path.Combine(root, "Resources"), true, true);
+                new DocumentManager(Path.Combine(root, "Emails"), Path.Combine(root, "Sets"), Path.Combine(root, "Documents"), int.MaxValue);
 
                 var listener = new TcpListener(IPAddress.Loopback, 0);
                 listener.Start();
@@ -90,7 +92,22 @@ namespace Tests.Designer
                 foreach (ServiceHost host in m_Hosts ?? new ServiceHost[0])
                     host.Close();
                 WorkflowManager.Instance = null;
+                DocumentManager.Instance = null;
                 LicenseManager.Instance = null;
+            }
+
+            /// <summary>Runs one of the test class's flows in this domain; gives the failure, if any.</summary>
+            public string Run(string flow, string serverUrl, string root)
+            {
+                try
+                {
+                    typeof(WorkflowManagementTests).GetMethod(flow, BindingFlags.Static | BindingFlags.NonPublic).Invoke(null, new object[] { this, serverUrl, root });
+                    return null;
+                }
+                catch (TargetInvocationException e)
+                {
+                    return e.InnerException.ToString();
+                }
             }
 
             /// <summary>What WorkflowManager.LoadWorkflows holds once its licence check has passed: the definitions in the workflows folder.</summary>
@@ -199,6 +216,70 @@ namespace Tests.Designer
 
             // An upload for a workflow the server does not hold is refused.
             Assert.Throws<InvalidOperationException>(() => m_Designer.Call("UploadWorkflowDefinition", m_ServerUrl, false, Guid.NewGuid(), publishing));
+        }
+    
+        [Fact]
+        public void ValidationSavesTheFieldsTheDesignerSends()
+        {
+            string failure = m_Designer.Run(nameof(ValidateAndSave), m_ServerUrl, m_Root);
+            Assert.True(null == failure, failure);
+        }
+
+        /// <summary>
+        /// A document imported into a workflow whose next action is validation; the designer opens it from the
+        /// validation queue, changes a field and closes it ("Close Document": saved, kept in the queue), as
+        /// ValidationControl does; opened again, it shows the saved value.
+        /// </summary>
+        private static void ValidateAndSave(ServerAndDesigner side, string serverUrl, string root)
+        {
+            string watched = Directory.CreateDirectory(Path.Combine(root, "In")).FullName;
+            var field = new EvlaNia.Actions.Field { Id = Guid.NewGuid(), FieldLabel = "Invoice number" };
+            var import = new EvlaNia.Actions.ImportFromFolder.ImportFromFolderSettings { WatchedDirectory = watched, NextActionOffsets = new[] { new int[0], new[] { 1 } } };
+            // "*Close Document" leads back to the validation itself.
+            var validate = new EvlaNia.Actions.Validate.ValidateSettings { NextActionOffsets = new[] { new int[0], new[] { 0 }, new int[0], new int[0], new int[0], new int[0], new int[0] } };
+            var workflow = new WorkflowDefinition(Guid.NewGuid(), "Invoices", true, DateTime.Now, "", new[] { field }, "", false, false, new EvlaNia.Actions.IActionSettings[] { import, validate });
+            workflow.ToFile(Path.Combine(root, "Workflows", "Invoices.CBEvlaNia"));
+            side.PastTheLicenceGate();
+
+            // What ImportFromFolderAction.ImportDocument does with a listed file, past its licence check.
+            File.WriteAllText(Path.Combine(watched, "scan.pdf.test_Reserved"), "%PDF-1.4\n");
+            string invalidPdf = Path.Combine(root, "Invalid File.pdf");
+            File.WriteAllText(invalidPdf, "%PDF-1.4\n");
+            DocumentManager documents = DocumentManager.Instance;
+            EvlaNia.Document.WfDocument document = documents.CreateDocument("[Server Import from Folder]", workflow, 0, 80);
+            document.SetDiskDocument(EvlaNia.Document.DiskDocument.DocumentSource.Folder, documents.DocumentCreatedFilesDirectory(document.Id),
+                documents.DocumentProcessedDirectory(document.Id), watched, "", new[] { "scan.pdf" }, true, new EvlaNia.Document.Metadata(), invalidPdf, ".test_Reserved", 1);
+            documents.StartNewDocument(document, 0, 1);
+
+            // The designer's side.
+            var id = new EvlaNia.WorkflowService.RemoteDocumentId { ActionId = validate.TypeId, Id = document.Id };
+            EvlaNia.WorkflowService.RemoteDocument opened = DesignerServer.OpenDocument(serverUrl, DesignerServer.DocumentHeader(serverUrl, id), "tester", new string[0]);
+            IDictionary<Guid, EvlaNia.Document.FieldValue> values = FieldValues(opened.DocumentActionSettings);
+            values[field.Id] = new EvlaNia.Document.FieldValue(new EvlaNia.Text.Block("INV-2026-17"));
+            byte[] settings;
+            using (var stream = new MemoryStream())
+            using (var writer = new TextSerializer(stream))
+            {
+                // ValidationControl.SetDocumentActionSettings: version 1, then the field values.
+                writer.Write(1);
+                EvlaNia.Document.WfDocument.SerializeFieldValues(writer, values);
+                settings = stream.ToArray();
+            }
+            DesignerServer.CloseDocument(serverUrl, opened, "tester", false, 1, -1, "designer", "tester", 0, "", false, null, null, settings);
+
+            opened = DesignerServer.OpenDocument(serverUrl, DesignerServer.DocumentHeader(serverUrl, id), "tester", new string[0]);
+            Assert.Equal("INV-2026-17", FieldValues(opened.DocumentActionSettings)[field.Id].Value.Text());
+            DesignerServer.CloseDocument(serverUrl, opened, "tester", false, 1, -1, "designer", "tester", 0, "", false, null, null, null);
+        }
+
+        /// <summary>The field values of an opened document's settings, as ValidationControl.GetFieldValues reads them.</summary>
+        private static IDictionary<Guid, EvlaNia.Document.FieldValue> FieldValues(byte[] documentActionSettings)
+        {
+            using (var reader = new TextDeserializer(documentActionSettings))
+            {
+                Assert.Equal(1, reader.ReadInt32());
+                return EvlaNia.Document.WfDocument.DeserializeFieldValues(reader);
+            }
         }
     }
 }
