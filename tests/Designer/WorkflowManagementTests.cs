@@ -232,24 +232,10 @@ namespace Tests.Designer
         /// </summary>
         private static void ValidateAndSave(ServerAndDesigner side, string serverUrl, string root)
         {
-            string watched = Directory.CreateDirectory(Path.Combine(root, "In")).FullName;
             var field = new EvlaNia.Actions.Field { Id = Guid.NewGuid(), FieldLabel = "Invoice number" };
-            var import = new EvlaNia.Actions.ImportFromFolder.ImportFromFolderSettings { WatchedDirectory = watched, NextActionOffsets = new[] { new int[0], new[] { 1 } } };
             // "*Close Document" leads back to the validation itself.
             var validate = new EvlaNia.Actions.Validate.ValidateSettings { NextActionOffsets = new[] { new int[0], new[] { 0 }, new int[0], new int[0], new int[0], new int[0], new int[0] } };
-            var workflow = new WorkflowDefinition(Guid.NewGuid(), "Invoices", true, DateTime.Now, "", new[] { field }, "", false, false, new EvlaNia.Actions.IActionSettings[] { import, validate });
-            workflow.ToFile(Path.Combine(root, "Workflows", "Invoices.CBEvlaNia"));
-            side.PastTheLicenceGate();
-
-            // What ImportFromFolderAction.ImportDocument does with a listed file, past its licence check.
-            File.WriteAllText(Path.Combine(watched, "scan.pdf.test_Reserved"), "%PDF-1.4\n");
-            string invalidPdf = Path.Combine(root, "Invalid File.pdf");
-            File.WriteAllText(invalidPdf, "%PDF-1.4\n");
-            DocumentManager documents = DocumentManager.Instance;
-            EvlaNia.Document.WfDocument document = documents.CreateDocument("[Server Import from Folder]", workflow, 0, 80);
-            document.SetDiskDocument(EvlaNia.Document.DiskDocument.DocumentSource.Folder, documents.DocumentCreatedFilesDirectory(document.Id),
-                documents.DocumentProcessedDirectory(document.Id), watched, "", new[] { "scan.pdf" }, true, new EvlaNia.Document.Metadata(), invalidPdf, ".test_Reserved", 1);
-            documents.StartNewDocument(document, 0, 1);
+            EvlaNia.Document.WfDocument document = ImportInto(side, root, validate, field);
 
             // The designer's side.
             var id = new EvlaNia.WorkflowService.RemoteDocumentId { ActionId = validate.TypeId, Id = document.Id };
@@ -279,6 +265,85 @@ namespace Tests.Designer
             {
                 Assert.Equal(1, reader.ReadInt32());
                 return EvlaNia.Document.WfDocument.DeserializeFieldValues(reader);
+            }
+        }
+        /// <summary>
+        /// A workflow importing from a folder into the given action, and a document imported into it as
+        /// ImportFromFolderAction.ImportDocument does with a listed file, past its licence check.
+        /// </summary>
+        private static EvlaNia.Document.WfDocument ImportInto(ServerAndDesigner side, string root, EvlaNia.Actions.IActionSettings next, params EvlaNia.Actions.Field[] fields)
+        {
+            string watched = Directory.CreateDirectory(Path.Combine(root, "In")).FullName;
+            var import = new EvlaNia.Actions.ImportFromFolder.ImportFromFolderSettings { WatchedDirectory = watched, NextActionOffsets = new[] { new int[0], new[] { 1 } } };
+            var workflow = new WorkflowDefinition(Guid.NewGuid(), "Invoices", true, DateTime.Now, "", fields, "", false, false, new[] { import, next });
+            workflow.ToFile(Path.Combine(root, "Workflows", "Invoices.CBEvlaNia"));
+            side.PastTheLicenceGate();
+
+            File.WriteAllText(Path.Combine(watched, "scan.pdf.test_Reserved"), "%PDF-1.4\n");
+            string invalidPdf = Path.Combine(root, "Invalid File.pdf");
+            File.WriteAllText(invalidPdf, "%PDF-1.4\n");
+            DocumentManager documents = DocumentManager.Instance;
+            EvlaNia.Document.WfDocument document = documents.CreateDocument("[Server Import from Folder]", workflow, 0, 80);
+            document.SetDiskDocument(EvlaNia.Document.DiskDocument.DocumentSource.Folder, documents.DocumentCreatedFilesDirectory(document.Id),
+                documents.DocumentProcessedDirectory(document.Id), watched, "", new[] { "scan.pdf" }, true, new EvlaNia.Document.Metadata(), invalidPdf, ".test_Reserved", 1);
+            documents.StartNewDocument(document, 0, 1);
+            return document;
+        }
+
+        [Fact]
+        public void TheOrganizerSavesThePagesMovedIntoAnotherDocument()
+        {
+            string failure = m_Designer.Run(nameof(OrganizeAndSave), m_ServerUrl, m_Root);
+            Assert.True(null == failure, failure);
+        }
+
+        /// <summary>
+        /// A three-page batch separated into one document waits in the organizer; the designer opens it, moves
+        /// the last page into a document of its own and closes it ("*Close Document") with the documents as
+        /// OrganizerControl writes them; opened again, it shows the two documents.
+        /// </summary>
+        private static void OrganizeAndSave(ServerAndDesigner side, string serverUrl, string root)
+        {
+            var organize = new EvlaNia.Actions.Organize.OrganizeSettings { NextActionOffsets = new[] { new int[0], new[] { 0 }, new int[0], new int[0], new int[0], new int[0], new int[0] } };
+            EvlaNia.Document.WfDocument document = ImportInto(side, root, organize);
+            // What the separation before the organizer left.
+            DocumentManager.Instance.SaveSeparateDocuments(document.Id, new EvlaNia.Document.SeparateDocuments(new[] { new EvlaNia.Document.SeparateDocument { PageIndexes = new[] { 0, 1, 2 }, Rotations = new[] { 0, 0, 0 } } }));
+
+            var id = new EvlaNia.WorkflowService.RemoteDocumentId { ActionId = organize.TypeId, Id = document.Id };
+            EvlaNia.WorkflowService.RemoteDocument opened = DesignerServer.OpenDocument(serverUrl, DesignerServer.DocumentHeader(serverUrl, id), "tester", new string[0]);
+            EvlaNia.Document.SeparateDocument batch = Separation(opened.DocumentActionSettings).Documents.Single();
+            Assert.Equal(new[] { 0, 1, 2 }, batch.PageIndexes);
+            var moved = new EvlaNia.Document.SeparateDocuments(new[]
+            {
+                new EvlaNia.Document.SeparateDocument { PageIndexes = new[] { 0, 1 }, Rotations = new[] { 0, 0 } },
+                new EvlaNia.Document.SeparateDocument { PageIndexes = new[] { 2 }, Rotations = new[] { 90 } },
+            });
+            byte[] settings;
+            using (var stream = new MemoryStream())
+            using (var writer = new TextSerializer(stream))
+            {
+                // OrganizerControl.SetDocumentActionSettings: version 3, then the documents.
+                writer.Write(3);
+                writer.Write(moved);
+                settings = stream.ToArray();
+            }
+            DesignerServer.CloseDocument(serverUrl, opened, "tester", false, 1, -1, "designer", "tester", 0, "", false, null, null, settings);
+
+            opened = DesignerServer.OpenDocument(serverUrl, DesignerServer.DocumentHeader(serverUrl, id), "tester", new string[0]);
+            EvlaNia.Document.SeparateDocument[] saved = Separation(opened.DocumentActionSettings).Documents;
+            Assert.Equal(new[] { new[] { 0, 1 }, new[] { 2 } }, saved.Select(d => d.PageIndexes));
+            Assert.Equal(90, saved[1].Rotations.Single());
+            DesignerServer.CloseDocument(serverUrl, opened, "tester", false, 1, -1, "designer", "tester", 0, "", false, null, null, null);
+        }
+
+        /// <summary>The documents of an opened organizer document's settings (version 2: field values, then the documents).</summary>
+        private static EvlaNia.Document.SeparateDocuments Separation(byte[] documentActionSettings)
+        {
+            using (var reader = new TextDeserializer(documentActionSettings))
+            {
+                Assert.Equal(2, reader.ReadInt32());
+                EvlaNia.Document.WfDocument.DeserializeFieldValues(reader);
+                return reader.Read<EvlaNia.Document.SeparateDocuments>();
             }
         }
     }
