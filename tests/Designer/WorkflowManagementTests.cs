@@ -267,6 +267,7 @@ namespace Tests.Designer
                 return EvlaNia.Document.WfDocument.DeserializeFieldValues(reader);
             }
         }
+
         /// <summary>
         /// A workflow importing from a folder into the given action, and a document imported into it as
         /// ImportFromFolderAction.ImportDocument does with a listed file, past its licence check.
