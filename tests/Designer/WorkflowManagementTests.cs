@@ -11,6 +11,7 @@ using MetaServer.Managers;
 using MetaServer.Services;
 using MiroNor;
 using RaltaVik.Extensions;
+using Tests.Server;
 using Xunit;
 using DesignerServer = EvlaNia.MetaServer.Server;
 
@@ -26,17 +27,15 @@ namespace Tests.Designer
     [Collection("MetaServer")]
     public class WorkflowManagementTests : IDisposable
     {
-        // The server's settings are read once per process from the data drive, so the tests share one drive.
-        private static readonly string Drive = Path.Combine(Path.GetTempPath(), "designer-" + Guid.NewGuid().ToString("N"));
-        private readonly string m_Root = Path.Combine(Drive, Guid.NewGuid().ToString("N"));
-        private readonly string m_Workflows;
+        private readonly ServerQueue m_Server = new ServerQueue();
+        private readonly string m_Root, m_Workflows;
         private readonly ServerAndDesigner m_Designer;
         private readonly string m_ServerUrl;
 
         public WorkflowManagementTests()
         {
-            System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", Drive);
-            m_Workflows = Path.Combine(m_Root, "Workflows");
+            m_Root = m_Server.Root;
+            m_Workflows = m_Server.WorkflowsDirectory;
             // Server and designer run in a domain of their own, configured as EvlaNia.exe is (its App.config names the
             // designer's client endpoints); the state WCF leaves on the threads that served the calls goes with it.
             string bin = AppDomain.CurrentDomain.BaseDirectory;
@@ -49,8 +48,7 @@ namespace Tests.Designer
         {
             // The domain is not unloaded: Mono's unloading ends the process while WCF's listener threads are in it.
             m_Designer.Stop();
-            System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", null);
-            try { Directory.Delete(m_Root, true); } catch (IOException) { }
+            m_Server.Dispose();
         }
 
         public sealed class ServerAndDesigner : MarshalByRefObject
@@ -62,10 +60,8 @@ namespace Tests.Designer
             public string Start(string root)
             {
                 Directory.CreateDirectory(MetaServer.Environment.MsEnvironment.GetSpecialName(MetaServer.Environment.MsEnvironment.SpecialName.ModuleDataDirectory, "MetaServer"));
-                m_Workflows = Directory.CreateDirectory(Path.Combine(root, "Workflows")).FullName;
-                new LicenseManager(Directory.CreateDirectory(Path.Combine(root, "License")).FullName);
-                new WorkflowManager(m_Workflows, Path.Combine(root, "Masters"), Path.Combine(root, "Resources"), true, true);
-                new DocumentManager(Path.Combine(root, "Emails"), Path.Combine(root, "Sets"), Path.Combine(root, "Documents"), int.MaxValue);
+                m_Workflows = Path.Combine(root, "Workflows");
+                ServerQueue.StartManagers(root);
 
                 var listener = new TcpListener(IPAddress.Loopback, 0);
                 listener.Start();
@@ -91,9 +87,7 @@ namespace Tests.Designer
             {
                 foreach (ServiceHost host in m_Hosts ?? new ServiceHost[0])
                     host.Close();
-                WorkflowManager.Instance = null;
-                DocumentManager.Instance = null;
-                LicenseManager.Instance = null;
+                ServerQueue.StopManagers();
             }
 
             /// <summary>Runs one of the test class's flows in this domain; gives the failure, if any.</summary>
@@ -111,11 +105,8 @@ namespace Tests.Designer
             }
 
             /// <summary>What WorkflowManager.LoadWorkflows holds once its licence check has passed: the definitions in the workflows folder.</summary>
-            public void PastTheLicenceGate()
-            {
-                WorkflowDefinition[] loaded = Directory.GetFiles(m_Workflows, "*.CBEvlaNia").Select(path => TextDeserializer.FromFile<WorkflowDefinition>(path)).ToArray();
-                typeof(WorkflowManager).GetField("m_Workflows", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(WorkflowManager.Instance, loaded);
-            }
+            public void PastTheLicenceGate() =>
+                ServerQueue.LoadBehindTheGate(Directory.GetFiles(m_Workflows, "*.CBEvlaNia").Select(path => TextDeserializer.FromFile<WorkflowDefinition>(path)).ToArray());
 
             /// <summary>The workflow list as the designer's workflow management dialog reads it: ids, then each header.</summary>
             public string[] Names(string serverUrl) => DesignerServer.ListWorkflowIds(serverUrl).Select(id => DesignerServer.WorkflowHeader(serverUrl, id).Name).ToArray();
@@ -279,16 +270,8 @@ namespace Tests.Designer
             var workflow = new WorkflowDefinition(Guid.NewGuid(), "Invoices", true, DateTime.Now, "", fields, "", false, false, new[] { import, next });
             workflow.ToFile(Path.Combine(root, "Workflows", "Invoices.CBEvlaNia"));
             side.PastTheLicenceGate();
-
-            File.WriteAllText(Path.Combine(watched, "scan.pdf.test_Reserved"), "%PDF-1.4\n");
-            string invalidPdf = Path.Combine(root, "Invalid File.pdf");
-            File.WriteAllText(invalidPdf, "%PDF-1.4\n");
-            DocumentManager documents = DocumentManager.Instance;
-            EvlaNia.Document.WfDocument document = documents.CreateDocument("[Server Import from Folder]", workflow, 0, 80);
-            document.SetDiskDocument(EvlaNia.Document.DiskDocument.DocumentSource.Folder, documents.DocumentCreatedFilesDirectory(document.Id),
-                documents.DocumentProcessedDirectory(document.Id), watched, "", new[] { "scan.pdf" }, true, new EvlaNia.Document.Metadata(), invalidPdf, ".test_Reserved", 1);
-            documents.StartNewDocument(document, 0, 1);
-            return document;
+            ServerQueue.WriteOnePagePdf(Path.Combine(watched, "scan.pdf"));
+            return ServerQueue.Import(DocumentManager.Instance, workflow, watched, "scan.pdf");
         }
 
         [Fact]

@@ -58,7 +58,7 @@ namespace Tests.Exports
             new BoxManager(Path.Combine(m_Run.Root, "Box"));
             if (signIn)
                 SignIn();
-            return m_Run.Run(new ExportToBoxAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
+            return m_Run.RunQueueOnce(new ExportToBoxAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
         }
 
         /// <summary>The setup dialog's sign-in: the redirect query of the sign-in page goes to BoxConnector.NewTokens, which keeps the user in the manager.</summary>

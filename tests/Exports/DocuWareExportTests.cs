@@ -37,7 +37,7 @@ namespace Tests.Exports
                 FieldMapping = new Dictionary<string, string[]> { ["INVOICE_NO"] = new[] { "", "IxVa," + ServerRun.InvoiceId }, ["AMOUNT"] = new[] { "125" } },
                 DocumentLink = ServerRun.LinkId, NextActionOffsets = new[] { new int[0], new int[0] },
             });
-            return m_Run.Run(new ExportToDocuWareAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
+            return m_Run.RunQueueOnce(new ExportToDocuWareAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
         }
 
         [Fact]

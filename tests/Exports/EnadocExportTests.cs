@@ -70,7 +70,7 @@ namespace Tests.Exports
             new EnadocManager(Path.Combine(m_Run.Root, "Enadoc"));
             SignIn(settings);
 
-            int result = m_Run.Run(new ExportToEnadocAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
+            int result = m_Run.RunQueueOnce(new ExportToEnadocAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
             Assert.True(1 == result, m_Run.ErrorMessage);
             var document = Assert.Single(m_Server.Documents);
             Assert.Equal("Invoice 4711", document.Name);
@@ -87,7 +87,7 @@ namespace Tests.Exports
             var settings = Settings();
             m_Run = new ServerRun(settings);
             new EnadocManager(Path.Combine(m_Run.Root, "Enadoc"));
-            Assert.Equal(0, m_Run.Run(new ExportToEnadocAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean())));
+            Assert.Equal(0, m_Run.RunQueueOnce(new ExportToEnadocAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean())));
             Assert.Equal("Action #(1), Export to Enadoc: Your Enadoc account requires a login. You can do this in the Action Setup dialog box.", m_Run.ErrorMessage);
             Assert.Empty(m_Server.Documents);
         }

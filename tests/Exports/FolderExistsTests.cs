@@ -5,6 +5,7 @@ using EvlaNia.Actions.ExportToFolder;
 using EvlaNia.Document;
 using MetaServer.Actions.Actions;
 using MetaServer.Managers;
+using Tests.Server;
 using Xunit;
 
 namespace Tests.Exports
@@ -38,7 +39,7 @@ namespace Tests.Exports
             settings.FileFileName = FileName;
             settings.NextActionOffsets = new[] { new int[0], new int[0], new int[0] };
             m_Run = new ServerRun(settings);
-            return m_Run.Run(new ExportToFolderAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
+            return m_Run.RunQueueOnce(new ExportToFolderAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
         }
 
         private static void WriteExisting(string path)
@@ -71,7 +72,7 @@ namespace Tests.Exports
         {
             string existing = Path.Combine(m_Disk, "Invoice-4711-001.PDF");
             Directory.CreateDirectory(m_Disk);
-            ServerRun.WriteOnePagePdf(existing);
+            ServerQueue.WriteOnePagePdf(existing);
             Assert.Equal(1, Export(new ExportToFolderSettings { FileDiskDirectory = m_Disk, ImageFileDiskExists = choice }));
             Assert.Equal("", m_Run.ErrorMessage);
             Assert.Single(Directory.GetFiles(m_Disk));
@@ -85,7 +86,7 @@ namespace Tests.Exports
             WriteExisting(Path.Combine(m_Disk, "file"));
             var settings = new ExportToFolderSettings { FileDiskDirectory = Path.Combine(m_Disk, "file", "out"), FileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedPdf, FileFileName = FileName, NextActionOffsets = new[] { new int[0], new int[0], new int[0] } };
             m_Run = new ServerRun(settings);
-            Assert.Equal(-1, m_Run.Run(new ExportToFolderAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()), out int delaySeconds));
+            Assert.Equal(-1, m_Run.RunQueueOnce(new ExportToFolderAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()), out int delaySeconds));
             Assert.Equal(10, delaySeconds);
         }
 
@@ -123,7 +124,7 @@ namespace Tests.Exports
         {
             string existing = Path.Combine(FtpRoot, m_Remote, "Invoice-4711-001.PDF");
             string local = Path.Combine(Directory.CreateDirectory(m_Disk).FullName, "same.pdf");
-            ServerRun.WriteOnePagePdf(local);
+            ServerQueue.WriteOnePagePdf(local);
             WriteRemote("Invoice-4711-001.PDF", File.ReadAllText(local).Replace("%PDF-1.4", "%PDF-1.5"));
             Assert.Equal(1, Export(Ftp(0, 21021, 2)));
             Assert.StartsWith("%PDF-1.5", File.ReadAllText(existing));

@@ -49,7 +49,7 @@ namespace Tests.Exports
                 WebServerSettings = new Dictionary<Guid, byte[]> { [gouw7.TypeId] = TextSerializer.ToBytes(gouw7) },
                 NextActionOffsets = new[] { new int[0], new int[0] },
             });
-            return m_Run.Run(new ExportToWebServerAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
+            return m_Run.RunQueueOnce(new ExportToWebServerAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
         }
 
         [Fact]

@@ -40,7 +40,7 @@ namespace Tests.Exports
                 FieldMapping = new Dictionary<string, string[]> { ["invoice"] = new[] { "", "IxVa," + ServerRun.InvoiceId } },
                 NextActionOffsets = new[] { new int[0], new int[0] },
             });
-            return m_Run.Run(new WebhookAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
+            return m_Run.RunQueueOnce(new WebhookAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
         }
 
         [Fact]
@@ -72,7 +72,7 @@ namespace Tests.Exports
             // An export follows, so that the document stays in the queues with what was downloaded.
             m_Run = new ServerRun(new DownloadUrlSettings { NextActionOffsets = new[] { new int[0], new[] { 1 } } }, new ExportToFolderSettings { NextActionOffsets = new[] { new int[0], new int[0], new int[0] } });
             m_Run.Document.Validated.SelectedLinks = new[] { new Link(m_Server.Url + path) };
-            return m_Run.Run(new DownloadUrlAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
+            return m_Run.RunQueueOnce(new DownloadUrlAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
         }
 
         [Fact]

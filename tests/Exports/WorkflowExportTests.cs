@@ -39,7 +39,7 @@ namespace Tests.Exports
             return workflow;
         }
 
-        private int Export() => m_Run.Run(new ExportToWorkflowAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
+        private int Export() => m_Run.RunQueueOnce(new ExportToWorkflowAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
 
         private ExportToWorkflowSettings Settings() => new ExportToWorkflowSettings
         {
@@ -64,7 +64,7 @@ namespace Tests.Exports
             int result = Export();
             Assert.True(1 == result, m_Run.ErrorMessage);
             // The new document waits at the destination's next action, whose queue then exports it under its mapped field.
-            Assert.Equal(1, m_Run.Run(new ExportToFolderAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean())));
+            Assert.Equal(1, m_Run.RunQueueOnce(new ExportToFolderAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean())));
             Assert.StartsWith("%PDF-1.4", File.ReadAllText(Path.Combine(m_Run.Root, "Archive", "INV-4711.PDF")));
         }
 

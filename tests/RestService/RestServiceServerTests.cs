@@ -2,7 +2,6 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Net.Http;
-using System.Reflection;
 using System.ServiceModel;
 using EvlaNia;
 using EvlaNia.Actions;
@@ -26,37 +25,28 @@ namespace Tests.RestService
     public class RestServiceServerTests : IClassFixture<RestHost>, IDisposable
     {
         readonly RestHost m_Host;
-        // The server's settings are read once per process from the data drive: the drive of tests/Server.
-        readonly string m_Root = Path.Combine(ServerPathTests.Drive, Guid.NewGuid().ToString("N"));
+        readonly ServerQueue m_ServerQueue = new ServerQueue();
         readonly string m_Export;
         readonly string m_MetaServer = $"http://localhost:{RestHost.FreePort()}/";
-        readonly DocumentManager m_Documents;
         readonly ImportFromWebServiceAction m_Import;
         readonly ServiceHost m_Server;
 
         public RestServiceServerTests(RestHost host)
         {
             m_Host = host;
-            m_Export = Path.Combine(m_Root, "Out");
-            System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", ServerPathTests.Drive);
-            new LicenseManager(Directory.CreateDirectory(Path.Combine(m_Root, "License")).FullName);
-            new WorkflowManager(Directory.CreateDirectory(Path.Combine(m_Root, "Workflows")).FullName, Path.Combine(m_Root, "Masters"), Path.Combine(m_Root, "Resources"), true, true);
-            m_Documents = new DocumentManager(Path.Combine(m_Root, "Emails"), Path.Combine(m_Root, "Sets"), Path.Combine(m_Root, "Documents"), int.MaxValue);
+            m_Export = Path.Combine(m_ServerQueue.Root, "Out");
+            m_ServerQueue.StartManagers();
             m_Import = new ImportFromWebServiceAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 5000, new RefBoolean());
             m_Server = new ServiceHost(typeof(MetaServer.Services.RestService), new Uri(m_MetaServer + "DorreNia/MetaServer/Services/RestService/"));
             m_Server.AddServiceEndpoint(typeof(MetaServer.Services.IRestService), new BasicHttpBinding(), "");
-            ServerPathTests.OnOwnThread(m_Server.Open);
+            ServerQueue.OnOwnThread(m_Server.Open);
         }
 
         public void Dispose()
         {
-            ServerPathTests.OnOwnThread(m_Server.Close);
+            ServerQueue.OnOwnThread(m_Server.Close);
             m_Import.Dispose();
-            WorkflowManager.Instance = null;
-            DocumentManager.Instance = null;
-            LicenseManager.Instance = null;
-            System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", null);
-            try { Directory.Delete(m_Root, true); } catch (IOException) { }
+            m_ServerQueue.Dispose();
         }
 
         /// <summary>
@@ -70,15 +60,15 @@ namespace Tests.RestService
             WebhookSettings Webhook(string route) => new WebhookSettings { Enabled = true, Url = m_Host.Url + route, FieldMapping = new Dictionary<string, string[]> { { "workflow", new[] { "Invoices" } } }, NextActionOffsets = new[] { new int[0], new int[0] } };
             var workflow = new WorkflowDefinition(Guid.NewGuid(), "Invoices", true, DateTime.Now, "Scanned invoices", new Field[0], "", false, false,
                 new IActionSettings[] { import, export, Webhook("DocumentProcessed"), Webhook("DocumentFailed") }) { Active = true };
-            typeof(WorkflowManager).GetField("m_Workflows", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(WorkflowManager.Instance, new[] { workflow });
+            ServerQueue.LoadBehindTheGate(workflow);
             return workflow;
         }
 
         HttpResponseMessage Upload(Guid workflowId, string shared)
         {
             m_Host.Send(HttpMethod.Post, "SetSharedDirectory?metaserver=" + Uri.EscapeDataString(m_MetaServer) + "&directory=" + Uri.EscapeDataString(shared), new StringContent(""));
-            string pdf = Path.Combine(m_Root, "scan.pdf");
-            ServerPathTests.WriteOnePagePdf(pdf);
+            string pdf = Path.Combine(m_ServerQueue.Root, "scan.pdf");
+            ServerQueue.WriteOnePagePdf(pdf);
             return m_Host.Send(HttpMethod.Post, "UploadDocument", RestHost.Form(new[] {
                 new KeyValuePair<string, string>("metaserver", m_MetaServer), new KeyValuePair<string, string>("workflow_id", workflowId.ToString()) },
                 "scan.pdf", File.ReadAllText(pdf)));
@@ -99,7 +89,7 @@ namespace Tests.RestService
         public void UploadDocument_IsRefusedUnlicensed_BehindTheGateTheServerExportsItAndCallsDocumentProcessed()
         {
             WorkflowDefinition workflow = LoadBehindTheGate("Document-", "SNW0,3", "", "FTEx");
-            string shared = Path.Combine(m_Root, "Shared");
+            string shared = Path.Combine(m_ServerQueue.Root, "Shared");
 
             Assert.False(Upload(workflow.WorkflowId, shared).IsSuccessStatusCode);
             Assert.Equal("Paused: Module is not licensed", m_Import.QueueStatus.Message);
@@ -107,9 +97,9 @@ namespace Tests.RestService
             Assert.True(File.Exists(Path.Combine(folder, "scan.pdf")));
 
             // What ImportFromWebServiceAction.CreateDocument does once its licence check has passed, then one turn of each queue.
-            m_Documents.CreateDocument(workflow.WorkflowId, folder, new[] { "scan.pdf" }, new Dictionary<string, string>(), out string workflowName);
-            ServerPathTests.RunQueueOnce(new ExportToFolderAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()), m_Documents);
-            ServerPathTests.RunQueueOnce(new WebhookAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()), m_Documents);
+            m_ServerQueue.Documents.CreateDocument(workflow.WorkflowId, folder, new[] { "scan.pdf" }, new Dictionary<string, string>(), out string workflowName);
+            m_ServerQueue.RunQueueOnce(new ExportToFolderAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
+            m_ServerQueue.RunQueueOnce(new WebhookAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
 
             Assert.Equal("Invoices", workflowName);
             Assert.StartsWith("Document-001.", Path.GetFileName(Assert.Single(Directory.GetFiles(m_Export))));
@@ -122,12 +112,12 @@ namespace Tests.RestService
         {
             // A file name formula that gives no name.
             WorkflowDefinition workflow = LoadBehindTheGate("");
-            string shared = Path.Combine(m_Root, "Shared");
+            string shared = Path.Combine(m_ServerQueue.Root, "Shared");
             Upload(workflow.WorkflowId, shared);
 
-            m_Documents.CreateDocument(workflow.WorkflowId, Assert.Single(Directory.GetDirectories(shared)), new[] { "scan.pdf" }, new Dictionary<string, string>(), out _);
-            ServerPathTests.RunQueueOnce(new ExportToFolderAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()), m_Documents);
-            ServerPathTests.RunQueueOnce(new WebhookAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()), m_Documents);
+            m_ServerQueue.Documents.CreateDocument(workflow.WorkflowId, Assert.Single(Directory.GetDirectories(shared)), new[] { "scan.pdf" }, new Dictionary<string, string>(), out _);
+            m_ServerQueue.RunQueueOnce(new ExportToFolderAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
+            m_ServerQueue.RunQueueOnce(new WebhookAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
 
             Assert.Empty(Directory.Exists(m_Export) ? Directory.GetFiles(m_Export) : new string[0]);
             string failed = Path.Combine(m_Host.Folder, "Test Rest", "Webhooks", "Failed");
