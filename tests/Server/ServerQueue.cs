@@ -9,6 +9,7 @@ using MetaServer.Actions;
 using MetaServer.Actions.Actions;
 using MetaServer.Managers;
 using MiroNor;
+using RaltaVik.Extensions;
 using Xunit;
 
 namespace Tests.Server
@@ -120,7 +121,7 @@ namespace Tests.Server
             Set("DocumentManager", Documents);
             Set("LicenseManager", LicenseManager.Instance);
             Set("ActionIndex", actionIndex);
-            Set("ActionSettings", document.WorkflowDefinition.Actions[actionIndex]);
+            Set("ActionSettings", document.WorkflowDefinition.Actions[actionIndex].DeepCopy<IActionSettings>());
             Set("Document", document);
             Set("DocumentEmailDirectory", Documents.DocumentEmailDirectory(document.Id));
             Set("DocumentCreatedFilesDirectory", Documents.DocumentCreatedFilesDirectory(document.Id));

@@ -40,24 +40,11 @@ namespace Tests.ValidateOrganize
     [Collection("MetaServer")]
     public class ServerQueueTests : IDisposable
     {
-        private static readonly string Drive = Path.Combine(Path.GetTempPath(), "vo-server-" + Guid.NewGuid().ToString("N"));
-        private readonly string m_Root = Path.Combine(Drive, Guid.NewGuid().ToString("N"));
-        private DocumentManager m_Documents;
+        private readonly Tests.Server.ServerQueue m_Server = new Tests.Server.ServerQueue();
+        private string m_Root => m_Server.Root;
+        private DocumentManager m_Documents => m_Server.Documents;
 
-        public ServerQueueTests()
-        {
-            System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", Drive);
-            Directory.CreateDirectory(m_Root);
-        }
-
-        public void Dispose()
-        {
-            WorkflowManager.Instance = null;
-            DocumentManager.Instance = null;
-            LicenseManager.Instance = null;
-            System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", null);
-            try { Directory.Delete(m_Root, true); } catch (IOException) { }
-        }
+        public void Dispose() => m_Server.Dispose();
 
         /// <summary>
         /// Saves a workflow (an import from a folder, then the given actions), starts the managers
@@ -67,15 +54,12 @@ namespace Tests.ValidateOrganize
         {
             string watched = Directory.CreateDirectory(Path.Combine(m_Root, "In")).FullName;
             var import = new ImportFromFolderSettings { WatchedDirectory = watched, NextActionOffsets = new[] { new int[0], new[] { 1 } } };
-            string path = Path.Combine(Directory.CreateDirectory(Path.Combine(m_Root, "Workflows")).FullName, "Test.CBEvlaNia");
-            File.WriteAllBytes(path, TextSerializer.ToBytes(new WorkflowDefinition(Guid.NewGuid(), "Test", true, DateTime.Now, "", fields, "", false, false, new IActionSettings[] { import }.Concat(actions).ToArray())));
-
+            string path = m_Server.WriteWorkflow(new WorkflowDefinition(Guid.NewGuid(), "Test", true, DateTime.Now, "", fields, "", false, false, new IActionSettings[] { import }.Concat(actions).ToArray()));
+            m_Server.StartManagers();
             // Behind the gate the licence has been read: its module table (here empty, licensing
             // nothing) is what the actions hand on to the helper programs.
-            typeof(LicenseManager).GetField("m_ModulesLicenseInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(new LicenseManager(Directory.CreateDirectory(Path.Combine(m_Root, "License")).FullName),
+            typeof(LicenseManager).GetField("m_ModulesLicenseInfo", BindingFlags.Instance | BindingFlags.NonPublic).SetValue(LicenseManager.Instance,
                 new Dictionary<EvlaNia.Activation.LicenseInfo.MsModule, EvlaNia.Activation.ModuleLicenseInfo>());
-            new WorkflowManager(Path.GetDirectoryName(path), Path.Combine(m_Root, "Masters"), Path.Combine(m_Root, "Resources"), true, true);
-            m_Documents = new DocumentManager(Path.Combine(m_Root, "Emails"), Path.Combine(m_Root, "Sets"), Path.Combine(m_Root, "Documents"), int.MaxValue);
 
             string batch = Path.Combine(watched, "scan.pdf");
             using (var pdf = new PdfDocumentProcessor())
@@ -85,52 +69,12 @@ namespace Tests.ValidateOrganize
                     pdf.AddNewPage(new PdfRectangle(0, 0, 595, 842));
                 pdf.SaveDocument(batch);
             }
-            // As ImportFromFolderAction.ImportDocument: the file reserved by renaming, then the document started.
-            WfDocument document = m_Documents.CreateDocument("[Server Import from Folder]", TextDeserializer.FromFile<WorkflowDefinition>(path), 0, 80);
-            File.Move(batch, batch + ".test_Reserved");
-            document.SetDiskDocument(DiskDocument.DocumentSource.Folder, m_Documents.DocumentCreatedFilesDirectory(document.Id), m_Documents.DocumentProcessedDirectory(document.Id),
-                watched, "", new[] { "scan.pdf" }, true, new Metadata(), Path.Combine(System.Environment.GetFolderPath(System.Environment.SpecialFolder.ProgramFiles), @"DorreNia\Programs\MetaServer", "Invalid File.pdf"), ".test_Reserved", 1);
-            m_Documents.StartNewDocument(document, 0, 1);
-            return document;
+            return Tests.Server.ServerQueue.Import(m_Documents, TextDeserializer.FromFile<WorkflowDefinition>(path), watched, "scan.pdf");
         }
 
-        /// <summary>
-        /// One turn of ProcessAction.Start: open the first document waiting for the action, apply it
-        /// and close the document with the branch it gives (with its message when it throws).
-        /// </summary>
-        private int Run(ProcessAction queue, out int delaySeconds)
-        {
-            WfDocument document = m_Documents.OpenFirstDocument(new MetaServer.Services.Workflows { All = true }, queue.ActionId, "[Server " + queue.Label + "]", new string[0], out int actionIndex);
-            Assert.NotNull(document);
-            void Set(string property, object value) => typeof(ProcessAction).GetProperty(property, BindingFlags.Instance | BindingFlags.NonPublic).SetValue(queue, value);
-            Set("DocumentManager", m_Documents);
-            Set("LicenseManager", LicenseManager.Instance);
-            Set("ActionIndex", actionIndex);
-            Set("ActionSettings", document.WorkflowDefinition.Actions[actionIndex].DeepCopy<IActionSettings>());
-            Set("Document", document);
-            Set("DocumentEmailDirectory", m_Documents.DocumentEmailDirectory(document.Id));
-            Set("DocumentCreatedFilesDirectory", m_Documents.DocumentCreatedFilesDirectory(document.Id));
-            Set("SetCreatedFilesDirectory", m_Documents.DocumentCreatedFilesDirectory(document.SetInfo.Id));
-            Set("DocumentProcessedDirectory", m_Documents.DocumentProcessedDirectory(document.Id));
-            Set("DocumentForExportDirectory", m_Documents.DocumentForExportDirectory(document.Id));
-            Set("DocumentActionTempDirectory", m_Documents.DocumentActionTempDirectory(document.Id, queue.ActionId, actionIndex));
-            int validatedAs = -1; int[] attachments = null; string[] links = null;
-            delaySeconds = 0;
-            int result = 0;
-            string error = "";
-            try
-            {
-                result = queue.ApplyAction(ref validatedAs, ref attachments, ref links, ref delaySeconds);
-            }
-            catch (Exception exception)
-            {
-                error = "Action #(" + actionIndex + "), " + queue.Label + ": " + exception.Message;
-            }
-            m_Documents.CloseDocument(document, "[Server " + queue.Label + "]", actionIndex, result, validatedAs, "", "", queue.ErrorNumber, error, new string[0], false, attachments, links);
-            return result;
-        }
+        private int Run(ProcessAction queue, out int delaySeconds) => m_Server.RunQueueOnce(queue, out delaySeconds);
 
-        private int Run(ProcessAction queue) => Run(queue, out _);
+        private int Run(ProcessAction queue) => m_Server.RunQueueOnce(queue);
 
         private static readonly EvlaNia.MetaServer.ServerInfo Server = new EvlaNia.MetaServer.ServerInfo();
 
