@@ -1,15 +1,21 @@
-// Stand-in for the Azure AI services the Extract rules call (cloud services, not to be had here), an HTTP
+// Stand-in for the Azure AI services the Extract rules and Separate & Classify call (cloud services, not to be had here), an HTTP
 // server bound to 127.0.0.1 answering them from what it is sent:
 // - AI Vision read 3.2 (Extract Text (Azure AI Vision)): POST <endpoint>/vision/v3.2/read/analyze with a PDF;
 // - Document Intelligence (Extract Text (Azure AI Document Intelligence)): POST
 //   <endpoint>/documentintelligence|formrecognizer/documentModels/<model>:analyze?pages=..&features=.. with a PDF;
 //   the layout (words, lines, spans, content) and, with the keyValuePairs feature, "Key: Value" lines as pairs;
+// - Document Intelligence classify (Separate & Classify): POST <endpoint>/documentintelligence/documentClassifiers/<id>:analyze
+//   ?_overload=classifyDocument&split=.. with a PDF; each page gets the document type of the classifier (given at start:
+//   document type -> keyword) whose keyword its words hold most often (none: it goes with the page before); split=auto
+//   makes one document of each run of pages of one type, perPage one of each page, none (default) one of the file;
+//   a document's type is the one with the most hits on its pages (none at all: the first type), its confidence their share;
 // - Language summarization (Format Azure AI Summarize): POST <endpoint>/language/analyze-text/jobs with the
 //   analysis job; the summary is the first sentences of the document's text (extractive: sentenceCount
 //   sentences; abstractive: one to four after summaryLength).
 // Each POST is answered 202 with an Operation-Location whose GET gives the finished job. The PDF pages are
 // rendered at 300 dpi by pdftoppm (poppler-utils) and read by Tesseract (tesseract-ocr); positions are in inches.
-// A request without the subscription key given at start gets 401. Start: AzureAiServer.exe <port> <key>
+// A request without the subscription key given at start gets 401.
+// Start: AzureAiServer.exe <port> <key> [<classifier id>/<document type>=<keyword> ...]
 using System;
 using System.Collections.Concurrent;
 using System.Collections.Generic;
@@ -32,10 +38,13 @@ namespace AzureAiServer
         readonly LoopbackHttpServer server;
         readonly string key;
         readonly ConcurrentDictionary<string, JObject> results = new ConcurrentDictionary<string, JObject>();
+        readonly IDictionary<string, IDictionary<string, string>> classifiers;
 
-        public AzureAiServer(int port, string key)
+        /// <param name="classifiers">The classifiers the classify route knows: id -> (document type -> keyword).</param>
+        public AzureAiServer(int port, string key, IDictionary<string, IDictionary<string, string>> classifiers = null)
         {
             this.key = key;
+            this.classifiers = classifiers ?? new Dictionary<string, IDictionary<string, string>>();
             server = new LoopbackHttpServer(port, Handle);
         }
 
@@ -52,7 +61,9 @@ namespace AzureAiServer
                 Console.Error.WriteLine("usage: AzureAiServer.exe <port> <subscription key>");
                 Environment.Exit(2);
             }
-            var server = new AzureAiServer(int.Parse(args[0]), args[1]);
+            var classifiers = args.Skip(2).Select(a => Regex.Match(a, "^([^/]+)/([^=]+)=(.+)$")).GroupBy(m => m.Groups[1].Value)
+                .ToDictionary(g => g.Key, g => (IDictionary<string, string>)g.ToDictionary(m => m.Groups[2].Value, m => m.Groups[3].Value));
+            var server = new AzureAiServer(int.Parse(args[0]), args[1], classifiers);
             server.Start();
             Console.WriteLine("Azure AI stand-in listening on " + server.Endpoint);
             Thread.Sleep(Timeout.Infinite);
@@ -69,6 +80,7 @@ namespace AzureAiServer
             JObject job;
             string location;
             var match = Regex.Match(request.Path, "^/(documentintelligence|formrecognizer)/documentModels/([^/:]+):analyze$");
+            var classify = Regex.Match(request.Path, "^/documentintelligence/documentClassifiers/([^/:]+):analyze$");
             if (request.Path == "/vision/v3.2/read/analyze")
             {
                 if (!IsPdf(request.Body)) return Error(400, "InvalidImage", "The input data is not a valid image or PDF.");
@@ -83,6 +95,14 @@ namespace AzureAiServer
                 string features = request.QueryString["features"] ?? "";
                 job = Analyze(match.Groups[2].Value, request.QueryString["api-version"], Ocr(request.Body, numbers), features.Split(',').Contains("keyValuePairs"));
                 location = "/" + match.Groups[1].Value + "/documentModels/" + match.Groups[2].Value + "/analyzeResults/";
+            }
+            else if (classify.Success)
+            {
+                string id = classify.Groups[1].Value;
+                if (!classifiers.TryGetValue(id, out IDictionary<string, string> types)) return Error(404, "NotFound", "Resource not found.");
+                if (!IsPdf(request.Body)) return Error(400, "InvalidContent", "The file is corrupted or format is unsupported.");
+                job = Classify(id, request.QueryString["api-version"], types, request.QueryString["split"] ?? "none", Ocr(request.Body, null));
+                location = "/documentintelligence/documentClassifiers/" + id + "/analyzeResults/";
             }
             else if (request.Path == "/language/analyze-text/jobs")
             {
@@ -197,6 +217,54 @@ namespace AzureAiServer
             };
             if (keyValuePairs) result["keyValuePairs"] = pairs;
             return Finished(new JObject { ["analyzeResult"] = result });
+        }
+
+        // Document Intelligence classify
+
+        static JObject Classify(string classifier, string apiVersion, IDictionary<string, string> types, string split, List<OcrPage> pages)
+        {
+            // Each page's hits: how often each type's keyword is one of its words.
+            var documents = new List<(string Type, List<(OcrPage Page, Dictionary<string, int> Hits)> Pages)>();
+            foreach (var page in pages)
+            {
+                var words = page.Lines.SelectMany(l => l).Select(w => w.Text.Trim('.', ',', ':', ';')).ToList();
+                var hits = types.ToDictionary(t => t.Key, t => words.Count(w => string.Equals(w, t.Value, StringComparison.OrdinalIgnoreCase)));
+                string type = hits.Values.Max() > 0 ? hits.OrderByDescending(h => h.Value).First().Key : null;
+                var last = documents.LastOrDefault();
+                bool sameDocument = documents.Count > 0 && (split == "none" || split == "auto" && (type == null || last.Type == null || type == last.Type));
+                if (sameDocument) documents[documents.Count - 1] = (last.Type ?? type, last.Pages);
+                else documents.Add((type, new List<(OcrPage, Dictionary<string, int>)>()));
+                documents.Last().Pages.Add((page, hits));
+            }
+            var documentArray = new JArray(documents.Select(document =>
+            {
+                // The type with the most hits over the document's pages; its confidence is its share of all hits.
+                var total = types.Keys.ToDictionary(t => t, t => document.Pages.Sum(p => p.Hits[t]));
+                var best = total.OrderByDescending(t => t.Value).First();
+                int all = total.Values.Sum();
+                return new JObject
+                {
+                    ["docType"] = best.Key,
+                    ["boundingRegions"] = new JArray(document.Pages.Select(p => new JObject
+                    {
+                        ["pageNumber"] = p.Page.Number, ["polygon"] = new JArray(0, 0, p.Page.Width, 0, p.Page.Width, p.Page.Height, 0, p.Page.Height)
+                    })),
+                    ["confidence"] = all == 0 ? 0.0 : Math.Round((double)best.Value / all, 3),
+                    ["spans"] = new JArray()
+                };
+            }));
+            var pageArray = new JArray(pages.Select(page => new JObject
+            {
+                ["pageNumber"] = page.Number, ["angle"] = 0.0, ["width"] = page.Width, ["height"] = page.Height, ["unit"] = "inch", ["spans"] = new JArray()
+            }));
+            return Finished(new JObject
+            {
+                ["analyzeResult"] = new JObject
+                {
+                    ["apiVersion"] = apiVersion, ["modelId"] = classifier, ["stringIndexType"] = "textElements", ["content"] = "",
+                    ["pages"] = pageArray, ["documents"] = documentArray
+                }
+            });
         }
 
         // Language summarization
