@@ -37,6 +37,8 @@ namespace Tests.ValidateOrganize
             m_Azure.Start();
             // MS_Organize's trace goes below the data drive.
             System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", Path.Combine(m_Dir, "Drive"));
+            // A server started earlier in this process (tests/Server) leaves its resource manager behind.
+            AzureResourceManager.Instance = null;
             new AzureResourceManager(Path.Combine(m_Dir, "Resources"));
         }
 
