@@ -36,6 +36,8 @@ namespace Tests.Extract
             m_Azure.Start();
             // The workers' traces go below the data drive.
             System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", ExtractDocuments.Drive);
+            // A server started earlier in this process (tests/Server) leaves its resource manager behind.
+            AzureResourceManager.Instance = null;
             new AzureResourceManager(Path.Combine(m_Dir, "Resources"));
         }
 
