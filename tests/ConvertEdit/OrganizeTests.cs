@@ -120,19 +120,34 @@ namespace Tests.ConvertEdit
         }
 
         /// <summary>
-        /// As ConvertToBwAction: a colour scan page is made bitonal, and its TIFF is written as CCITT G4
-        /// by the GDI+ encoder, which libgdiplus lacks for 1 bpp; MS_Organize fails and the document is
-        /// left as it was.
+        /// As ConvertToBwAction: each colour scan page is made bitonal and written as a CCITT G4 TIFF
+        /// through GDI+ (under Mono by stubs/GdiPlus), and the document becomes one 1 bpp G4 page a page.
         /// </summary>
         [Fact]
-        public void ConvertToBw_BitonalTiffStopsAtLibgdiplus()
+        public void ConvertToBw_WritesOneBitonalG4PageAPage()
         {
             string scan = ConvertTests.Scan(m_Dir);
-            byte[] before = File.ReadAllBytes(scan);
-            var e = Assert.Throws<ExternalExeException>(() => new ConvertToBwSettings().Apply(m_Dir, "Doc1", scan, false));
+            new ConvertToBwSettings().Apply(m_Dir, "Doc1", scan, false);
 
-            Assert.Contains("NotImplemented", e.Message);
-            Assert.Equal(before, File.ReadAllBytes(scan));
+            using (var pdf = new Pdf(scan))
+            {
+                Assert.Equal(2, pdf.PageCount());
+                for (int page = 0; page < 2; page++)
+                {
+                    Assert.Equal(100, pdf.ImageDpi(page, out Size size, out bool isBw));
+                    Assert.True(isBw);
+                    Assert.Equal(new Size(850, 1100), size);
+                }
+                using (var image = pdf.Image(1, 100, true, 0, false))
+                {
+                    Assert.Equal(Color.White.ToArgb(), image.Bitmap.GetPixel(20, 20).ToArgb());
+                    Assert.Equal(Color.Black.ToArgb(), image.Bitmap.GetPixel(600, 800).ToArgb());
+                }
+            }
+            // Bits per component 1 and K -1 (Group 4) in each page image's CCITT parameters.
+            string text = System.Text.Encoding.ASCII.GetString(File.ReadAllBytes(scan));
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(text, @"/BitsPerComponent 1\b").Count);
+            Assert.Equal(2, System.Text.RegularExpressions.Regex.Matches(text, @"/K -1\b").Count);
         }
 
         /// <summary>
