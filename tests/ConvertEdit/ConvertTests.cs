@@ -71,7 +71,7 @@ namespace Tests.ConvertEdit
 
         /// <summary>
         /// Pages scanned below the resolution floor are left as they are, and the file is not
-        /// rewritten. (Converting a page needs a bitonal TIFF, which libgdiplus cannot encode.)
+        /// rewritten.
         /// </summary>
         [Fact]
         public void ConvertToBw_LeavesPagesBelowTheDpiFloor()

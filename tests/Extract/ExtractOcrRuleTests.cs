@@ -33,10 +33,19 @@ namespace Tests.Extract
         }
 
         [Fact]
+        public void ExtractText_OcrsAScannedPage()
+        {
+            // Pdf.OcrText hands the engine the page as a bitonal CCITT G4 TIFF (under Mono written by stubs/GdiPlus).
+            ExtractDocuments.ScannedPdf(Pdf, new[] { "Invoice Number 4711", "Total 128.50 EUR" });
+            WfDocument document = ExtractDocuments.Document(Text);
+            ExtractDocuments.Apply(new ExtractRuleExtractText { FieldId = Text, PageList = "1", BrowseFileName = Pdf }, document, m_Dir, true);
+            Assert.Equal("Invoice Number 4711\nTotal 128.50 EUR", Value(document));
+        }
+
+        [Fact]
         public void Ocr_ReadsTheScannedPageWithTheOcrEngine()
         {
-            // The page image as Pdf.OcrText hands it to the engine (a TIFF at the page's resolution); under Mono the
-            // rule's own bitonal CCITT TIFF cannot be written (libgdiplus has no 1 bpp encoder), so it is written here.
+            // The page image as Pdf.OcrText hands it to the engine (a TIFF at the page's resolution), written here.
             string tif = Path.Combine(m_Dir, "page.tif");
             using (var bitmap = ExtractDocuments.Scan(new[] { "Invoice Number 4711", "Total 128.50 EUR" }, false))
                 bitmap.Save(tif, System.Drawing.Imaging.ImageFormat.Tiff);
