@@ -17,7 +17,7 @@ namespace Tests.DordaDor
     /// request Document.ZALSANORAnyCPU in a folder under the temp path, the argument "1" followed
     /// by that folder relative to the temp path, failures in Results.ZALSANORAnyCPU.
     /// </summary>
-    [Collection("pdfium")]
+    [Collection("ConvertEdit")] // the OCR engine's PDF library and pdfium keep one state per process
     public class DordaDorTests : IDisposable
     {
         readonly string directory = Path.Combine(Path.GetTempPath(), "DordaDorTest" + Guid.NewGuid().ToString("N"));

@@ -15,7 +15,7 @@ namespace Tests.RecPDF
     /// The OCR engine's PDF wrapper (018) on its stand-in library (stubs/RecPDF, page work done by
     /// qpdf), on PDFs made here; page sizes are read back through pdfium.
     /// </summary>
-    [Collection("pdfium")]
+    [Collection("ConvertEdit")] // the OCR engine's PDF library and pdfium keep one state per process
     public class RecPDFTests : IDisposable
     {
         readonly string directory = Path.Combine(Path.GetTempPath(), "RecPDFTest" + Guid.NewGuid().ToString("N"));
