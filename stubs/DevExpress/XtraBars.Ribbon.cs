@@ -370,6 +370,13 @@ namespace DevExpress.XtraBars.Ribbon
             Hidden?.Invoke(this, EventArgs.Empty);
         }
 
+        // The captions ApplyResources gives after the tabs are added are shown when the view shows.
+        protected override void OnVisibleChanged(EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible) { Rebuild(); SelectedTab = selected; }
+        }
+
         internal void Rebuild()
         {
             list.Items.Clear();

@@ -768,6 +768,8 @@ namespace DevExpress.XtraEditors
 
         protected override void OnPropertiesChanged() => Build();
         protected override void OnResize(EventArgs e) { base.OnResize(e); Arrange(); }
+        // Descriptions the code sets on the items before the form shows are taken up when it shows.
+        protected override void OnHandleCreated(EventArgs e) { base.OnHandleCreated(e); Build(); }
 
         void Build()
         {
