@@ -4,9 +4,12 @@ using System.Linq;
 using System.Windows.Forms;
 using EvlaNia.Actions.ApplyPageProcessing;
 using EvlaNia.Actions.ConvertHtmlToPdf;
+using EvlaNia.Actions.ConvertSetPdfProperties;
+using EvlaNia.Actions.ConvertToBw;
 using EvlaNia.Actions.ConvertToImagePdf;
 using EvlaNia.Actions.ConvertToJpg;
 using EvlaNia.Actions.ConvertToMultipageTif;
+using EvlaNia.Actions.ConvertToPdfA;
 using EvlaNia.Actions.ConvertToPdfMrc;
 using EvlaNia.Actions.EditAddDocument;
 using EvlaNia.Actions.EditDeletePage;
@@ -64,6 +67,8 @@ namespace Tests.ConvertEdit
             var html = new ConvertHtmlToPdfSettings { PageSize = "Letter", MarginCmTop = 2.5f, DownloadImages = false };
             var booklet = new EditSplitBookletSettings { PageList = "3", Dpi = 240, InsertNext = true };
             var redact = new EditRedactSettings { Description = "Hide the account", FieldId = Fields[0].Id };
+            var pdfProperties = new ConvertSetPdfPropertiesSettings { Description = "Lock", OpenPassword = "open", PrintingPermission = 0, Algorithm = 1 };
+            var pdfA = new ConvertToPdfASettings { Description = "Archive", Format = 5, Linearize = true, Log = true };
 
             Confirm(new ConvertToJpgSetupDialog(App, jpg, "1"));
             Confirm(new ConvertToMultipageTifSetupDialog(App, tif, "2"));
@@ -74,6 +79,8 @@ namespace Tests.ConvertEdit
             Confirm(new ConvertHtmlToPdfSetupDialog(App, html, "7", true));
             Confirm(new EditSplitBookletSetupDialog(App, booklet, "8"));
             Confirm(new EditRedactSetupDialog(App, redact, "9", Fields));
+            Confirm(new ConvertSetPdfPropertiesSetupDialog(App, pdfProperties, "10", Fields));
+            Confirm(new ConvertToPdfASetupDialog(App, pdfA, Server, "11"));
 
             Assert.Equal(55, jpg.JpegQuality);
             Assert.Equal(45, tif.JpegQuality);
@@ -88,13 +95,13 @@ namespace Tests.ConvertEdit
             Assert.True(booklet.InsertNext);
             Assert.Equal("Hide the account", redact.Description);
             Assert.Equal(Fields[0].Id, redact.FieldId);
+            Assert.Equal(new object[] { "Lock", "open", 0, 1 }, new object[] { pdfProperties.Description, pdfProperties.OpenPassword, pdfProperties.PrintingPermission, pdfProperties.Algorithm });
+            Assert.Equal(new object[] { "Archive", 5, true, true }, new object[] { pdfA.Description, pdfA.Format, pdfA.Linearize, pdfA.Log });
         }
 
         /// <summary>
-        /// The screens with a test-document viewer beside the settings. (Convert to B/W's screen does not
-        /// open here: the DevExpress stand-in's split container reports a splitter move while the form is
-        /// laid out, before the screen holds its settings. The searchable PDF screen lists the server's
-        /// Azure resources as it opens, so it needs a server.)
+        /// The screens with a test-document viewer beside the settings. (The searchable PDF screen lists the
+        /// server's Azure resources as it opens, so it needs a server.)
         /// </summary>
         [Fact]
         public void ViewerScreensKeepWhatIsSet()
@@ -104,16 +111,19 @@ namespace Tests.ConvertEdit
             var addDocument = new EditAddDocumentSettings { Description = "Attach", Directories = new[] { "/var/tmp/attachments", "", "" }, Days = 30, Append = false };
             var imprinter = new EditDigitalImprinterSettings { Description = "Stamp", Pages = 1, BottomEdge = true };
             var vrs = new EditVrsSettings { Description = "Clean", Crop = true, BlankDeleteLevel = 128 };
+            var bw = new ConvertToBwSettings { Description = "Mono", PageList = "1-2", Brightness = 140, ConvertText = true, NotBelowDpi = 150 };
 
             Confirm(new ConvertToPdfMrcSetupDialog(App, mrc, "2", Server, workflowId, "Workflow", new string[0], 0, "A4", 70, Fields, DateTime.Now, false));
             Confirm(new EditAddDocumentSetupDialog(App, addDocument, "4", Server, Fields));
             Confirm(new EditDigitalImprinterSetupDialog(App, imprinter, "5", Server, workflowId, "Workflow", 70, Fields));
             Confirm(new EditVrsSetupDialog(App, vrs, "6", Server, workflowId, "Workflow", new string[0], 0, "A4", 70, Fields, DateTime.Now, false));
+            Confirm(new ConvertToBwSetupDialog(App, bw, "7", Server, workflowId, new string[0], 0, "A4", 70, Fields));
 
             Assert.Equal(new object[] { "Small", 0, 0, true }, new object[] { mrc.Description, mrc.Compression, mrc.CompressionMrc, mrc.ConvertTextBased });
             Assert.Equal(new object[] { "Attach", "/var/tmp/attachments", 30, false }, new object[] { addDocument.Description, addDocument.Directories[0], addDocument.Days, addDocument.Append });
             Assert.Equal(new object[] { "Stamp", 1, true }, new object[] { imprinter.Description, imprinter.Pages, imprinter.BottomEdge });
             Assert.Equal(new object[] { "Clean", true, 128 }, new object[] { vrs.Description, vrs.Crop, vrs.BlankDeleteLevel });
+            Assert.Equal(new object[] { "Mono", "1-2", 140, true, 150 }, new object[] { bw.Description, bw.PageList, bw.Brightness, bw.ConvertText, bw.NotBelowDpi });
         }
     }
 }

@@ -1,9 +1,8 @@
 // The Extract setup screens opened with settings and confirmed with OK, as in the designer: what was set stays.
-// Left out: the Lookup in a Database and Stored Procedure screens, which read Ctrl+Shift through RaltaVik.KeyBoard
-// (WPF's PresentationCore, missing under Mono) in their constructor; the Text, Text (high accuracy) and Azure AI Vision
-// screens (the DevExpress stand-in's split container raises SplitterMoved while the form is built, before their
-// settings are set), the Mark screen (its image editor calls user32 GetFocus, which stubs/Win32 lacks) and the Azure
-// Document Intelligence screen (it opens the server's workflow service client, whose endpoint the designer's config holds).
+// Left out: the Azure Document Intelligence screen (it opens the server's workflow service client, whose endpoint the
+// designer's config holds), the Azure AI Vision screen (it lists the server's Azure resources through that client as
+// it opens), the Stored Procedure screen (its procedures come from SQL Server or the workflow server) and the Mark
+// screen (it opens now, but OK asks for anchor words captured on a page of a test document).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -14,6 +13,9 @@ using EvlaNia.Actions.Extract;
 using EvlaNia.Actions.Extract.Edit.CalcTotal;
 using EvlaNia.Actions.Extract.Edit.Reserve;
 using EvlaNia.Actions.Extract.Extract.Barcode;
+using EvlaNia.Actions.Extract.Extract.Text;
+using EvlaNia.Actions.Extract.Extract.TextHiAcc;
+using EvlaNia.Actions.Extract.Find.LookupDatabase;
 using EvlaNia.Actions.Extract.Find.SelectedText;
 using EvlaNia.Actions.Extract.Find.WithRegularExpression;
 using EvlaNia.Actions.Extract.Format.AzureAISummarize;
@@ -42,13 +44,20 @@ namespace Tests.Extract
         private static void ConfirmWithOk(Form dialog)
         {
             dialog.Show();
-            All(dialog).OfType<IButtonControl>().Single(button => "OK" == ((Control)button).Text).PerformClick();
+            var ok = All(dialog).OfType<IButtonControl>().Where(button => "OK" == ((Control)button).Text).ToList();
+            (ok.FirstOrDefault(button => "btnOK" == ((Control)button).Name) ?? ok.Single()).PerformClick();
             Assert.Equal(DialogResult.OK, dialog.DialogResult);
             dialog.Close();
         }
 
         [Fact]
         public void SetupScreensKeepWhatIsSet()
+        {
+            using (var vendors = new Tests.Database.PostgresOdbc("vat varchar(20), name varchar(50)"))
+                KeepWhatIsSet(vendors);
+        }
+
+        private static void KeepWhatIsSet(Tests.Database.PostgresOdbc vendors)
         {
             Field source = new Field { Id = Guid.NewGuid(), FieldLabel = "Text" }, target = new Field { Id = Guid.NewGuid(), FieldLabel = "Order" };
             var fields = new[] { source, target };
@@ -61,6 +70,11 @@ namespace Tests.Extract
             var reserve = new ExtractRuleEditReserve { ReserveMode = 0, ReservedName = new[] { "jane" } };
             var barcode = new ExtractRuleExtractBarcode { FieldId = target.Id, PageList = "2", Overwrite = false };
             var selected = new ExtractRuleFindSelectedText { SourceFieldId = source.Id, FieldId = target.Id, ConfidenceLevel = 70 };
+            var text = new ExtractRuleExtractText { FieldId = target.Id, Deskew = true, PageList = "2", Overwrite = false };
+            var textHiAcc = new ExtractRuleExtractTextHiAcc { FieldId = target.Id, AutoRotate = true, PageList = "3", ConvertToSearchable = false };
+            var lookupDb = vendors.Settings("vat");
+            lookupDb.Connected = true;
+            var lookup = new ExtractRuleLookupDatabase { Description = "vendor", Db = lookupDb, LookupValue = new[] { "IxVa," + source.Id }, MinFuzzy = 80, Overwrite = false };
             Guid workflowId = Guid.NewGuid();
 
             // The rule screens. The page rules' screens also keep the page size the selection is drawn on: their other settings are compared.
@@ -73,6 +87,9 @@ namespace Tests.Extract
                 (() => Text(reserve), () => new ExtractRuleEditReserveSetupDialog(appSettings, reserve, "5", serverInfo, new[] { "Sales" }, fields)),
                 (() => $"{barcode.FieldId} {barcode.PageList} {barcode.Overwrite} {barcode.ImageSelection.SelectionType}", () => new ExtractRuleExtractBarcodeSetupDialog(appSettings, barcode, "6", serverInfo, workflowId, "Orders", new string[0], 0, "A4", 80, fields, true, 0)),
                 (() => $"{selected.SourceFieldId} {selected.FieldId} {selected.ConfidenceLevel} {selected.ImageSelection.SelectionType}", () => new ExtractRuleFindSelectedTextSetupDialog(appSettings, selected, "7", serverInfo, workflowId, new string[0], 0, "A4", 80, fields, true, 0)),
+                (() => $"{text.FieldId} {text.Deskew} {text.PageList} {text.Overwrite} {text.ImageSelection.SelectionType}", () => new ExtractRuleExtractTextSetupDialog(appSettings, text, "8", serverInfo, workflowId, new string[0], 0, "A4", 80, fields, true, 0)),
+                (() => $"{textHiAcc.FieldId} {textHiAcc.AutoRotate} {textHiAcc.PageList} {textHiAcc.ConvertToSearchable} {textHiAcc.ImageSelection.SelectionType}", () => new ExtractRuleExtractTextHiAccSetupDialog(appSettings, textHiAcc, "9", serverInfo, workflowId, new string[0], 0, "A4", 80, fields, true, 0)),
+                (() => Text(lookup), () => new ExtractRuleLookupDatabaseSetupDialog(appSettings, lookup, "12", serverInfo, workflowId, "Orders", fields)),
             };
             foreach (var screen in screens)
             {
