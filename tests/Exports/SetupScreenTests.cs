@@ -24,9 +24,8 @@ namespace Tests.Exports
 {
     /// <summary>
     /// The export setup screens open with a settings object and give back what is set: confirmed
-    /// unchanged, each hands back the settings it was given; a choice changed is kept. Left out: the
-    /// screens that read RaltaVik.KeyBoard in their constructor (see README), and those that need
-    /// the server or a sign-in to open (Box, REST API, export to workflow).
+    /// unchanged, each hands back the settings it was given; a choice changed is kept. Left out:
+    /// those that need the server or a sign-in to open (Box, REST API, export to workflow).
     /// </summary>
     public class SetupScreenTests
     {
@@ -52,7 +51,7 @@ namespace Tests.Exports
                 dialog.Show();
                 var controls = All(dialog).ToList();
                 change?.Invoke(controls);
-                controls.OfType<SimpleButton>().Single(button => "OK" == button.Text).PerformClick();
+                controls.OfType<IButtonControl>().Single(button => "OK" == ((Control)button).Text).PerformClick();
                 Assert.True(DialogResult.OK == dialog.DialogResult, dialog.GetType().Name);
             }
         }
@@ -92,16 +91,27 @@ namespace Tests.Exports
                 s => new OAuth2Dialog(App, server, Guid.NewGuid(), s));
             KeepsWhatIsSet(new SubfolderSettings { SubfolderId = Invoice.Id, SubfolderName = Formula }, s => new SubfolderDialog(App, s, server, Fields, "Imported_PDF", ".PDF"));
 
+            var webhook = new EvlaNia.Actions.Webhook.WebhookSettings { Url = "http://127.0.0.1:8097/hook", UserName = "hook", Password = "secret", Log = true };
+            Confirm(new EvlaNia.Actions.Webhook.WebhookSetupDialog(App, "1", webhook, server, Guid.NewGuid(), "Invoices", Fields));
+            Assert.Equal(("http://127.0.0.1:8097/hook", "hook", "secret", true), (webhook.Url, webhook.UserName, webhook.Password, webhook.Log));
+
             // The email export's small screens hand their values back through properties.
             var cc = new CcListSetupDialog(App) { Cc = new[] { "archive@example.test\r\nArchive" } };
             var thumbnail = new HtmlThumbnailSetupDialog(App) { ThumbnailSize = new Size(120, 160), ThumbnailBorder = 2, ThumbnailBorderColor = Color.Navy };
             var images = new HtmlImageSetupDialog(App, server) { FileNames = new[] { "/srv/logo.png" } };
+            var apeConnect = new EvlaNia.Actions.ExportToWebServer.WebServer.Ape.ApeConnectDialog(App, "scanner", "secret");
             Confirm(cc);
             Confirm(thumbnail);
             Confirm(images);
             Assert.Equal(new[] { "archive@example.test\r\nArchive" }, cc.Cc);
             Assert.Equal((new Size(120, 160), 2, Color.Navy.ToArgb()), (thumbnail.ThumbnailSize, thumbnail.ThumbnailBorder, thumbnail.ThumbnailBorderColor.ToArgb()));
             Assert.Equal(new[] { "/srv/logo.png" }, images.FileNames);
+            using (apeConnect)
+            {
+                apeConnect.Show();
+                All(apeConnect).OfType<SimpleButton>().Single(button => "Connect" == button.Text).PerformClick();
+                Assert.Equal((DialogResult.OK, "scanner", "secret"), (apeConnect.DialogResult, apeConnect.UserName, apeConnect.Password));
+            }
         }
 
         [Fact]

@@ -20,8 +20,8 @@ namespace Tests.ImportsTasks
 {
     /// <summary>
     /// The import, mail, program and task setup screens opened on a settings object as the designer opens them,
-    /// confirmed with OK: what was set comes back unchanged. The import email, forward email and database sync
-    /// screens read Ctrl/Shift through RaltaVik.KeyBoard when they open, which needs the PresentationCore stand-in.
+    /// confirmed with OK: what was set comes back unchanged. The database sync screen lists the server's Azure
+    /// resources through the workflow service client as it opens, so it needs a server.
     /// </summary>
     [Collection("MetaServer")]
     public class SetupScreenTests

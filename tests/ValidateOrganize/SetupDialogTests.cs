@@ -60,9 +60,8 @@ namespace Tests.ValidateOrganize
 
         /// <summary>
         /// This area's setup screens opened on settings already made: confirmed as they stand, they
-        /// keep every value. (The CSV database column and database field screens call
-        /// RaltaVik.KeyBoard in their constructor and stay out until PresentationCore runs here; the
-        /// separate screen asks the server for its information through EvlaNia.exe.config's endpoints.)
+        /// keep every value. The database screens connect to the PostgreSQL table through ODBC as they
+        /// open. (The separate screen asks the server for its information through EvlaNia.exe.config's endpoints.)
         /// </summary>
         [Fact]
         public void SetupScreensKeepWhatIsSet()
@@ -129,6 +128,21 @@ namespace Tests.ValidateOrganize
             var distribute = new DistributeSettings { Description = "by total", FieldId = fields[1].Id, Conditions = new[] { "1", "2" } };
             Confirm(new DistributeSetupDialog(appSettings, distribute, "5", null, fields));
             Assert.Equal(new object[] { "by total", fields[1].Id, "1", "2" }, new object[] { distribute.Description, distribute.FieldId, distribute.Conditions[0], distribute.Conditions[1] });
+
+            using (var vendors = new Tests.Database.PostgresOdbc("vat varchar(20), name varchar(50)"))
+            {
+                var columnDb = vendors.Settings("vat");
+                columnDb.Connected = true;
+                columnDb.MinFuzzy = 80;
+                var column = new EvlaNia.Actions.Validate.Fields.Csv.Column.CsvColumnDatabase { Db = columnDb, CheckMultipleHits = false, UpdateDb = true };
+                Confirm(new EvlaNia.Actions.Validate.Fields.Csv.Column.CsvColumnDatabaseSetupDialog(designer, column, server, "1", fields, fields));
+                Assert.Equal(new object[] { vendors.Table, "vat", 80, false, true }, new object[] { column.Db.Table.Name, column.Db.LookupField, column.Db.MinFuzzy, column.CheckMultipleHits, column.UpdateDb });
+                var database = vendors.Settings("name");
+                database.Connected = true;
+                database.HideDecimals = true;
+                Confirm(new global::RaltaVik.Database.DatabaseSetupDialog(designer, database, server, DateTime.Now, fields, true, true));
+                Assert.Equal(new object[] { vendors.Table, "name", true, "exporttest" }, new object[] { database.Table.Name, database.LookupField, database.HideDecimals, database.UserName });
+            }
         }
     }
 }
