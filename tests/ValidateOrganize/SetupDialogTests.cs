@@ -60,7 +60,7 @@ namespace Tests.ValidateOrganize
 
         /// <summary>
         /// This area's setup screens opened on settings already made: confirmed as they stand, they
-        /// keep every value. The database screens connect to the PostgreSQL table through ODBC as they
+        /// keep every value. The database screens (CSV database column, database field, database settings) connect to the PostgreSQL table through ODBC as they
         /// open. (The separate screen asks the server for its information through EvlaNia.exe.config's endpoints.)
         /// </summary>
         [Fact]
@@ -142,6 +142,11 @@ namespace Tests.ValidateOrganize
                 database.HideDecimals = true;
                 Confirm(new global::RaltaVik.Database.DatabaseSetupDialog(designer, database, server, DateTime.Now, fields, true, true));
                 Assert.Equal(new object[] { vendors.Table, "name", true, "exporttest" }, new object[] { database.Table.Name, database.LookupField, database.HideDecimals, database.UserName });
+                var fieldDb = vendors.Settings("vat");
+                fieldDb.Connected = true;
+                var lookup = new EvlaNia.Actions.Validate.Fields.Database.ValidateDatabase { Name = "Total", FieldLabel = "Total", m_FieldId = fields[1].Id, Db = fieldDb, UpdateDb = true };
+                Confirm(new EvlaNia.Actions.Validate.Fields.Database.ValidateDatabaseSetupDialog(designer, lookup, "1", server, new TestFolderSettings(), new string[0], 0, "", 80, fields, fields));
+                Assert.Equal(new object[] { fields[1].Id, vendors.Table, "vat", true }, new object[] { lookup.m_FieldId, lookup.Db.Table.Name, lookup.Db.LookupField, lookup.UpdateDb });
             }
         }
     }
