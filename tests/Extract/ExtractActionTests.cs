@@ -1,9 +1,8 @@
-// The Extract action as the server runs it: a workflow (import, extract) read from its file, a scanned document
-// imported into it and taken by 020's ExtractAction from its queue, which applies the rule set and stores the field
-// values. No licence can be had, so the queue begins behind the gate (as tests/Server does), with rules that need no
-// module licence of their own. Under Mono the rules that hand on to a worker program (MS_Text, MS_Organize) fail in the
-// server's queue: the document folders (yyyy\MM.dd\...) reach the worker without their backslashes (Mono's Process
-// parses the argument string like a shell), so the worker finds no request; those rules are tested on their own.
+// The Extract action as the server runs it: a workflow (import, preprocess, extract) read from its file, a scanned
+// document imported into it, preprocessed and taken by 020's ExtractAction from its queue, which applies the rule set
+// and stores the field values. No licence can be had, so the queues begin behind the gate (as tests/Server does), with
+// rules that need no module licence of their own, among them Extract Mark, which hands on to the worker MS_Organize
+// (the document folders reach it on its command line).
 using System;
 using System.IO;
 using System.Linq;
@@ -11,9 +10,13 @@ using EvlaNia;
 using EvlaNia.Actions;
 using EvlaNia.Actions.Extract;
 using EvlaNia.Actions.Extract.Edit.SetFieldValue;
+using EvlaNia.Actions.Extract.Extract;
+using EvlaNia.Actions.Extract.Extract.Mark;
 using EvlaNia.Actions.Extract.Format.ChangeCase;
 using EvlaNia.Actions.Extract.Find.WithRegularExpression;
 using EvlaNia.Actions.ImportFromFolder;
+using EvlaNia.Actions.Preprocess;
+using EvlaNia.Controls;
 using EvlaNia.Document;
 using MetaServer.Actions.Actions;
 using MetaServer.Managers;
@@ -37,15 +40,18 @@ namespace Tests.Extract
         {
             string watched = Directory.CreateDirectory(Path.Combine(m_Server.Root, "In")).FullName;
             var import = new ImportFromFolderSettings { WatchedDirectory = watched, NextActionOffsets = new[] { new int[0], new[] { 1 } } };
+            var preprocess = new PreprocessSettings { NextActionOffsets = new[] { new int[0], new[] { 1 }, new int[0], new int[0] } };
             var extract = new ExtractSettings { Rules = rules, NextActionOffsets = new[] { new int[0], new int[0] } };
             var fields = new[] { new Field { Id = Status, FieldLabel = "Status" }, new Field { Id = Reference, FieldLabel = "Reference" }, new Field { Id = Order, FieldLabel = "Order" } };
-            string path = m_Server.WriteWorkflow(new WorkflowDefinition(Guid.NewGuid(), "Orders", true, DateTime.Now, "", fields, "", false, false, new IActionSettings[] { import, extract }));
-            ExtractDocuments.ScannedPdf(Path.Combine(watched, "scan.pdf"), new[] { "Order PO-778" });
+            string path = m_Server.WriteWorkflow(new WorkflowDefinition(Guid.NewGuid(), "Orders", true, DateTime.Now, "", fields, "", false, false, new IActionSettings[] { import, preprocess, extract }));
+            ExtractDocuments.ScannedPdf(Path.Combine(watched, "scan.pdf"), new[] { "Order PO-778" }, tickedBox: true);
             ServerQueue.Import(m_Server.StartManagers(), TextDeserializer.FromFile<WorkflowDefinition>(path), watched, "scan.pdf");
 
-            // One turn of the Extract queue, with the server's information as WorkflowManager.Restart hands it to its queues.
+            // One turn of the Preprocess queue (it makes the processed PDF, MS_Organize's job), then of the Extract queue, with the
+            // server's information as WorkflowManager.Restart hands it to its queues.
             var info = new MetaServer.Services.ServerInfoService().ServerInfo();
             var serverInfo = new EvlaNia.MetaServer.ServerInfo { UserName = info.UserName, ComputerName = info.ComputerName, Version = info.Version, Info = info.Info };
+            m_Server.RunQueueOnce(new PreprocessAction(serverInfo, new QueueProgress(1), 50, new RefBoolean()));
             var queue = new ExtractAction(serverInfo, new QueueProgress(1), 50, new RefBoolean());
             m_Server.RunQueueOnce(queue);
             return queue.Document;
@@ -56,13 +62,18 @@ namespace Tests.Extract
         [Fact]
         public void ExtractActionAppliesTheRuleSetAndStoresTheFieldValues()
         {
-            WfDocument document = RunExtract(
+            // Extract Mark hands on to MS_Organize; the ticked box lies at 1 in, 2 in of the page (2.54 cm, 5.08 cm).
+            var mark = new ExtractRuleExtractMark { FieldId = Status, PageNumber = 1 };
+            mark.ExtractMarkSettings.Register = false;
+            mark.ExtractMarkSettings.Marks = new[] { new Mark { Value = "Paid", ImageSelection = new ImageSelection(false, SelectionType.Lasso, new System.Drawing.RectangleF(2.6f, 5.15f, 0.6f, 0.6f)) } };
+            WfDocument document = RunExtract(mark,
                 new ExtractRuleEditSetFieldValue { FieldId = Reference, Value = new[] { "order po-778 / 2024" } },
                 new ExtractRuleFormatChangeCase { FieldId = Reference, OutputCase = ExtractRuleFormatChangeCase.Case.Upper },
                 new ExtractRuleFindWithRegEx { SourceFieldId = Reference, FieldId = Order, Expression = @"PO-\d+" });
 
             Assert.Equal("", document.Validated.ErrorMessage);
-            Assert.Equal(ActionState.Done, document.WorkflowStatus.ActionsStates[1].State);
+            Assert.Equal(ActionState.Done, document.WorkflowStatus.ActionsStates[2].State);
+            Assert.Equal("Paid", Value(document, Status));
             Assert.Equal("ORDER PO-778 / 2024", Value(document, Reference));
             Assert.Equal("PO-778", Value(document, Order));
         }
