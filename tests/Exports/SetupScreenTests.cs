@@ -91,6 +91,23 @@ namespace Tests.Exports
                 s => new OAuth2Dialog(App, server, Guid.NewGuid(), s));
             KeepsWhatIsSet(new SubfolderSettings { SubfolderId = Invoice.Id, SubfolderName = Formula }, s => new SubfolderDialog(App, s, server, Fields, "Imported_PDF", ".PDF"));
 
+            KeepsWhatIsSet(new EvlaNia.Actions.ExportToSap.ExportToSapSettings { Description = "Invoices", ClientNumber = "800", UserName = "scanner", Password = "secret", Language = "DE",
+                SapServer = "127.0.0.1", SystemNumber = 2, GatewayHost = "127.0.0.1", GatewayService = "sapgw02", Log = true, FileSource = EvlaNia.Actions.ExportToSap.ExportFileSource.PDF,
+                DocumentClass = "PDF", RepositoryId = "Z1", ArchivingScenario = ArchivingScenario.Late, LateBarcodeId = Invoice.Id, CheckInternalBarcode = true, NextActionOffsets = new[] { new int[0], new int[0] } },
+                s => new EvlaNia.Actions.ExportToSap.ExportToSapSetupDialog(App, s, "3", server, Fields));
+            KeepsWhatIsSet(new EvlaNia.Actions.ExportToEnadoc.ExportToEnadocSettings { Description = "Invoices", ServerUrl = "http://127.0.0.1:8096", OnPremise = true, TimeoutSeconds = 20,
+                RetryDelaySeconds = 5, Log = true, FileSource = 16 | 512, DocumentName = Formula, DocumentLink = Invoice.Id, NextActionOffsets = new[] { new int[0], new int[0] } },
+                s => new EvlaNia.Actions.ExportToEnadoc.ExportToEnadocSetupDialog(App, s, "4", server, Fields, false));
+
+            KeepsWhatIsSet(new ExportToFolderSettings { Description = "Invoices", TimeoutSeconds = 20, FileSource = 0x00002000, FileDiskDirectory = "/srv/export", FileFileName = new[] { "Invoice ", "SeNu,3" },
+                DoNotCreatePath = true, FileIndexFormat = new FormatterFCustomSettings().TypeId, NextActionOffsets = new[] { new int[0], new int[0], new int[0] } },
+                s => new ExportToFolderSetupDialog(App, s, "5", server, Fields, false));
+
+            KeepsWhatIsSet(new EvlaNia.Actions.ExportToWebServer.WebServer.Ape.ApeSettings { Url = "http://127.0.0.1:8095", UserName = "scanner", Password = "secret", Log = true },
+                s => new EvlaNia.Actions.ExportToWebServer.WebServer.Ape.ApeSetupDialog(App, s, server, DateTime.Now, Fields));
+            KeepsWhatIsSet(new EvlaNia.Actions.ExportToWebServer.WebServer.Gouw7.Gouw7Settings { Url = "http://127.0.0.1:8094", UploadUrl = "http://127.0.0.1:8094/upload", Password = "secret",
+                TimeoutSeconds = 20, RetryDelaySeconds = 5, Log = true }, s => new EvlaNia.Actions.ExportToWebServer.WebServer.Gouw7.Gouw7SetupDialog(App, s, server, DateTime.Now, Fields));
+
             var webhook = new EvlaNia.Actions.Webhook.WebhookSettings { Url = "http://127.0.0.1:8097/hook", UserName = "hook", Password = "secret", Log = true };
             Confirm(new EvlaNia.Actions.Webhook.WebhookSetupDialog(App, "1", webhook, server, Guid.NewGuid(), "Invoices", Fields));
             Assert.Equal(("http://127.0.0.1:8097/hook", "hook", "secret", true), (webhook.Url, webhook.UserName, webhook.Password, webhook.Log));
