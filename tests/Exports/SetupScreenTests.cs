@@ -108,6 +108,11 @@ namespace Tests.Exports
             KeepsWhatIsSet(new EvlaNia.Actions.ExportToWebServer.WebServer.Gouw7.Gouw7Settings { Url = "http://127.0.0.1:8094", UploadUrl = "http://127.0.0.1:8094/upload", Password = "secret",
                 TimeoutSeconds = 20, RetryDelaySeconds = 5, Log = true }, s => new EvlaNia.Actions.ExportToWebServer.WebServer.Gouw7.Gouw7SetupDialog(App, s, server, DateTime.Now, Fields));
 
+            KeepsWhatIsSet(new ExportToEmailSettings { Description = "Invoices", SmtpServer = new EvlaNia.Document.SmtpServer { Url = "127.0.0.1", Port = 2525, UserName = "scanner", Password = "secret" },
+                From = "scanner@example.test", FromName = "Scanner", To = "archive@example.test", Subject = Formula,
+                FileFileIndexFileName = new[] { "", "WoNa", "\\", "SoFN", "\\setcomplete", "FTEx" }, NextActionOffsets = new[] { new int[0], new int[0] } },
+                s => new ExportToEmailSetupDialog(App, false, s, "6", server, Guid.NewGuid(), Fields, false));
+
             var webhook = new EvlaNia.Actions.Webhook.WebhookSettings { Url = "http://127.0.0.1:8097/hook", UserName = "hook", Password = "secret", Log = true };
             Confirm(new EvlaNia.Actions.Webhook.WebhookSetupDialog(App, "1", webhook, server, Guid.NewGuid(), "Invoices", Fields));
             Assert.Equal(("http://127.0.0.1:8097/hook", "hook", "secret", true), (webhook.Url, webhook.UserName, webhook.Password, webhook.Log));
