@@ -25,7 +25,8 @@ namespace Tests.Exports
     /// <summary>
     /// The export setup screens open with a settings object and give back what is set: confirmed
     /// unchanged, each hands back the settings it was given; a choice changed is kept. Left out:
-    /// those that need the server or a sign-in to open (Box, REST API, export to workflow).
+    /// those that need the server or a sign-in to open (Box, REST API, export to workflow), and
+    /// those whose OK needs a list filled by connecting (Alfresco, Cotranet, DocuWare, SharePoint).
     /// </summary>
     public class SetupScreenTests
     {
