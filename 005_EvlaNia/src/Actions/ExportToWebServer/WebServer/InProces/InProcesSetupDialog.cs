@@ -1,16 +1,12 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using RaltaVik;
-using EvlaNia.Actions.ExportToFolder.Formatter;
 using EvlaNia.Actions.Validate;
 using EvlaNia.Controls;
-using EvlaNia.Document;
 using EvlaNia.Evaluate;
 using EvlaNia.Evaluate.Formats;
-using EvlaNia.Evaluate.Values;
 using EvlaNia.MetaServer;
 
 namespace EvlaNia.Actions.ExportToWebServer.WebServer.InProces
@@ -35,8 +31,7 @@ namespace EvlaNia.Actions.ExportToWebServer.WebServer.InProces
             : base(settings.Label + " - Setup")
         {
             m_Settings = settings;
-            var evaluator = new EvaluateDocument(null, EvaluateText.SyntaxType.Text);
-            evaluator.Evaluate(serverInfo, WfDocument.PreviewDocument(setupStart - TimeSpan.FromMinutes(10), fields), (SelectedFile)null, new SeparatePageInfo { PageIndex = -1, PageSizeCm = new SizeF(21f, 29.7f) });
+            var evaluator = WebServerSetup.PreviewEvaluator(serverInfo, setupStart, fields);
             m_Menu.Evaluator = evaluator;
 
             txtUrl = Row("URL", new TextEdit { Text = settings.Url });
@@ -50,11 +45,7 @@ namespace EvlaNia.Actions.ExportToWebServer.WebServer.InProces
             txtRetryDelay = Row("Retry delay (s)", new SpinEdit { Value = settings.RetryDelaySeconds });
             chkLog = Row("", new CheckEdit { Text = "Log", Checked = settings.Log });
             chkLink = Row("", new CheckEdit { Text = "Link the uploads of a set", Checked = settings.Link });
-            lstMapping = Row("Field mapping", new DataGridView { Height = 110, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill });
-            lstMapping.Columns.Add("Name", "Name");
-            lstMapping.Columns.Add("Value", "Value");
-            foreach (KeyValuePair<string, string[]> kvp in settings.FieldMapping)
-                lstMapping.Rows.Add(kvp.Key, m_Menu.Localize(kvp.Value, false));
+            lstMapping = Row("Field mapping", WebServerSetup.MappingGrid(m_Menu, settings.FieldMapping));
             txtDateFormat = Row("Date format", new FormulaMultiLine { Height = 40, Evaluator = new EvaluateExtractDate(null, EvaluateText.SyntaxType.Text) });
             // The date evaluator builds its menu on a first evaluation, as in the other setup screens.
             ((EvaluateExtractDate)txtDateFormat.Evaluator).Evaluate(654321);
@@ -66,13 +57,7 @@ namespace EvlaNia.Actions.ExportToWebServer.WebServer.InProces
         {
             // The formulas are read first: an invalid one throws before anything is kept.
             string[] fileName = txtFileName.Value, dateFormat = txtDateFormat.Value;
-            var fieldMapping = new Dictionary<string, string[]>();
-            foreach (DataGridViewRow row in lstMapping.Rows)
-            {
-                string name = ((string)row.Cells[0].Value ?? "").Trim();
-                if (!row.IsNewRow && name.Length != 0)
-                    fieldMapping[name] = m_Menu.Normalize((string)row.Cells[1].Value ?? "");
-            }
+            IDictionary<string, string[]> fieldMapping = WebServerSetup.Mapping(m_Menu, lstMapping);
             m_Settings.Url = txtUrl.Text.Trim();
             m_Settings.UserName = txtUserName.Text.Trim();
             m_Settings.Password = txtPassword.Text;

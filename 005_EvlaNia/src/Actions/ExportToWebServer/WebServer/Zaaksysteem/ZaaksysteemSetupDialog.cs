@@ -1,15 +1,10 @@
 using System;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using RaltaVik;
-using EvlaNia.Actions.ExportToFolder.Formatter;
 using EvlaNia.Actions.Validate;
 using EvlaNia.Controls;
-using EvlaNia.Document;
-using EvlaNia.Evaluate;
-using EvlaNia.Evaluate.Values;
 using EvlaNia.MetaServer;
 
 namespace EvlaNia.Actions.ExportToWebServer.WebServer.Zaaksysteem
@@ -34,8 +29,7 @@ namespace EvlaNia.Actions.ExportToWebServer.WebServer.Zaaksysteem
             : base(settings.Label + " - Setup")
         {
             m_Settings = settings;
-            var evaluator = new EvaluateDocument(null, EvaluateText.SyntaxType.Text);
-            evaluator.Evaluate(serverInfo, WfDocument.PreviewDocument(setupStart - TimeSpan.FromMinutes(10), fields), (SelectedFile)null, new SeparatePageInfo { PageIndex = -1, PageSizeCm = new SizeF(21f, 29.7f) });
+            var evaluator = WebServerSetup.PreviewEvaluator(serverInfo, setupStart, fields);
             m_Menu.Evaluator = evaluator;
 
             txtUrl = Row("URL", new TextEdit { Text = settings.Url });
@@ -47,9 +41,9 @@ namespace EvlaNia.Actions.ExportToWebServer.WebServer.Zaaksysteem
             txtTimeout = Row("Timeout (s)", new SpinEdit { Value = settings.TimeoutSeconds });
             txtRetryDelay = Row("Retry delay (s)", new SpinEdit { Value = settings.RetryDelaySeconds });
             chkLog = Row("", new CheckEdit { Text = "Log", Checked = settings.Log });
-            lstCase = Row("Case", Mapping(settings.MappingCase));
-            lstCaseUser = Row("Case user", Mapping(settings.MappingCaseUser));
-            lstDocument = Row("Document", Mapping(settings.MappingDocument));
+            lstCase = Row("Case", WebServerSetup.MappingGrid(m_Menu, settings.MappingCase));
+            lstCaseUser = Row("Case user", WebServerSetup.MappingGrid(m_Menu, settings.MappingCaseUser));
+            lstDocument = Row("Document", WebServerSetup.MappingGrid(m_Menu, settings.MappingDocument));
             lstReplyNumber = FieldChoice("Reply number field", fields, settings.ReplyNumber);
             lstEmailAddress = FieldChoice("Email address field", fields, settings.EmailAddress);
         }
@@ -58,7 +52,7 @@ namespace EvlaNia.Actions.ExportToWebServer.WebServer.Zaaksysteem
         {
             // Mappings and the file name are read first: an invalid formula throws before anything is kept.
             string[] fileName = txtFileName.Value;
-            IDictionary<string, string[]> mappingCase = Mapping(lstCase), mappingCaseUser = Mapping(lstCaseUser), mappingDocument = Mapping(lstDocument);
+            IDictionary<string, string[]> mappingCase = WebServerSetup.Mapping(m_Menu, lstCase), mappingCaseUser = WebServerSetup.Mapping(m_Menu, lstCaseUser), mappingDocument = WebServerSetup.Mapping(m_Menu, lstDocument);
             m_Settings.Url = txtUrl.Text.Trim();
             m_Settings.ApiKey = txtApiKey.Text.Trim();
             m_Settings.ApiInterface = txtApiInterface.Text.Trim();
@@ -72,28 +66,6 @@ namespace EvlaNia.Actions.ExportToWebServer.WebServer.Zaaksysteem
             m_Settings.MappingDocument = mappingDocument;
             m_Settings.ReplyNumber = FieldId(lstReplyNumber);
             m_Settings.EmailAddress = FieldId(lstEmailAddress);
-        }
-
-        private DataGridView Mapping(IDictionary<string, string[]> mapping)
-        {
-            var grid = new DataGridView { Height = 110, RowHeadersVisible = false, AutoSizeColumnsMode = DataGridViewAutoSizeColumnsMode.Fill };
-            grid.Columns.Add("Name", "Name");
-            grid.Columns.Add("Value", "Value");
-            foreach (KeyValuePair<string, string[]> kvp in mapping)
-                grid.Rows.Add(kvp.Key, m_Menu.Localize(kvp.Value, false));
-            return grid;
-        }
-
-        private IDictionary<string, string[]> Mapping(DataGridView grid)
-        {
-            var mapping = new Dictionary<string, string[]>();
-            foreach (DataGridViewRow row in grid.Rows)
-            {
-                string name = ((string)row.Cells[0].Value ?? "").Trim();
-                if (!row.IsNewRow && name.Length != 0)
-                    mapping[name] = m_Menu.Normalize((string)row.Cells[1].Value ?? "");
-            }
-            return mapping;
         }
     }
 }
