@@ -96,6 +96,8 @@ namespace Tests.Server
             string path = Path.Combine(dataDirectory, "Workflows", "Listed.CBEvlaNia");
             File.Copy(WriteWorkflow("Listed", m_Export), path, true);
 
+            // The setup screens opened earlier in this process leave the designer's Office manager.
+            EvlaNia.Office.OfficeManager.Instance = null;
             ServerQueue.OnOwnThread(() => MetaServer.MetaServer.StartServer(true, true));
             try
             {
@@ -111,13 +113,34 @@ namespace Tests.Server
                 Guid id = Assert.Single(client.ListWorkflowIds());
                 Assert.Equal(workflow.WorkflowId, id);
                 Assert.Equal("Listed", client.WorkflowHeader(id).Name);
+
+                // The licence screen restarts the server: its managers are made anew, unlicensed again.
+                client.RestartServer(true, true);
+                Assert.Empty(client.ListWorkflowIds());
                 client.Close();
             }
             finally
             {
                 MetaServer.MetaServer.StopServer();
                 ServerQueue.OnOwnThread(MetaServer.MetaServer.CloseServices);
+                ReleaseServerManagers();
             }
+        }
+
+        /// <summary>What WorkflowService.RestartServer clears after stopping the server, so that later tests may make their own.</summary>
+        private static void ReleaseServerManagers()
+        {
+            ServerMonitorManager.Instance = null;
+            EvlaNia.MetaServer.MetaServerDbManager.Instance = null;
+            EvlaNia.MetaServer.MetaServerSqlManager.Instance = null;
+            EvlaNia.MetaServer.AzureResourceManager.Instance = null;
+            EvlaNia.Actions.ExportToBox.BoxManager.Instance = null;
+            EvlaNia.Actions.ExportToEnadoc.EnadocManager.Instance = null;
+            EvlaNia.Actions.ExportToRestApi.RestManager.Instance = null;
+            GmailManager.Instance = null;
+            EvlaNia.Office.OfficeManager.Instance = null;
+            OfficeManager.Instance = null;
+            EvlaNia.SharePoint.SharePointManager.Instance = null;
         }
     }
 }

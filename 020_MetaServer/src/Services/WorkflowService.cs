@@ -55,6 +55,7 @@ namespace MetaServer.Services
         EvlaNia.Actions.ExportToRestApi.RestManager.Instance = null;
         GmailManager.Instance = null;
         EvlaNia.Office.OfficeManager.Instance = null;
+        Managers.OfficeManager.Instance = null;
         EvlaNia.SharePoint.SharePointManager.Instance = null;
         AzureResourceManager.Instance = null;
         LicenseManager.Instance = null;
