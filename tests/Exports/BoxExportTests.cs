@@ -55,6 +55,8 @@ namespace Tests.Exports
                 FieldMapping = new Dictionary<string, string[]> { ["invoiceNumber"] = new[] { "", "IxVa," + ServerRun.InvoiceId }, ["supplier"] = new[] { "globex" } },
                 DocumentLink = ServerRun.LinkId, NextActionOffsets = new[] { new int[0], new int[0] },
             });
+            // The setup screen opened earlier in this process leaves the designer's manager.
+            BoxManager.Instance = null;
             new BoxManager(Path.Combine(m_Run.Root, "Box"));
             if (signIn)
                 SignIn();

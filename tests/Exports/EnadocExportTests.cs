@@ -25,7 +25,12 @@ namespace Tests.Exports
         private readonly EnadocServer.EnadocServer m_Server = new EnadocServer.EnadocServer(EmailExportTests.FreePort(), "client", "secret");
         private ServerRun m_Run;
 
-        public EnadocExportTests() { m_Server.Start(); }
+        public EnadocExportTests()
+        {
+            // The setup screens opened earlier in this process leave the designer's manager.
+            EnadocManager.Instance = null;
+            m_Server.Start();
+        }
 
         public void Dispose()
         {
