@@ -1,10 +1,10 @@
 // The Extract setup screens opened with settings and confirmed with OK, as in the designer: what was set stays.
-// Left out: the Azure Document Intelligence screen (it opens the server's workflow service client, whose endpoint the
-// designer's config holds), the Azure AI Vision screen (it lists the server's Azure resources through that client as
-// it opens), the Stored Procedure screen (its procedures come from SQL Server or the workflow server) and the Mark
-// screen (it opens now, but OK asks for anchor words captured on a page of a test document).
+// The Azure AI screens, which ask the server as they open, are in AzureSetupScreenTests. Left out: the Stored
+// Procedure screen, whose OK stays disabled until it has connected to SQL Server and listed its procedures.
 using System;
 using System.Collections.Generic;
+using System.Drawing;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using EvlaNia;
@@ -13,6 +13,7 @@ using EvlaNia.Actions.Extract;
 using EvlaNia.Actions.Extract.Edit.CalcTotal;
 using EvlaNia.Actions.Extract.Edit.Reserve;
 using EvlaNia.Actions.Extract.Extract.Barcode;
+using EvlaNia.Actions.Extract.Extract.Mark;
 using EvlaNia.Actions.Extract.Extract.Text;
 using EvlaNia.Actions.Extract.Extract.TextHiAcc;
 using EvlaNia.Actions.Extract.Find.LookupDatabase;
@@ -20,6 +21,7 @@ using EvlaNia.Actions.Extract.Find.SelectedText;
 using EvlaNia.Actions.Extract.Find.WithRegularExpression;
 using EvlaNia.Actions.Extract.Format.AzureAISummarize;
 using EvlaNia.Actions.Extract.Format.ChangeCase;
+using EvlaNia.Controls;
 using EvlaNia.MetaServer;
 using MiroNor;
 using RaltaVik;
@@ -41,7 +43,7 @@ namespace Tests.Extract
 
         private static string Text(global::MiroNor.ISerializable rule) => rule.Label + ": " + System.Text.Encoding.UTF8.GetString(TextSerializer.ToBytes(rule));
 
-        private static void ConfirmWithOk(Form dialog)
+        internal static void ConfirmWithOk(Form dialog)
         {
             dialog.Show();
             var ok = All(dialog).OfType<IButtonControl>().Where(button => "OK" == ((Control)button).Text).ToList();
@@ -53,11 +55,19 @@ namespace Tests.Extract
         [Fact]
         public void SetupScreensKeepWhatIsSet()
         {
-            using (var vendors = new Tests.Database.PostgresOdbc("vat varchar(20), name varchar(50)"))
-                KeepWhatIsSet(vendors);
+            string testFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "extract-screens-" + Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                using (var vendors = new Tests.Database.PostgresOdbc("vat varchar(20), name varchar(50)"))
+                    KeepWhatIsSet(vendors, testFolder);
+            }
+            finally
+            {
+                Directory.Delete(testFolder, true);
+            }
         }
 
-        private static void KeepWhatIsSet(Tests.Database.PostgresOdbc vendors)
+        private static void KeepWhatIsSet(Tests.Database.PostgresOdbc vendors, string testFolder)
         {
             Field source = new Field { Id = Guid.NewGuid(), FieldLabel = "Text" }, target = new Field { Id = Guid.NewGuid(), FieldLabel = "Order" };
             var fields = new[] { source, target };
@@ -75,7 +85,15 @@ namespace Tests.Extract
             var lookupDb = vendors.Settings("vat");
             lookupDb.Connected = true;
             var lookup = new ExtractRuleLookupDatabase { Description = "vendor", Db = lookupDb, LookupValue = new[] { "IxVa," + source.Id }, MinFuzzy = 80, Overwrite = false };
-            Guid workflowId = Guid.NewGuid();
+            Guid workflowId = Guid.NewGuid(), markWorkflowId = Guid.NewGuid();
+            // The mark rule as it is set up on its master, a page of the test folder: aligned by the anchor word "Order" beside the box.
+            string master = Path.Combine(testFolder, "master.pdf");
+            ExtractDocuments.ScannedPdf(master, new[] { "Order PO-778" }, tickedBox: true);
+            appSettings.TestFolder(markWorkflowId, testFolder).File = master;
+            var mark = new ExtractRuleExtractMark { FieldId = target.Id, PageNumber = 1, Master = master };
+            mark.ExtractMarkSettings.AnchorFieldId = source.Id;
+            mark.ExtractMarkSettings.Anchors = new[] { new Anchor { Word = "Order", WordSelectionCm = new RectangleF(0.7f, 0.7f, 2.2f, 0.6f) } };
+            mark.ExtractMarkSettings.Marks = new[] { new Mark { Value = "Paid", ImageSelection = new ImageSelection(false, SelectionType.Lasso, new RectangleF(2.6f, 5.15f, 0.6f, 0.6f)) } };
 
             // The rule screens. The page rules' screens also keep the page size the selection is drawn on: their other settings are compared.
             var screens = new (Func<string> Settings, Func<Form> Open)[]
@@ -90,6 +108,7 @@ namespace Tests.Extract
                 (() => $"{text.FieldId} {text.Deskew} {text.PageList} {text.Overwrite} {text.ImageSelection.SelectionType}", () => new ExtractRuleExtractTextSetupDialog(appSettings, text, "8", serverInfo, workflowId, new string[0], 0, "A4", 80, fields, true, 0)),
                 (() => $"{textHiAcc.FieldId} {textHiAcc.AutoRotate} {textHiAcc.PageList} {textHiAcc.ConvertToSearchable} {textHiAcc.ImageSelection.SelectionType}", () => new ExtractRuleExtractTextHiAccSetupDialog(appSettings, textHiAcc, "9", serverInfo, workflowId, new string[0], 0, "A4", 80, fields, true, 0)),
                 (() => Text(lookup), () => new ExtractRuleLookupDatabaseSetupDialog(appSettings, lookup, "12", serverInfo, workflowId, "Orders", fields)),
+                (() => Text(mark), () => new ExtractRuleExtractMarkSetupDialog(appSettings, mark, "13", serverInfo, markWorkflowId, "Orders", new string[0], 0, "A4", 80, fields, new IExtractRule[0], true, 0)),
             };
             foreach (var screen in screens)
             {
