@@ -68,6 +68,11 @@ namespace Tests.Extract
             {
                 try
                 {
+                    // The screens show the resource's endpoint by downloading it (TransferService, streamed). The designer
+                    // reads each download to its end but never closes the stream (Server.DownloadFile); under Mono the
+                    // connection stays taken until the stream is collected, and with two per server taken the next call
+                    // waits for the collector. Enough connections let the screens open at once.
+                    System.Net.ServicePointManager.DefaultConnectionLimit = 100;
                     new AzureResourceManager(Path.Combine(root, "Resources"));
                     Guid Resource(AzureResourceSettings.AzureResourceType type, string apiVersion)
                     {

@@ -133,6 +133,17 @@ namespace Tests.Extract
             Assert.Equal(new[] { "121.61" }, Lines(doc, Dst));
         }
 
+        // Stored procedures are called on SQL Server only (client- or server-side), which cannot be had here: the rule is
+        // refused before it connects when no database is named.
+        [Fact]
+        public void FindProcedure_WithoutADatabaseIsRefused()
+        {
+            var doc = Doc(new[] { "PO-778" });
+            var rule = new EvlaNia.Actions.Extract.Find.StoredProcedure.ExtractRuleFindProcedure { ServerUrl = "127.0.0.1", ProcedureName = "OrderStatus", ReturnValues = { { Dst, "Return value" } } };
+            Assert.Equal("No database selected.", Assert.Throws<Exception>(() => Run(rule, doc)).Message);
+            Assert.Empty(Lines(doc, Dst));
+        }
+
         [Fact]
         public void FindWithRegEx_TakesTheMatch()
         {
