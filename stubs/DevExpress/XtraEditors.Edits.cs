@@ -418,10 +418,11 @@ namespace DevExpress.XtraEditors
 
         protected override bool ShowsOwnButton(EditorButton b) => IsDropDownKind(b);
 
-        /// <summary>Setting the text chooses the item showing it, or else takes the text as the value.</summary>
+        /// <summary>Setting the text chooses the item showing it, or else takes the text as the value (which a list
+        /// that takes no typing cannot show, so it is read from the value).</summary>
         public override string Text
         {
-            get => base.Text;
+            get => combo.DropDownStyle == ComboBoxStyle.DropDownList && combo.SelectedIndex < 0 ? Properties.GetDisplayText(EditValue) : base.Text;
             set
             {
                 var item = Properties.Items.Cast<object>().FirstOrDefault(i => i?.ToString() == value);
