@@ -62,7 +62,7 @@ namespace Tests.Exports
         }
 
         /// <summary>The setup dialog's sign-in: the redirect query of the sign-in page goes to BoxConnector.NewTokens, which keeps the user in the manager.</summary>
-        private static void SignIn()
+        internal static void SignIn()
         {
             var request = (HttpWebRequest)WebRequest.Create(BoxConnector.LoginUrl);
             request.AllowAutoRedirect = false;

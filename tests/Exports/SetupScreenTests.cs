@@ -30,11 +30,11 @@ namespace Tests.Exports
     /// </summary>
     public class SetupScreenTests
     {
-        private static readonly AppSettings App = new AppSettings("EvlaNia");
-        private static readonly Field Invoice = new Field { Id = Guid.NewGuid(), FieldLabel = "Invoice" };
-        private static readonly Field[] Fields = { Invoice };
+        internal static readonly AppSettings App = new AppSettings("EvlaNia");
+        internal static readonly Field Invoice = new Field { Id = Guid.NewGuid(), FieldLabel = "Invoice" };
+        internal static readonly Field[] Fields = { Invoice };
 
-        private static IEnumerable<Control> All(Control parent)
+        internal static IEnumerable<Control> All(Control parent)
         {
             foreach (Control control in parent.Controls)
             {
@@ -57,27 +57,28 @@ namespace Tests.Exports
             }
         }
 
-        private static void KeepsWhatIsSet<T>(T settings, Func<T, Form> open) where T : ISerializable
+        internal static void KeepsWhatIsSet<T>(T settings, Func<T, Form> open) where T : ISerializable
         {
             byte[] before = TextSerializer.ToBytes(settings);
             Confirm(open(settings));
             Assert.Equal(System.Text.Encoding.UTF8.GetString(before), System.Text.Encoding.UTF8.GetString(TextSerializer.ToBytes(settings)));
         }
 
-        private static readonly string[] Formula = { "Invoice ", "IxVa," + Invoice.Id };
+        internal static readonly string[] Formula = { "Invoice ", "IxVa," + Invoice.Id };
 
         /// <summary>
-        /// Opens a screen whose settings say it was connected: its timer connects once the screen is
-        /// shown and fills the lists, which enables OK. Then the settings come back as they were given.
+        /// Opens a screen that fills the named list from its server once it is shown (its timer
+        /// connects, as its settings say it was connected), waits for the list, then confirms: the
+        /// settings come back as they were given.
         /// </summary>
-        private static void KeepsWhatIsSetConnected<T>(T settings, Func<T, Form> open) where T : ISerializable
+        internal static void KeepsWhatIsSetOnceListed<T>(T settings, Func<T, Form> open, string list) where T : ISerializable
         {
             KeepsWhatIsSet(settings, s =>
             {
                 Form dialog = open(s);
                 dialog.Show();
-                var ok = (Control)All(dialog).OfType<IButtonControl>().Single(button => "OK" == ((Control)button).Text);
-                for (var wait = System.Diagnostics.Stopwatch.StartNew(); !ok.Enabled && wait.Elapsed < TimeSpan.FromSeconds(30); System.Threading.Thread.Sleep(10))
+                var listed = All(dialog).OfType<ComboBoxEdit>().Single(combo => list == combo.Name);
+                for (var wait = System.Diagnostics.Stopwatch.StartNew(); 0 == listed.Properties.Items.Count && wait.Elapsed < TimeSpan.FromSeconds(30); System.Threading.Thread.Sleep(10))
                     Application.DoEvents();
                 return dialog;
             });
@@ -174,10 +175,10 @@ namespace Tests.Exports
             cmis.Start();
             try
             {
-                KeepsWhatIsSetConnected(new EvlaNia.Actions.ExportToAlfresco.ExportToAlfrescoSettings { Description = "Invoices", ServerUrl = cmis.Url, UserName = "admin", Password = "secret",
+                KeepsWhatIsSetOnceListed(new EvlaNia.Actions.ExportToAlfresco.ExportToAlfrescoSettings { Description = "Invoices", ServerUrl = cmis.Url, UserName = "admin", Password = "secret",
                     Connected = true, TimeoutSeconds = 30, FileSource = 16, Repository = "/Invoices", DocumentName = Formula, ContentTypeId = "D:ex:invoice", AspectIds = new[] { "P:cm:titled" },
                     FieldMapping = new Dictionary<string, string[]> { ["cm:title"] = Formula, ["ex:number"] = Formula }, NextActionOffsets = new[] { new int[0], new int[0] } },
-                    s => new EvlaNia.Actions.ExportToAlfresco.ExportToAlfrescoSetupDialog(App, s, "7", new EvlaNia.MetaServer.ServerInfo(), Fields));
+                    s => new EvlaNia.Actions.ExportToAlfresco.ExportToAlfrescoSetupDialog(App, s, "7", new EvlaNia.MetaServer.ServerInfo(), Fields), "lstContentType");
             }
             finally
             {
@@ -192,10 +193,10 @@ namespace Tests.Exports
             cotranet.Start();
             try
             {
-                KeepsWhatIsSetConnected(new EvlaNia.Actions.ExportToCotranet.ExportToCotranetSettings { Description = "Factures", Url = cotranet.Url, UserName = "scan", Password = "secret",
+                KeepsWhatIsSetOnceListed(new EvlaNia.Actions.ExportToCotranet.ExportToCotranetSettings { Description = "Factures", Url = cotranet.Url, UserName = "scan", Password = "secret",
                     Connected = true, TimeoutSeconds = 30, FileSource = 16, FolderPath = "/Racine", DocumentFolder = Formula, FolderTypeId = "FP1", DocumentTypeId = "DP1", FileName = Formula,
                     FieldMapping = new Dictionary<string, string[]> { ["11"] = Formula, ["13"] = new[] { "12.5" } }, NextActionOffsets = new[] { new int[0], new int[0] } },
-                    s => new EvlaNia.Actions.ExportToCotranet.ExportToCotranetSetupDialog(App, s, "8", new EvlaNia.MetaServer.ServerInfo(), Fields, false));
+                    s => new EvlaNia.Actions.ExportToCotranet.ExportToCotranetSetupDialog(App, s, "8", new EvlaNia.MetaServer.ServerInfo(), Fields, false), "lstDocumentType");
             }
             finally
             {
@@ -210,10 +211,10 @@ namespace Tests.Exports
             docuWare.Start();
             try
             {
-                KeepsWhatIsSetConnected(new EvlaNia.Actions.ExportToDocuWare.ExportToDocuWareSettings { Description = "Invoices", ServerUrl = docuWare.Url, UserName = "scanner", Password = "secret",
+                KeepsWhatIsSetOnceListed(new EvlaNia.Actions.ExportToDocuWare.ExportToDocuWareSettings { Description = "Invoices", ServerUrl = docuWare.Url, UserName = "scanner", Password = "secret",
                     Organization = "Acme", Connected = true, FileSource = 16, CabinetId = "c1", DocumentName = Formula,
                     FieldMapping = new Dictionary<string, string[]> { ["INVOICE_NO"] = Formula }, DocumentLink = Invoice.Id, NextActionOffsets = new[] { new int[0], new int[0] } },
-                    s => new EvlaNia.Actions.ExportToDocuWare.ExportToDocuWareSetupDialog(App, s, "9", new EvlaNia.MetaServer.ServerInfo(), Fields, false));
+                    s => new EvlaNia.Actions.ExportToDocuWare.ExportToDocuWareSetupDialog(App, s, "9", new EvlaNia.MetaServer.ServerInfo(), Fields, false), "lstCabinet");
             }
             finally
             {
@@ -228,11 +229,11 @@ namespace Tests.Exports
             sharePoint.Start();
             try
             {
-                KeepsWhatIsSetConnected(new EvlaNia.Actions.ExportToSharePoint.ExportToSharePointSettings { Description = "Invoices", ServerUrl = new[] { sharePoint.Url }, Authentication = 1,
+                KeepsWhatIsSetOnceListed(new EvlaNia.Actions.ExportToSharePoint.ExportToSharePointSettings { Description = "Invoices", ServerUrl = new[] { sharePoint.Url }, Authentication = 1,
                     UserName = "scan", Password = "secret", Connected = true, TimeoutSeconds = 30, FileSource = 16, LibraryId = "{6A9C5E1D-2F0B-4C1E-9B77-3D5A8C0E4F21}", DocumentName = Formula,
                     ContentTypeId = "0x0101009A1B2C3D4E5F60718293A4B5C6D7E8F9", FieldMapping = new Dictionary<string, string[]> { ["{2E0A3D1B-7C44-4B1E-8F6A-0D9C3B5A7E11}"] = Formula },
                     NextActionOffsets = new[] { new int[0], new int[0] } },
-                    s => new EvlaNia.Actions.ExportToSharePoint.ExportToSharePointSetupDialog(App, s, "10", new EvlaNia.MetaServer.ServerInfo(), Fields, false));
+                    s => new EvlaNia.Actions.ExportToSharePoint.ExportToSharePointSetupDialog(App, s, "10", new EvlaNia.MetaServer.ServerInfo(), Fields, false), "lstLibrary");
             }
             finally
             {
