@@ -24,12 +24,18 @@ namespace Tests.Exports
 {
     /// <summary>
     /// The export setup screens open with a settings object and give back what is set: confirmed
-    /// unchanged, each hands back the settings it was given; a choice changed is kept. Left out:
-    /// those that need the server or a sign-in to open (Box, REST API, export to workflow), and
-    /// those whose OK needs a list filled by connecting (Alfresco, Cotranet, DocuWare, SharePoint).
+    /// unchanged, each hands back the settings it was given; a choice changed is kept. Those whose
+    /// OK needs a list filled by connecting (Alfresco, Cotranet, DocuWare, SharePoint) open with
+    /// settings saved while connected, so they connect to their stand-in started here and fill
+    /// the list themselves. The screens that ask the server when they open (Box, REST API, export
+    /// to workflow) are in ServerSetupScreenTests. Left out: SharePoint's modern sign-in (MSAL, a
+    /// browser sign-in; the basic one is tested).
     /// </summary>
-    public class SetupScreenTests
+    public class SetupScreenTests : IDisposable
     {
+        /// <summary>The Enadoc screen makes the designer's EnadocManager.</summary>
+        public void Dispose() => EvlaNia.Actions.ExportToEnadoc.EnadocManager.Instance = null;
+
         internal static readonly AppSettings App = new AppSettings("EvlaNia");
         internal static readonly Field Invoice = new Field { Id = Guid.NewGuid(), FieldLabel = "Invoice" };
         internal static readonly Field[] Fields = { Invoice };
