@@ -24,17 +24,23 @@ namespace Tests.Exports
 {
     /// <summary>
     /// The export setup screens open with a settings object and give back what is set: confirmed
-    /// unchanged, each hands back the settings it was given; a choice changed is kept. Left out:
-    /// those that need the server or a sign-in to open (Box, REST API, export to workflow), and
-    /// those whose OK needs a list filled by connecting (Alfresco, Cotranet, DocuWare, SharePoint).
+    /// unchanged, each hands back the settings it was given; a choice changed is kept. Those whose
+    /// OK needs a list filled by connecting (Alfresco, Cotranet, DocuWare, SharePoint) open with
+    /// settings saved while connected, so they connect to their stand-in started here and fill
+    /// the list themselves. The screens that ask the server when they open (Box, REST API, export
+    /// to workflow) are in ServerSetupScreenTests. Left out: SharePoint's modern sign-in (MSAL, a
+    /// browser sign-in; the basic one is tested).
     /// </summary>
-    public class SetupScreenTests
+    public class SetupScreenTests : IDisposable
     {
-        private static readonly AppSettings App = new AppSettings("EvlaNia");
-        private static readonly Field Invoice = new Field { Id = Guid.NewGuid(), FieldLabel = "Invoice" };
-        private static readonly Field[] Fields = { Invoice };
+        /// <summary>The Enadoc screen makes the designer's EnadocManager.</summary>
+        public void Dispose() => EvlaNia.Actions.ExportToEnadoc.EnadocManager.Instance = null;
 
-        private static IEnumerable<Control> All(Control parent)
+        internal static readonly AppSettings App = new AppSettings("EvlaNia");
+        internal static readonly Field Invoice = new Field { Id = Guid.NewGuid(), FieldLabel = "Invoice" };
+        internal static readonly Field[] Fields = { Invoice };
+
+        internal static IEnumerable<Control> All(Control parent)
         {
             foreach (Control control in parent.Controls)
             {
@@ -57,14 +63,32 @@ namespace Tests.Exports
             }
         }
 
-        private static void KeepsWhatIsSet<T>(T settings, Func<T, Form> open) where T : ISerializable
+        internal static void KeepsWhatIsSet<T>(T settings, Func<T, Form> open) where T : ISerializable
         {
             byte[] before = TextSerializer.ToBytes(settings);
             Confirm(open(settings));
             Assert.Equal(System.Text.Encoding.UTF8.GetString(before), System.Text.Encoding.UTF8.GetString(TextSerializer.ToBytes(settings)));
         }
 
-        private static readonly string[] Formula = { "Invoice ", "IxVa," + Invoice.Id };
+        internal static readonly string[] Formula = { "Invoice ", "IxVa," + Invoice.Id };
+
+        /// <summary>
+        /// Opens a screen that fills the named list from its server once it is shown (its timer
+        /// connects, as its settings say it was connected), waits for the list, then confirms: the
+        /// settings come back as they were given.
+        /// </summary>
+        internal static void KeepsWhatIsSetOnceListed<T>(T settings, Func<T, Form> open, string list) where T : ISerializable
+        {
+            KeepsWhatIsSet(settings, s =>
+            {
+                Form dialog = open(s);
+                dialog.Show();
+                var listed = All(dialog).OfType<ComboBoxEdit>().Single(combo => list == combo.Name);
+                for (var wait = System.Diagnostics.Stopwatch.StartNew(); 0 == listed.Properties.Items.Count && wait.Elapsed < TimeSpan.FromSeconds(30); System.Threading.Thread.Sleep(10))
+                    Application.DoEvents();
+                return dialog;
+            });
+        }
 
         [Fact]
         public void ScreensGiveBackTheSettingsTheyWereGiven()
@@ -148,6 +172,79 @@ namespace Tests.Exports
             });
             Assert.Equal(0x00010000 | 0x00002000, settings.FileSource);
             Assert.Equal(new ZaaksysteemSettings().TypeId, settings.WebServerId);
+        }
+
+        [Fact]
+        public void AlfrescoScreenConnectsAndKeepsWhatIsSet()
+        {
+            var cmis = new CmisServer.CmisServer(EmailExportTests.FreePort(), "admin", "secret");
+            cmis.Start();
+            try
+            {
+                KeepsWhatIsSetOnceListed(new EvlaNia.Actions.ExportToAlfresco.ExportToAlfrescoSettings { Description = "Invoices", ServerUrl = cmis.Url, UserName = "admin", Password = "secret",
+                    Connected = true, TimeoutSeconds = 30, FileSource = 16, Repository = "/Invoices", DocumentName = Formula, ContentTypeId = "D:ex:invoice", AspectIds = new[] { "P:cm:titled" },
+                    FieldMapping = new Dictionary<string, string[]> { ["cm:title"] = Formula, ["ex:number"] = Formula }, NextActionOffsets = new[] { new int[0], new int[0] } },
+                    s => new EvlaNia.Actions.ExportToAlfresco.ExportToAlfrescoSetupDialog(App, s, "7", new EvlaNia.MetaServer.ServerInfo(), Fields), "lstContentType");
+            }
+            finally
+            {
+                cmis.Stop();
+            }
+        }
+
+        [Fact]
+        public void CotranetScreenConnectsAndKeepsWhatIsSet()
+        {
+            var cotranet = new CotranetServer.CotranetServer(EmailExportTests.FreePort(), "scan", "secret");
+            cotranet.Start();
+            try
+            {
+                KeepsWhatIsSetOnceListed(new EvlaNia.Actions.ExportToCotranet.ExportToCotranetSettings { Description = "Factures", Url = cotranet.Url, UserName = "scan", Password = "secret",
+                    Connected = true, TimeoutSeconds = 30, FileSource = 16, FolderPath = "/Racine", DocumentFolder = Formula, FolderTypeId = "FP1", DocumentTypeId = "DP1", FileName = Formula,
+                    FieldMapping = new Dictionary<string, string[]> { ["11"] = Formula, ["13"] = new[] { "12.5" } }, NextActionOffsets = new[] { new int[0], new int[0] } },
+                    s => new EvlaNia.Actions.ExportToCotranet.ExportToCotranetSetupDialog(App, s, "8", new EvlaNia.MetaServer.ServerInfo(), Fields, false), "lstDocumentType");
+            }
+            finally
+            {
+                cotranet.Stop();
+            }
+        }
+
+        [Fact]
+        public void DocuWareScreenConnectsAndKeepsWhatIsSet()
+        {
+            var docuWare = new DocuWareServer.DocuWareServer(EmailExportTests.FreePort(), "scanner", "secret", "Acme");
+            docuWare.Start();
+            try
+            {
+                KeepsWhatIsSetOnceListed(new EvlaNia.Actions.ExportToDocuWare.ExportToDocuWareSettings { Description = "Invoices", ServerUrl = docuWare.Url, UserName = "scanner", Password = "secret",
+                    Organization = "Acme", Connected = true, FileSource = 16, CabinetId = "c1", DocumentName = Formula,
+                    FieldMapping = new Dictionary<string, string[]> { ["INVOICE_NO"] = Formula }, DocumentLink = Invoice.Id, NextActionOffsets = new[] { new int[0], new int[0] } },
+                    s => new EvlaNia.Actions.ExportToDocuWare.ExportToDocuWareSetupDialog(App, s, "9", new EvlaNia.MetaServer.ServerInfo(), Fields, false), "lstCabinet");
+            }
+            finally
+            {
+                docuWare.Stop();
+            }
+        }
+
+        [Fact]
+        public void SharePointScreenConnectsAndKeepsWhatIsSet()
+        {
+            var sharePoint = new SharePointServer.SharePointServer(EmailExportTests.FreePort(), "scan", "secret");
+            sharePoint.Start();
+            try
+            {
+                KeepsWhatIsSetOnceListed(new EvlaNia.Actions.ExportToSharePoint.ExportToSharePointSettings { Description = "Invoices", ServerUrl = new[] { sharePoint.Url }, Authentication = 1,
+                    UserName = "scan", Password = "secret", Connected = true, TimeoutSeconds = 30, FileSource = 16, LibraryId = "{6A9C5E1D-2F0B-4C1E-9B77-3D5A8C0E4F21}", DocumentName = Formula,
+                    ContentTypeId = "0x0101009A1B2C3D4E5F60718293A4B5C6D7E8F9", FieldMapping = new Dictionary<string, string[]> { ["{2E0A3D1B-7C44-4B1E-8F6A-0D9C3B5A7E11}"] = Formula },
+                    NextActionOffsets = new[] { new int[0], new int[0] } },
+                    s => new EvlaNia.Actions.ExportToSharePoint.ExportToSharePointSetupDialog(App, s, "10", new EvlaNia.MetaServer.ServerInfo(), Fields, false), "lstLibrary");
+            }
+            finally
+            {
+                sharePoint.Stop();
+            }
         }
     }
 }
