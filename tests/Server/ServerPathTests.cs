@@ -96,8 +96,8 @@ namespace Tests.Server
             string path = Path.Combine(dataDirectory, "Workflows", "Listed.CBEvlaNia");
             File.Copy(WriteWorkflow("Listed", m_Export), path, true);
 
-            // The setup screens opened earlier in this process leave the designer's Office manager.
-            EvlaNia.Office.OfficeManager.Instance = null;
+            // The setup screens opened earlier in this process leave the designer's managers (Office, SharePoint, ...).
+            ReleaseServerManagers();
             ServerQueue.OnOwnThread(() => MetaServer.MetaServer.StartServer(true, true));
             try
             {
@@ -127,7 +127,7 @@ namespace Tests.Server
             }
         }
 
-        /// <summary>What WorkflowService.RestartServer clears after stopping the server, so that later tests may make their own.</summary>
+        /// <summary>What WorkflowService.RestartServer clears after stopping the server, so that the server (or a later test) may make its own.</summary>
         private static void ReleaseServerManagers()
         {
             ServerMonitorManager.Instance = null;
