@@ -746,6 +746,7 @@ namespace EvlaNia {
 			chkTasksOn.ImageOptions.Image = global::EvlaNia.Properties.Resources.WorkflowOn_16;
 			chkTasksOn.ImageOptions.LargeImage = global::EvlaNia.Properties.Resources.WorkflowOn_32;
 			chkTasksOn.Name = "chkTasksOn";
+			chkTasksOn.SuperTip = new DevExpress.Utils.SuperToolTip();
 			// 
 			// btnTasksRun
 			// 

@@ -226,6 +226,8 @@ namespace DevExpress.XtraBars
         XtraEditors.BaseEdit editor;
         public XtraEditors.Repository.RepositoryItem Edit { get; set; }
         public int Width { get; set; } = 100;
+        /// <summary>The editor's width (the designer's resources name it so).</summary>
+        public int EditWidth { get => Width; set => Width = value; }
         public event EventHandler EditValueChanged;
 
         public object EditValue

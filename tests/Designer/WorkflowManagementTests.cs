@@ -62,6 +62,7 @@ namespace Tests.Designer
                 Directory.CreateDirectory(MetaServer.Environment.MsEnvironment.GetSpecialName(MetaServer.Environment.MsEnvironment.SpecialName.ModuleDataDirectory, "MetaServer"));
                 m_Workflows = Path.Combine(root, "Workflows");
                 ServerQueue.StartManagers(root);
+                new TaskManager(Path.Combine(root, "Tasks")).Start();
 
                 var listener = new TcpListener(IPAddress.Loopback, 0);
                 listener.Start();
@@ -72,7 +73,8 @@ namespace Tests.Designer
                 // The bindings MetaServer.OpenServices gives the two services.
                 var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = { MaxStringContentLength = int.MaxValue, MaxArrayLength = int.MaxValue } };
                 var streamedBinding = new BasicHttpBinding { TransferMode = TransferMode.Streamed, MaxReceivedMessageSize = long.MaxValue };
-                m_Hosts = new[] { (typeof(WorkflowService), typeof(IWorkflowService), binding), (typeof(TransferService), typeof(ITransferService), streamedBinding) }
+                m_Hosts = new[] { (typeof(WorkflowService), typeof(IWorkflowService), binding), (typeof(TransferService), typeof(ITransferService), streamedBinding),
+                    (typeof(ServerInfoService), typeof(IServerInfoService), binding) }
                     .Select(s =>
                     {
                         var host = new ServiceHost(s.Item1, new Uri(serverUrl + s.Item1.Name + "/"));
@@ -110,6 +112,9 @@ namespace Tests.Designer
 
             /// <summary>The workflow list as the designer's workflow management dialog reads it: ids, then each header.</summary>
             public string[] Names(string serverUrl) => DesignerServer.ListWorkflowIds(serverUrl).Select(id => DesignerServer.WorkflowHeader(serverUrl, id).Name).ToArray();
+
+            /// <summary>The task list as the task management dialog reads it: each header's name and state.</summary>
+            public string[] Tasks(string serverUrl) => DesignerServer.ListTaskIds(serverUrl).Select(id => DesignerServer.TaskHeader(serverUrl, id)).Select(task => task.Name + (task.Enabled ? " on" : " off")).ToArray();
 
             /// <summary>One of the designer's calls to the server (EvlaNia.MetaServer.Server).</summary>
             public object Call(string method, params object[] args)
@@ -209,6 +214,66 @@ namespace Tests.Designer
             Assert.Throws<InvalidOperationException>(() => m_Designer.Call("UploadWorkflowDefinition", m_ServerUrl, false, Guid.NewGuid(), publishing));
         }
     
+        [Fact]
+        public void TaskManagementActivatesAndDeletesTheTasksMarked()
+        {
+            var nightly = (Guid)m_Designer.Call("CreateTask", m_ServerUrl, "Nightly", "", Guid.Empty);
+            var weekly = (Guid)m_Designer.Call("CreateTask", m_ServerUrl, "Weekly", "copied", nightly);
+            Assert.Equal(new[] { "Nightly off", "Weekly off" }, m_Designer.Tasks(m_ServerUrl));
+
+            // The task management dialog's OK: Nightly marked for deletion, Weekly's Active box ticked.
+            m_Designer.Call("ChangeTasks", m_ServerUrl, new[] { nightly }, new[] { weekly }, new Guid[0]);
+            Assert.Equal(new[] { "Weekly on" }, m_Designer.Tasks(m_ServerUrl));
+            Assert.Equal(new[] { "Weekly" }, Directory.GetFiles(Path.Combine(m_Root, "Tasks"), "*.CBMSTask").Select(Path.GetFileNameWithoutExtension));
+
+            // A task no longer on the server is refused.
+            Assert.Throws<InvalidOperationException>(() => m_Designer.Call("ChangeTasks", m_ServerUrl, new Guid[0], new Guid[0], new[] { nightly }));
+        }
+
+        [Fact]
+        public void ServerCoresDialogSavesTheCoresOnTheServer()
+        {
+            string failure = m_Designer.Run(nameof(SaveCores), m_ServerUrl, m_Root);
+            Assert.True(null == failure, failure);
+        }
+
+        /// <summary>
+        /// The server cores dialog (server settings) as the ribbon's Cores button opens it: the pages converted in
+        /// parallel chosen and OK clicked; the server then gives the new value, and the dialog shows it when opened again.
+        /// </summary>
+        private static void SaveCores(ServerAndDesigner side, string serverUrl, string root)
+        {
+            Exception error = null;
+            var thread = new System.Threading.Thread(() =>
+            {
+                try
+                {
+                    string before = DesignerServer.ServerInfo(serverUrl).Info["SI.MaxSearchablePagesInParallel"];
+                    string chosen = "4" == before ? "5" : "4";
+                    using (var dialog = new EvlaNia.Dialogs.ServerCoresDialog(null, DesignerServer.ServerInfo(serverUrl)))
+                    {
+                        Assert.Equal(before, PagesInParallel(dialog).EditValue);
+                        PagesInParallel(dialog).EditValue = chosen;
+                        typeof(EvlaNia.Dialogs.ServerCoresDialog).GetMethod("btnOK_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(dialog, new object[] { null, EventArgs.Empty });
+                        Assert.Equal(System.Windows.Forms.DialogResult.OK, dialog.DialogResult);
+                    }
+                    Assert.Equal(chosen, DesignerServer.ServerInfo(serverUrl).Info["SI.MaxSearchablePagesInParallel"]);
+                    using (var dialog = new EvlaNia.Dialogs.ServerCoresDialog(null, DesignerServer.ServerInfo(serverUrl)))
+                        Assert.Equal(chosen, PagesInParallel(dialog).EditValue);
+                    DesignerServer.SetServerInfo(serverUrl, "SI.MaxSearchablePagesInParallel", before);
+                }
+                catch (Exception e) { error = e; }
+            });
+            thread.SetApartmentState(System.Threading.ApartmentState.STA);
+            thread.Start();
+            thread.Join();
+            if (null != error)
+                throw new InvalidOperationException(error.ToString());
+        }
+
+        private static DevExpress.XtraEditors.ComboBoxEdit PagesInParallel(EvlaNia.Dialogs.ServerCoresDialog dialog) =>
+            (DevExpress.XtraEditors.ComboBoxEdit)typeof(EvlaNia.Dialogs.ServerCoresDialog).GetField("lstPagesInParallel", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+
         [Fact]
         public void ValidationSavesTheFieldsTheDesignerSends()
         {
