@@ -246,6 +246,8 @@ namespace Tests.Designer
             Exception error = null;
             var thread = new System.Threading.Thread(() =>
             {
+                // No WinForms synchronization context on this thread: the WCF calls complete without a message loop.
+                System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
                 try
                 {
                     string before = DesignerServer.ServerInfo(serverUrl).Info["SI.MaxSearchablePagesInParallel"];
