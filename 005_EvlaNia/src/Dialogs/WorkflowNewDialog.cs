@@ -12,13 +12,16 @@ namespace EvlaNia.Dialogs
 {
   /// <summary>
   /// Creates a workflow on the server, empty or as a copy of an existing one; the name is checked
-  /// as WorkflowRenameDialog checks it. NewWorkflowId holds the created workflow.
+  /// as WorkflowRenameDialog checks it. NewWorkflowId holds the created workflow. TaskNewDialog
+  /// does the same for a task.
   /// </summary>
   public class WorkflowNewDialog : XtraForm
   {
     private readonly AppSettings m_AppSettings;
-    private readonly string m_ServerUrl;
-    private readonly DisplayWorkflow[] m_Workflows;
+    private readonly string m_Kind;
+    private readonly object[] m_Sources;
+    private readonly Func<object, string> m_NameOf;
+    private readonly Func<string, string, object, Guid> m_Create;
 
     private TextEdit txtName;
     private TextEdit txtDescription;
@@ -29,13 +32,25 @@ namespace EvlaNia.Dialogs
     public Guid NewWorkflowId { get; private set; }
 
     public WorkflowNewDialog(AppSettings appSettings, string serverUrl, ComboBoxItemCollection workflows)
+      : this(appSettings, "Workflow", workflows.OfType<DisplayWorkflow>().Where(workflow => !workflow.Separator).ToArray(), source => ((DisplayWorkflow)source).Name,
+          (name, description, source) => MetaServer.Server.CreateWorkflow(serverUrl, name, description, source is DisplayWorkflow workflow ? workflow.WorkflowId : Guid.Empty))
+    {
+    }
+
+    /// <param name="kind">"Workflow" or "Task", in the caption and the messages.</param>
+    /// <param name="create">Creates the named item on the server, copying the chosen source (the "(none)" entry for none); gives its id.</param>
+    protected WorkflowNewDialog(AppSettings appSettings, string kind, object[] sources, Func<object, string> nameOf, Func<string, string, object, Guid> create)
     {
       InitializeComponent();
       m_AppSettings = appSettings;
-      m_ServerUrl = serverUrl;
-      m_Workflows = workflows.OfType<DisplayWorkflow>().Where(workflow => !workflow.Separator).ToArray();
+      m_Kind = kind;
+      m_Sources = sources;
+      m_NameOf = nameOf;
+      m_Create = create;
+      Name = GetType().Name;
+      Text = "New " + kind;
       lstSource.Properties.Items.Add("(none)");
-      lstSource.Properties.Items.AddRange(m_Workflows);
+      lstSource.Properties.Items.AddRange(sources);
       lstSource.SelectedIndex = 0;
     }
 
@@ -51,16 +66,15 @@ namespace EvlaNia.Dialogs
       {
         string name = txtName.Text.Trim();
         if (string.IsNullOrEmpty(name))
-          throw new Exception("Please provide a workflow Name.");
+          throw new Exception("Please provide a " + m_Kind.ToLower() + " Name.");
         int index = name.IndexOfAny(Path.GetInvalidFileNameChars());
         if (-1 != index)
           throw new Exception(string.Format("{0} may not be used in the name.", name[index]));
-        if (m_Workflows.Any(workflow => workflow.Name == name))
-          throw new Exception("This name is already assigned to an existing workflow.");
-        Guid sourceWorkflowId = lstSource.EditValue is DisplayWorkflow source ? source.WorkflowId : Guid.Empty;
+        if (m_Sources.Any(source => m_NameOf(source) == name))
+          throw new Exception("This name is already assigned to an existing " + m_Kind.ToLower() + ".");
         using (new WaitCursor(this))
         {
-          NewWorkflowId = MetaServer.Server.CreateWorkflow(m_ServerUrl, name, txtDescription.Text.Trim(), sourceWorkflowId);
+          NewWorkflowId = m_Create(name, txtDescription.Text.Trim(), lstSource.EditValue);
         }
         DialogResult = DialogResult.OK;
       }
@@ -117,10 +131,8 @@ namespace EvlaNia.Dialogs
       IconOptions.ShowIcon = false;
       MaximizeBox = false;
       MinimizeBox = false;
-      Name = "WorkflowNewDialog";
       ShowInTaskbar = false;
       StartPosition = FormStartPosition.CenterScreen;
-      Text = "New Workflow";
       Load += WorkflowNewDialog_Load;
       ResumeLayout(false);
     }
