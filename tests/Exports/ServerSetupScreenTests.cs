@@ -30,6 +30,9 @@ namespace Tests.Exports
         public ServerSetupScreenTests()
         {
             ClientsFromTheProgramsConfiguration();
+            // Under Mono a WCF call's connection may stay taken until the collector frees it; with the two a server
+            // allows taken, the screen's next call waits for its timeout (seen once in a whole run). Enough connections.
+            System.Net.ServicePointManager.DefaultConnectionLimit = 100;
             m_ServerQueue.StartManagers();
             var binding = new BasicHttpBinding { MaxReceivedMessageSize = int.MaxValue, ReaderQuotas = { MaxStringContentLength = int.MaxValue, MaxArrayLength = int.MaxValue } };
             Host(typeof(MetaServer.Services.WorkflowService), typeof(MetaServer.Services.IWorkflowService), "WorkflowService/", binding);
