@@ -31,8 +31,11 @@ namespace Tests.Exports
     /// to workflow) are in ServerSetupScreenTests. Left out: SharePoint's modern sign-in (MSAL, a
     /// browser sign-in; the basic one is tested).
     /// </summary>
-    public class SetupScreenTests
+    public class SetupScreenTests : IDisposable
     {
+        /// <summary>The Enadoc screen makes the designer's EnadocManager.</summary>
+        public void Dispose() => EvlaNia.Actions.ExportToEnadoc.EnadocManager.Instance = null;
+
         internal static readonly AppSettings App = new AppSettings("EvlaNia");
         internal static readonly Field Invoice = new Field { Id = Guid.NewGuid(), FieldLabel = "Invoice" };
         internal static readonly Field[] Fields = { Invoice };
