@@ -136,9 +136,13 @@ namespace SoftekBarcodeNet
             Result[] results;
             try
             {
-                results = MultipleRead || MaxBarcodesPerPage != 1
-                    ? reader.DecodeMultiple(bitmap) ?? new Result[0]
-                    : new[] { reader.Decode(bitmap) }.Where(r => r != null).ToArray();
+                results = Decode(reader, bitmap);
+                // A fast scan looks only near the middle of the page: when it finds nothing, look over the whole page.
+                if (results.Length == 0 && UseFastScan)
+                {
+                    reader.Options.TryHarder = true;
+                    results = Decode(reader, bitmap);
+                }
             }
             catch (Exception)
             {
@@ -167,6 +171,10 @@ namespace SoftekBarcodeNet
             }
             return m_Results.Count;
         }
+
+        private Result[] Decode(ZXing.BarcodeReader reader, Bitmap bitmap) => MultipleRead || MaxBarcodesPerPage != 1
+            ? reader.DecodeMultiple(bitmap) ?? new Result[0]
+            : new[] { reader.Decode(bitmap) }.Where(r => r != null).ToArray();
 
         private Result Get(int index) => index >= 1 && index <= m_Results.Count ? m_Results[index - 1] : throw new ArgumentOutOfRangeException(nameof(index));
 

@@ -62,16 +62,17 @@ namespace Tests.Plugins
         }
 
         [Fact]
-        public void ReadBarcodesReadsTheCode128OnThePage()
+        public void ReadBarcodesReadsTheCode128AtTheTopOfThePage()
         {
-            // A Code 128 drawn by ZXing, 400 x 100 px, as the page's 8-bit gray image over 200 x 50 pt.
+            // A Code 128 drawn by ZXing, 400 x 100 px, as an 8-bit gray image over 200 x 15 pt at the top of the page,
+            // away from the rows a fast scan (the default settings) looks at first.
             var matrix = new ZXing.OneD.Code128Writer().encode("ORDER-4711", ZXing.BarcodeFormat.CODE_128, 400, 100);
             var pixels = new char[400 * 100];
             for (int y = 0; y < 100; y++)
                 for (int x = 0; x < 400; x++)
                     pixels[y * 400 + x] = matrix[x, y] ? '\0' : '\xff';
             string pdf = Path.Combine(directory, "barcode.pdf");
-            File.WriteAllBytes(pdf, Pdf("q 200 0 0 50 0 0 cm /Im1 Do Q", "/XObject << /Im1 5 0 R >>",
+            File.WriteAllBytes(pdf, Pdf("q 200 0 0 15 0 85 cm /Im1 Do Q", "/XObject << /Im1 5 0 R >>",
                 "<< /Type /XObject /Subtype /Image /Width 400 /Height 100 /ColorSpace /DeviceGray /BitsPerComponent 8 /Length 40000 >>\nstream\n" + new string(pixels) + "\nendstream"));
 
             ExtractRuleExtractBarcode.Apply(directory, "7", pdf, 200, "1", new ImageSelection(), new SoftekSettings(), false);
