@@ -437,7 +437,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
         else if (actionSettingsArray[index1] is OnHoldActionSettings action)
         {
           int num = index1 + 1;
-          actionSettingsArray = WorkflowDefinition.InsertActions(actionSettingsArray, ref num, 1);
+          actionSettingsArray = WorkflowDefinition.InsertActions(actionSettingsArray, ref num, 1, false);
           // The export-to-email settings held by the on-hold action become a real action right
           // after it. The on-hold action leads there only when that export is enabled or creates a
           // file index.
