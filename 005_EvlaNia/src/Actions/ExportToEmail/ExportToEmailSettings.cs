@@ -145,7 +145,7 @@ namespace EvlaNia.Actions.ExportToEmail
             get { return 1; }
         }
 
-        public int[][] NextActionOffsets { get; set; }
+        public int[][] NextActionOffsets { get; set; } = new int[0][];
 
         public string Settings(Field[] fields)
         {
