@@ -1,6 +1,7 @@
 using System;
 using System.Collections;
 using System.IO;
+using System.Reflection;
 using MiroNor;
 
 namespace RaltaVik.Extensions
@@ -9,7 +10,8 @@ namespace RaltaVik.Extensions
     {
         /// <summary>
         /// A copy that shares nothing with the original: settings objects are written and read
-        /// back through their own serialization, dictionaries and lists are copied item by item,
+        /// back through their own serialization, with the settings objects they hold in public
+        /// fields copied in turn; dictionaries and lists are copied item by item,
         /// strings and values are returned as they are.
         /// </summary>
         public static T DeepCopy<T>(this T value)
@@ -46,7 +48,13 @@ namespace RaltaVik.Extensions
                     }
                     using (var reader = new TextDeserializer(bytes))
                     {
-                        return serializable.Deserialize(reader);
+                        var copy = serializable.Deserialize(reader);
+                        // Serialize writes the stored form, which may leave out settings the object
+                        // holds (the Processed Set action's e-mail export): those are copied too.
+                        foreach (var field in copy.GetType().GetFields(BindingFlags.Instance | BindingFlags.Public))
+                            if (field.GetValue(value) is ISerializable held)
+                                field.SetValue(copy, Copy(held));
+                        return copy;
                     }
                 case Array array:
                     var arrayCopy = Array.CreateInstance(array.GetType().GetElementType(), array.Length);
