@@ -5,9 +5,14 @@ using EvlaNia;
 using EvlaNia.Actions;
 using EvlaNia.Actions.ApplySeparation;
 using EvlaNia.Actions.EmailAlert;
+using EvlaNia.Actions.Error;
+using EvlaNia.Actions.ExportToEmail;
 using EvlaNia.Actions.ExportToFolder;
 using EvlaNia.Actions.ImportFromFolder;
+using EvlaNia.Actions.OnHoldAction;
 using EvlaNia.Actions.Repeat;
+using EvlaNia.Actions.Separate;
+using EvlaNia.Controls.MainView;
 using MiroNor;
 using RaltaVik.Extensions;
 using Xunit;
@@ -81,6 +86,35 @@ namespace Tests.Designer
             var separating = new IActionSettings[] { alert, import, Repeat(1, 2), separation, export };
             Assert.True(WorkflowActions.HasSeparateInsideRepeat(separating, out outer, out int separate));
             Assert.Equal((2, 3), (outer, separate));
+        }
+
+        [Fact]
+        public void PublishingASeparationPutsTheProcessedSetEmailRightAfterTheOnHoldAction()
+        {
+            // A new workflow's e-mail alert, a separation added as the Workflows view adds it: Apply Separation after it,
+            // the on-hold (Processed Set) action last, its e-mail export enabled in its dialog.
+            IActionSettings[] actions = { new EmailAlertSettings { NextActionOffsets = new[] { new int[0], new int[0] } } };
+            int index = 1;
+            actions = WorkflowDefinition.InsertAction(actions, new SeparateDocumentSettings { NextActionOffsets = new[] { new int[0], new int[0], new int[0] } }, ref index, false);
+            index = 2;
+            actions = WorkflowDefinition.InsertAction(actions, new ApplySeparationSettings { NextActionOffsets = new[] { new[] { -1 }, new int[0], new int[0] } }, ref index, false);
+            index = 3;
+            var onHold = new OnHoldActionSettings { NextActionOffsets = new[] { new[] { -1 }, new int[0] } };
+            actions = WorkflowDefinition.InsertAction(actions, onHold, ref index, false);
+            onHold.ExportToEmail.Enabled = true;
+            onHold.ExportToEmail.To = "sets@mail.example";
+
+            IActionSettings[] published = WorkflowsControl.AfterEditing(actions);
+
+            Assert.Equal(new[] { typeof(EmailAlertSettings), typeof(SeparateDocumentSettings), typeof(ApplySeparationSettings), typeof(OnHoldActionSettings),
+                typeof(ExportToEmailSettings), typeof(ErrorSettings) }, published.Select(a => a.GetType()));
+            var export = (ExportToEmailSettings)published[4];
+            Assert.Equal((true, "sets@mail.example"), (export.Enabled, export.To));
+            // Apply Separation's Processed Set route reaches the on-hold action, which leads to the export; the alert to the error action.
+            Assert.Equal(new[] { 1 }, published[2].NextActionOffsets[1]);
+            Assert.Equal(new[] { new[] { -3 }, new[] { 1 } }, published[3].NextActionOffsets);
+            Assert.Equal(new[] { new[] { -4 }, new int[0] }, export.NextActionOffsets);
+            Assert.Equal(new[] { 5 }, published[0].NextActionOffsets[1]);
         }
 
         [Fact]
