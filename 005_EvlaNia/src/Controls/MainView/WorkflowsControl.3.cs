@@ -409,7 +409,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
           // action that carries over the import's file-handling options. The import's branch 1
           // then points to Preprocess, and Preprocess inherits the original branches re-based by
           // one.
-          actionSettingsArray = WorkflowDefinition.InsertActions(actionSettingsArray, ref num7, 1);
+          actionSettingsArray = WorkflowDefinition.InsertActions(actionSettingsArray, ref num7, 1, false);
           actionSettingsArray[num7] = (IActionSettings) new PreprocessSettings()
           {
             EditingActionIndex = editingActionIndex,
