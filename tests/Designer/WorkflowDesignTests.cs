@@ -118,6 +118,29 @@ namespace Tests.Designer
         }
 
         [Fact]
+        public void PublishingTwoImportsPutsEachImportsPreprocessRightAfterIt()
+        {
+            // Two folder imports, both leading to the export.
+            IActionSettings[] actions = ImportThenExport();
+            int index = 2;
+            actions = WorkflowDefinition.InsertAction(actions, new ImportFromFolderSettings { NextActionOffsets = new[] { new int[0], new[] { 1 } } }, ref index, true);
+
+            IActionSettings[] published = WorkflowsControl.AfterEditing(actions);
+
+            // Each Preprocess carries its import's editing index; the error action comes last.
+            Assert.Equal(new[] { 0, 1, 1, 2, 2, 3, 4 }, published.Select(a => a.EditingActionIndex));
+            Assert.IsType<ErrorSettings>(published[6]);
+            // Each import leads to its Preprocess, each Preprocess on to the export; the alert to the error action.
+            Assert.Equal(new[]
+            {
+                new[] { new int[0], new[] { 6 } },
+                new[] { new[] { -1 }, new[] { 1 } }, new[] { new[] { -2 }, new[] { 3 } },
+                new[] { new[] { -3 }, new[] { 1 } }, new[] { new[] { -4 }, new[] { 1 } },
+                new[] { new[] { -5 }, new int[0], new int[0] },
+            }, published.Take(6).Select(a => a.NextActionOffsets));
+        }
+
+        [Fact]
         public void APublishedWorkflowLoadsBackWithItsActionsRoutesAndFields()
         {
             string directory = Path.Combine(Path.GetTempPath(), "designer-" + Guid.NewGuid().ToString("N"));
