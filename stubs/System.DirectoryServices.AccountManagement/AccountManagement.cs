@@ -1,5 +1,5 @@
 // Stand-in for System.DirectoryServices.AccountManagement (the .NET Framework's Active Directory principals),
-// which Mono lacks: the members EvlaNia calls, with the framework's signatures. No directory can be reached
+// which Mono lacks: the members EvlaNia and MetaServer call, with the framework's signatures. No directory can be reached
 // from here, so opening a principal context (and UserPrincipal.Current, which opens one) fails as the framework
 // does when no domain controller answers.
 using System;
@@ -45,6 +45,11 @@ namespace System.DirectoryServices.AccountManagement
         public string SamAccountName { get; set; }
 
         public bool IsMemberOf(PrincipalContext context, IdentityType identityType, string identityValue)
+        {
+            throw new PrincipalServerDownException("The server could not be contacted.");
+        }
+
+        public PrincipalSearchResult<Principal> GetGroups()
         {
             throw new PrincipalServerDownException("The server could not be contacted.");
         }

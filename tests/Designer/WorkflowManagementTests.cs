@@ -231,6 +231,16 @@ namespace Tests.Designer
         }
 
         [Fact]
+        public void TheServerAnswersTheDesignersGroupNamesWithoutAFault()
+        {
+            // The designer's client as Server.ADGroupNames calls it on each connect (that wrapper logs a fault and gives none);
+            // no directory answers, so the server gives the client's groups, sorted.
+            var client = new EvlaNia.WorkflowService.WorkflowServiceClient(new BasicHttpBinding(), new EndpointAddress(m_ServerUrl + "WorkflowService/"));
+            Assert.Equal(new[] { "Admins", "Users" }, client.ADGroupNames(new[] { "Users", "Admins" }, "user"));
+            client.Close();
+        }
+
+        [Fact]
         public void ServerCoresDialogSavesTheCoresOnTheServer()
         {
             string failure = m_Designer.Run(nameof(SaveCores), m_ServerUrl, m_Root);
