@@ -47,6 +47,7 @@ namespace DevExpress.XtraBars.Ribbon
     {
         string text = "";
         bool visible = true, enabled = true;
+        internal GroupBox Box;
         public RibbonPageGroup() { ItemLinks.Changed += (s, e) => Ribbon?.Rebuild(); }
         public RibbonPageGroupAlignment Alignment { get; set; }
         public bool AllowTextClipping { get; set; } = true;
@@ -59,7 +60,7 @@ namespace DevExpress.XtraBars.Ribbon
         public RibbonControl Ribbon => Page?.Ribbon;
         public string Text { get => text; set { text = value; Ribbon?.Rebuild(); } }
         public bool Visible { get => visible; set { visible = value; Ribbon?.Rebuild(); } }
-        public bool Enabled { get => enabled; set { enabled = value; Ribbon?.Rebuild(); } }
+        public bool Enabled { get => enabled; set { enabled = value; if (Box != null) Box.Enabled = value; } }
     }
 
     public class RibbonPageGroupCollection : DXCollection<RibbonPageGroup>
@@ -253,7 +254,7 @@ namespace DevExpress.XtraBars.Ribbon
                     {
                         var strip = new ToolStrip { Dock = DockStyle.Fill, GripStyle = ToolStripGripStyle.Hidden, LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow };
                         group.ItemLinks.Fill(strip.Items, false);
-                        var box = new GroupBox { Text = group.Text, Enabled = group.Enabled, Tag = group, Size = new Size(Math.Max(80, strip.PreferredSize.Width + 16), 64) };
+                        var box = group.Box = new GroupBox { Text = group.Text, Enabled = group.Enabled, Tag = group, Size = new Size(Math.Max(80, strip.PreferredSize.Width + 16), 64) };
                         box.Controls.Add(strip);
                         flow.Controls.Add(box);
                     }
