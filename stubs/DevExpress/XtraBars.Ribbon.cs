@@ -375,7 +375,8 @@ namespace DevExpress.XtraBars.Ribbon
         protected override void OnVisibleChanged(EventArgs e)
         {
             base.OnVisibleChanged(e);
-            if (Visible) { Rebuild(); SelectedTab = selected; }
+            // Mono scrolls a list that has no height yet to its selected item, and keeps that once it has one.
+            if (Visible) { Rebuild(); SelectedTab = selected; list.TopIndex = 0; }
         }
 
         internal void Rebuild()
