@@ -87,29 +87,6 @@ namespace Tests.ConvertEdit
             Assert.Contains("Two boxes of paper.", PdfToText(pdfFileName));
         }
 
-        /// <summary>
-        /// As the server's ConvertToSearchableHelper.ConvertPage: the page goes to MS_Organize, which runs
-        /// Tesseract from its install folder (the launcher the build puts beside the programs); the
-        /// upscaled page's text layer comes back over the original image.
-        /// </summary>
-        [Fact]
-        public void ConvertToSearchablePdf_PageGetsItsTextLayer()
-        {
-            string scan = ConvertTests.Scan(m_Dir);
-            string page = new ConvertToSearchablePdfSettings().Apply(m_Dir, "Doc1", scan, 1, false);
-
-            Assert.Equal(Path.Combine(m_Dir, "Searchable_1100.pdf"), page);
-            string text = PdfToText(page);
-            Assert.Contains("INVOICE", text);
-            Assert.Contains("Total due", text);
-            Assert.Contains("1234.56", text);
-            using (var pdf = new Pdf(page))
-            {
-                Assert.Equal(100, pdf.ImageDpi(0, out Size size, out _));
-                Assert.Equal(new Size(850, 1100), size);
-            }
-        }
-
         [Fact]
         public void ConvertToSearchablePdf_UnreadableFileFails()
         {
@@ -172,7 +149,7 @@ namespace Tests.ConvertEdit
             }
         }
 
-        static string PdfToText(string pdfFileName)
+        internal static string PdfToText(string pdfFileName)
         {
             using (var pdftotext = System.Diagnostics.Process.Start(new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdfFileName + "\" -") { UseShellExecute = false, RedirectStandardOutput = true }))
                 return pdftotext.StandardOutput.ReadToEnd();
