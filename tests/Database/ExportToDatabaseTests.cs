@@ -17,12 +17,15 @@ using Xunit;
 
 namespace Tests.Database
 {
+    [Collection("MetaServer")]
     public class ExportToDatabaseTests
     {
         private static readonly Guid Invoice = Guid.NewGuid(), Amount = Guid.NewGuid();
 
         private static void Export(ExportToDatabaseSettings settings, string invoice, string amount)
         {
+            // The server's data drive (DORRENIA_DRIVE), where the action logs its warnings, as for the server tests.
+            using var server = new Tests.Server.ServerQueue();
             var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "db-export-" + Guid.NewGuid().ToString("N"))).FullName;
             File.WriteAllText(Path.Combine(dir, "in.pdf"), "%PDF-1.4");
             var doc = new WfDocument(DateTime.Now)
