@@ -58,6 +58,7 @@ namespace Tests.ConvertEdit
             }
             finally
             {
+                System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", ServerQueue.Drive);
                 Directory.Delete(drive, true);
             }
             string page = Path.Combine(m_Server.Documents.DocumentProcessedDirectory(document.Id), document.DiskDocument.DiskFiles[0].ProcessedFileName);
