@@ -366,7 +366,7 @@ namespace PDFXCoreAPI.Engine
                 {
                     bitmap.UnlockBits(data);
                 }
-                using (var graphics = Graphics.FromHdc(Handles.Widen(hDC)))
+                using (var graphics = Graphics.FromHdc(Handles.Widen(hDC, Handles.Hdc)))
                     graphics.DrawImageUnscaled(bitmap, pDestRect.left, pDestRect.top);
             }
         }

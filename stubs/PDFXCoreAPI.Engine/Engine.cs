@@ -11,7 +11,8 @@
 // - PDFObject and XForm_Handle's setter are not served (no caller of this product uses them).
 // - GDI handles (HDC, HBITMAP) reach the engine cut to 32 bits by the callers' (UInt32)IntPtr.ToInt32()
 //   casts; under 64-bit Mono they are libgdiplus pointers into malloc's memory, and Handles.Widen puts the
-//   upper half back where only one writable anonymous mapping can hold the lower half, else refuses the handle.
+//   upper half back where only one writable anonymous mapping can hold the lower half (of several, the places
+//   holding a malloc chunk of the handle's kind), else refuses the handle.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -122,7 +123,7 @@ namespace PDFXCoreAPI.Engine
         public IIXC_Page Page_CreateFromHBITMAP(uint hBitmap, uint hPalette)
         {
             // The bitmap keeps the handle's pixel format, so a black and white page stays gray when written.
-            return new IxcPage(Image.FromHbitmap(Handles.Widen(hBitmap)));
+            return new IxcPage(Image.FromHbitmap(Handles.Widen(hBitmap, Handles.Hbitmap)));
         }
     }
 
@@ -173,9 +174,11 @@ namespace PDFXCoreAPI.Engine
         /// <summary>
         /// A GDI handle the caller cut to 32 bits. Under 64-bit Mono an HDC or HBITMAP is a libgdiplus pointer
         /// into memory malloc gave, which lies in the heap or in an anonymous writable mapping; the upper half
-        /// is taken from the one such mapping that can hold the lower half. Where several could, it is refused.
+        /// is taken from the one such mapping that can hold the lower half. Where several could, only the places
+        /// whose malloc chunk (its size in the word before) is as large as that of a handle of the same kind made
+        /// here (sample) are kept; where still not one, it is refused.
         /// </summary>
-        internal static IntPtr Widen(uint handle)
+        internal static IntPtr Widen(uint handle, Lazy<long> sample)
         {
             if (IntPtr.Size == 4)
                 return new IntPtr(unchecked((int)handle));
@@ -191,16 +194,39 @@ namespace PDFXCoreAPI.Engine
                 for (var high = start >> 32; high <= (end - 1) >> 32; high++)
                 {
                     var candidate = high << 32 | handle;
-                    if (candidate >= start && candidate < end)
+                    if (candidate >= start + 8 && candidate < end)
                         candidates.Add(candidate);
                 }
             }
+            if (candidates.Count > 1)
+                candidates.RemoveWhere(candidate => ChunkSize(new IntPtr(unchecked((long)candidate))) != sample.Value);
             if (candidates.Count != 1)
                 throw new NotSupportedException("The GDI handle " + handle.ToString("x") + " was cut to 32 bits and " + candidates.Count + " places of this process could hold it.");
             foreach (var candidate in candidates)
                 return new IntPtr(unchecked((long)candidate));
             return IntPtr.Zero;
         }
+
+        static long ChunkSize(IntPtr pointer) => Marshal.ReadInt64(pointer, -8) & ~7L;
+
+        /// <summary>An HDC as Graphics.GetHdc gives it (libgdiplus: the graphics itself).</summary>
+        internal static readonly Lazy<long> Hdc = new Lazy<long>(() =>
+        {
+            using (var bitmap = new Bitmap(1, 1))
+            using (var graphics = Graphics.FromImage(bitmap))
+            {
+                var hdc = graphics.GetHdc();
+                try { return ChunkSize(hdc); }
+                finally { graphics.ReleaseHdc(hdc); }
+            }
+        });
+
+        /// <summary>An HBITMAP as Bitmap.GetHbitmap gives it (libgdiplus: a copy of the bitmap).</summary>
+        internal static readonly Lazy<long> Hbitmap = new Lazy<long>(() =>
+        {
+            using (var bitmap = new Bitmap(1, 1))
+                return ChunkSize(bitmap.GetHbitmap());
+        });
     }
 
     /// <summary>A PDF object value of the kinds the callers build and read: string or name, integer, dictionary, array.</summary>
