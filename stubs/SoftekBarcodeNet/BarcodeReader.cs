@@ -119,14 +119,15 @@ namespace SoftekBarcodeNet
             if (formats.Count == 0)
                 return 0;
 
-            var reader = new ZXing.BarcodeReader
+            // Each look takes a new reader: ZXing's reader, asked again with TryHarder set, found fewer codes on the page than a new one.
+            ZXing.BarcodeReader Reader(bool tryHarder) => new ZXing.BarcodeReader
             {
                 AutoRotate = (ScanDirection & ~1) != 0 || SkewedLinear || SkewedDatamatrix,
                 TryInverted = Photometric,
                 Options =
                 {
                     PossibleFormats = formats,
-                    TryHarder = !UseFastScan,
+                    TryHarder = tryHarder,
                     AssumeCode39CheckDigit = Code39Checksum,
                     UseCode39ExtendedMode = ExtendedCode39,
                     ReturnCodabarStartEnd = ShowCodabarStartStop != 0,
@@ -136,13 +137,10 @@ namespace SoftekBarcodeNet
             Result[] results;
             try
             {
-                results = Decode(reader, bitmap);
-                // A fast scan looks only near the middle of the page: when it finds nothing, look over the whole page.
-                if (results.Length == 0 && UseFastScan)
-                {
-                    reader.Options.TryHarder = true;
-                    results = Decode(reader, bitmap);
-                }
+                results = Decode(Reader(!UseFastScan), bitmap);
+                // A fast scan looks only near the middle of the page: when it finds fewer codes than asked for, look over the whole page.
+                if (UseFastScan && (MaxBarcodesPerPage <= 0 || results.Length < MaxBarcodesPerPage))
+                    results = Decode(Reader(true), bitmap);
             }
             catch (Exception)
             {

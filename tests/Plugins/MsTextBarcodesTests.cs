@@ -1,6 +1,7 @@
 using System;
 using System.Diagnostics;
 using System.IO;
+using System.Linq;
 using EvlaNia.Actions.Extract.Extract.Barcode;
 using EvlaNia.Actions.Extract.Extract.Text;
 using EvlaNia.Controls;
@@ -62,42 +63,48 @@ namespace Tests.Plugins
         }
 
         [Fact]
-        public void ReadBarcodesReadsTheCode128AtTheTopOfThePage()
+        public void ReadBarcodesReadsTheCode128AtTheTopOfThePageAndTheQrCodeBelowIt()
         {
             // A Code 128 drawn by ZXing, 400 x 100 px, as an 8-bit gray image over 200 x 15 pt at the top of the page,
-            // away from the rows a fast scan (the default settings) looks at first.
-            var matrix = new ZXing.OneD.Code128Writer().encode("ORDER-4711", ZXing.BarcodeFormat.CODE_128, 400, 100);
-            var pixels = new char[400 * 100];
-            for (int y = 0; y < 100; y++)
-                for (int x = 0; x < 400; x++)
-                    pixels[y * 400 + x] = matrix[x, y] ? '\0' : '\xff';
+            // away from the rows a fast scan (the default settings) looks at first, and a QR code lower down;
+            // with five codes a page asked for, the fast scan that finds the QR code alone still looks over the whole page.
             string pdf = Path.Combine(directory, "barcode.pdf");
-            File.WriteAllBytes(pdf, Pdf("q 200 0 0 15 0 85 cm /Im1 Do Q", "/XObject << /Im1 5 0 R >>",
-                "<< /Type /XObject /Subtype /Image /Width 400 /Height 100 /ColorSpace /DeviceGray /BitsPerComponent 8 /Length 40000 >>\nstream\n" + new string(pixels) + "\nendstream"));
+            File.WriteAllBytes(pdf, Pdf("q 200 0 0 15 0 85 cm /Im1 Do Q q 60 0 0 60 130 5 cm /Im2 Do Q", "/XObject << /Im1 5 0 R /Im2 6 0 R >>",
+                GrayImage(new ZXing.OneD.Code128Writer().encode("ORDER-4711", ZXing.BarcodeFormat.CODE_128, 400, 100)),
+                GrayImage(new ZXing.QrCode.QRCodeWriter().encode("https://example.com/doc/4711?p=2", ZXing.BarcodeFormat.QR_CODE, 120, 120))));
 
-            ExtractRuleExtractBarcode.Apply(directory, "7", pdf, 200, "1", new ImageSelection(), new SoftekSettings(), false);
+            ExtractRuleExtractBarcode.Apply(directory, "7", pdf, 200, "1", new ImageSelection(), new SoftekSettings { MaxBarcodesPerPage = 5 }, false);
 
             using (var reader = new TextDeserializer(Path.Combine(directory, "Results.CBMSOrganize")))
             {
                 Assert.Equal(1, reader.ReadInt32());
-                Assert.Equal("ORDER-4711", reader.Read<EvlaNia.Text.Block>().Text());
+                Assert.Equal("ORDER-4711 https://example.com/doc/4711?p=2", reader.Read<EvlaNia.Text.Block>().Text());
             }
+        }
+
+        /// <summary>A PDF image object of the matrix, black on white, 8-bit gray.</summary>
+        static string GrayImage(ZXing.Common.BitMatrix matrix)
+        {
+            var pixels = new char[matrix.Width * matrix.Height];
+            for (int y = 0; y < matrix.Height; y++)
+                for (int x = 0; x < matrix.Width; x++)
+                    pixels[y * matrix.Width + x] = matrix[x, y] ? '\0' : '\xff';
+            return "<< /Type /XObject /Subtype /Image /Width " + matrix.Width + " /Height " + matrix.Height + " /ColorSpace /DeviceGray /BitsPerComponent 8 /Length " + pixels.Length + " >>\nstream\n" + new string(pixels) + "\nendstream";
         }
 
         /// <summary>A one-page PDF holding the given line in Helvetica.</summary>
         static byte[] TextPdf(string line) => Pdf("BT /F1 12 Tf 20 50 Td (" + line + ") Tj ET", "/Font << /F1 5 0 R >>", "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>");
 
-        /// <summary>A one-page PDF (200 x 100 pt) drawing the content with the resources, object 5 the last.</summary>
-        static byte[] Pdf(string content, string resources, string object5)
+        /// <summary>A one-page PDF (200 x 100 pt) drawing the content with the resources, objects 5 on the last.</summary>
+        static byte[] Pdf(string content, string resources, params string[] resourceObjects)
         {
-            string[] objects =
+            string[] objects = new[]
             {
                 "<< /Type /Catalog /Pages 2 0 R >>",
                 "<< /Type /Pages /Kids [3 0 R] /Count 1 >>",
                 "<< /Type /Page /Parent 2 0 R /MediaBox [0 0 200 100] /Resources << " + resources + " >> /Contents 4 0 R >>",
                 "<< /Length " + content.Length + " >>\nstream\n" + content + "\nendstream",
-                object5
-            };
+            }.Concat(resourceObjects).ToArray();
             var pdf = new System.Text.StringBuilder("%PDF-1.4\n");
             var offsets = new System.Collections.Generic.List<int>();
             for (int i = 0; i < objects.Length; i++)
