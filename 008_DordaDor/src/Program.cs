@@ -78,9 +78,9 @@ namespace DordaDor
         static string ModuleDataDataDirectory(string param)
         {
             // The name is compared in lower case, so any casing of "MetaServer" gets the fixed
-            // path.
+            // path, below the folder named by DORRENIA_DRIVE where it is set, as the server's.
             if ("metaserver" == param.ToLower())
-                return "C:\\DorreNia\\MsData";
+                return null == Environment.GetEnvironmentVariable("DORRENIA_DRIVE") ? "C:\\DorreNia\\MsData" : Path.Combine(Environment.GetEnvironmentVariable("DORRENIA_DRIVE"), "DorreNia", "MsData");
             return Path.Combine(ModuleDataDirectory(param), "Data");
         }
 

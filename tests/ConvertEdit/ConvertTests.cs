@@ -44,20 +44,25 @@ namespace Tests.ConvertEdit
             string path = Path.Combine(directory, name);
             using (var writer = new PdfWriter(path))
                 for (int page = 0; page < pages; page++)
-                    using (var bitmap = new Bitmap(850, 1100, PixelFormat.Format24bppRgb))
-                    {
-                        bitmap.SetResolution(100, 100);
-                        using (var g = Graphics.FromImage(bitmap))
-                        using (var font = new Font(FontFamily.GenericSansSerif, 28))
-                        {
-                            g.Clear(Color.FromArgb(235, 232, 225));
-                            g.DrawString("INVOICE " + (page + 1), font, Brushes.Black, 80, 100);
-                            g.DrawString("Total due 1234.56", font, Brushes.Black, 80, 300);
-                            g.FillEllipse(Brushes.Red, 500, 700, 200, 200);
-                        }
+                    using (var bitmap = ScannedPage(page))
                         writer.WriteImage(bitmap, 80);
-                    }
             return path;
+        }
+
+        /// <summary>The given page of the scanned invoice Scan writes, 850 x 1100 px at 100 dpi.</summary>
+        internal static Bitmap ScannedPage(int page)
+        {
+            var bitmap = new Bitmap(850, 1100, PixelFormat.Format24bppRgb);
+            bitmap.SetResolution(100, 100);
+            using (var g = Graphics.FromImage(bitmap))
+            using (var font = new Font(FontFamily.GenericSansSerif, 28))
+            {
+                g.Clear(Color.FromArgb(235, 232, 225));
+                g.DrawString("INVOICE " + (page + 1), font, Brushes.Black, 80, 100);
+                g.DrawString("Total due 1234.56", font, Brushes.Black, 80, 300);
+                g.FillEllipse(Brushes.Red, 500, 700, 200, 200);
+            }
+            return bitmap;
         }
 
         internal static int PageCount(string pdfFileName)

@@ -25,12 +25,14 @@ namespace Tests.Server
         internal static readonly string Drive = Path.Combine(Path.GetTempPath(), "server-" + Guid.NewGuid().ToString("N"));
         internal readonly string Root = Path.Combine(Drive, Guid.NewGuid().ToString("N"));
         internal readonly string WorkflowsDirectory;
-        internal DocumentManager Documents { get; private set; }
+        internal DocumentManager Documents { get; set; }
         internal WorkflowManager Workflows { get; private set; }
 
         internal ServerQueue()
         {
             System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", Drive);
+            // Read here, so that a test moving the drive for a while does not leave them on its own.
+            _ = MetaServer.ServerSettings.Instance;
             WorkflowsDirectory = Directory.CreateDirectory(Path.Combine(Root, "Workflows")).FullName;
         }
 

@@ -56,7 +56,7 @@ namespace EvlaNia.Environment
         case SpecialName.ModuleDataDataDirectory:
           // The module name "metaserver", in any case, maps to a fixed drive folder instead of the
           // common application data tree.
-          return ("metaserver" == param.ToLower()) ? Drive + "\\DorreNia\\MsData" : System.IO.Path.Combine(GetSpecialName(SpecialName.ModuleDataDirectory, param), @"Data");
+          return ("metaserver" == param.ToLower()) ? (null == System.Environment.GetEnvironmentVariable("DORRENIA_DRIVE") ? "C:\\DorreNia\\MsData" : System.IO.Path.Combine(Drive, "DorreNia", "MsData")) : System.IO.Path.Combine(GetSpecialName(SpecialName.ModuleDataDirectory, param), @"Data");
         case SpecialName.ModuleTempDirectory:
           var moduleTempDirectory = System.IO.Path.Combine(System.IO.Path.GetTempPath(), param);
           Utilities.CreateDirectory(moduleTempDirectory);

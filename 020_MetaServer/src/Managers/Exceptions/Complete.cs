@@ -72,7 +72,7 @@ namespace MetaServer.Environment
                         // comparison ignores case. Any other module resolves through the
                         // server-drive path.
                         if ((param.ToLower() == "metaserver"))
-                            return Drive + "\\DorreNia\\MsData";
+                            return null == System.Environment.GetEnvironmentVariable("DORRENIA_DRIVE") ? "C:\\DorreNia\\MsData" : System.IO.Path.Combine(Drive, "DorreNia", "MsData");
                         else
                             return GetSpecialName(SpecialName.ModuleLongDataDataDirectory, param);
                     }
