@@ -132,7 +132,7 @@ namespace Tests.EvlaNiaCore
             System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", m_Directory);
             try
             {
-                Assert.Equal(m_Directory + "\\DorreNia\\MsData", MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ModuleDataDataDirectory, "MetaServer"));
+                Assert.Equal(Path.Combine(m_Directory, "DorreNia", "MsData"), MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ModuleDataDataDirectory, "MetaServer"));
                 Assert.Equal(Path.Combine(Path.Combine(m_Directory, "ProgramData"), "DorreNia\\Programs", "Admin"), MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ModuleDataDirectory, "Admin"));
                 string temp = MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ModuleTempDirectory, "core-knot-temp");
                 Assert.True(Directory.Exists(temp));
