@@ -95,7 +95,7 @@ namespace Tests.Plugins
         /// <summary>A one-page PDF holding the given line in Helvetica.</summary>
         static byte[] TextPdf(string line) => Pdf("BT /F1 12 Tf 20 50 Td (" + line + ") Tj ET", "/Font << /F1 5 0 R >>", "<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>");
 
-        /// <summary>A one-page PDF (200 x 100 pt) drawing the content with the resources, objects 5 on the last.</summary>
+        /// <summary>A one-page PDF (200 x 100 pt) drawing the content with the resources, the resource objects numbered from 5 on.</summary>
         static byte[] Pdf(string content, string resources, params string[] resourceObjects)
         {
             string[] objects = new[]

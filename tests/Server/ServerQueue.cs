@@ -31,7 +31,8 @@ namespace Tests.Server
         internal ServerQueue()
         {
             System.Environment.SetEnvironmentVariable("DORRENIA_DRIVE", Drive);
-            // Read here, so that a test moving the drive for a while does not leave them on its own.
+            // The server's settings are read here, on the drive that stays, so that a test moving the drive for a while
+            // does not leave them in a folder it deletes.
             _ = MetaServer.ServerSettings.Instance;
             WorkflowsDirectory = Directory.CreateDirectory(Path.Combine(Root, "Workflows")).FullName;
         }
