@@ -70,18 +70,6 @@ namespace Tests.Exports
             m_ServerQueue.Dispose();
         }
 
-        /// <summary>
-        /// The screen on a thread of its own that gets no WinForms synchronization context: under Mono a server call made on a
-        /// window's thread can wait for itself (see README), and the screen's call then ends only at its timeout.
-        /// </summary>
-        private static void WithoutSynchronizationContext(Action open) => ServerQueue.OnOwnThread(() =>
-        {
-            bool autoInstall = System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall;
-            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
-            try { open(); }
-            finally { System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = autoInstall; }
-        });
-
         [Fact]
         public void WorkflowScreenListsTheServersWorkflowsAndKeepsWhatIsSet()
         {
@@ -90,7 +78,7 @@ namespace Tests.Exports
                 new IActionSettings[] { new ImportFromWorkflowSettings { NextActionOffsets = new[] { new int[0], new int[0] } } });
             m_ServerQueue.WriteWorkflow(target);
             ServerQueue.LoadBehindTheGate(target);
-            WithoutSynchronizationContext(() => KeepsWhatIsSetOnceListed(new ExportToWorkflowSettings { Description = "Archive", WorkflowId = target.WorkflowId, WorkflowName = "Archive",
+            ServerQueue.WithoutSynchronizationContext(() => KeepsWhatIsSetOnceListed(new ExportToWorkflowSettings { Description = "Archive", WorkflowId = target.WorkflowId, WorkflowName = "Archive",
                 FieldMapping = new Dictionary<string, string[]> { [reference.Id.ToString()] = Formula }, NextActionOffsets = new[] { new int[0], new int[0] } },
                 s => new ExportToWorkflowSetupDialog(App, s, "11", m_ServerInfo, Guid.NewGuid(), "Invoices", SetupScreenTests.Fields), "lstWorkflow"));
         }
@@ -113,7 +101,7 @@ namespace Tests.Exports
                 new BoxManager(boxDirectory);
                 BoxExportTests.SignIn();
                 ClientsFromTheProgramsConfiguration();
-                WithoutSynchronizationContext(() => KeepsWhatIsSetOnceListed(new ExportToBoxSettings { Description = "Invoices", UserName = "scanner@example.test", TimeoutSeconds = 30, FileSource = 16, FolderPath = "All Files/Invoices",
+                ServerQueue.WithoutSynchronizationContext(() => KeepsWhatIsSetOnceListed(new ExportToBoxSettings { Description = "Invoices", UserName = "scanner@example.test", TimeoutSeconds = 30, FileSource = 16, FolderPath = "All Files/Invoices",
                     DocumentName = Formula, DocumentDescription = Formula, TemplateId = "invoice", FieldMapping = new Dictionary<string, string[]> { ["invoiceNumber"] = Formula },
                     DocumentLink = SetupScreenTests.Invoice.Id, Company = false, NextActionOffsets = new[] { new int[0], new int[0] } },
                     s =>
@@ -136,7 +124,7 @@ namespace Tests.Exports
         [Fact]
         public void RestApiScreenOpensWithTheServersInfoAndKeepsWhatIsSet()
         {
-            WithoutSynchronizationContext(() => KeepsWhatIsSet(new EvlaNia.Actions.ExportToRestApi.ExportToRestApiSettings { Description = "Invoices", FileSource = 16, StopOnError = false, Log = true, NextActionOffsets = new[] { new int[0], new int[0], new int[0] } },
+            ServerQueue.WithoutSynchronizationContext(() => KeepsWhatIsSet(new EvlaNia.Actions.ExportToRestApi.ExportToRestApiSettings { Description = "Invoices", FileSource = 16, StopOnError = false, Log = true, NextActionOffsets = new[] { new int[0], new int[0], new int[0] } },
                 s => new EvlaNia.Actions.ExportToRestApi.ExportToRestApiSetupDialog(App, s, "13", m_ServerInfo, new string[0], Guid.NewGuid(), "Invoices", new string[0], 0, "A4", 80,
                     new EvlaNia.Actions.Fields { AllFields = SetupScreenTests.Fields })));
         }

@@ -102,11 +102,8 @@ namespace Tests.Extract
                         (() => Text(azureForm), () => new ExtractRuleExtractAzureFormSetupDialog(appSettings, azureForm, "2", serverInfo, workflowId, new string[0], 0, "A4", 80, fields, true, 0)),
                         (() => Text(azureForm.ExtractAzureForm) + Text(azureForm.ExtractAzureFormSetupSettings), () => new ExtractAzureFormSetupDialog(appSettings, azureForm.ExtractAzureForm, azureForm.ExtractAzureFormSetupSettings, serverInfo, workflowId, new string[0], 0, "A4", 80, fields, true)),
                     };
-                    // Under Mono a server call made on a window's thread can wait for itself until its timeout (see README):
-                    // the screens open on a thread of their own that gets no WinForms synchronization context.
-                    WindowsFormsSynchronizationContext.AutoInstall = false;
                     string[][] kept = null;
-                    ServerQueue.OnOwnThread(() => kept = screens.Select(screen =>
+                    ServerQueue.WithoutSynchronizationContext(() => kept = screens.Select(screen =>
                     {
                         string before = screen.Settings();
                         using (Form dialog = screen.Open())

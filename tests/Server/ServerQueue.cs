@@ -178,5 +178,17 @@ namespace Tests.Server
             if (null != error)
                 throw error;
         }
+
+        /// <summary>
+        /// The screen on a thread of its own that gets no WinForms synchronization context: under Mono a server call made on a
+        /// window's thread can wait for itself (see README), and the screen's call then ends only at its timeout.
+        /// </summary>
+        internal static void WithoutSynchronizationContext(Action open) => OnOwnThread(() =>
+        {
+            bool autoInstall = System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall;
+            System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
+            try { open(); }
+            finally { System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = autoInstall; }
+        });
     }
 }
