@@ -173,14 +173,14 @@ namespace ArchiveLinkRFC
         }
 
         /// <summary>
-        /// Fixed-width key: type padded right to 3, number left to 25 with spaces, version to 2 and
-        /// part to 3 with zeros, e.g. "DRW", "123", "0", "0" gives "DRW" + 22 spaces + "123" + "00"
+        /// Fixed-width key: type padded right to 3, number right to 25 with spaces, version to 2 and
+        /// part to 3 with zeros, e.g. "DRW", "123", "0", "0" gives "DRW" + "123" + 22 spaces + "00"
         /// + "000". No argument may be null.
         /// </summary>
         private static string FormatDirKey(string docType, string docNumber, string docVersion, string docPart)
         {
             return docType.PadRight(3)
-                 + docNumber.PadLeft(25)
+                 + docNumber.PadRight(25)
                  + docVersion.PadLeft(2, '0')
                  + docPart.PadLeft(3, '0');
         }

@@ -131,7 +131,7 @@ namespace Tests.ArchiveLink
                 null, new List<DocumentObjectLink> { new DocumentObjectLink { ObjectType = "BUS2012", ObjectKey = "4500000001" } });
             Assert.Equal("DRW", result.DocumentType);
             Assert.Contains($"100\tDRW\t{result.DocumentNumber}\t00\t000\tdrawing\t", f.Table("DRAW"));
-            Assert.Contains($"100\tA008\tBUS2012\t4500000001\tDMS_PCD1\tDRW{result.DocumentNumber.PadLeft(25)}00000", f.Table("SRGBTBREL"));
+            Assert.Contains($"100\tA008\tBUS2012\t4500000001\tDMS_PCD1\tDRW{result.DocumentNumber.PadRight(25)}00000", f.Table("SRGBTBREL"));
             Assert.Throws<Exception>(() => new BapiDocumentCreate2(f.Connect()).Create(new DocumentData { DocumentType = "" }));
         }
 
