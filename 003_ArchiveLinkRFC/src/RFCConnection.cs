@@ -65,10 +65,10 @@ namespace ArchiveLinkRFC
         public static RFCConnection GetDestination(string Client, string UserName, string Password, string Destination, int SystemNo, String GatewayHost, String GatewayService, String Language)
         {
 
-            // The destination name is the hex of the UTF-8 bytes of host, system number, client,
+            // The destination name is the hex of a SHA-256 hash of the UTF-8 bytes of host, system number, client,
             // user and password, so equal credentials reuse the same registered destination.
-            string repoName = BitConverter.ToString(global::System.Text.Encoding.UTF8.GetBytes(
-                Destination + SystemNo.ToString() + Client + UserName + Password));
+            string repoName = BitConverter.ToString(global::System.Security.Cryptography.SHA256.Create().ComputeHash(global::System.Text.Encoding.UTF8.GetBytes(
+                Destination + SystemNo.ToString() + Client + UserName + Password)));
 
             try
             {
