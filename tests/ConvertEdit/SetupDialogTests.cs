@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using EvlaNia.Actions.ApplyPageProcessing;
@@ -124,6 +125,42 @@ namespace Tests.ConvertEdit
             Assert.Equal(new object[] { "Stamp", 1, true }, new object[] { imprinter.Description, imprinter.Pages, imprinter.BottomEdge });
             Assert.Equal(new object[] { "Clean", true, 128 }, new object[] { vrs.Description, vrs.Crop, vrs.BlankDeleteLevel });
             Assert.Equal(new object[] { "Mono", "1-2", 140, true, 150 }, new object[] { bw.Description, bw.PageList, bw.Brightness, bw.ConvertText, bw.NotBelowDpi });
+        }
+
+        /// <summary>
+        /// The viewer screens' test folder: a folder with a document, then an empty one, chosen in turn.
+        /// </summary>
+        [Fact]
+        public void ViewerScreensTakeAnEmptyTestFolder()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "convert-edit-" + Guid.NewGuid().ToString("N"));
+            string full = Directory.CreateDirectory(Path.Combine(root, "full")).FullName;
+            string empty = Directory.CreateDirectory(Path.Combine(root, "empty")).FullName;
+            ConvertTests.Scan(full, "scan.pdf", 1);
+            try
+            {
+                foreach (Form dialog in new Form[]
+                {
+                    new ConvertToPdfMrcSetupDialog(App, new ConvertToPdfMrcSettings(), "2", Server, Guid.NewGuid(), "Workflow", new string[0], 0, "A4", 70, Fields, DateTime.Now, false),
+                    new EditVrsSetupDialog(App, new EditVrsSettings(), "6", Server, Guid.NewGuid(), "Workflow", new string[0], 0, "A4", 70, Fields, DateTime.Now, false),
+                    new ConvertToBwSetupDialog(App, new ConvertToBwSettings(), "7", Server, Guid.NewGuid(), new string[0], 0, "A4", 70, Fields),
+                    new EvlaNia.Actions.Extract.Extract.Barcode.ExtractRuleExtractBarcodeSetupDialog(App, new EvlaNia.Actions.Extract.Extract.Barcode.ExtractRuleExtractBarcode(), "8", Server, Guid.NewGuid(), "Workflow", new string[0], 0, "A4", 70, Fields, true, 0),
+                    new EvlaNia.Actions.Extract.Find.SelectedText.ExtractRuleFindSelectedTextSetupDialog(App, new EvlaNia.Actions.Extract.Find.SelectedText.ExtractRuleFindSelectedText(), "9", Server, Guid.NewGuid(), new string[0], 0, "A4", 70, Fields, true, 0),
+                    new EvlaNia.Actions.Extract.Extract.Text.ExtractRuleExtractTextSetupDialog(App, new EvlaNia.Actions.Extract.Extract.Text.ExtractRuleExtractText(), "10", Server, Guid.NewGuid(), new string[0], 0, "A4", 70, Fields, true, 0),
+                    new EvlaNia.Actions.Extract.Extract.TextHiAcc.ExtractRuleExtractTextHiAccSetupDialog(App, new EvlaNia.Actions.Extract.Extract.TextHiAcc.ExtractRuleExtractTextHiAcc(), "11", Server, Guid.NewGuid(), new string[0], 0, "A4", 70, Fields, true, 0),
+                    new EvlaNia.Actions.Extract.Extract.Mark.ExtractRuleExtractMarkSetupDialog(App, new EvlaNia.Actions.Extract.Extract.Mark.ExtractRuleExtractMark(), "12", Server, Guid.NewGuid(), "Workflow", new string[0], 0, "A4", 70, Fields, new EvlaNia.Actions.Extract.IExtractRule[0], true, 0),
+                    new EvlaNia.Actions.Extract.Extract.Azure.ExtractRuleAzureDropoutSetupDialog(App, new EvlaNia.Actions.Extract.Extract.Azure.ExtractRuleAzureDropoutSettings(), Server, Guid.NewGuid(), new string[0], 0, "A4", 70, Fields, true, 0),
+                    new EvlaNia.Actions.Validate.Fields.Hyperlink.ValidateHyperlinkSetupDialog(App, new EvlaNia.Actions.Validate.Fields.Hyperlink.ValidateHyperlink { FieldIds = new[] { Fields[0].Id } }, "1", Server, new EvlaNia.Actions.TestFolderSettings(), new string[0], 0, "A4", 70, Fields, Fields),
+                })
+                    using (dialog)
+                    {
+                        dialog.Show();
+                        var selectDirectory = dialog.GetType().GetMethod("SelectDirectory", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
+                        selectDirectory.Invoke(dialog, new object[] { full });
+                        selectDirectory.Invoke(dialog, new object[] { empty });
+                    }
+            }
+            finally { Directory.Delete(root, true); }
         }
     }
 }

@@ -255,7 +255,7 @@ namespace EvlaNia.Actions.ConvertToBw
 			if ( recreateFile )
 			{
 				m_TestFolder.File = string.Empty;
-				lstFile.SelectedIndex = 0;
+				lstFile.SelectedIndex = -1;
 				btnDocumentFirst.Enabled = btnDocumentPrevious.Enabled = btnDocumentNext.Enabled = btnDocumentLast.Enabled = btnDocumentGoTo.Enabled = false;
 				grpDocument.Text = "Document";
 				ClearPage();
@@ -370,6 +370,8 @@ namespace EvlaNia.Actions.ConvertToBw
 		void lstFile_SelectedIndexChanged( object sender, EventArgs e )
 		{
 			lstFile.Update();
+			if ( null == lstFile.SelectedItem )
+				return;
 
 			var fileName = ( (NumberedFileName) lstFile.SelectedItem ).FullFileName;
 

@@ -280,7 +280,7 @@ namespace EvlaNia.Actions.ConvertToPdfMrc
       {
         m_TestFolder.File = string.Empty;
 
-        lstFile.SelectedIndex = 0;
+        lstFile.SelectedIndex = -1;
 
         btnDocumentFirst.Enabled = btnDocumentPrevious.Enabled = btnDocumentNext.Enabled = btnDocumentLast.Enabled = btnDocumentGoTo.Enabled = false;
         grpDocument.Text = "Document";
@@ -406,6 +406,10 @@ namespace EvlaNia.Actions.ConvertToPdfMrc
     private void lstFile_SelectedIndexChanged(object sender, EventArgs e)
     {
       lstFile.Update();
+      if (lstFile.SelectedItem == null)
+      {
+        return;
+      }
       string fileName = ((NumberedFileName)lstFile.SelectedItem).FullFileName;
       grpDocument.Text = string.Format("Document {0} / {1}", 1 + lstFile.SelectedIndex, lstFile.Properties.Items.Count);
 

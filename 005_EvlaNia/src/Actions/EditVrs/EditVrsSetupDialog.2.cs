@@ -115,9 +115,10 @@ namespace EvlaNia.Actions.EditVrs
         private void lstFile_SelectedIndexChanged(object sender, EventArgs e)
         {
             lstFile.Update();
-
-            // Assumes an item is selected. A null SelectedItem would fail the cast before the
-            // guard below can run.
+            if (null == lstFile.SelectedItem)
+            {
+                return;
+            }
             string fullFileName = ((EvlaNia.Dialogs.NumberedFileName)lstFile.SelectedItem).FullFileName;
             grpDocument.Text =
                 string.Format("Document {0} / {1}", 1 + lstFile.SelectedIndex, lstFile.Properties.Items.Count);

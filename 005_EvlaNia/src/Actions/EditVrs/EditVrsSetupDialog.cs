@@ -678,7 +678,7 @@ namespace EvlaNia.Actions.EditVrs
 				//
 
 				m_TestFolder.File = string.Empty;
-				lstFile.SelectedIndex = 0;
+				lstFile.SelectedIndex = -1;
 				btnDocumentFirst.Enabled = btnDocumentPrevious.Enabled = btnDocumentNext.Enabled = btnDocumentLast.Enabled = btnDocumentGoTo.Enabled = false;
 				grpDocument.Text = "Document";
 

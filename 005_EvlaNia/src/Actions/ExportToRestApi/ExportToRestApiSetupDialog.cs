@@ -361,7 +361,7 @@ namespace EvlaNia.Actions.ExportToRestApi {
       if (selectFirst) {
         // Select default
         m_TestFolder.File=string.Empty;
-        lstFile.SelectedIndex=0;
+        lstFile.SelectedIndex=-1;
 
         btnDocumentFirst.Enabled=btnDocumentPrevious.Enabled=btnDocumentNext.Enabled=btnDocumentLast.Enabled=btnDocumentGoTo.Enabled=false;
         grpDocument.Text="Document";
@@ -397,6 +397,9 @@ namespace EvlaNia.Actions.ExportToRestApi {
 
     private void lstFile_SelectedIndexChanged(object sender, EventArgs e) {
       lstFile.Update();
+      if (null==lstFile.SelectedItem) {
+        return;
+      }
       string fileName=((NumberedFileName)lstFile.SelectedItem).FullFileName;
       grpDocument.Text=string.Format("Document {0} / {1}", 1+lstFile.SelectedIndex, lstFile.Properties.Items.Count);
       // The file is opened again only when the selection names a different file than the one the

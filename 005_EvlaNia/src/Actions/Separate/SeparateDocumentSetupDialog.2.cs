@@ -407,6 +407,10 @@ namespace EvlaNia.Actions.Separate
             // selected.
             ClearProcessedValues();
             lstFile.Update();
+            if (null == lstFile.SelectedItem)
+            {
+                return;
+            }
             string fileName = ((NumberedFileName)lstFile.SelectedItem).FullFileName;
             grpDocument.Text = $"Document {1 + lstFile.SelectedIndex} / {lstFile.Properties.Items.Count}";
             // Reselecting the same file (case-insensitive, as on Windows paths) leaves the open

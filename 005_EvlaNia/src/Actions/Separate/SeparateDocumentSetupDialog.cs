@@ -548,7 +548,7 @@ namespace EvlaNia.Actions.Separate
         // With no folder or no files the remembered file is reset and all document navigation is
         // disabled.
         m_AppSettings.TestFolder(m_WorkflowId).File = string.Empty;
-        lstFile.SelectedIndex = 0;
+        lstFile.SelectedIndex = -1;
         btnDocumentFirst.Enabled = btnDocumentPrevious.Enabled = btnDocumentNext.Enabled = btnDocumentLast.Enabled = btnDocumentGoTo.Enabled = false;
         grpDocument.Text = @"Document";
         ClearPage();

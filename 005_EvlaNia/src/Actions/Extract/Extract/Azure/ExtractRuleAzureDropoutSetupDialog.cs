@@ -279,7 +279,7 @@ namespace EvlaNia.Actions.Extract.Extract.Azure
 				
 				m_TestFolder.File = string.Empty;
 
-				lstFile.SelectedIndex = 0;
+				lstFile.SelectedIndex = -1;
 				btnDocumentLast.Enabled = btnDocumentGoTo.Enabled = btnDocumentNext.Enabled = btnDocumentPrevious.Enabled = btnDocumentFirst.Enabled = false;
 				grpDocument.Text = "Document";
 				ClearPage();
@@ -409,6 +409,10 @@ namespace EvlaNia.Actions.Extract.Extract.Azure
 		private void lstFile_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			lstFile.Update();
+			if(null == lstFile.SelectedItem)
+			{
+				return;
+			}
 			string file = ((NumberedFileName) lstFile.SelectedItem).FullFileName;
 
 			grpDocument.Text = $"Document {1 + lstFile.SelectedIndex} / {lstFile.Properties.Items.Count}";

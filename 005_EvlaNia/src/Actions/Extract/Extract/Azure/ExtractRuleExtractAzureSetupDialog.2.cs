@@ -186,6 +186,10 @@ namespace EvlaNia.Actions.Extract.Extract.Azure
         private void lstFile_SelectedIndexChanged(object sender, EventArgs e)
         {
             lstFile.Update();
+            if (null == lstFile.SelectedItem)
+            {
+                return;
+            }
             string fileName = ((NumberedFileName)lstFile.SelectedItem).FullFileName;
             grpDocument.Text = string.Format("Document {0} / {1}", 1 + lstFile.SelectedIndex, lstFile.Properties.Items.Count);
             // Reopens only when the file really changes. Selecting the same file again keeps the

@@ -313,7 +313,7 @@ namespace EvlaNia.Actions.Extract.Extract.Azure
                 // When the folder is missing or empty, the remembered file is cleared and document
                 // navigation is turned off, so no stale page stays on screen.
                 m_TestFolder.File = string.Empty;
-                lstFile.SelectedIndex = 0;
+                lstFile.SelectedIndex = -1;
                 btnDocumentNext.Enabled = btnDocumentPrevious.Enabled = btnDocumentFirst.Enabled =
                 btnDocumentLast.Enabled = btnDocumentGoTo.Enabled = false;
                 grpDocument.Text = "Document";

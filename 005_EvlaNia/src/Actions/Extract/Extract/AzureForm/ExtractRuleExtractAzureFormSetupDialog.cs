@@ -320,7 +320,7 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm
 			if (fileChangedWithinSameDirectory)
 			{
 				m_TestFolder.File = String.Empty;
-				lstFile.SelectedIndex = 0;
+				lstFile.SelectedIndex = -1;
 				btnDocumentFirst.Enabled = btnDocumentPrevious.Enabled = btnDocumentNext.Enabled = btnDocumentLast.Enabled = btnDocumentGoTo.Enabled = false;
 				grpDocument.Text = "Document";
 
@@ -440,6 +440,10 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm
 		{
 			ClearProcessedValues();
 			lstFile.Update();
+			if (null == lstFile.SelectedItem)
+			{
+				return;
+			}
 
 			var fileName = ((NumberedFileName)lstFile.SelectedItem).FullFileName;
 			grpDocument.Text = string.Format("Document {0} / {1}", 1 + lstFile.SelectedIndex, lstFile.Properties.Items.Count);

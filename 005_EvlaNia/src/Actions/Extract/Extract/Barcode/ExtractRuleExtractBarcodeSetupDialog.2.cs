@@ -168,7 +168,7 @@ namespace EvlaNia.Actions.Extract.Extract.Barcode
                 if (empty)
                 {
                     m_TestFolder.File = String.Empty;
-                    lstFile.SelectedIndex = 0;
+                    lstFile.SelectedIndex = -1;
                     btnDocumentFirst.Enabled = btnDocumentPrevious.Enabled = btnDocumentNext.Enabled = btnDocumentLast.Enabled = btnDocumentGoTo.Enabled = false;
                     grpDocument.Text = "Document";
                     ClearPage();
@@ -390,6 +390,10 @@ namespace EvlaNia.Actions.Extract.Extract.Barcode
         private void lstFile_SelectedIndexChanged(object sender, EventArgs e)
         {
             lstFile.Update();
+            if (null == lstFile.SelectedItem)
+            {
+                return;
+            }
 
             string file = ((NumberedFileName)lstFile.SelectedItem).FullFileName;
             grpDocument.Text = String.Format("Document {0} / {1}", 1 + lstFile.SelectedIndex, lstFile.Properties.Items.Count);

@@ -156,6 +156,10 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
         private void lstFile_SelectedIndexChanged(object sender, EventArgs e)
         {
             lstFile.Update();
+            if (null == lstFile.SelectedItem)
+            {
+                return;
+            }
             var fileName = ((NumberedFileName)lstFile.SelectedItem).FullFileName;
             grpDocument.Text = string.Format("Document {0} / {1}", 1 + lstFile.SelectedIndex, lstFile.Properties.Items.Count);
             // The file is reopened only when the selection really changes to another file,

@@ -551,12 +551,12 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
                     }
                 }
 
-                // No files leaves a single placeholder item. Navigation is disabled, the page view
+                // No files leaves the list empty. Navigation is disabled, the page view
                 // is cleared and the open document is released.
                 if (none)
                 {
                     m_TestFolder.File = string.Empty;
-                    lstFile.SelectedIndex = 0; // this will be the "no-files" item
+                    lstFile.SelectedIndex = -1;
                     btnDocumentFirst.Enabled = btnDocumentPrevious.Enabled = btnDocumentNext.Enabled = btnDocumentLast.Enabled = btnDocumentGoTo.Enabled = false;
                     grpDocument.Text = "Document";
                     ClearPage();

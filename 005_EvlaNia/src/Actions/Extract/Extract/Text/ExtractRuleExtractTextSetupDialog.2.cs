@@ -200,8 +200,8 @@ namespace EvlaNia.Actions.Extract.Extract.Text
         private void lstFile_SelectedIndexChanged(object sender, EventArgs e)
         {
             lstFile.Update();
-            // This assumes a selection exists. A SelectedIndex of -1 would leave SelectedItem
-            // null.
+            if (null == lstFile.SelectedItem)
+                return;
             var fileName = ((NumberedFileName)lstFile.SelectedItem).FullFileName;
 
             grpDocument.Text = string.Format(@"Document {0} / {1}", 1 + lstFile.SelectedIndex, lstFile.Properties.Items.Count);

@@ -728,7 +728,7 @@ namespace EvlaNia.Actions.Extract.Extract.Text
             if (moveFirst)
             {
                 this.m_TestFolder.File = string.Empty;
-                this.lstFile.SelectedIndex = 0;
+                this.lstFile.SelectedIndex = -1;
                 this.btnDocumentLast.Enabled = this.btnDocumentGoTo.Enabled = this.btnDocumentNext.Enabled = this.btnDocumentPrevious.Enabled = this.btnDocumentFirst.Enabled = false;
                  this.grpDocument.Text = "Document";
                 this.ClearPage();

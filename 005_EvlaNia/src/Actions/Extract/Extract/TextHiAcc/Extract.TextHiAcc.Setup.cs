@@ -549,7 +549,7 @@ namespace EvlaNia.Actions.Extract.Extract.TextHiAcc
             if (!flag)
                 return;
             this.m_TestFolder.File = string.Empty;
-            this.lstFile.SelectedIndex = 0;
+            this.lstFile.SelectedIndex = -1;
             this.btnDocumentFirst.Enabled = this.btnDocumentPrevious.Enabled = this.btnDocumentNext.Enabled = this.btnDocumentLast.Enabled = this.btnDocumentGoTo.Enabled = false;
             this.grpDocument.Text = "Document";
             this.ClearPage();

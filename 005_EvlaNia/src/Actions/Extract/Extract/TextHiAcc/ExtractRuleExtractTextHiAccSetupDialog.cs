@@ -173,6 +173,10 @@ namespace EvlaNia.Actions.Extract.Extract.TextHiAcc
         private void lstFile_SelectedIndexChanged(object sender, EventArgs e)
         {
             lstFile.Update();
+            if (null == lstFile.SelectedItem)
+            {
+                return;
+            }
             var fileName = (lstFile.SelectedItem as EvlaNia.Dialogs.NumberedFileName).FullFileName;
             grpDocument.Text = $"Document {1 + lstFile.SelectedIndex} / {lstFile.Properties.Items.Count}";
             // Reselecting the file already open leaves the browser and page untouched and only

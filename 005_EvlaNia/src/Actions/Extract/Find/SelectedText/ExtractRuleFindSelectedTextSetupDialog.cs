@@ -184,7 +184,7 @@ namespace EvlaNia.Actions.Extract.Find.SelectedText {
 			// cleared.
 			if (reset) {
 				m_TestFolder.File = string.Empty;
-				lstFile.SelectedIndex = 0;
+				lstFile.SelectedIndex = -1;
 				btnDocumentFirst.Enabled = btnDocumentPrevious.Enabled = btnDocumentNext.Enabled = btnDocumentLast.Enabled = btnDocumentGoTo.Enabled = false;
 				grpDocument.Text = "Document";
 				ClearPage();
@@ -366,6 +366,7 @@ namespace EvlaNia.Actions.Extract.Find.SelectedText {
 
 		private void lstFile_SelectedIndexChanged(object sender, EventArgs e) {
 			lstFile.Update();
+			if (null == lstFile.SelectedItem) return;
 			var fileName = (lstFile.SelectedItem as NumberedFileName).FullFileName;
 			grpDocument.Text = string.Format("Document {0} / {1}", 1 + lstFile.SelectedIndex, lstFile.Properties.Items.Count);
 			// The file is reopened only when the selection names a different file, ignoring case.

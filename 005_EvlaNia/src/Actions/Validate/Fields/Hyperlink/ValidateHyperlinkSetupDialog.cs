@@ -407,7 +407,7 @@ namespace EvlaNia.Actions.Validate.Fields.Hyperlink
             if ( page )
             {
                 m_TestFolder.File           = string.Empty;
-                lstFile.SelectedIndex       = 0;
+                lstFile.SelectedIndex       = -1;
                 btnDocumentLast.Enabled     = btnDocumentGoTo.Enabled = btnDocumentNext.Enabled = btnDocumentPrevious.Enabled = btnDocumentFirst.Enabled = false;
                 grpDocument.Text            = @"Document";
                 ClearPage();
@@ -606,6 +606,8 @@ namespace EvlaNia.Actions.Validate.Fields.Hyperlink
         private void lstFile_SelectedIndexChanged(object sender, EventArgs e)
         {
             lstFile.Update();
+            if ( null == lstFile.SelectedItem )
+                return;
             string name                     = ((Dialogs.NumberedFileName)lstFile.SelectedItem).FullFileName;
             grpDocument.Text                = string.Format("Document {0} / {1}", ( 1 + lstFile.SelectedIndex ), lstFile.Properties.Items.Count);
 
