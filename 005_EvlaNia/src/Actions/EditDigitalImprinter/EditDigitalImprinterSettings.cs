@@ -503,7 +503,7 @@ namespace EvlaNia.Actions.EditDigitalImprinter
 			string[] pageImprints, float[] textMarginsCm, string[] pageQrCodes, float[] qrMarginsCm, int qrSize,
 			System.Drawing.Color qrColor)
 		{
-			string progressFileName = System.IO.Path.Combine(documentActionTempDirectory, "ConvertToImagePdf.ZALSANORProgress");
+			string progressFileName = System.IO.Path.Combine(documentActionTempDirectory, "EditDigitalImprinter.ZALSANORProgress");
 			string imprintedPdfFileName = ImprintedPages(pdfFileName, jpegQuality,
 				pageImprints, textMarginsCm, pageQrCodes, qrMarginsCm, qrSize, qrColor, progressFileName,
 				this);
