@@ -54,6 +54,24 @@ namespace Tests.Plugins
             finally { File.Delete(installed); }
         }
 
+        /// <summary>The action's page list (all pages) is sent in batches and stays as it was for the next document.</summary>
+        [Fact]
+        public void EditVrsKeepsTheActionsPageList()
+        {
+            string pdf = Path.Combine(directory, "scan.pdf");
+            File.WriteAllBytes(pdf, ScanPdf());
+            string installed = Path.Combine(Environment.CurrentDirectory, "VRSSDKRTUninstaller.exe");
+            File.WriteAllBytes(installed, new byte[0]);
+            try
+            {
+                var settings = new EditVrsSettings { PrepareForVrs = new PrepareForVrsSettings { PageList = "" } };
+                settings.ApplyEditVrs(pdf, 1, "7", directory, new VrsEngineState(Path.Combine(directory, "worker")), false, out int pageCount, out string tif, out InputImageInfo info);
+
+                Assert.Equal("", settings.PrepareForVrs.PageList);
+            }
+            finally { File.Delete(installed); }
+        }
+
         /// <summary>A one-page PDF whose page is an 8-bit gray scan, 200 x 100 px over 100 x 50 pt.</summary>
         static byte[] ScanPdf()
         {

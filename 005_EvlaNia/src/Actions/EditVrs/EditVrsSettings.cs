@@ -413,15 +413,21 @@ namespace EvlaNia.Actions.EditVrs {
             EditVrsResult vrsResult = new EditVrsResult();
             EditVrsSplitter splitter = new EditVrsSplitter(pdfPageIndicesToProcess, VrsEngine.VrsWorkerPdfPageSplitSize);
             VrsSplit vrsSplit = splitter.GetFirst();
-            while (vrsSplit != null) {
-                // This overwrites PageList on the settings object passed in for each batch.
-                // ApplyEditVrs passes this.PrepareForVrs, so after the loop that object holds the
-                // last batch's list, not the list it started with.
-                prepareForVrsSettings.PageList = vrsSplit.PageList;
-                vrsResult = EditVrsWait(prepareForVrsSettings, pdfFileName, processImageSettings, stringId, documentActionTempDirectory, vrsEngineState, preserveVrsOutputTiff, parallelMode);
-                // The pages deleted in this batch go back to the splitter before it picks the next
-                // batch. The loop ends only when the splitter returns null.
-                vrsSplit = splitter.GetNext(vrsResult?.Metadata?.DeletedPageIndexes);
+            var originalPageList = prepareForVrsSettings.PageList;
+            try {
+                while (vrsSplit != null) {
+                    // This overwrites PageList on the settings object passed in for each batch.
+                    // ApplyEditVrs passes this.PrepareForVrs, so the original list is put back
+                    // once the loop ends.
+                    prepareForVrsSettings.PageList = vrsSplit.PageList;
+                    vrsResult = EditVrsWait(prepareForVrsSettings, pdfFileName, processImageSettings, stringId, documentActionTempDirectory, vrsEngineState, preserveVrsOutputTiff, parallelMode);
+                    // The pages deleted in this batch go back to the splitter before it picks the next
+                    // batch. The loop ends only when the splitter returns null.
+                    vrsSplit = splitter.GetNext(vrsResult?.Metadata?.DeletedPageIndexes);
+                }
+            }
+            finally {
+                prepareForVrsSettings.PageList = originalPageList;
             }
             int[] deletedPageIndices = splitter.GetDeletedPageIndexes();
             // vrsResult holds only the last batch's result. Its metadata is then replaced with
