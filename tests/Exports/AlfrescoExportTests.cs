@@ -60,6 +60,35 @@ namespace Tests.Exports
         }
 
         [Fact]
+        public void AlfrescoDocumentExportedAgainIsUpdatedWithItsFields()
+        {
+            string file = Path.Combine(m_Directory, "4711.pdf");
+            var connector = new AlfrescoConnector();
+            try
+            {
+                connector.Open("", new Uri(m_Server.Url), "admin", "secret", AuthorizationMode.Ticket, 30);
+                ContentType contentType = connector.GetContentType("D:ex:invoice");
+                Aspect[] aspects = connector.GetAspects(new[] { "P:cm:titled" });
+                File.WriteAllText(file, "%PDF-1.4 invoice");
+                connector.UploadFile("doc-1", m_Directory, file, contentType, aspects, "/Invoices/4711.pdf", "application/pdf", "Invoice 4711",
+                    new Dictionary<string, string> { ["ex:number"] = "4711", ["cm:title"] = "Acme invoice" }, new string[0], false, 65536, false);
+                string firstId = m_Server.Find("/Invoices/4711.pdf").Id;
+                File.WriteAllText(file, "%PDF-1.4 invoice corrected");
+                connector.UploadFile("doc-2", m_Directory, file, contentType, aspects, "/Invoices/4711.pdf", "application/pdf", "Invoice 4711",
+                    new Dictionary<string, string> { ["ex:number"] = "4711-B", ["cm:title"] = "Acme invoice corrected" }, new string[0], false, 65536, false);
+                var stored = m_Server.Find("/Invoices/4711.pdf");
+                Assert.Equal(firstId, stored.Id);
+                Assert.Equal("%PDF-1.4 invoice corrected", Encoding.UTF8.GetString(stored.Content));
+                Assert.Equal("4711-B", stored.Properties["ex:number"]);
+                Assert.Equal("Acme invoice corrected", stored.Properties["cm:title"]);
+            }
+            finally
+            {
+                connector.Close();
+            }
+        }
+
+        [Fact]
         public void AlfrescoRefusesAWrongPassword()
         {
             Assert.ThrowsAny<Exception>(() => new AlfrescoConnector().Open("", new Uri(m_Server.Url), "admin", "wrong", AuthorizationMode.Ticket, 30));

@@ -537,13 +537,11 @@ namespace EvlaNia.Actions.ExportToAlfresco
         }
       }
 
-      bool folderExists = false;
+      bool folderCreated = false;
       for (int iFolder = firstFolder; iFolder < folderPath.Length; iFolder++)
       {
-        // A document lookup is needed only when no folder was walked. A folder that was just
-        // created or just traversed is searched later by GetDocumentContentLink, or the create
-        // path is used.
-        folderExists = true;
+        // A document lookup is skipped only when a folder had to be created, since a new folder
+        // holds no document yet.
         string folderName = folderPath[iFolder].Trim();
         if (0 < folderName.Length)
         {
@@ -558,6 +556,7 @@ namespace EvlaNia.Actions.ExportToAlfresco
           if (null == folderLink)
           {
             folderLink = CreateFolder(documentStringId, documentActionTempDirectory, container, command, folderName);
+            folderCreated = true;
           }
 
           command = folderLink;
@@ -566,7 +565,7 @@ namespace EvlaNia.Actions.ExportToAlfresco
       }
 
       string documentLink = null;
-      if (!folderExists)
+      if (!folderCreated)
       {
         if (string.IsNullOrEmpty(m_GetObjectByPath))
         {
@@ -638,7 +637,7 @@ namespace EvlaNia.Actions.ExportToAlfresco
         while (true)
         {
 
-          HttpStatusCode postCode = CreateDocument(documentStringId, documentActionTempDirectory, sourceFileName, command, contentType, aspects, targetDocumentName, alfrescoMimeType, alfrescoDescription, alfrescoIndexData, dateFormat, noChunk, chunkSize, checkOut);
+          HttpStatusCode postCode = CreateDocument(documentStringId, documentActionTempDirectory, sourceFileName, command, contentType, aspects, targetDocumentName, alfrescoMimeType, alfrescoDescription, new Dictionary<string, string>(alfrescoIndexData), dateFormat, noChunk, chunkSize, checkOut);
           if ((HttpStatusCode.Created == postCode) || (HttpStatusCode.OK == postCode))
           {
             // Report if successful after retrying
