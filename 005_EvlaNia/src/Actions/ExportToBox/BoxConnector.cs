@@ -373,7 +373,7 @@ namespace EvlaNia.Actions.ExportToBox
             str1 = boxFolder;
             // The walk resumes after the configured folder's segments. For example, boxFolder
             // "/A/B" splits into 3 parts, so path "/A/B/C" continues at "C".
-            index = boxFolder.Split('/').Length;
+            index = boxFolder.TrimEnd('/').Split('/').Length;
           }
           else
           {
@@ -390,7 +390,7 @@ namespace EvlaNia.Actions.ExportToBox
               }
               startFolderId = boxFolderId;
               str1 = boxFolder;
-              index = boxFolder.Split('/').Length;
+              index = boxFolder.TrimEnd('/').Split('/').Length;
             }
             catch (Exception ex)
             {
@@ -955,7 +955,7 @@ namespace EvlaNia.Actions.ExportToBox
     private static string Sha1(string fileName)
     {
       StringBuilder stringBuilder = new StringBuilder();
-      using (FileStream fileStream = new FileStream(fileName, FileMode.Open))
+      using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
       {
         using (BufferedStream inputStream = new BufferedStream((Stream) fileStream))
         {
