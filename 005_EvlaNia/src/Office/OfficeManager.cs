@@ -88,12 +88,12 @@ namespace EvlaNia.Office
 
         /// <summary>
         /// Mode 0 deletes all of the user's files and returns the .Tokens path; mode 2 returns
-        /// .MsalCache, any other mode .Tokens. Invalid path characters become hex entities, e.g.
-        /// '|' becomes "&amp;#x7c;".
+        /// .MsalCache, any other mode .Tokens. Invalid file name characters become hex entities,
+        /// e.g. '|' becomes "&amp;#x7c;".
         /// </summary>
         public string UserFileName(string userName, int mode)
         {
-            string userFile = $"User_{System.IO.Path.GetInvalidPathChars().Aggregate(userName, (current, ch) => current.Replace(ch.ToString(), $"&#x{(int)ch:x2};"))}";
+            string userFile = $"User_{System.IO.Path.GetInvalidFileNameChars().Aggregate(userName, (current, ch) => current.Replace(ch.ToString(), $"&#x{(int)ch:x2};"))}";
 
             if (0 == mode)
                 foreach (string tokenFile in Directory.GetFiles(OfficeDirectory, $"{userFile}.*", SearchOption.TopDirectoryOnly))
@@ -104,7 +104,7 @@ namespace EvlaNia.Office
 
         public string OldUserFileName(string userName)
         {
-            string userFile = $"User_{System.IO.Path.GetInvalidPathChars().Aggregate(userName, (current, ch) => current.Replace(ch.ToString(), $"&#x{(int)ch:x2};"))}";
+            string userFile = $"User_{System.IO.Path.GetInvalidFileNameChars().Aggregate(userName, (current, ch) => current.Replace(ch.ToString(), $"&#x{(int)ch:x2};"))}";
 
             return Path.Combine(OfficeDirectory, userFile + ".CBMSTokens");
         }

@@ -72,10 +72,10 @@ namespace MetaServer.Managers
 
         internal string UserFileName(string userName)
         {
-            // Each invalid path character in the user name is replaced by an &#x..; escape so it
-            // can be used in a file name.
+            // Each invalid file name character in the user name is replaced by an &#x..; escape so
+            // it can be used in a file name.
             return Path.Combine(GmailDirectory
-                , string.Format("User_{0}.CBMSTokens", Path.GetInvalidPathChars().Aggregate(userName, (current, ch) => current.Replace("" + ch, string.Format("&#x{0:x2};", (int)ch)))));
+                , string.Format("User_{0}.CBMSTokens", Path.GetInvalidFileNameChars().Aggregate(userName, (current, ch) => current.Replace("" + ch, string.Format("&#x{0:x2};", (int)ch)))));
         }
 
         /// <summary>

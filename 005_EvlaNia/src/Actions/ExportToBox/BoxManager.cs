@@ -85,9 +85,9 @@ namespace EvlaNia.Actions.ExportToBox
 
 		public string UserFileName(string userName)
 		{
-			// Each invalid path character becomes "&#x" plus at least two lowercase hex digits and
+			// Each invalid file name character becomes "&#x" plus at least two lowercase hex digits and
 			// ";". For example, "a|b" gives "User_a&#x7c;b.CBMSTokens".
-			return Path.Combine(BoxDirectory, $"User_{Path.GetInvalidPathChars().Aggregate(userName, (current, ch) => current.Replace(ch.ToString(), $"&#x{((int) ch):x2};"))}.CBMSTokens");
+			return Path.Combine(BoxDirectory, $"User_{Path.GetInvalidFileNameChars().Aggregate(userName, (current, ch) => current.Replace(ch.ToString(), $"&#x{((int) ch):x2};"))}.CBMSTokens");
 		}
 
 		public BoxUser BoxUser(string userName)
