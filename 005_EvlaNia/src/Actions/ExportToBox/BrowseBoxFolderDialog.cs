@@ -42,11 +42,20 @@ namespace EvlaNia.Actions.ExportToBox
 				MinimumSize = new System.Drawing.Size(Size.Width, Size.Height);
 				lstFolders.Nodes.Clear();
 
-				var entryNode = lstFolders.AppendNode(new object[] { m_Connection.MainFolder.Name }, (int) lstFolders.RootValue, m_Connection.MainFolder);
-				if (BoxConnector.GetFolders(m_Connection, (Folder) entryNode.Tag).Length > 0)
+				TreeListNode entryNode;
+				try
 				{
-					entryNode.HasChildren = true;
-					entryNode.Expanded = true;
+					entryNode = lstFolders.AppendNode(new object[] { m_Connection.MainFolder.Name }, (int) lstFolders.RootValue, m_Connection.MainFolder);
+					if (BoxConnector.GetFolders(m_Connection, (Folder) entryNode.Tag).Length > 0)
+					{
+						entryNode.HasChildren = true;
+						entryNode.Expanded = true;
+					}
+				}
+				catch (Exception ex)
+				{
+					XtraMessageBox.Show(this, ex.Message, Text);
+					return;
 				}
 				TreeListNode node = null;
 				// The first segment always maps to the root, whatever its name. For "All
