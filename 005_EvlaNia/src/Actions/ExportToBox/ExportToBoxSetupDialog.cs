@@ -149,9 +149,9 @@ namespace EvlaNia.Actions.ExportToBox
             // it back.
             m_FileSourceLabels = settings.FileSourceLabels.DeepCopy();
             txtFolder.Text = settings.FolderPath;
-            // m_Subfolder refers to the same object as settings.Subfolder, and SubfolderDialog
-            // receives that object.
-            m_Subfolder = settings.Subfolder;
+            // m_Subfolder is a deep copy of settings.Subfolder, so SubfolderDialog edits the copy
+            // until Save assigns it back.
+            m_Subfolder = settings.Subfolder.DeepCopy<SubfolderSettings>();
             txtDocumentName.Value = settings.DocumentName;
             txtDocumentDescription.Value = settings.DocumentDescription;
             // Clears the template selection until Connect reselects the template by m_TemplateId.
