@@ -1,13 +1,17 @@
 using DevExpress.XtraEditors;
 using System;
 using System.IO;
+using System.Threading.Tasks;
 using System.Windows.Forms;
+using EvlaNia.Dialogs;
+using RaltaVik.Extensions;
 
 namespace EvlaNia.Actions.ExportToBox
 {
     public partial class LoginDialog : XtraForm
     {
         readonly BoxConnection m_Connection;
+        readonly Task<Microsoft.Web.WebView2.Core.CoreWebView2Environment> m_Environment;
 
         public LoginDialog(BoxConnection connection)
         {
@@ -18,12 +22,24 @@ namespace EvlaNia.Actions.ExportToBox
             var options = new Microsoft.Web.WebView2.Core.CoreWebView2EnvironmentOptions(null, null, null, false, null);
             // The environment must exist before EnsureCoreWebView2Async, so the control uses this
             // folder.
-            var env = Microsoft.Web.WebView2.Core.CoreWebView2Environment.CreateAsync(null, path, options).Result;
-            browser.EnsureCoreWebView2Async(env);
+            m_Environment = Microsoft.Web.WebView2.Core.CoreWebView2Environment.CreateAsync(null, path, options);
         }
 
-        void LoginDialog_Load(object sender, EventArgs e)
+        async void LoginDialog_Load(object sender, EventArgs e)
         {
+            try
+            {
+                await browser.EnsureCoreWebView2Async(await m_Environment);
+            }
+            catch (Exception ex)
+            {
+                if (ex.AnyMessageStartsWith("Couldn't find a compatible Webview2 Runtime installation to host WebViews."))
+                    new WebView2DownloadDialog().ShowDialog();
+                else
+                    XtraMessageBox.Show(this, ex.Message, Text);
+                DialogResult = DialogResult.Cancel;
+                return;
+            }
             browser.Source = new Uri(BoxConnector.LoginUrl);
         }
 
