@@ -47,10 +47,18 @@ namespace EvlaNia.Actions.ExportToCotranet
                 {
             (object) CotranetConnector.RootFolder.Name
                 }, (int)this.lstFolders.RootValue, (object)CotranetConnector.RootFolder);
-                if (this.m_Connector.GetFolders((Folder)treeListNode.Tag).Length != 0)
+                try
                 {
-                    treeListNode.HasChildren = true;
-                    treeListNode.Expanded = true;
+                    if (this.m_Connector.GetFolders((Folder)treeListNode.Tag).Length != 0)
+                    {
+                        treeListNode.HasChildren = true;
+                        treeListNode.Expanded = true;
+                    }
+                }
+                catch (Exception ex)
+                {
+                    XtraMessageBox.Show((IWin32Window)this, ex.Message, this.Text);
+                    return;
                 }
                 DevExpress.XtraTreeList.Nodes.TreeListNode parent = (DevExpress.XtraTreeList.Nodes.TreeListNode)null;
                 string[] strArray = this.m_Folder.Split(new char[1]
