@@ -57,6 +57,25 @@ namespace Tests.Exports
         }
 
         [Fact]
+        public void CotranetDocumentArrivesInANewFolderUnderTheRoot()
+        {
+            var connector = new CotranetConnector();
+            try
+            {
+                connector.Open("MetaServer", new Log(), m_Server.Url, "scan", "secret", 30, 1);
+                DocumentType documentType = connector.GetDocumentType("DP1");
+                IndexField[] indexFields = connector.GetIndexFields("DP1");
+                connector.UploadFile("doc-1", Path.GetTempPath(), m_File, "/Racine/R&D/4711.pdf", "application/pdf", documentType, "FP1", "4711", indexFields,
+                    new Dictionary<string, string> { ["11"] = "4711" }, new string[0]);
+            }
+            finally
+            {
+                connector.Close();
+            }
+            Assert.NotNull(m_Server.Find("/Racine/R&D/4711"));
+        }
+
+        [Fact]
         public void CotranetRefusesAWrongPassword()
         {
             Assert.ThrowsAny<Exception>(() => new CotranetConnector().Open("MetaServer", new Log(), m_Server.Url, "scan", "wrong", 30, 1));

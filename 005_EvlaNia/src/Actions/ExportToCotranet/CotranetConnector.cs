@@ -451,15 +451,15 @@ namespace EvlaNia.Actions.ExportToCotranet
             string exportFolderPath = exportPath;
             JsonFolder jsonFolder;
             // This walks up from the full path until it finds a folder that exists, dropping one
-            // segment each time. It stops once two or fewer segments remain, so the root is never
-            // removed. For example, "/Root/A/B" tests "/Root/A/B", then "/Root/A".
+            // segment each time. It stops after the root has been tested, so the root is never
+            // removed. For example, "/Root/A/B" tests "/Root/A/B", then "/Root/A", then "/Root".
             do
             {
                 jsonFolder = GetJsonFolder(exportFolderPath);
                 if (null != jsonFolder)
                     break; // valid folder
                 exportFolderPath = Path.GetDirectoryName(exportFolderPath).Replace("\\", "/");
-            } while (2 < exportFolderPath.Split('/').Length);
+            } while (1 < exportFolderPath.TrimEnd('/').Split('/').Length);
             if (null == jsonFolder)
                 throw new Exception("Invalid destination path: " + exportPath);
 
@@ -480,9 +480,9 @@ namespace EvlaNia.Actions.ExportToCotranet
         private string CreateFolder(string parentId, string itemName, string folderTypeId)
         {
             m_Log.Write("CreateFolder_Request", new List<(string, string)>{ ("ParentId", parentId), ("FolderName", itemName), ("FolderTypeId", folderTypeId) });
-            // The name and ids go into the query string without URL encoding, so characters like
-            // '&' or '#' in a folder name change the request.
-            string folderId = JToken.Parse(PostRequest("CreateFolder", "/rest/ged/docbase/createTopic", "&location=" + parentId + "&topicName=" + itemName + "&topicProfile=" + folderTypeId))["id"].ToString();
+            // The folder name is URL encoded for the query string; the ids are inserted as they
+            // are.
+            string folderId = JToken.Parse(PostRequest("CreateFolder", "/rest/ged/docbase/createTopic", "&location=" + parentId + "&topicName=" + Uri.EscapeDataString(itemName) + "&topicProfile=" + folderTypeId))["id"].ToString();
             m_Log.Write("CreateFolder_Reply", new List<(string, string)>
             {
                 ("ParentId", parentId),
