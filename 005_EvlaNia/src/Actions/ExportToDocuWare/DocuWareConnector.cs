@@ -399,8 +399,8 @@ namespace EvlaNia.Actions.ExportToDocuWare
                         else
                         {
                             // When the document has no field with this Id, the value is taken from
-                            // the document's first keywords field, if any.
-                            DocumentIndexField keywordsField = document.GetDocumentIndexFieldsFromFieldsRelation().Field.FirstOrDefault(docField => docField.Item is DocumentIndexFieldKeywords);
+                            // the document's keywords field with this Id, if any.
+                            DocumentIndexField keywordsField = document.GetDocumentIndexFieldsFromFieldsRelation().Field.FirstOrDefault(docField => docField.FieldName == field.Id && docField.Item is DocumentIndexFieldKeywords);
                             if (keywordsField != null)
                             {
                                 indexField = string.Join(" | ", ((DocumentIndexFieldKeywords)keywordsField.Item).Keyword);
