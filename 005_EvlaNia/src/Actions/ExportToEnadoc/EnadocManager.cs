@@ -111,9 +111,9 @@ namespace EvlaNia.Actions.ExportToEnadoc
 
     public string UserFileName(string userName)
     {
-      // Invalid path characters are replaced with &#x..; escapes so any user name maps to a single
+      // Invalid file name characters are replaced with &#x..; escapes so any user name maps to a single
       // file name.
-      var fileName = Path.GetInvalidPathChars().Aggregate(userName, (current, ch) => current.Replace(ch.ToString(), $@"&#x{(int)ch:x2};"));
+      var fileName = Path.GetInvalidFileNameChars().Aggregate(userName, (current, ch) => current.Replace(ch.ToString(), $@"&#x{(int)ch:x2};"));
       return Path.Combine(EnadocDirectory, $@"User_{fileName}.CBMSTokens");
     }
 
