@@ -9,6 +9,7 @@ namespace EvlaNia.Actions.ExportToEnadoc
     {
         private readonly EnadocConnection m_Connection;
         private string m_SuccessUrl;
+        private readonly System.Threading.Tasks.Task m_BrowserReady;
 
         private System.ComponentModel.IContainer components;
         private Microsoft.Web.WebView2.WinForms.WebView2 browser;
@@ -23,13 +24,12 @@ namespace EvlaNia.Actions.ExportToEnadoc
             // sign-in state carry over between runs.
             string cachePath = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "MetaServer\\WebView2");
             
-            Microsoft.Web.WebView2.Core.CoreWebView2Environment environment = Microsoft.Web.WebView2.Core.CoreWebView2Environment.CreateAsync(userDataFolder: cachePath, options: new Microsoft.Web.WebView2.Core.CoreWebView2EnvironmentOptions()).Result;
-            // This call is not awaited, so the browser may still be starting up when Load sets its
-            // Source.
-            browser.EnsureCoreWebView2Async(environment);
+            browser.CreationProperties = new Microsoft.Web.WebView2.WinForms.CoreWebView2CreationProperties { UserDataFolder = cachePath };
+            // Load awaits this before it sets the browser's Source.
+            m_BrowserReady = browser.EnsureCoreWebView2Async(null);
         }
 
-        private void LoginDialog_Load(object sender, EventArgs e)
+        private async void LoginDialog_Load(object sender, EventArgs e)
         {
             try
             {
@@ -61,15 +61,19 @@ namespace EvlaNia.Actions.ExportToEnadoc
 
                 // The redirect URI is read back from the sign-in URL's query and lowercased so it
                 // can be compared with browser addresses.
-                NameValueCollection uriParameters = System.Web.HttpUtility.ParseQueryString(loginUrl);
+                NameValueCollection uriParameters = System.Web.HttpUtility.ParseQueryString(new Uri(loginUrl).Query);
                 m_SuccessUrl = uriParameters["redirect_uri"].ToLower();
                 m_Connection.Log.Write("Login", m_SuccessUrl);
                 
+                await m_BrowserReady;
                 browser.Source = new Uri(loginUrl);
             }
             catch (Exception ex)
             {
-                RaltaVik.Extensions.RalritorMessageBox.Show(ex, Text);
+                if (RaltaVik.Extensions.ExceptionExtension.AnyMessageStartsWith(ex, "Couldn't find a compatible Webview2 Runtime installation to host WebViews."))
+                    new EvlaNia.Dialogs.WebView2DownloadDialog().ShowDialog();
+                else
+                    RaltaVik.Extensions.RalritorMessageBox.Show(ex, Text);
                 // If an error occurs, the form is moved off-screen, made zero size and
                 // transparent, then closed with Cancel so no empty window stays visible.
                 Location = new System.Drawing.Point(-100, -100);
@@ -86,7 +90,7 @@ namespace EvlaNia.Actions.ExportToEnadoc
             m_Connection.Log.Write("Navigated", redirectUrl);
             // Sign-in counts as finished only when the browser lands on the configured redirect
             // URL and the query carries an authcode.
-            if (redirectUrl.Contains(m_Connection.RedirectUrl.ToLower()) && redirectUrl.Contains("?authcode="))
+            if (redirectUrl.ToLower().Contains(m_Connection.RedirectUrl.ToLower()) && redirectUrl.Contains("?authcode="))
             {
                 m_Connection.Log.Write("Parameters", browser.Source.Query);
                 browser.Visible = false;
