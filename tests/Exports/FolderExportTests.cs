@@ -83,6 +83,24 @@ namespace Tests.Exports
         }
 
         [Fact]
+        public void FtpAndSftpRefuseAnEmptyFileWithoutTouchingTheExportedOne()
+        {
+            string target = FtpRoot + "/" + m_Remote + "/4711.txt";
+            string empty = Path.Combine(m_Directory, "empty.txt");
+            File.WriteAllText(empty, "");
+            using (var destination = Ftp())
+            {
+                destination.UploadFile(m_Source, target, false, false);
+                Assert.ThrowsAny<Exception>(() => destination.UploadFile(empty, target, false, false));
+            }
+            Assert.Equal("Invoice=4711\r\nCustomer=Acme\r\n", File.ReadAllText(target));
+            using (var destination = new DestRebexSftp("127.0.0.1", 22022, "exporttest", false, "", "/srv/ci-servers/client_key",
+                       0, "", 0, "", "", 30, false, false, ""))
+                Assert.ThrowsAny<Exception>(() => destination.UploadFile(empty, target, false, false));
+            Assert.Equal("Invoice=4711\r\nCustomer=Acme\r\n", File.ReadAllText(target));
+        }
+
+        [Fact]
         public void FtpRefusesAWrongPasswordAndAMissingFolder()
         {
             Assert.ThrowsAny<Exception>(() => Ftp(password: "wrong"));

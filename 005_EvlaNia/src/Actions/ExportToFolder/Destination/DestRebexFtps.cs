@@ -108,18 +108,18 @@ namespace EvlaNia.Actions.ExportToFolder.Destination {
 
       // The upload is skipped only when a same-named file has exactly the source length. Content
       // is not compared.
-      if (overwriteIfSizeChanged && m_Ftp.FileExists(destinationFileName) && sourceLength == m_Ftp.GetFileLength(destinationFileName)) {
+      if (overwriteIfSizeChanged && FileExists(destinationFileName) && sourceLength == m_Ftp.GetFileLength(destinationFileName)) {
         return;
       }
 
       // The verify copy is written next to the source, not in a temp folder.
       var tempFileName = sourceFileName + ".tmp";
 
-      var resultLength = m_Ftp.PutFile(sourceFileName, destinationFileName);
-
       if (sourceLength == 0) {
         throw new Exception("Trying to send an empty file.");
       }
+
+      var resultLength = m_Ftp.PutFile(sourceFileName, destinationFileName);
 
       // Check the sent length.
       if (resultLength != sourceLength) {

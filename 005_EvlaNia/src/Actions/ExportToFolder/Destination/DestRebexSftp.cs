@@ -118,11 +118,11 @@ namespace EvlaNia.Actions.ExportToFolder.Destination {
       // The verify copy sits beside the source file with ".tmp" appended.
       var tempFileName = sourceFileName + ".tmp";
 
-      var resultLength = m_Ftp.PutFile(sourceFileName, destinationFileName);
-
       if (sourceLength == 0) {
         throw new Exception("Trying to send an empty file.");
       }
+
+      var resultLength = m_Ftp.PutFile(sourceFileName, destinationFileName);
 
       // Check the sent length.
       if (resultLength != sourceLength) {
