@@ -159,11 +159,11 @@ namespace EvlaNia.Actions.ExportToFolder
                 {
                     page = pageFiles;
                     control = lstFileDiskDirectory;
-                    if (string.IsNullOrWhiteSpace(lstFileDiskDirectory.Text))
+                    if (0 == lstDestination.SelectedIndex && string.IsNullOrWhiteSpace(lstFileDiskDirectory.Text))
                     {
                         throw new Exception("Please provide a destination folder.");
                     }
-                    if (Field.InvalidLabelTag(m_Fields, lstFileDiskDirectory.Text.Trim()))
+                    if (0 == lstDestination.SelectedIndex && Field.InvalidLabelTag(m_Fields, lstFileDiskDirectory.Text.Trim()))
                     {
                         throw new Exception("Field does not exist.");
                     }
@@ -201,9 +201,9 @@ namespace EvlaNia.Actions.ExportToFolder
                 }
                 #endregion
 
-                // The email-index folder is checked only for non-disk destinations, even though
+                // The email-index folder is checked only for disk destinations, even though
                 // the tab exists for both.
-                if (0 != lstDestination.SelectedIndex)
+                if (0 == lstDestination.SelectedIndex)
                 {
                     // Email Index
                     if (chkDCreateIndex.Checked)
@@ -245,11 +245,11 @@ namespace EvlaNia.Actions.ExportToFolder
                     // page is set again because the count block above may have been skipped.
                     page = pageFileIndex;
                     control = lstFIndexDiskDirectory;
-                    if (string.IsNullOrEmpty(lstFIndexDiskDirectory.Text))
+                    if (0 == lstDestination.SelectedIndex && string.IsNullOrEmpty(lstFIndexDiskDirectory.Text))
                     {
                         throw new Exception("Please provide a destination folder.");
                     }
-                    if (Field.InvalidLabelTag(m_Fields, lstFIndexDiskDirectory.Text.Trim()))
+                    if (0 == lstDestination.SelectedIndex && Field.InvalidLabelTag(m_Fields, lstFIndexDiskDirectory.Text.Trim()))
                     {
                         throw new Exception("Field does not exist.");
                     }
