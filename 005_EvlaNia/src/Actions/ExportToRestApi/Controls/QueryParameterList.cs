@@ -174,7 +174,16 @@ namespace EvlaNia.Actions.ExportToRestApi.Controls
         }
         private void btnAddCommon_Click(object sender, EventArgs e)
         {
-            List<QueryParameter> parameters = Parameters.ToList();
+            List<QueryParameter> parameters;
+            try
+            {
+                parameters = Parameters.ToList();
+            }
+            catch
+            {
+                // A row still holds text that does not normalize (shown red), so nothing is added.
+                return;
+            }
             foreach (QueryParameter parameter in new RequestSettings().Headers)
                 if (!parameters.Any(param => 1 == param.Key.Length && param.Key.Length == parameter.Key.Length && param.Key[0] == parameter.Key[0]))
                     parameters.Add(parameter);
