@@ -84,6 +84,10 @@ namespace EvlaNia.Actions.ExportToRestApi.Dialogs
             // Exporter Fields
             settings.ExporterFields = new List<Field>(lstExporterFields.Fields) { ExporterFieldsSettings.BodyInsert }.ToArray();
 
+            // Workflow fields are written only when the dialog's own settings are saved.
+            if (settings != m_Settings)
+                return;
+
             // Workflow fields
             foreach (TreeListNode node in lstWorkflowFields.Nodes)
             {
