@@ -4,6 +4,7 @@ using System;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 
 // 2. Third-party libraries
@@ -23,6 +24,7 @@ namespace EvlaNia.Actions.ExportToRestApi.Dialogs
         readonly RestUser m_User;
         private IContainer components;
         private WebView2 browser;
+        private readonly Task m_BrowserReady;
 
         public LoginDialog(OAuth2Settings settings, RestUser user)
         {
@@ -31,14 +33,20 @@ namespace EvlaNia.Actions.ExportToRestApi.Dialogs
             InitializeComponent();
             // Initialize the WebView2 control with a temporary browser data folder without the .exe includes the version number.
             string userDataFolder = Path.Combine(Path.GetTempPath(), "MetaServer\\WebView2");
-            // Blocks until the environment exists so EnsureCoreWebView2Async can be given it. The
+            // Waits for the environment to exist so EnsureCoreWebView2Async can be given it. The
             // profile data lives under the temp folder, not beside the executable.
-            var environment = CoreWebView2Environment.CreateAsync((string)null, userDataFolder, new CoreWebView2EnvironmentOptions()).Result;
-            this.browser.EnsureCoreWebView2Async(environment);
+            m_BrowserReady = InitializeBrowserAsync(userDataFolder);
         }
 
-        private void LoginDialog_Load(object sender, EventArgs e)
+        private async Task InitializeBrowserAsync(string userDataFolder)
         {
+            var environment = await CoreWebView2Environment.CreateAsync((string)null, userDataFolder, new CoreWebView2EnvironmentOptions());
+            await this.browser.EnsureCoreWebView2Async(environment);
+        }
+
+        private async void LoginDialog_Load(object sender, EventArgs e)
+        {
+            await m_BrowserReady;
             browser.Source = new Uri(RestConnector.LoginUrl(m_Settings));
         }
 
