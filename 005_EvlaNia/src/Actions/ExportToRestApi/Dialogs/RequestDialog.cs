@@ -252,6 +252,8 @@ namespace EvlaNia.Actions.ExportToRestApi.Dialogs {
       switch (lstResultFormat.SelectedIndex) {
         case 1:
         case 2:
+          if (lstResultTree.FocusedNode == null)
+            break;
           var field = (Field)e.Item.Tag;
           var node = lstResponseMapping.Nodes.First(n => field == (Field)n[colMapField]);
           // The path uses the backslash form built by FillTreeJson/FillTreeXml; FormatJson and
@@ -754,8 +756,9 @@ namespace EvlaNia.Actions.ExportToRestApi.Dialogs {
       settings.MultipartExtra = lstBodyMultipartExtra.Fields;
       settings.MultipartNoChunk = !chkBodyMultipartChunks.Checked;
       // The reverse of the lookup in Display(RequestSettings): index 2 gives 256 * 1024 = 262144
-      // bytes. SelectedIndex must be 0..6 here.
-      settings.MultipartChunkSize = new List<int>() { 64 * 1024, 128 * 1024, 256 * 1024, 512 * 1024, 1024 * 1024, 2 * 1024 * 1024, 4 * 1024 * 1024 }[lstBodyMultipartChunkSize.SelectedIndex];
+      // bytes. With no selection the size already in settings is kept.
+      if (lstBodyMultipartChunkSize.SelectedIndex != -1)
+        settings.MultipartChunkSize = new List<int>() { 64 * 1024, 128 * 1024, 256 * 1024, 512 * 1024, 1024 * 1024, 2 * 1024 * 1024, 4 * 1024 * 1024 }[lstBodyMultipartChunkSize.SelectedIndex];
       settings.BodyInsertFormat = (InsertFormatType)lstBodyInsertFormat.SelectedIndex;
       settings.BodyInsertText = txtBodyInsertText.Value;
       settings.TimeoutSeconds = Convert.ToInt32(txtTimeout.Value);
