@@ -75,5 +75,14 @@ namespace Tests.Exports
             Assert.False(response.IsSuccess);
             Assert.Equal(HttpStatusCode.BadRequest, response.StatusCode);
         }
+
+        [Fact]
+        public void RefreshKeepsTheRefreshTokenTheServerDoesNotRenew()
+        {
+            m_Server.Reply("/token", 200, "{\"access_token\":\"access-2\",\"expires_in\":3600}");
+            var user = new RestUser { AccessToken = "access-1", RefreshToken = "refresh-1", AccessExpiration = DateTime.Now.AddMinutes(-1) };
+            Assert.True(RestConnector.RefreshTokens(new OAuth2Settings { TokenUrl = m_Server.Url + "token", ClientId = "client" }, user, new Log()));
+            Assert.Equal(("access-2", "refresh-1"), (user.AccessToken, user.RefreshToken));
+        }
     }
 }

@@ -113,7 +113,8 @@ namespace EvlaNia.Actions.ExportToRestApi.Dialogs
                 throw new Exception();
             DateTime accessTime = DateTime.Now;
             user.AccessToken = accessToken;
-            user.RefreshToken = refreshToken;
+            if(string.IsNullOrEmpty(refreshToken) == false)
+                user.RefreshToken = refreshToken;
             user.AccessTime = accessTime;
             // Expiry is moved 600 seconds earlier so refresh happens before the server rejects the
             // token; expires_in 3600 gives 50 minutes. A missing expires_in converts to 0 and
