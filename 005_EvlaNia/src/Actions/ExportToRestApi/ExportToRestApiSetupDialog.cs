@@ -268,9 +268,12 @@ namespace EvlaNia.Actions.ExportToRestApi {
     }
 
     private void Save(ExportToRestApiSettings settings) {
-      // An empty instance id gets a new Guid when saved. A pasted configuration keeps this
-      // dialog's id, so it stays linked to this instance's stored OAuth2 user info.
-      settings.InstanceId=Guid.Empty.Equals(m_InstanceId) ? Guid.NewGuid() : m_InstanceId;
+      // An empty instance id gets a new Guid once, which later saves keep. A pasted configuration
+      // keeps this dialog's id, so it stays linked to this instance's stored OAuth2 user info.
+      if (Guid.Empty.Equals(m_InstanceId)) {
+        m_InstanceId=Guid.NewGuid();
+      }
+      settings.InstanceId=m_InstanceId;
       settings.Description=txtDescription.Text.Trim();
       settings.FileSource=FileSource;
       settings.FileSourceLabels=m_FileSourceLabels;
@@ -495,7 +498,10 @@ namespace EvlaNia.Actions.ExportToRestApi {
     // OAuth2
 
     private void btnOAuth2Login_Click(object sender, EventArgs e) {
-      using (var dialog=new OAuth2Dialog(m_AppSettings, m_ServerInfo, m_Settings.InstanceId, m_OAuth2Settings)) {
+      if (Guid.Empty.Equals(m_InstanceId)) {
+        m_InstanceId=Guid.NewGuid();
+      }
+      using (var dialog=new OAuth2Dialog(m_AppSettings, m_ServerInfo, m_InstanceId, m_OAuth2Settings)) {
         dialog.ShowDialog();
       }
     }
@@ -880,10 +886,11 @@ namespace EvlaNia.Actions.ExportToRestApi {
 
           var response=HttpWrapper.SendRequest(settings, accessToken, requestBody, SelectedFile(document), debugLog, -1);
           m_RequestResponse=response;
-          // The newest response is placed at index 0 and selected, so it is shown right away.
+          // The newest response is added and selected, so it is shown right away.
           // Selecting it triggers the display.
-          lstHistory.Properties.Items.Insert(0, new RequestHistory() { Description=settings.Description, Response=response});
-          lstHistory.SelectedIndex=0;
+          var history=new RequestHistory() { Description=settings.Description, Response=response};
+          lstHistory.Properties.Items.Insert(0, history);
+          lstHistory.SelectedItem=history;
 
           return response.IsSuccess;
         } catch (Exception exception) {
