@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.Linq;
 using System.Net;
+using System.Text;
 using EvlaNia.Actions.ExportToFolder.Formatter;
 using EvlaNia.Actions.ExportToRestApi;
 using EvlaNia.Actions.ExportToRestApi.Dialogs;
@@ -65,6 +66,15 @@ namespace Tests.Exports
             // Not chunked: Mono's chunked request stream ends the body on the empty write before the file.
             Assert.True(Send(new RequestSettings { Method = HttpMethodType.PUT, BaseUrl = m_Server.Url + "files", BodyType = BodyContentType.DocumentFile, MultipartNoChunk = true }).IsSuccess);
             Assert.Equal("%PDF-1.4 document", m_Server.Received.Last().BodyText);
+        }
+
+        [Fact]
+        public void RestMultipartUploadIsReadBackWhole()
+        {
+            Assert.True(Send(new RequestSettings { Method = HttpMethodType.POST, BaseUrl = m_Server.Url + "files", BodyType = BodyContentType.MultipartFormData, MultipartNoChunk = true }).IsSuccess);
+            var file = new HttpMultipartParser.MultipartFormDataParser(new MemoryStream(m_Server.Received.Single().Body)).Files.Single();
+            Assert.Equal("file", file.Name);
+            Assert.Equal("%PDF-1.4 document", Encoding.ASCII.GetString(((MemoryStream)file.Data).ToArray()));
         }
 
         [Fact]

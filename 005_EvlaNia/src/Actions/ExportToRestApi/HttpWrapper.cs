@@ -218,7 +218,7 @@ namespace EvlaNia.Actions.ExportToRestApi
 								$"Content-Disposition: form-data; name=\"{Escape(fieldAndValue.FieldLabel)}\"\r\n\r\n" +
 								$"{sValue}\r\n";
 						}
-						fieldsAndValues += $"--{boundary}--\r\n";
+						fieldsAndValues += (fieldsAndValues.Length == 0 ? "\r\n" : "") + $"--{boundary}--\r\n";
 						suffixBytes = System.Text.Encoding.UTF8.GetBytes(fieldsAndValues);
 						log.Write("Multipart", [
 							("Prefix", prefix),
@@ -264,7 +264,7 @@ namespace EvlaNia.Actions.ExportToRestApi
 			long bodyFileLength = File.Exists(bodyFile) ? (new FileInfo(bodyFile)).Length : 0;
 			if(!string.IsNullOrWhiteSpace(bodyFile)) { log.Write("File", [("FileName", bodyFile), ("Length", bodyFileLength.ToString())]); }
 			long total = prefixBytes.Length + bodyFileLength + suffixBytes.Length;
-			long chunkSize = request.SendChunked ? settings.MultipartChunkSize : bodyFileLength;
+			long chunkSize = !settings.MultipartNoChunk ? settings.MultipartChunkSize : bodyFileLength;
 			log.Write("RequestSize", [
 				("BodyBytes", prefixBytes.Length.ToString()),
 				("FileSize", bodyFileLength.ToString()),
