@@ -59,7 +59,7 @@ namespace EvlaNia.Actions.ExportToRestApi
 
 		public string UserFileName(string userName)
 		{
-			string fileName = System.IO.Path.Combine(ExportToRestDirectory, string.Format("User_{0}.ZALSANORTokens", System.IO.Path.GetInvalidPathChars().Aggregate(userName, (current, ch) => current.Replace(ch.ToString(), string.Format("&#x{0:x2};", (int)ch)))));
+			string fileName = System.IO.Path.Combine(ExportToRestDirectory, string.Format("User_{0}.ZALSANORTokens", System.IO.Path.GetInvalidFileNameChars().Aggregate(userName, (current, ch) => current.Replace(ch.ToString(), string.Format("&#x{0:x2};", (int)ch)))));
 			string baseFull = System.IO.Path.GetFullPath(ExportToRestDirectory).TrimEnd(System.IO.Path.DirectorySeparatorChar, System.IO.Path.AltDirectorySeparatorChar) + System.IO.Path.DirectorySeparatorChar;
 			if(!System.IO.Path.GetFullPath(fileName).StartsWith(baseFull, StringComparison.OrdinalIgnoreCase)) { throw new Exception("User name does not map to a file in the ExportToRest directory."); }
 			return fileName;
