@@ -406,6 +406,7 @@ namespace EvlaNia.Actions.ExportToSharePoint
             txtUrl.Value            = settings.ServerUrl;
             lstAuthentication.SelectedIndex   = settings.Authentication;
             txtModernUserName.Text  = txtUserName.Text = settings.UserName;
+            m_Password              = settings.Password;
             txtPassword.Text        = settings.Password;
             m_ConnectServerUrl      = settings.ConnectServerUrl;
             txtDomain.Text          = settings.Domain;
@@ -473,8 +474,8 @@ namespace EvlaNia.Actions.ExportToSharePoint
             settings.Domain               = Domain;
             settings.NoChunk              = !chkChunks.Checked;
             // Must stay in the same order as the list in Display. SelectedIndex is used directly
-            // as an index, so -1 is out of range here.
-            settings.ChunkSize            = new List<int> { 64 * 1024, 128 * 1024, 256 * 1024, 512 * 1024, 1 * 1024 * 1024, 2 * 1024 * 1024, 4 * 1024 * 1024 } [lstChunkSize.SelectedIndex];
+            // as an index. With no selection (-1) the current chunk size is kept.
+            settings.ChunkSize            = -1 == lstChunkSize.SelectedIndex ? settings.ChunkSize : new List<int> { 64 * 1024, 128 * 1024, 256 * 1024, 512 * 1024, 1 * 1024 * 1024, 2 * 1024 * 1024, 4 * 1024 * 1024 } [lstChunkSize.SelectedIndex];
             settings.TimeoutSeconds       = this.TimeoutSeconds;
             settings.Log                  = chkLog.Checked;
 
