@@ -36,6 +36,11 @@ namespace Tests.Exports
 
         private void Export(string invoiceNumber)
         {
+            Export(new Dictionary<string, Block> { [InvoiceNumberId] = new Block(invoiceNumber) }, new string[0]);
+        }
+
+        private void Export(Dictionary<string, Block> values, string[] dateFormats)
+        {
             ISharePointConnector connector = new BasicSharePointConnector();
             try
             {
@@ -46,7 +51,7 @@ namespace Tests.Exports
                 IndexField[] indexFields = connector.GetIndexFields(library, contentType);
                 Assert.Contains(indexFields, field => field.Id == InvoiceNumberId);
                 connector.UploadFile(false, 65536, m_File, library, rootFolder, contentType, indexFields, rootFolder + "/2026/4711.pdf",
-                    new Dictionary<string, Block> { [InvoiceNumberId] = new Block(invoiceNumber) }, new string[0]);
+                    values, dateFormats);
             }
             finally
             {
@@ -63,6 +68,23 @@ namespace Tests.Exports
             Assert.Equal("Invoice", stored.ContentType);
             Assert.Equal("4711", stored.Fields["InvoiceNumber"]);
             Assert.Equal("%PDF-1.4 invoice", System.Text.Encoding.UTF8.GetString(stored.Content));
+        }
+
+        [Fact]
+        public void SharePointDateKeepsItsYearUnderAThaiCulture()
+        {
+            var culture = System.Threading.Thread.CurrentThread.CurrentCulture;
+            System.Threading.Thread.CurrentThread.CurrentCulture = new System.Globalization.CultureInfo("th-TH");
+            try
+            {
+                Export(new Dictionary<string, Block> { [InvoiceNumberId] = new Block("4711"), ["{5B9E2C7F-1A3D-4F8B-9C6E-2D4A7B1E3F52}"] = new Block("20260304") },
+                    new[] { "", "FmDa,YYYYMMDD" });
+            }
+            finally
+            {
+                System.Threading.Thread.CurrentThread.CurrentCulture = culture;
+            }
+            Assert.StartsWith("2026-03-04T00:00:00", m_Server.Find("Shared Documents/2026/4711.pdf").Fields["InvoiceDate"]);
         }
 
         [Fact]

@@ -1298,7 +1298,7 @@ namespace EvlaNia.Actions.ExportToAlfresco
                     // Dates are sent as UTC with milliseconds and no zone suffix. For example, a
                     // local 14:30 at UTC+2 is sent as "...T12:30:00.000".
                     d = d.ToUniversalTime();
-                    indexValue = d.ToString("yyyy-MM-dd'T'HH:mm:ss.fff");
+                    indexValue = d.ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture);
                   }
 
                   properties += PropertyString(indexField, XmlEscape(indexValue));

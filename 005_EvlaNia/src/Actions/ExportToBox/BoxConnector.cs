@@ -219,7 +219,7 @@ namespace EvlaNia.Actions.ExportToBox
                   continue;
                 // The date is parsed with the configured formats and sent as a quoted ISO-8601
                 // string, already in JSON form.
-                dictionary.Add(kvp.Key, Quote(Escape(dateValue.ToDate(dateFormat).ToString("yyyy-MM-ddTHH:mm:ss.fffZ"))));
+                dictionary.Add(kvp.Key, Quote(Escape(dateValue.ToDate(dateFormat).ToString("yyyy-MM-ddTHH:mm:ss.fffZ", CultureInfo.InvariantCulture))));
                 continue;
               case "enum":
                 enumValue = kvp.Value;

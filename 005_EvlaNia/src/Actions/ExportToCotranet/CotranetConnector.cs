@@ -278,7 +278,7 @@ namespace EvlaNia.Actions.ExportToCotranet
                             case "date":
                                 if (string.IsNullOrEmpty(kvp.Value))
                                     break;
-                                formattedValues.Add(kvp.Key, Quote(Escape(kvp.Value.ToDate(dateFormat).ToString("yyyy-MM-dd"))));
+                                formattedValues.Add(kvp.Key, Quote(Escape(kvp.Value.ToDate(dateFormat).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture))));
                                 break;
                             case "mail":
                             case "text":
@@ -287,7 +287,7 @@ namespace EvlaNia.Actions.ExportToCotranet
                             case "datetime":
                                 if (string.IsNullOrEmpty(kvp.Value))
                                     break;
-                                formattedValues.Add(kvp.Key, Quote(Escape(kvp.Value.ToDate(dateFormat).ToString("yyyy-MM-dd HH:mm:ss"))));
+                                formattedValues.Add(kvp.Key, Quote(Escape(kvp.Value.ToDate(dateFormat).ToString("yyyy-MM-dd HH:mm:ss", System.Globalization.CultureInfo.InvariantCulture))));
                                 break;
                             case "textarea":
                                 formattedValues.Add(kvp.Key, Quote(Escape(kvp.Value)));

@@ -211,7 +211,7 @@ namespace EvlaNia.Actions.ExportToEnadoc
             // Empty dates are left out rather than sent; others are parsed with the capture
             // formats and re-formatted in the service format.
             if (!string.IsNullOrEmpty(kvp.Value))
-              enadocIndexData.Add(libraryIndexField.Id, new[] { kvp.Value.ToDate(dateFormat).ToString(enadocDateFormat), null });
+              enadocIndexData.Add(libraryIndexField.Id, new[] { kvp.Value.ToDate(dateFormat).ToString(enadocDateFormat, System.Globalization.CultureInfo.InvariantCulture), null });
             break;
         }
       }

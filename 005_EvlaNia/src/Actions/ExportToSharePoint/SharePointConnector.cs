@@ -425,7 +425,7 @@ namespace EvlaNia.Actions.ExportToSharePoint
         case SharePointCopy.FieldType.DateTime:
           // Dates go out in an ISO 8601 form with milliseconds, for example
           // 2020-03-04T05:06:07.000.
-          return value.ToDate(dateFormat).ToString("yyyy-MM-dd'T'HH:mm:ss.fff");
+          return value.ToDate(dateFormat).ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture);
 
         case SharePointCopy.FieldType.Currency:
           // Currency is read in the current culture and written invariantly, so "1.234,5" under a

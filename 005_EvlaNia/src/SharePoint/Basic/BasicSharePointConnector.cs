@@ -414,7 +414,7 @@ namespace EvlaNia.SharePoint.Basic
                 case FieldType.DateTime:
                     // Dates are parsed with the given formats and written in ISO 8601 with
                     // milliseconds, for example 2024-03-05T14:07:00.000.
-                    return value.Text(" ", "", " ", true).ToDate(dateFormat).ToString("yyyy-MM-dd'T'HH:mm:ss.fff");
+                    return value.Text(" ", "", " ", true).ToDate(dateFormat).ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture);
 
                 case FieldType.Currency:
                     // Reads the amount in the current culture and writes it with the invariant

@@ -315,7 +315,7 @@ public class MsalSharePointConnector : ISharePointConnector
     {
       case FieldType.DateTime:
         // Parsed with the given formats and written in ISO style, e.g. "2024-03-05T14:07:00.000".
-        result = result.ToDate(dateFormat).ToString("yyyy-MM-dd'T'HH:mm:ss.fff");
+        result = result.ToDate(dateFormat).ToString("yyyy-MM-dd'T'HH:mm:ss.fff", System.Globalization.CultureInfo.InvariantCulture);
         break;
 
       case FieldType.Currency:

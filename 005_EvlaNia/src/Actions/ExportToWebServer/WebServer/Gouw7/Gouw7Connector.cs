@@ -55,7 +55,7 @@ namespace EvlaNia.Actions.ExportToWebServer.WebServer.Gouw7
             var data = new JObject();
             foreach (var indexField in GetIndexFields())
                 if (indexData.TryGetValue(indexField.Id, out string value))
-                    data[indexField.Id] = indexField.Type == "date" && !string.IsNullOrEmpty(value) ? value.ToDate(dateFormat).ToString("yyyy-MM-dd") : value;
+                    data[indexField.Id] = indexField.Type == "date" && !string.IsNullOrEmpty(value) ? value.ToDate(dateFormat).ToString("yyyy-MM-dd", System.Globalization.CultureInfo.InvariantCulture) : value;
             // Mapped names Gouw7 does not list are sent as they are.
             foreach (var kvp in indexData)
                 if (data[kvp.Key] == null)
