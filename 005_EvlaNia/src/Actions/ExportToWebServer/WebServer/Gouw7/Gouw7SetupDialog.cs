@@ -402,9 +402,9 @@ namespace EvlaNia.Actions.ExportToWebServer.WebServer.Gouw7
             if (settings != null)
             {
                 // Pasting changes only the controls; m_Settings is written only when OK succeeds.
-                // The mapping grid is not rebuilt here, so a pasted mapping is kept in
-                // m_FieldMapping but not shown.
+                // The mapping grid is rebuilt so that a pasted mapping is shown and saved.
                 Display(settings);
+                UpdateFieldMapping();
             }
         }
 
