@@ -77,5 +77,24 @@ namespace Tests.Exports
             Assert.Equal(0, Export());
             Assert.Contains("(400)", m_Run.ErrorMessage);
         }
+
+        [Fact]
+        public void PostedIndexValuesArriveAsTheyAre()
+        {
+            string file = Path.GetTempFileName();
+            try
+            {
+                File.WriteAllText(file, "%PDF-1.4 document");
+                EvlaNia.Actions.ExportToWebServer.WebServer.HttpWrapper.PostFile(m_Server.Url + "upload", "scanner", "secret", 30, "document", file, "application/pdf",
+                    new Dictionary<string, string> { ["scandate"] = "2026/03/10", ["subject"] = "Invoice \"4711\"" });
+                var parts = new HttpMultipartParser.MultipartFormDataParser(new MemoryStream(m_Server.Received.Single().Body)).Files;
+                Assert.Equal("2026/03/10", Encoding.UTF8.GetString(((MemoryStream)parts.Single(part => part.Name == "scandate").Data).ToArray()));
+                Assert.Equal("Invoice \"4711\"", Encoding.UTF8.GetString(((MemoryStream)parts.Single(part => part.Name == "subject").Data).ToArray()));
+            }
+            finally
+            {
+                File.Delete(file);
+            }
+        }
     }
 }

@@ -121,7 +121,7 @@ namespace EvlaNia.Actions.ExportToWebServer.WebServer
 					"--" + boundary + "\r\n" +
 					"Content-Disposition: form-data; name=\"" + Escape(indexDataEntry.Key) + "\"\r\n" +
 					"\r\n" +
-					Escape(indexDataEntry.Value) + "\r\n";
+					indexDataEntry.Value + "\r\n";
 			}
 			data +=
 				"--" + boundary + "\r\n" +
