@@ -214,6 +214,14 @@ namespace Tests.Extract
         }
 
         [Fact]
+        public void EditCalcNumber_RoundsDown()
+        {
+            var doc = Doc(new[] { "10.00" });
+            Run(new ExtractRuleEditCalcNumber { SourceFieldId = Src, FieldId = Dst, Value = "1.2366", Operation = 2, DecimalSeparator = ".", Decimals = 2, RoundDown = true }, doc);
+            Assert.Equal(new[] { "12.36" }, Lines(doc, Dst));
+        }
+
+        [Fact]
         public void EditCalcTimeSpan_CountsDays()
         {
             var doc = Doc(new[] { "2024/03/01" }, new[] { "2024/02/27" });

@@ -179,9 +179,9 @@ namespace EvlaNia.Actions.Extract.Edit.CalcNumber
               // catch below takes it, and that pair adds no line.
               decimal b = Convert.ToDecimal( "100000000000000000000".Substring(0, Decimals + 1) );
 
-              // With Decimals 2 and value 1.2345, b is 100: 123.45 + 0.4 floors to 123, giving
+              // With Decimals 2 and value 1.2345, b is 100: 123.45 floors to 123, giving
               // 1.23.
-              value = Math.Floor( (value * b) + 0.4m) / b;
+              value = Math.Floor( value * b ) / b;
             }
 
             string text = value.ToString(numberFormat, customCultureInfo);

@@ -124,11 +124,10 @@ namespace EvlaNia.Actions.Extract.Edit.CalcTotal
             }
             if (RoundDown)
             {
-                // Scales to the last kept decimal, e.g. Decimals 2 gives 100. Because 0.4 is added
-                // before Floor, 12.345 becomes 1234.5 + 0.4 = 1234.9 and floors to 12.34, but
-                // 12.346 becomes 1234.6 + 0.4 = 1235.0 and goes up to 12.35.
+                // Scales to the last kept decimal, e.g. Decimals 2 gives 100, so 12.346 becomes
+                // 1234.6 and floors to 12.34.
                 decimal dwRoundOver = Convert.ToDecimal("100000000000000000000".Substring(0, Decimals + 1));
-                dwTotal = Math.Floor(dwTotal * dwRoundOver + 0.4M) / dwRoundOver;
+                dwTotal = Math.Floor(dwTotal * dwRoundOver) / dwRoundOver;
             }
             string psTotal = dwTotal.ToString(psFormat, cultureInfo);
             // Removes a trailing separator so the total never ends with one.

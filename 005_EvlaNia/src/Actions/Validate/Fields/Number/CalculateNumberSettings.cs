@@ -93,10 +93,8 @@ namespace EvlaNia.Actions.Validate.Fields.Number
 				// characters of the digit string, e.g. decimals 2 gives "100". Decimals above 20
 				// make Substring throw.
 				var factor = Convert.ToDecimal("100000000000000000000".Substring(0, decimals + 1));
-				// Adding 0.4 before flooring lets values within 0.6 of the next step round up, so
-				// 1.237 with 2 decimals becomes floor(123.7+0.4)/100 = 1.24, while 1.235 becomes
-				// 1.23.
-				result = Math.Floor(result * factor + 0.4M) / factor;
+				// 1.237 with 2 decimals becomes floor(123.7)/100 = 1.23.
+				result = Math.Floor(result * factor) / factor;
 			}
 
 			// A "0." prefix plus one zero per decimal, e.g. decimals 3 gives "0.000". Decimals

@@ -120,9 +120,8 @@ namespace EvlaNia.Actions.Validate.Fields.Number
                 // The multiplier is 10^decimals, taken from the leading digits of the string;
                 // decimals above 20 overrun the string and throw. Example: decimals 2 gives "100".
                 decimal roundMultiplier = Convert.ToDecimal("100000000000000000000".Substring(0, decimals + 1));
-                // Adding 0.4 before flooring rounds up only fractions of at least 0.6 of the last
-                // kept place; 12.345 at two decimals gives floor(1234.9) = 1234, so 12.34.
-                total = (Math.Floor(total * roundMultiplier + 0.4m) / roundMultiplier);
+                // 12.346 at two decimals gives floor(1234.6) = 1234, so 12.34.
+                total = (Math.Floor(total * roundMultiplier) / roundMultiplier);
             }
             var result = total.ToString(
                 decimals == 0 ? "0" : "0.000000000".Substring(0, 2 + decimals), culture);
