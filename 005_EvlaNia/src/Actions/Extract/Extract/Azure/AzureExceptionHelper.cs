@@ -296,9 +296,6 @@ namespace EvlaNia.Actions.Extract.Extract.Azure
         private void InternalizeException(Exception exc)
         {
             m_Exc = exc;
-            // The composite message is built while m_WebExceptionStatus still holds the previous
-            // call's value, so the status prefix can be stale. It is only updated below.
-            m_CompositeExceptionMessage = CompositeExceptionMessage();
 
             m_WebExceptionStatus = Client.ExceptionStatus;
             // The status comes from the client first. Only when the client reports Success is the
@@ -316,6 +313,9 @@ namespace EvlaNia.Actions.Extract.Extract.Azure
                     m_WebExceptionStatus = webException.Status;
                 }
             }
+
+            // The composite message is built once m_WebExceptionStatus holds this call's value.
+            m_CompositeExceptionMessage = CompositeExceptionMessage();
 
             AzureLog(
                 $"InternalizeException: ExStatus: {Client.ExceptionStatus}\r\n" +
@@ -527,8 +527,8 @@ namespace EvlaNia.Actions.Extract.Extract.Azure
             string message =
                 $"The remote server returned an error: (400) Bad Request. File size: {streamLength}, {additionalInfo}";
 
-            // This assumes ErrorFromJson is not null, while the later ?. access allows for null.
-            if (!Client.ErrorFromJson.IsValid())
+            // A missing or unparsable JSON error body is treated as a fatal Bad Request.
+            if (Client.ErrorFromJson == null || !Client.ErrorFromJson.IsValid())
                 throw new FatalAzureException(message);
 
             if ("InvalidImageSize" == Client.ErrorFromJson.code)
