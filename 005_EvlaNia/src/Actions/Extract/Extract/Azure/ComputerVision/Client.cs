@@ -145,8 +145,7 @@ namespace EvlaNia.Actions.Extract.Extract.Azure.ComputerVision
                     throw;
 
                 SetAdditionalErrorInfo(webException);
-                // Unlike the other calls, a non-protocol web error is swallowed here, leaving
-                // OperationLocationUri unset.
+                // As in the other calls, a non-protocol web error is rethrown.
                 if (webException.Status == WebExceptionStatus.ProtocolError && null != webException.Response)
                 {
                     var  protocolResponse = (HttpWebResponse)webException.Response;
@@ -161,6 +160,8 @@ namespace EvlaNia.Actions.Extract.Extract.Azure.ComputerVision
                     else
                         throw;
                 }
+                else
+                    throw;
             }
         }
 
