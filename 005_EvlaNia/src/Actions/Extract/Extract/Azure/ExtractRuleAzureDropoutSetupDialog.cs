@@ -837,17 +837,26 @@ namespace EvlaNia.Actions.Extract.Extract.Azure
 		#region Private - Dropout
 		private void btnDropColor1_CheckedChanged(object sender, EventArgs e)
 		{
-			imgPage.ToolType = ToolType.ColorPicker;
+			if(btnDropColor1.Checked)
+			{
+				imgPage.ToolType = ToolType.ColorPicker;
+			}
 		}
 
 		private void btnDropColor2_CheckedChanged(object sender, EventArgs e)
 		{
-			imgPage.ToolType = ToolType.ColorPicker;
+			if(btnDropColor2.Checked)
+			{
+				imgPage.ToolType = ToolType.ColorPicker;
+			}
 		}
 
 		private void btnDropColor3_CheckedChanged(object sender, EventArgs e)
 		{
-			imgPage.ToolType = ToolType.ColorPicker;
+			if(btnDropColor3.Checked)
+			{
+				imgPage.ToolType = ToolType.ColorPicker;
+			}
 		}
 
 		private void btnResetAll_Click(object sender, EventArgs e)
