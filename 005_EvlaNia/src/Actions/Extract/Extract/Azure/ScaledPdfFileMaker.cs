@@ -15,6 +15,7 @@ namespace EvlaNia.Actions.Extract.Extract.Azure
     {
         private const    int    JpegQuality = 100;
         private          int    m_PageCount;
+        private readonly List<PdfDocumentProcessor> m_ScaledPagePdfs = new List<PdfDocumentProcessor>();
 
         public string                  DocumentActionTempDirectory { get; set; }
         public string                  OriginalPdfFileName         { get; set; }
@@ -52,10 +53,17 @@ namespace EvlaNia.Actions.Extract.Extract.Azure
                     originalPdf.LoadDocument(OriginalPdfFileName);
                     // Returning from inside the using blocks disposes both processors, and the
                     // empty merged document created above is never saved.
-                    if (! MergeScaledPages(mergedPdf, originalPdf))
-                        return OriginalPdfFileName;
+                    try
+                    {
+                        if (! MergeScaledPages(mergedPdf, originalPdf))
+                            return OriginalPdfFileName;
+                        ServerActionInfo.SavePdfDocumentWithRetry(mergedPdf, finalPdfFileName);
+                    }
+                    finally
+                    {
+                        DisposeScaledPagePdfs();
+                    }
                 }
-                ServerActionInfo.SavePdfDocumentWithRetry(mergedPdf, finalPdfFileName);
             }
             return finalPdfFileName;
         }
@@ -100,7 +108,8 @@ namespace EvlaNia.Actions.Extract.Extract.Azure
                 else
                 {
                     mergedAScaledPage = true;
-                    using (PdfDocumentProcessor scaledPageSplitPtr = new PdfDocumentProcessor())
+                    PdfDocumentProcessor scaledPageSplitPtr = new PdfDocumentProcessor();
+                    m_ScaledPagePdfs.Add(scaledPageSplitPtr);
                     {
                         scaledPageSplitPtr.LoadDocument(scaledPageFile.ScaledPdfFileName);
                         // Each scaled file holds exactly one page, so only its first page is
@@ -166,6 +175,13 @@ namespace EvlaNia.Actions.Extract.Extract.Azure
                 // write throws.
                 sdkBitmap?.Dispose();
             }
+        }
+
+        private void    DisposeScaledPagePdfs()
+        {
+            foreach (PdfDocumentProcessor scaledPdf in m_ScaledPagePdfs)
+                scaledPdf.Dispose();
+            m_ScaledPagePdfs.Clear();
         }
 
         public class ScaledPageFile
