@@ -104,8 +104,8 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm
             if (analyzeResult.keyValuePairs == null) return;
             foreach (var pair in analyzeResult.keyValuePairs)
             {
-                // A pair with no value is skipped through the null-conditional; keys are not
-                // rotated here.
+                // A pair with no key or no value is skipped through the null-conditional.
+                RotateBoundingRegions(pair.key?.boundingRegions);
                 RotateBoundingRegions(pair.value?.boundingRegions);
             }
         }
