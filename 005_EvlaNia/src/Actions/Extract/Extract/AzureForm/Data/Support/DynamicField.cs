@@ -172,7 +172,7 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm.Data.Support
         }
 
         /// <summary>
-        /// Any key that starts with the prefix counts, including longer names that share it. With
+        /// Any key that starts with the prefix followed by the array separator counts. With
         /// no match the result is 0, so index 0 is still tried.
         /// </summary>
         private static int GetMaxIndex(Dictionary<string, string> dictionary, string keySought)
@@ -181,7 +181,7 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm.Data.Support
             Dictionary<string, string>.KeyCollection keys = dictionary.Keys;
             foreach (string key in keys)
             {
-                if(key.StartsWith(keySought))
+                if(key.StartsWith(keySought + DynamicFields.SeparatorArrayElement, StringComparison.Ordinal))
                 {
                     int indexPosition = key.LastIndexOf(DynamicFields.SeparatorArrayElement, StringComparison.Ordinal);
                     if (0 > indexPosition) 
