@@ -8,6 +8,7 @@ using System.Net;
 using System.Net.Sockets;
 using EvlaNia.Actions.Extract.Extract.Azure;
 using EvlaNia.Actions.Extract.Extract.AzureForm;
+using EvlaNia.Actions.Extract.Extract.AzureForm.Data.Support;
 using EvlaNia.Actions.Extract.Format.AzureAISummarize;
 using EvlaNia.AzureLib;
 using EvlaNia.Document;
@@ -98,6 +99,17 @@ namespace Tests.Extract
             ExtractDocuments.Apply(rule, document, m_Dir, true);
             Assert.Equal("Invoice Number: 4711\nTotal 128.50 EUR", Value(document, Text));
             Assert.Equal("4711", Value(document, Summary));
+        }
+
+        [Fact]
+        public void ExtractAzureForm_ArrayFieldNextToAFieldSharingItsNameIsRead()
+        {
+            var fields = new DynamicFields();
+            fields.ParseCustomFieldsFromJson("{\"analyzeResult\":{\"documents\":[{\"fields\":{"
+                + "\"ItemsCount\":{\"type\":\"number\",\"content\":\"2\"},"
+                + "\"Items\":{\"type\":\"array\",\"valueArray\":[{\"type\":\"object\",\"valueObject\":{\"Price\":{\"type\":\"number\",\"content\":\"5\"}}},"
+                + "{\"type\":\"object\",\"valueObject\":{\"Price\":{\"type\":\"number\",\"content\":\"7\"}}}]}}}]}}", 0);
+            Assert.Contains("Items - Price.1", fields.CustomDictionary.Keys);
         }
 
         [Fact]

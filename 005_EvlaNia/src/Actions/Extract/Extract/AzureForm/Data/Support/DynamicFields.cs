@@ -134,7 +134,7 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm.Data.Support
             List<string> arrayOfObjects = new List<string>();
             foreach (string key in CustomDictionary.Keys)
             {
-                if (key.StartsWith(arrayName))
+                if (key.StartsWith($"{arrayName}{SeparatorFieldLevel}"))
                 {
                     // Every matching key holds a row suffix at this point, so IndexOf is expected
                     // to find it; a key without one would give -1 and make Substring throw.
