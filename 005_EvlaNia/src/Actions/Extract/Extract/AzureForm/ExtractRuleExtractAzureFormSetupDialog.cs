@@ -830,7 +830,7 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm
 		#region Copy / Paste
 		private void popupMenuSettings_BeforePopup(object sender, CancelEventArgs e)
 		{
-			mnuPaste.Enabled = (null != ClipBoard.FromClipboard<EvlaNia.Actions.Extract.Extract.Azure.ExtractRuleExtractAzure>());
+			mnuPaste.Enabled = (null != ClipBoard.FromClipboard<ExtractRuleExtractAzureForm>());
 		}
 		private void mnuCopy_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
@@ -936,7 +936,7 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm
 			var node = lstValues.FocusedNode;
 			// colProcessed holds the text Block after a test and an empty string otherwise, so the
 			// dialog opens only for tested rows.
-			if (!String.IsNullOrEmpty(node[colProcessedValue].ToString()))
+			if (!String.IsNullOrEmpty(node[colProcessedValue]?.ToString()))
 			{
 				using (ProcessedValueDialog dlg = new ProcessedValueDialog(m_AppSettings, m_ModuleTempDirectory, (node[colFieldName] as Field)?.FieldLabel, node[colProcessed] as EvlaNia.Text.Block))
 				{
@@ -1044,6 +1044,7 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm
 
 				var fields = ProcessMasterEx();
 				m_MasterForm = new AzureMasterForm(lstMaster.Text, fields);
+				m_FieldMapping = FieldMapping;
 				UpdateFieldMapping();
 
 				XtraMessageBox.Show("Master form analysis ready.\r\n\r\nYou can now map MetaServer fields with fields detected on the master form.", m_Caption);
