@@ -369,7 +369,7 @@ namespace EvlaNia.Actions.Extract.Extract.Barcode
     }
 
     /// <summary>
-    /// Reads a single page in a separate MS_Barcodes.exe process through Page.CBMSBarcodes, and
+    /// Reads a single page in a separate MS_Barcodes.exe process through Page.CBMSOrganize, and
     /// returns the contents of PageResults{pageIndex}.CBMSBarcodes.
     /// </summary>
     private static Block Barcodes(string documentActionTempDirectory, string documentStringId, string pdfFileName, int pageIndex, int dpi, ImageSelection imageSelection, SoftekSettings readerSettings, BarcodeInformation barcodeInformation)
@@ -421,7 +421,7 @@ namespace EvlaNia.Actions.Extract.Extract.Barcode
           throw new ArgumentException("MS_Barcodes results version: " + resultsVersion.ToString());
         Block barcodes = reader.Read<Block>();
         if (barcodeInformation != null)
-          barcodeInformation.Types = reader.ReadArrayStrings().ToList();
+          barcodeInformation.Types = (barcodeInformation.Types ?? new List<string>()).Concat(reader.ReadArrayStrings()).ToList();
         return barcodes;
       }
     }
