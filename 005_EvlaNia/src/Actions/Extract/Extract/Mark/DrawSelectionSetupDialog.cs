@@ -28,6 +28,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
         private readonly RectangleF[] m_SavedMarksCm;
         private Point m_MoveStart;
         private List<Rectangle> m_MovedMarksPx;
+        private bool m_MarksMoved;
 
         public event RegisterNeededEventHandler RegisterNeeded;
 
@@ -68,7 +69,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
 
             // Anchors and marks come in centimetres and are converted with the page image's DPI.
             // The same DPI converts them back in btnOK_Click.
-            m_AnchorsPx = anchorsCm
+            m_AnchorsPx = (anchorsCm ?? new RectangleF[0])
                 .Select(anchorCm => anchorCm.CmToPx(imgPage.ImageDpi))
                 .ToArray();
 
@@ -186,7 +187,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
             // offset of (30,-15).
             m_MoveStart = new Point(-e.Location.X, -e.Location.Y);
             // Clearing this means a drag in "Current mark" mode leaves no moved list, so
-            // btnOK_Click and imgPage_Moved keep the marks as they were.
+            // imgPage_Moved keeps the marks as they were.
             m_MovedMarksPx = null;
         }
         private void imgPage_Moving(object sender, EvlaNia.Controls.Events.ClickEventArgs e)
@@ -200,8 +201,9 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
                 m_MovedMarksPx = new List<Rectangle>();
                 foreach (var rect in m_MarksPx)
                 {
-                    rect.Offset(offset);
-                    m_MovedMarksPx.Add(rect);
+                    var movedRect = rect;
+                    movedRect.Offset(offset);
+                    m_MovedMarksPx.Add(movedRect);
                 }
 
                 // The anchors are redrawn unmoved and the shifted marks are appended after them,
@@ -218,6 +220,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
             if (m_MovedMarksPx != null)
             {
                 m_MarksPx = m_MovedMarksPx.ToArray();
+                m_MarksMoved = true;
             }
         }
         private void imgPage_RectangleChanged(object sender, EvlaNia.Controls.Events.SelectionEventArgs e)
@@ -249,11 +252,11 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
 
                 // Marks are written back only after an all-marks drag. Only X and Y change, so the
                 // saved sizes are kept, and the caller's array is updated in place.
-                if ((m_SavedMarksCm != null) && (m_MovedMarksPx != null))
+                if ((m_SavedMarksCm != null) && m_MarksMoved)
                 {
                     for (int markIndex = 0; markIndex < m_SavedMarksCm.Length; markIndex++)
                     {
-                        var markCm = m_MovedMarksPx[markIndex].PxToCm(imgPage.ImageDpi);
+                        var markCm = m_MarksPx[markIndex].PxToCm(imgPage.ImageDpi);
                         m_SavedMarksCm[markIndex].X = markCm.X;
                         m_SavedMarksCm[markIndex].Y = markCm.Y;
                     }
