@@ -582,7 +582,7 @@ namespace EvlaNia.Actions.ConvertToBw
 			lstMruContainer.HidePopup();
 			Update();
 			// Each MRU entry is tab-separated, with the folder path after the tab.
-			SelectDirectory( ( lstMru.SelectedItem as string ).Split( '\t' )[ 1 ] );
+			SelectDirectory( ( lstMru.SelectedItem as string )?.Split( '\t' )[ 1 ] );
 		}
 
 		void txtPages_EditValueChanged(object sender, EventArgs e)

@@ -670,7 +670,7 @@ namespace EvlaNia.Actions.ConvertToPdfMrc
       this.Update();
 
       // Each MRU entry is tab-separated, and the directory path is its second field.
-      this.SelectDirectory((lstMru.SelectedItem as string).Split('\x09')[1]);
+      this.SelectDirectory((lstMru.SelectedItem as string)?.Split('\x09')[1]);
     }
 
     private void SetRulePage()

@@ -1243,7 +1243,7 @@ namespace EvlaNia.Actions.ExportToRestApi {
       lstMruContainer.HidePopup();
       this.Update();
       // Each MRU entry is split on a tab, and the directory is the part after the first tab.
-      SelectDirectory((lstMru.SelectedItem as string).Split('\t')[1]);
+      SelectDirectory((lstMru.SelectedItem as string)?.Split('\t')[1]);
     }
 
     /*****************************************************************************/

@@ -672,7 +672,7 @@ namespace EvlaNia.Actions.Extract.Extract.Azure
 			lstMruContainer.HidePopup();
 			Update();
 			// MRU entries are tab-separated, and the directory is the second field.
-			SelectDirectory((lstMru.SelectedItem as String).Split('\t')[1]);
+			SelectDirectory((lstMru.SelectedItem as String)?.Split('\t')[1]);
 		}
 		#endregion
 

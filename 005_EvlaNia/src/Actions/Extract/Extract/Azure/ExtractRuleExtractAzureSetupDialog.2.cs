@@ -539,7 +539,7 @@ namespace EvlaNia.Actions.Extract.Extract.Azure
             lstMruContainer.HidePopup();
             Update();
             // Each MRU entry is tab-separated, and the directory is the second part.
-            SelectDirectory((lstMru.SelectedItem as string).Split('\t')[1]);
+            SelectDirectory((lstMru.SelectedItem as string)?.Split('\t')[1]);
         }
 
         private void txtPages_EditValueChanged(object sender, EventArgs e)

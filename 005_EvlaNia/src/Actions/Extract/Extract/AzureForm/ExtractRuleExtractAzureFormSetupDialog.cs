@@ -864,7 +864,7 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm
 			lstMruContainer.HidePopup();
 			this.Update();
 			// MRU entries are tab-separated. The second part is the folder path.
-			SelectDirectory(((String)lstMru.SelectedItem).Split('\t')[1]);
+			SelectDirectory(((String)lstMru.SelectedItem)?.Split('\t')[1]);
 		}
 		#endregion
 		#region Done PageChanged Queue

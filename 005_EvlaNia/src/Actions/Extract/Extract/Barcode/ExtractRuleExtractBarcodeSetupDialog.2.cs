@@ -710,7 +710,7 @@ namespace EvlaNia.Actions.Extract.Extract.Barcode
             lstMruContainer.HidePopup();
             Update();
             // Each history entry holds the folder after a tab character.
-            SelectDirectory((lstMru.SelectedItem as string).Split(new char[] { '\t' })[1]);
+            SelectDirectory((lstMru.SelectedItem as string)?.Split(new char[] { '\t' })[1]);
         }
 
         #endregion

@@ -767,7 +767,11 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
             lstMruContainer.HidePopup();
             Update();
             // Each MRU entry is tab-separated, and the directory is the second part.
-            SelectDirectory(((string)lstMru.SelectedItem).Split('\t')[1]);
+            var mruParts = (lstMru.SelectedItem as string)?.Split('\t');
+            if (null != mruParts && 1 < mruParts.Length)
+            {
+                SelectDirectory(mruParts[1]);
+            }
         }
 
         #endregion

@@ -563,7 +563,7 @@ namespace EvlaNia.Actions.Extract.Extract.Text
             Update();
 
             // MRU entries are tab-separated text, and the second part is the directory.
-            SelectDirectory((lstMru.SelectedItem as string).Split('\t')[1]);
+            SelectDirectory((lstMru.SelectedItem as string)?.Split('\t')[1]);
         }
 
         private void txtPages_EditValueChanged(object sender, EventArgs e)

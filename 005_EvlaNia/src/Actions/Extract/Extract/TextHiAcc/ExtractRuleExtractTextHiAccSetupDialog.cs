@@ -535,7 +535,7 @@ namespace EvlaNia.Actions.Extract.Extract.TextHiAcc
             lstMruContainer.HidePopup();
             Update();
             // MRU entries are tab-separated. The second part is the directory.
-            SelectDirectory((lstMru.SelectedItem as string).Split('\t')[1]);
+            SelectDirectory((lstMru.SelectedItem as string)?.Split('\t')[1]);
         }
 
         private void txtPages_EditValueChanged(object sender, EventArgs e)

@@ -549,7 +549,7 @@ namespace EvlaNia.Actions.Extract.Find.SelectedText {
 
 		private void lstMru_MouseClick(object sender, MouseEventArgs e) {
 			// MRU entries are tab-separated, and the path is the second part.
-			lstMruContainer.HidePopup(); Update(); SelectDirectory((lstMru.SelectedItem as string).Split('\t')[1]);
+			lstMruContainer.HidePopup(); Update(); SelectDirectory((lstMru.SelectedItem as string)?.Split('\t')[1]);
 		}
 
 		private void txtPages_EditValueChanged(object sender, EventArgs e) {
