@@ -9,8 +9,8 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
     using RaltaVik.Extensions;
 
     /// <summary>
-    /// Recognized mark text, stored in one of three layouts: 2 when MarkInformation is null, 3 when
-    /// it has no image, and 4 with full details.
+    /// Recognized mark text, stored in one of three layouts: 2 when MarkInformation is null or has no
+    /// image, 3 in older records without an image, and 4 with full details.
     /// </summary>
     public class MSMarkText : ISerializable
     {
@@ -83,7 +83,8 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
 
             if(MarkInformation.BwImage == null)
             {
-                writer.Write(3);
+                writer.Write(2);
+                writer.Write((ISerializable)Text);
                 return;
             }
 
