@@ -376,7 +376,7 @@ namespace EvlaNia.Actions.Extract
 		private void ShowProcessedValues()
 		{
 			var node = lstValues.FocusedNode;
-			if (!string.IsNullOrEmpty(node[colProcessedValue].ToString()))
+			if (!string.IsNullOrEmpty(node[colProcessedValue]?.ToString()))
 			{
 				using (var dialog = new ProcessedValueDialog(m_AppSettings, m_ModuleTempDirectory,
 						   (node[colFieldName] as Field)?.FieldLabel, node[colProcessed] as Block, false))
