@@ -375,7 +375,7 @@ namespace EvlaNia.Actions.Extract.Find.LineWithMask
                             // A match is rejected if it crosses a space that the mask does not
                             // place as a separator, so a mask cannot join words the mask itself
                             // does not split.
-                            for (int ws = start + 1; ws < wordSeparators.Length; ws++)
+                            for (int ws = 0; ws < wordSeparators.Length; ws++)
                             {
                                 int wordSeparator = wordSeparators[ws];
                                 if (start < wordSeparator && wordSeparator < start + length - 1 &&
