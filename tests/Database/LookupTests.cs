@@ -1,6 +1,7 @@
 // Lookup in a database (Extract's "Find Database Lookup" rule), through the product's ODBC connector against PostgreSQL.
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using EvlaNia;
 using EvlaNia.Actions;
@@ -61,6 +62,41 @@ namespace Tests.Database
             {
                 pg.Execute("INSERT INTO " + pg.Table + " VALUES (?, ?)", "NL999", "Other BV");
                 Assert.Equal("(as extracted)", Lookup(pg, "BE0123456789"));
+            }
+        }
+
+        [Fact]
+        public void Lookup_AFilterAfterABlankOneFiltersTheRows()
+        {
+            using (var pg = new PostgresOdbc("vat varchar(20), country varchar(2), name varchar(50)"))
+            {
+                pg.Execute("INSERT INTO " + pg.Table + " VALUES (?, ?, ?), (?, ?, ?)", "BE0123456789", "NL", "Acme NL", "BE0123456789", "BE", "Acme NV");
+                var doc = Doc("BE0123456789");
+                var settings = pg.Settings("vat");
+                settings.FilterTable = new FilterTableSettings { Filter = true, Fields = new[] { "", "country" }, Types = new[] { 0, 0 }, Values = new[] { new string[0], new[] { "BE" } } };
+                var rule = new ExtractRuleLookupDatabase { Db = settings, LookupValue = new[] { "", "IxVa," + Vat }, SearchMethod = ExtractRuleLookupDatabase.DbSearchMethod.IsEqual, FieldMapping = new Dictionary<Guid, string> { { Name, "name" } } };
+                using (var db = new DbManager("Tests"))
+                    ExtractRuleTests.Run(rule, doc, db);
+                Assert.Equal("Acme NV", doc.FieldValues.GetValue(Name).Value.Text(false));
+            }
+        }
+
+        [Fact]
+        public void Lookup_OnASeparatePageOfTheSecondFile()
+        {
+            using (var pg = new PostgresOdbc("file varchar(20), name varchar(50)"))
+            {
+                pg.Execute("INSERT INTO " + pg.Table + " VALUES (?, ?), (?, ?)", "a.pdf", "First", "b.pdf", "Second");
+                // A document of two files, of 2 and 3 pages; its page 4 (index 3) is the second file's.
+                var doc = Doc("");
+                doc.DiskDocument.DiskFiles = new[] { new DiskFile("a.pdf", "a.pdf", "a.pdf", 2, 2, 2), new DiskFile("b.pdf", "b.pdf", "b.pdf", 3, 3, 3) };
+                var rule = new ExtractRuleLookupDatabase { Db = pg.Settings("file"), LookupValue = new[] { "", "SoFN" }, SearchMethod = ExtractRuleLookupDatabase.DbSearchMethod.IsEqual, FieldMapping = new Dictionary<Guid, string> { { Name, "name" } } };
+                var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "lookup-" + Guid.NewGuid().ToString("N"))).FullName;
+                File.WriteAllText(Path.Combine(dir, "a.pdf"), "%PDF-1.4");
+                using (var db = new DbManager("Tests"))
+                    rule.Apply(null, db, new EvlaNia.MetaServer.ServerInfo { Info = { ["SI.IsMetric"] = "True" } }, null, false, false, new EvlaNia.Evaluate.SeparatePageInfo { PageIndex = 3 }, new DocumentDirectories(dir, dir, ""), doc);
+                Directory.Delete(dir, true);
+                Assert.Equal("Second", doc.FieldValues.GetValue(Name).Value.Text(false));
             }
         }
     }

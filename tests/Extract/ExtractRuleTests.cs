@@ -261,6 +261,20 @@ namespace Tests.Extract
             Assert.Equal(new[] { "Approved" }, Lines(doc, Dst));
         }
 
+        [Fact]
+        public void EditSetFieldValue_SeparatePageTakesThatPagesFile()
+        {
+            // A document of two files, of 2 and 3 pages: its pages 2 and 5 (index 1 and 4) come from the first and the second file.
+            var doc = Doc(new[] { "x" });
+            doc.DiskDocument.DiskFiles = new[] { new DiskFile("a.pdf", "in.pdf", "a.pdf", 2, 2, 2), new DiskFile("b.pdf", "in.pdf", "b.pdf", 3, 3, 3) };
+            var rule = new ExtractRuleEditSetFieldValue { FieldId = Dst, Value = new[] { "", "SoFN" } };
+            foreach (var (pageIndex, file) in new[] { (1, "a.pdf"), (4, "b.pdf") })
+            {
+                rule.Apply(null, null, new ServerInfo { Info = { ["SI.IsMetric"] = "True" } }, null, false, false, new SeparatePageInfo { PageIndex = pageIndex }, new DocumentDirectories(Dir, Dir, ""), doc);
+                Assert.Equal(new[] { file }, Lines(doc, Dst));
+            }
+        }
+
         // Format rules
 
         [Fact]

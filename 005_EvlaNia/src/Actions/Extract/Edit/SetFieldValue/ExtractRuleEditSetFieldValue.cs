@@ -427,10 +427,8 @@ namespace EvlaNia.Actions.Extract.Edit.SetFieldValue
 			{
 				// get correct file for separate page
 				var pageFiles = new System.Collections.Generic.List<Document.DiskFile>();
-				// Starts with one entry per page of the first file. Each page of a later file
-				// drops the oldest entry and appends that file, so the list length stays the page
-				// count of the first file. For example pages (2, 1) give [file0, file1]. This
-				// assumes the page index is less than that count.
+				// One entry per page of every file, so the page index picks the file of that
+				// page. For example pages (2, 1) give [file0, file0, file1].
 				for (int p = 0; p < document.DiskDocument.DiskFiles[0].ProcessedPageCount; p++)
 				{
 					pageFiles.Add(document.DiskDocument.DiskFiles[0]);
@@ -439,7 +437,6 @@ namespace EvlaNia.Actions.Extract.Edit.SetFieldValue
 				{
 					for (int p = 0; p < diskFile.ProcessedPageCount; p++)
 					{
-						pageFiles.RemoveAt(0);
 						pageFiles.Add(diskFile);
 					}
 				}

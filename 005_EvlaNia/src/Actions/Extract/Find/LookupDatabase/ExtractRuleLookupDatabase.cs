@@ -193,13 +193,13 @@ namespace EvlaNia.Actions.Extract.Find.LookupDatabase
          var nameFields = new DbField[] { lookupField, lookupField, lookupField };
          if (Db.FilterTable.Filter)
          {
-            // Non-empty filter fields are packed to the front of the slots by j. A blank second
-            // filter makes the third one land in slot 1.
+            // Each non-empty filter field keeps its own slot. A blank second filter leaves slot 1
+            // unused, so slots line up with the values from FilterValues.
             for (int i = 0, j = 0; i < nameFields.Length && i < Db.FilterTable.Fields.Length; ++i)
                if (!string.IsNullOrEmpty(Db.FilterTable.Fields[i]))
                {
-                  filterTypes[j] = Db.FilterTable.Types[i];
-                  nameFields[j] = RaltaVik.Database.DbConnection.GetField(Db.Table, fields, Db.FilterTable.Fields[i]);
+                  filterTypes[i] = Db.FilterTable.Types[i];
+                  nameFields[i] = RaltaVik.Database.DbConnection.GetField(Db.Table, fields, Db.FilterTable.Fields[i]);
                   ++j;
                }
          }
@@ -210,10 +210,9 @@ namespace EvlaNia.Actions.Extract.Find.LookupDatabase
          // Empty when the document has no files.
          var selectedFile = document.DiskDocument.DiskFiles.Length > 0 ? Path.Combine(documentDirectories.DocumentProcessedDirectory, document.DiskDocument.DiskFiles[0].ProcessedFileName) : string.Empty;
          var lastExportFile = document.LastExportFile;
-         // The lookup text may refer to the current page's file. The window below keeps the list
-         // as long as the first file's page count and drops from the front as later pages are
-         // added. For example, with a first file of 2 pages (A) and a second of 3 pages (B), the
-         // list goes [A,A], [A,B], [B,B], [B,B]. PageIndex then picks from that list.
+         // The lookup text may refer to the current page's file. The list below holds one entry
+         // per page of every file. For example, with a first file of 2 pages (A) and a second of
+         // 3 pages (B), the list is [A,A,B,B,B]. PageIndex then picks from that list.
          if (!extract && 1 < document.DiskDocument.DiskFiles.Length)
          {
             var diskFileList = new List<Document.DiskFile>();
@@ -222,7 +221,6 @@ namespace EvlaNia.Actions.Extract.Find.LookupDatabase
             foreach (var diskFile in document.DiskDocument.DiskFiles.Skip(1))
                for (var i = 0; i < diskFile.ProcessedPageCount; ++i)
                {
-                  diskFileList.RemoveAt(0);
                   diskFileList.Add(diskFile);
                }
             lastExportFile = new EvlaNia.Actions.ExportToFolder.Formatter.SelectedFile(diskFileList[separatePageInfo.PageIndex], document.DiskDocument.WatchedDirectory, document.DiskDocument.SubDirectory);
@@ -373,7 +371,7 @@ namespace EvlaNia.Actions.Extract.Find.LookupDatabase
       }
 
       /// <summary>
-      /// Returns three values indexed by the original filter position, not by the packed slot used
+      /// Returns three values indexed by the original filter position, which is also the slot used
       /// in Apply. Unset or failing filters yield an empty string, because evaluation errors are
       /// swallowed.
       /// </summary>
