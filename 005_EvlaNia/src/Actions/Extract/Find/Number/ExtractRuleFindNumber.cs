@@ -47,7 +47,7 @@ namespace EvlaNia.Actions.Extract.Find.Number
         public bool WholeWord = true;
 
         /// <summary>
-        /// Three separator slots. Empty slots give whole-number patterns, and RegExes removes the
+        /// Three separator slots. Empty slots give no pattern, and RegExes removes the
         /// duplicates.
         /// </summary>
         public string[] DecimalSeparator = new string[] { System.Globalization.CultureInfo.CurrentCulture.NumberFormat.NumberDecimalSeparator, string.Empty, string.Empty };
@@ -190,9 +190,11 @@ namespace EvlaNia.Actions.Extract.Find.Number
 
             foreach (var decimalS in DecimalSeparator)
             {
+                // An empty slot is an unused box of the setup dialog and gives no regex.
+                if (0 == decimalS.Length)
+                    continue;
                 // Each regex starts with one character that Find strips off and uses as the
-                // decimal separator. An empty separator adds nothing, so the regex starts with the
-                // word separator or the digits.
+                // decimal separator.
                 string decimals = string.Format(0 < MinimumDecimals ? (0 < MaximumDecimals ? @"\{0}\d{{{1},{2}}}" : @"\{0}\d{{{1},}}") : (0 < MaximumDecimals ? @"(\{0}\d{{{1},{2}}})?" : ""), decimalS, MinimumDecimals, MaximumDecimals);
                 // The group separators accepted in the thousands format are the characters among
                 // period, comma and apostrophe that are not the decimal separator. For a comma
@@ -207,8 +209,8 @@ namespace EvlaNia.Actions.Extract.Find.Number
                     // start or end of a word group still matches.
                     var value = decimalS + wordSeparator + format + decimals + wordSeparator;
 
-                    // Separator entries that are empty or repeated give the same pattern, so each
-                    // pattern is kept only once.
+                    // Repeated separator entries give the same pattern, so each pattern is kept
+                    // only once.
                     if (!values.Contains(value))
                         values.Add(value);
                 }
@@ -277,9 +279,7 @@ namespace EvlaNia.Actions.Extract.Find.Number
                         {
                             match = m;
                             // The first character of the winning pattern is taken as its decimal
-                            // separator. For an empty separator this is the first regex character,
-                            // which IndexOf in Decimal does not find, so the match is parsed as a
-                            // whole number.
+                            // separator. A match without it is parsed as a whole number.
                             other = format.Substring(0, 1);
                         }
                     }
