@@ -85,11 +85,11 @@ namespace EvlaNia.Actions.Extract.Find.Number
             chkWholeWord.Checked = settings.WholeWord;
 
             var decimalSeparators = new[] { txtDecimalSeparator1, txtDecimalSeparator2, txtDecimalSeparator3 };
-            // Only as many boxes as there are stored symbols are filled; extra symbols beyond
-            // three are not shown and are lost on the next save.
-            for (int index = 0; index < decimalSeparators.Length && index < settings.DecimalSeparator.Length; index++)
+            // Boxes beyond the stored symbols are cleared; extra symbols beyond three are not
+            // shown and are lost on the next save.
+            for (int index = 0; index < decimalSeparators.Length; index++)
             {
-                decimalSeparators[index].Text = settings.DecimalSeparator[index];
+                decimalSeparators[index].Text = index < settings.DecimalSeparator.Length ? settings.DecimalSeparator[index] : string.Empty;
             }
 
             txtMinimumDecimals.Value = settings.MinimumDecimals;
