@@ -1068,7 +1068,7 @@ namespace EvlaNia.Actions.Extract.Find.SelectedText {
 			// txtFontSizeLow
 			// 
 			this.txtFontSizeLow.EditValue = new decimal(new int[] {
-			255,
+			4,
 			0,
 			0,
 			0});
