@@ -794,7 +794,7 @@ namespace EvlaNia.Actions.Extract.Find.WordGroupWithMask
           if (value.Substring(j, length).Trim().Length >= minimumLength && wordSeparators.Contains(j + length))
           {
             bool ok = true;
-            for (int k = j + 1; k < wordSeparators.Length; k++)
+            for (int k = 0; k < wordSeparators.Length; k++)
             {
               int i = wordSeparators[k];
               // Rejects a match that spans a space the mask does not define as a separator, so a
