@@ -121,6 +121,20 @@ namespace Tests.Extract
         }
 
         [Fact]
+        public void FindWordWithMask_FuzzySettingsOfAnUnusedDatabaseAreIgnored()
+        {
+            ExtractDocuments.ScannedPdf(Pdf, new string[0]);
+            WfDocument document = ExtractDocuments.Document(Source, Target);
+            document.SetFieldValue(Source, new Block(new[] { "Pay INV-12345 by Friday" }));
+            // Fuzzy search on a MetaServer database, set up before "accept from database" was turned off.
+            var rule = new ExtractRuleFindWordWithMask { SourceFieldId = Source, FieldId = Target, AcceptMask = new[] { "INV-", "MkNu,5" }, AcceptLength = 9 };
+            rule.AcceptDatabase.DbTypeId = new Guid("{8FF2AB02-8CE9-428A-B97C-65187C4B4EC8}");
+            rule.AcceptDatabase.FuzzySearch = true;
+            ExtractDocuments.Apply(rule, document, m_Dir, false);
+            Assert.Equal("INV-12345", Value(document, Target));
+        }
+
+        [Fact]
         public void EditReserve_ReservesTheDocumentForTheGroup()
         {
             ExtractDocuments.ScannedPdf(Pdf, new string[0]);

@@ -206,7 +206,7 @@ namespace EvlaNia.Actions.Extract.Find.WordWithMask
       // state.
       ApplyComparison = CaseSensitive ? StringComparison.Ordinal : StringComparison.OrdinalIgnoreCase;
       ApplyComp = CaseSensitive ? CompareOptions.None : CompareOptions.IgnoreCase;
-      if (AcceptDatabase.ApplyFuzzySearch)
+      if (AcceptFromDatabase && AcceptDatabase.ApplyFuzzySearch)
         return FuzzySearch(dbConnection, document, value);
       return ExactSearch(db, dbConnection, dbWords, document, value, matchType);
     }
@@ -512,7 +512,7 @@ namespace EvlaNia.Actions.Extract.Find.WordWithMask
             // A whole-word match has to end on a separator.
             if (line.Substring(separator, length).Trim().Length >= minimumLength && wordSeparators.Contains(separator + length)) {
               bool accept = true;
-              for (int i = separator + 1; i < wordSeparators.Length; i++) {
+              for (int i = 0; i < wordSeparators.Length; i++) {
                 int wordSeparator = wordSeparators[i];
                 // A blank inside the match is allowed only where the mask itself expects a
                 // separator. Otherwise the match would join two words together.
