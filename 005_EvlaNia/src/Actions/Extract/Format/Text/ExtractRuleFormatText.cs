@@ -130,8 +130,8 @@ namespace EvlaNia.Actions.Extract.Format.Text
     }
 
     /// <summary>
-    /// Rewrites the block in place; returns false if any word group failed to format, but the
-    /// others are still kept.
+    /// Rewrites the block in place; returns false if any word group failed to format, but that
+    /// group is kept with its original text and the others are still formatted.
     /// </summary>
     public static bool Format(Block value, string[] outputFormat, EvaluateMaskText.Alignment hAlignment, bool removeEmptyLines)
     {
@@ -152,11 +152,11 @@ namespace EvlaNia.Actions.Extract.Format.Text
           catch
           {
             isOk = false;
+            lineNew.AddWordGroup(wordGroup);
           }
         }
 
-        // With removeEmptyLines off, a line is kept even when all its word groups failed or it had
-        // none.
+        // With removeEmptyLines off, a line is kept even when it had no word groups.
         bool addLine = !removeEmptyLines || 0 < lineNew.WordGroupCount;
         if (addLine)
         {
