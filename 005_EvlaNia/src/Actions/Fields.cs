@@ -208,6 +208,7 @@ namespace EvlaNia.Actions
     public bool Merge(Fields newSettings)
     {
       List<Field> fields = AllFields.ToList();
+      string[] previousLabels = AllFields.Select(field => field.FieldLabel).ToArray();
       foreach (Field field in newSettings.AllFields)
       {
         Field previousField = fields.FirstOrDefault(fld => fld.Id == field.Id);
@@ -257,7 +258,7 @@ namespace EvlaNia.Actions
 
       // Position-by-position check; new entries only ever go at the end, so the lengths differ
       // whenever one was added.
-      if (AllFields.Length != fields.Count || AllFields.Where((field, index) => field.FieldLabel != fields[index].FieldLabel).Any())
+      if (previousLabels.Length != fields.Count || previousLabels.Where((label, index) => label != fields[index].FieldLabel).Any())
       {
         AllFields = fields.ToArray();
         return true;

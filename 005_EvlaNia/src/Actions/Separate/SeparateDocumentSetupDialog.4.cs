@@ -176,8 +176,8 @@ namespace EvlaNia.Actions.Separate
 					selectedFields.Add(field);
 			}
 
-			// Merge reporting true means fields were added; only then is the field dialog shown
-			// and the results list rebuilt.
+			// Merge reporting true means fields were added or renamed; only then is the field
+			// dialog shown and the results list rebuilt.
 			bool newFields = m_SetupFields.Merge(new Fields(selectedFields.ToArray()));
 			// Pasting whole settings redisplays everything; pasting only rules redisplays the rule
 			// list.
