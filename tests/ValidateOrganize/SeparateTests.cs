@@ -99,6 +99,20 @@ namespace Tests.ValidateOrganize
         }
 
         [Fact]
+        public void ASeparatorEndingOneDocumentAndStartingTheNextIsInOneDocumentOnly()
+        {
+            var settings = new SeparateDocumentSettings
+            {
+                SeparatePageMode1 = SeparateDocumentSettings.SeparateMode.IfField,
+                SeparateConditionFieldId1 = BarcodeId,
+                ApplyAfterSeparator1 = true,
+                SeparatePageMode2 = SeparateDocumentSettings.SeparateMode.IfField,
+                SeparateConditionFieldId2 = PageTextId
+            };
+            Assert.Equal(new[] { new[] { 1 }, new[] { 2 }, new[] { 3, 4, 5 } }, Separate(settings, new[] { "", "END-1", "", "", "" }, new[] { "", "NEW", "", "", "" }));
+        }
+
+        [Fact]
         public void BlankPagesAreDeletedAndABatchOfBlankPagesGivesNoDocument()
         {
             var settings = new SeparateDocumentSettings

@@ -678,9 +678,9 @@ namespace EvlaNia.Actions.Separate
             // just after it. For example a separator on page 2 gives an end of 2, or 3 with
             // ApplyAfterSeparator.
             var endIndexes = new List<int>();
-            // Walking pages in order keeps endIndexes ascending when each rule contributes at most
-            // one end per page. Both rules may add the same end, which then yields an empty range
-            // that is dropped below.
+            // A page that one rule ends after and the other ends before adds its ends out of order,
+            // so they are sorted below. Both rules may add the same end, which then yields an empty
+            // range that is dropped below.
             for( var pageIndex = 0; pageIndex < pageCount; pageIndex++ )
             {
                 if( separatorIndexes1.Contains( pageIndex ) )
@@ -697,6 +697,8 @@ namespace EvlaNia.Actions.Separate
                         : pageIndex );
                 }
             }
+
+            endIndexes.Sort();
 
             var result = new List<SeparateDocument>();
 
