@@ -238,7 +238,7 @@ namespace EvlaNia.Actions.Separate
 		private void ShowProcessedValues()
 		{
 			var node = lstValues.FocusedNode;
-			if ( !string.IsNullOrEmpty( node[colProcessedValue].ToString() ) )
+			if ( !string.IsNullOrEmpty( node[colProcessedValue]?.ToString() ) )
 				using ( var dlg = new ProcessedValueDialog( m_AppSettings, m_ModuleTempDirectory, ( node[colFieldName] as Field )?.FieldLabel, node[colProcessed] as Block, false ) )
 					dlg.ShowDialog();
 		}
