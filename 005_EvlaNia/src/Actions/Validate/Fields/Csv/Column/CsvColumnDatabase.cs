@@ -538,8 +538,8 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
                 // The current line's values are used as the record source, not the document
                 // fields.
                 FieldValue fieldValue = columnValues.GetValue(FieldId);
-                string text = fieldValue.Value.Text(" ", "", " ", true);
-                TextSourceInfo textSourceInfo = fieldValue.Value.SourceInfo(null);
+                string text = fieldValue?.Value.Text(" ", "", " ", true);
+                TextSourceInfo textSourceInfo = fieldValue?.Value.SourceInfo(null);
                 if (!string.IsNullOrEmpty(text))
                 {
                     DbRecords records =
