@@ -266,7 +266,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
       if (value.Length == 0 && Required)
         return Resources.Error_FieldMayNotBeBlank;
       if (View != FieldView.ReadOnly && 0 < value.Length)
-        return ValidError((IDictionary<System.Guid, FieldValue>) new Dictionary<System.Guid, FieldValue>(), value);
+        return ValidError(fieldValues, value);
       return string.Empty;
     }
 
