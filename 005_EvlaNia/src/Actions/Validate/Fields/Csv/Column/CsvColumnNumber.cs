@@ -248,10 +248,10 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
       IDictionary<Guid, FieldValue> columnValues,
       string value)
     {
-      // Null passes only when Required is false. It then reaches value.Length unless View is
-      // ReadOnly, so a null value with an editable view throws. An empty string always yields
+      // Null passes only when Required is false. It is then treated like an empty string, so a
+      // null value with an editable view yields no error. An empty string always yields
       // string.Empty.
-      return string.IsNullOrEmpty(value) && Required ? Resources.Error_FieldMayNotBeBlank : (FieldView.ReadOnly != View && 0 < value.Length ? ValidError(value) : string.Empty);
+      return string.IsNullOrEmpty(value) && Required ? Resources.Error_FieldMayNotBeBlank : (FieldView.ReadOnly != View && !string.IsNullOrEmpty(value) ? ValidError(value) : string.Empty);
     }
 
     private string ValidError(string value)
