@@ -42,6 +42,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
             Opacity = 0; // Hide the form until its placed by OnLoad
             m_AppSettings = appSettings;
             m_Settings = settings;
+            m_Blacklist = settings.Blacklist.DeepCopy();
 
             m_ServerInfo = serverInfo;
 

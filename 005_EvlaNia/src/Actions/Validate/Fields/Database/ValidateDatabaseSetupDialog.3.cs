@@ -265,7 +265,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
             var field = (Field)lstField.SelectedItem;
             if (null != field)
                 fields.Remove(field);
-            m_Settings.Blacklist.Setup(m_AppSettings, this, fields.ToArray());
+            m_Blacklist.Setup(m_AppSettings, this, fields.ToArray());
         }
 
         private void chkLog_MouseUp(object sender, MouseEventArgs e)

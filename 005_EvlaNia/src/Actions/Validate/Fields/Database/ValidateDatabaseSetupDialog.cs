@@ -27,6 +27,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database {
         private System.Drawing.SizeF m_ImageSizeCm;
         private DuplicateFieldSettings m_DuplicateFieldSettings;
         private IDictionary<Guid, byte[]> m_TextTypesSettings;
+        private readonly BlacklistSettings m_Blacklist;
         private RaltaVik.Database.DatabaseSettings m_Database;
         private FilterTableSettings m_FilterTable;
         private DbTableName m_Table;
@@ -376,6 +377,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database {
             settings.TextTypesSettings = m_TextTypesSettings;
             settings.TextTypeId = ((ITextType)lstTextType.SelectedItem)?.TypeId ?? Guid.Empty;
             settings.Required = chkRequired.Checked;
+            settings.Blacklist = m_Blacklist;
             settings.Blacklist.Enabled = chkBlacklist.Checked;
             settings.CheckIfConfidence = chkCheckIfConfidence.Checked;
             settings.Confidence = (int)txtIfConfidence.Value;

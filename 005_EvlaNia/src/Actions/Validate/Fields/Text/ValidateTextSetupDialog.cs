@@ -36,6 +36,7 @@ namespace EvlaNia.Actions.Validate.Fields.Text {
 		private SizeF m_ImageSizeCm;
 		private DuplicateFieldSettings m_DuplicateFieldSettings;
 		private IDictionary<Guid, byte[]> m_TextTypesSettings;
+		private readonly BlacklistSettings m_Blacklist;
 		private int m_PageIndex = -1;
 		private EvlaNia.OcrLib.ExtractTextSettings m_ExtractTextSettings = new EvlaNia.OcrLib.ExtractTextSettings();
 
@@ -57,6 +58,7 @@ namespace EvlaNia.Actions.Validate.Fields.Text {
 			// Houdt de instellingen bij.
 			m_AppSettings = appSettings;
 			m_Settings = settings;
+			m_Blacklist = settings.Blacklist.DeepCopy();
 			m_ServerInfo = serverInfo;
 			m_TestFolder = testFolder;
 			m_Passwords = passwords;
@@ -315,6 +317,7 @@ namespace EvlaNia.Actions.Validate.Fields.Text {
 			settings.TextTypesSettings = m_TextTypesSettings;
 			settings.TextTypeId = ((ITextType)lstTextType.SelectedItem)?.TypeId ?? Guid.Empty;
 
+			settings.Blacklist = m_Blacklist;
 			settings.Blacklist.Enabled = chkBlacklist.Checked;
 			settings.CursorInfo = (FieldCursorInfo)lstCursor.SelectedIndex;
 		}
@@ -891,9 +894,7 @@ namespace EvlaNia.Actions.Validate.Fields.Text {
 			if (null != field) {
 				fields.Remove(field);
 			}
-			// Unlike the other options, this edits m_Settings directly, so the change is not
-			// undone by Cancel.
-			m_Settings.Blacklist.Setup(m_AppSettings, this, fields.ToArray());
+			m_Blacklist.Setup(m_AppSettings, this, fields.ToArray());
 		}
 
 		#endregion

@@ -35,6 +35,8 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
 
         private IDictionary<Guid, byte[]> m_TextTypesSettings;
 
+        private readonly BlacklistSettings m_Blacklist;
+
         private DatabaseSettings m_Database;
 
         private FilterTableSettings m_FilterTable;
@@ -66,6 +68,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
             this.Opacity = 0;
             m_AppSettings = appSettings;
             m_Settings = settings;
+            m_Blacklist = settings.Blacklist.DeepCopy();
             m_ServerInfo = serverInfo;
             m_SetupStart = System.DateTime.Now;
             m_Fields = fields;
@@ -264,6 +267,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
             settings.TextTypesSettings = m_TextTypesSettings;
             settings.TextTypeId = ((ITextType)this.lstTextType.SelectedItem)?.TypeId ?? Guid.Empty;
             settings.Required = this.chkRequired.Checked;
+            settings.Blacklist = m_Blacklist;
             settings.Blacklist.Enabled = this.chkBlacklist.Checked;
             settings.CheckIfBlank = this.chkCheckIfBlank.Checked;
             settings.CheckIfNotBlank = this.chkCheckIfNotBlank.Checked;
@@ -515,7 +519,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
 
         private void btnBlacklist_Click(object sender, System.EventArgs e)
         {
-            m_Settings.Blacklist.Setup(m_AppSettings, this, m_Columns);
+            m_Blacklist.Setup(m_AppSettings, this, m_Columns);
         }
 
 

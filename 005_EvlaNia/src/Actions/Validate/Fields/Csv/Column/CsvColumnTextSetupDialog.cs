@@ -18,6 +18,8 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
         private readonly CsvColumnText m_Settings = null;
         private readonly ServerInfo m_ServerInfo = null;
         private readonly Field[] m_Fields = null;
+        // Blacklist edits are made in this copy and only handed back to the settings by Save.
+        private readonly BlacklistSettings m_Blacklist = null;
         private System.Collections.Generic.IDictionary<Guid, byte[]> m_TextTypesSettings = null;
 
         public CsvColumnTextSetupDialog(AppSettings appSettings, CsvColumnText settings, ServerInfo serverInfo,
@@ -30,6 +32,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
             m_Settings = settings;
             m_ServerInfo = serverInfo;
             m_Fields = fields;
+            m_Blacklist = settings.Blacklist.DeepCopy();
 
             Text = columnNumber + " " + settings.Label + " - Setup";
 
@@ -88,6 +91,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
             settings.TextTypesSettings = m_TextTypesSettings;
             // With no type selected, an empty id is stored.
             settings.TextTypeId = ((ITextType)lstTextType.SelectedItem)?.TypeId ?? Guid.Empty;
+            settings.Blacklist = m_Blacklist;
             settings.Blacklist.Enabled = chkBlacklist.Checked;
             settings.CursorInfo = (FieldCursorInfo)lstCursor.SelectedIndex;
         }
@@ -208,7 +212,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
 
         private void btnBlacklist_Click(object sender, EventArgs e)
         {
-            m_Settings.Blacklist.Setup(m_AppSettings, this, m_Fields);
+            m_Blacklist.Setup(m_AppSettings, this, m_Fields);
         }
 
         private void chkAlwaysCheck_CheckedChanged(object sender, EventArgs e)
