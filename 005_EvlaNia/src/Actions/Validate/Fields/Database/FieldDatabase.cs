@@ -419,6 +419,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
         private int SelectIfSingleMatch()
         {
             int found = -1;
+            string[] match = null;
             String key = txtValue.Text.ToLower();
             if (String.IsNullOrEmpty(key))
                 return 0;
@@ -428,10 +429,12 @@ namespace EvlaNia.Actions.Validate.Fields.Database
                 {
                     if (-1 != found)
                         return -2;
-                    SelectedRecord = record;
+                    match = record;
                     found = 0;
                 }
             }
+            if (0 == found)
+                SelectedRecord = match;
             return found;
         }
         #endregion
@@ -520,7 +523,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
 
             // With 1001 or more results, a "more available" note replaces the count.
             // m_MaxiRecordsListed then stops local narrowing, because the list is incomplete.
-            if (1001 <= (records.Lines.Length - adjustRecords))
+            if (1001 <= records.Lines.Length)
             {
 				m_MaxiRecordsListed = true;
                 txtCount.Text = EvlaNia.Properties.Resources.Error_MoreAvailable;

@@ -277,11 +277,12 @@ namespace EvlaNia.Actions.Validate.Fields.List
         /// Returns 0 for empty text or exactly one record whose first field starts with the text
         /// (case-insensitive), -1 for no such record and -2 for more than one. With one hit the
         /// record is selected as a side effect; for "ab" against "Abc" and "abd" the result is -2
-        /// and the first record stays selected.
+        /// and the selection is left as it was.
         /// </summary>
         private Int32 SelectIfSingleMatch()
         {
             Int32 hits = -1;
+            String[] match = null;
             String value = this.txtValue.Text.ToLower();
             if( String.IsNullOrEmpty( value ) )
             {
@@ -297,10 +298,14 @@ namespace EvlaNia.Actions.Validate.Fields.List
                     }
                     else
                     {
-                        this.SelectedRecord = record;
+                        match = record;
                         hits = 0;
                     }
                 }
+            }
+            if( 0 == hits )
+            {
+                this.SelectedRecord = match;
             }
             return hits;
         }

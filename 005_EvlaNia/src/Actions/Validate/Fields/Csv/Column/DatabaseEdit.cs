@@ -524,6 +524,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
         private int SelectIfSingleMatch()
         {
             int iMatches = -1;
+            string[] match = null;
 
             var sValue = txtValue_Text.ToLower();
             if (String.IsNullOrEmpty(sValue))
@@ -536,10 +537,12 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
                 if (-1 != iMatches)
                     return -2;
 
-                SelectedRecord = values;
+                match = values;
 
                 iMatches = 0;
             }
+            if (0 == iMatches)
+                SelectedRecord = match;
             return iMatches;
         }
 
@@ -638,7 +641,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
             // 1001 or more fetched rows means the list was cut off, so the count shows the "more
             // available" message instead of a number. In that case TextValueChanged closes the
             // popup rather than filtering an incomplete list.
-            if (1001 <= records.Lines.Length - iFirstNode)
+            if (1001 <= records.Lines.Length)
             {
                 m_MaxiRecordsListed = true;
                 txtCount.Text = Resources.Error_MoreAvailable;
@@ -691,7 +694,9 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
             m_Editor = (PopupContainerEdit) sender;
             // Entering the field syncs the cached text from the editor and remembers the editor
             // instance, which ShowPopup needs.
-            Text = ((TextEdit) sender).Text;
+            string enteredText = ((TextEdit) sender).Text;
+            if (txtValue_Text != enteredText)
+                Text = enteredText;
         }
 
         /// <summary>
@@ -717,7 +722,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
         {
             // The block value is replaced only when the text really changed, so SourceInfo from a
             // typed block is not lost to a same-text edit event.
-            Text = ((ChangingEventArgs) e).NewValue as string ?? "";
+            Text = ((BaseEdit) sender).EditValue as string ?? "";
 
             if (m_Value.Value.Text(false) != Text)
             {
