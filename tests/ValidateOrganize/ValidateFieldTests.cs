@@ -177,6 +177,19 @@ namespace Tests.ValidateOrganize
         }
 
         [Fact]
+        public void CsvFieldCheckLeavesABlankValueBlank()
+        {
+            var field = new ValidateCsv(FieldId)
+            {
+                Columns = new ICsvColumn[] { new CsvColumnText { FieldId = Guid.NewGuid(), Required = true, CheckIfBlank = false } }
+            };
+            var values = Values("");
+            values[FieldId] = new FieldValue(new Block());
+            Assert.Equal(Validity.Invalid, Check(field, values));
+            Assert.Empty(values[FieldId].Value.Lines);
+        }
+
+        [Fact]
         public void CsvFieldChecksDateAndCheckBoxColumns()
         {
             var field = new ValidateCsv(FieldId)

@@ -822,6 +822,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
 				{
 					// An empty value gets one empty row, so each column is still checked against
 					// blank input and Lines[0] exists for delimiter detection.
+					fieldValue = new EvlaNia.Text.Block();
 					fieldValue.AddLine(new Line(Delimiter));
 				}
 
