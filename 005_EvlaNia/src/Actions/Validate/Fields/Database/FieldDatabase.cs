@@ -180,7 +180,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
                 descriptions.Insert(0, "Confidence");
             m_AppSettings = appSettings;
             m_WorkflowId = workflowId;
-            m_Columns = descriptions.Count;
+            m_Columns = Math.Min(descriptions.Count, txtValuePopup.Columns.Count - 2);
 
             for (int i = 0; i < m_Columns; i++)
             {
@@ -813,7 +813,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
             RaltaVik.Database.DbRecords records = FindRecords(m_FieldValues, new Dictionary<Guid, FieldValue>(), value, m_SearchSettings, ValidateDatabase.FindCount.Multiple);
             // When the list shows exactly one node, only the first record is returned, so callers
             // see a single match.
-            return 1 == txtValuePopup.Nodes.Count ? new RaltaVik.Database.DbRecords(records.Fields, new[] { records.Lines[0] }) : records;
+            return 1 == txtValuePopup.Nodes.Count && 0 != records.Lines.Length ? new RaltaVik.Database.DbRecords(records.Fields, new[] { records.Lines[0] }) : records;
         }
         #endregion
 

@@ -588,8 +588,8 @@ namespace EvlaNia.Actions.Validate.Fields.List
         {
             DbRecords records = this.FilterRecords( this.m_FieldValues, value, false );
             // With one listed node, only the first filtered record is kept, so a single listed row
-            // counts as an exact match; this expects at least one filtered record.
-            if( 1 == this.txtValuePopup.Nodes.Count )
+            // counts as an exact match.
+            if( 1 == this.txtValuePopup.Nodes.Count && 0 != records.Lines.Length )
             {
                 return new DbRecords( records.Fields, new String[][] { records.Lines[ 0 ] } );
             }

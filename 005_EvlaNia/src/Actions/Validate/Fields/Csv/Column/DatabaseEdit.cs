@@ -217,7 +217,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
             List<string> listDescriptions = new List<string>(sLookupDescriptions);
             if (SearchMethod.Fuzzy == searchSettings.SearchMethod && searchSettings.ShowFuzzy)
                 listDescriptions.Insert(0, "Confidence");
-            m_Columns = listDescriptions.Count;
+            m_Columns = Math.Min(listDescriptions.Count, txtValuePopup.Columns.Count - 2);
             // Description columns start at tree column 2; column 0 holds the whole record and
             // column 1 holds the search value.
             for (int index = 0; index < m_Columns; index++)
