@@ -33,5 +33,35 @@ namespace Tests.Database
                 Assert.Equal(Validity.MultipleHits, Check(field, "Contoso"));
             }
         }
+
+        [Fact]
+        public void DatabaseFieldKeepsEachFilterInItsOwnSlot()
+        {
+            using (var pg = new PostgresOdbc("name varchar(50), region integer, country varchar(2)"))
+            {
+                pg.Execute("INSERT INTO " + pg.Table + " VALUES (?, ?, ?), (?, ?, ?), (?, ?, ?)", "Acme NV", 1, "BE", "Contoso", 2, "NL", "Contoso", 2, "NL");
+                var db = pg.Settings("name");
+                // Only the second filter is set: the country must be NL.
+                db.FilterTable = new global::RaltaVik.Database.FilterTableSettings
+                {
+                    Filter = true, Fields = new[] { "", "country", "" }, Types = new[] { 0, 0, 0 },
+                    Values = new[] { new string[0], new[] { "NL" }, new string[0] }
+                };
+                var field = new ValidateDatabase { m_FieldId = Vendor, Enabled = true, Db = db };
+                // The screen prepares the field with the server's information before it checks it.
+                field.Preprocess(new Dictionary<Guid, object>(), new EvlaNia.MetaServer.ServerInfo(), new Dictionary<Guid, FieldValue>(), new Dictionary<Guid, FieldValue>());
+                Assert.Equal(Validity.Invalid, Check(field, "Acme NV"));
+
+                // A number filter in the first slot: the names found are still sorted as text.
+                db = pg.Settings("name");
+                db.FilterTable = new global::RaltaVik.Database.FilterTableSettings
+                {
+                    Filter = true, Fields = new[] { "region" }, Types = new[] { 0 }, Values = new[] { new[] { "2" } }
+                };
+                field = new ValidateDatabase { m_FieldId = Vendor, Enabled = true, Db = db };
+                field.Preprocess(new Dictionary<Guid, object>(), new EvlaNia.MetaServer.ServerInfo(), new Dictionary<Guid, FieldValue>(), new Dictionary<Guid, FieldValue>());
+                Assert.Equal(Validity.MultipleHits, Check(field, "Contoso"));
+            }
+        }
     }
 }

@@ -459,7 +459,7 @@ namespace RaltaVik.Database.Odbc
                 m_Log.Write("Find_Error", Ex);
             }
 
-            switch (filterFields == null || filterFields.Length == 0 ? "System.String" : filterFields[0].SystemType.ToString())
+            switch (recordField == null ? "System.String" : recordField.SystemType.ToString())
             {
                 case "System.String":
                 case "System.Boolean":

@@ -612,10 +612,10 @@ Timeout: " + m_TimeoutSeconds);
                 m_Log.Write(@"Find_Error", exception);
             }
 
-            // The rows are sorted here by their first column, using the type of the first filter
-            // field. Without filter fields the sort is by text, ignoring case. Other types are
-            // left in query order.
-            string fieldType = filterFields is null || 0 == filterFields.Length ? "System.String" : filterFields[0].SystemType.ToString();
+            // The rows are sorted here by their first column, using the type of the lookup field.
+            // Without a lookup field the sort is by text, ignoring case. Other types are left in
+            // query order.
+            string fieldType = recordField is null ? "System.String" : recordField.SystemType.ToString();
             switch (fieldType)
             {
                 case "System.String":

@@ -404,22 +404,22 @@ namespace EvlaNia.Actions.Validate.Fields.Database
             connectionSettings.FilterFields = new[] {connectionSettings.LookupField, connectionSettings.LookupField, connectionSettings.LookupField};
             if (db.FilterTable.Filter)
             {
-                // Configured filters with an empty field name are skipped and the rest are packed
-                // to the front; with fields "", "B", "C", slots 0 and 1 get B and C.
+                // Configured filters with an empty field name are skipped and the rest keep their
+                // own slot; with fields "", "B", "C", slots 1 and 2 get B and C.
                 var filterIndex = 0;
                 for (var n = 0; n < connectionSettings.FilterFields.Length && n < db.FilterTable.Fields.Length; n++)
                 {
                     if (!string.IsNullOrEmpty(db.FilterTable.Fields[n]))
                     {
-                        connectionSettings.FilterTypes[filterIndex] = db.FilterTable.Types[n];
-                        connectionSettings.FilterFields[filterIndex] = DbConnection.GetField(db.Table, queryFields, db.FilterTable.Fields[n]);
+                        connectionSettings.FilterTypes[n] = db.FilterTable.Types[n];
+                        connectionSettings.FilterFields[n] = DbConnection.GetField(db.Table, queryFields, db.FilterTable.Fields[n]);
                         filterIndex++;
                     }
                 }
             }
 
             // Exactly three filter columns are always added, so filter n sits at record column n +
-            // 1, as FilterMatchingRecords expects.
+            // 2, as FilterMatchingRecords expects.
             for (var n = 0; n < 3; n++)
                 fieldValue.Add(connectionSettings.FilterFields[n]);
 
@@ -536,11 +536,11 @@ namespace EvlaNia.Actions.Validate.Fields.Database
                         if (string.IsNullOrEmpty(filterValue[n]))
                             continue;
 
-                        // Filter n is checked against record column n + 1, because column 0 holds
-                        // the lookup value.
+                        // Filter n is checked against record column n + 2, because columns 0 and 1
+                        // hold the lookup value and the confidence or lookup copy.
                         if (0 == filterTypes[n])
                         {   // Equality
-                            if (line[n + 1].ToLower() == filterValue[n])
+                            if (line[n + 2].ToLower() == filterValue[n])
                                 continue;
 
                             skip = true;
@@ -549,7 +549,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
 
                         if (1 == filterTypes[n])
                         {   // Prefix
-                            if (!line[n + 1].ToLower().StartsWith(filterValue[n]))
+                            if (!line[n + 2].ToLower().StartsWith(filterValue[n]))
                             {
                                 skip = true;
                                 break;
@@ -568,14 +568,14 @@ namespace EvlaNia.Actions.Validate.Fields.Database
             }
 
             var filtered = matching.ToArray();
-            Sort(filtered, connectionSettings.FilterFields);
+            Sort(filtered, new[] {connectionSettings.LookupField});
             return FilterBlacklist(fieldValues, blacklistSettings, fieldId, new DbRecords(records.Fields, filtered));
         }
 
         /// <summary>
-        /// Sorts by column 0 using the type of the first filter field, which Connect defaults to
-        /// the lookup field. Numeric types compare as decimals, so "10" sorts after "9". Types not
-        /// listed, such as Byte, are left unsorted.
+        /// Sorts by column 0 using the type of the first field given, the lookup field. Numeric
+        /// types compare as decimals, so "10" sorts after "9". Types not listed, such as Byte, are
+        /// left unsorted.
         /// </summary>
         public static void Sort(string[][] values, DbField[] filterFields)
         {
@@ -837,7 +837,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
                 {
                     m_ConnectionSettings.Db.DbConnector.VerifyFields(Db.Table, new List<string>(FieldMapping.Values) { m_ConnectionSettings.LookupField.Name}.ToArray());
                     var records = FindMatchingRecords(m_ConnectionSettings, Db, fieldValues, Blacklist, m_FieldId, new[]  { string.Empty, string.Empty, string.Empty }, value, SearchSettings, FindCount.Multiple);
-                    if (records.Lines.Any())
+                    if (records.Lines.Any(line => 0 == string.Compare(line[0], value, StringComparison.CurrentCultureIgnoreCase)))
                         return true;
 
                     if (DialogResult.Yes != XtraMessageBox.Show(m_Control, string.Format(Resources.Question_NewRecord, Db.DbName, m_ConnectionSettings.LookupField.Name, value), Resources.Message_NewValue, MessageBoxButtons.YesNo, MessageBoxIcon.None, MessageBoxDefaultButton.Button2))
