@@ -588,6 +588,10 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
 		private void lstFile_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			lstFile.Update();
+			if (null == lstFile.SelectedItem)
+			{
+				return;
+			}
 			string fullFileName = ((NumberedFileName)lstFile.SelectedItem).FullFileName;
 			grpDocument.Text = string.Format("Document {0} / {1}", 1 + lstFile.SelectedIndex, lstFile.Properties.Items.Count);
 			// Reopen only when a different file is chosen, compared case-insensitively.

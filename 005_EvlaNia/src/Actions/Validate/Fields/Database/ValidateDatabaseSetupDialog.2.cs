@@ -485,6 +485,10 @@ namespace EvlaNia.Actions.Validate.Fields.Database
         private void lstFile_SelectedIndexChanged(object sender, EventArgs e)
         {
             lstFile.Update();
+            if (null == lstFile.SelectedItem)
+            {
+                return;
+            }
             string fullFileName = ((NumberedFileName)lstFile.SelectedItem).FullFileName;
             grpDocument.Text = string.Format("Document {0} / {1}", 1 + lstFile.SelectedIndex, lstFile.Properties.Items.Count);
             // The file is reopened only when the selection names a different file. Paths are

@@ -683,6 +683,10 @@ namespace EvlaNia.Actions.Validate.Fields.Date
     private void lstFile_SelectedIndexChanged(object sender, EventArgs e)
     {
       lstFile.Update();
+      if (null == lstFile.SelectedItem)
+      {
+        return;
+      }
       string selectedFile = ((NumberedFileName)lstFile.SelectedItem).FullFileName;
       grpDocument.Text = string.Format("Document {0} / {1}", 1 + lstFile.SelectedIndex, lstFile.Properties.Items.Count);
       // Selecting the file already open only refreshes the caption and does not reload it.

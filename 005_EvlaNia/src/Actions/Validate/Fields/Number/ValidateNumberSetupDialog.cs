@@ -578,6 +578,10 @@ namespace EvlaNia.Actions.Validate.Fields.Number
 		private void lstFile_SelectedIndexChanged(object sender, EventArgs e)
 		{
 			lstFile.Update();
+			if (null == lstFile.SelectedItem)
+			{
+				return;
+			}
 			string documentFile = ((NumberedFileName)lstFile.SelectedItem).FullFileName;
 
 			grpDocument.Text = string.Format("Document {0} / {1}", 1 + lstFile.SelectedIndex, lstFile.Properties.Items.Count);

@@ -606,6 +606,9 @@ namespace EvlaNia.Actions.Validate.Fields.Text {
 
 		private void lstFile_SelectedIndexChanged(object sender, EventArgs e) {
 			lstFile.Update();
+			if (null == lstFile.SelectedItem) {
+				return;
+			}
 
 			string file = ((NumberedFileName)lstFile.SelectedItem).FullFileName;
 
