@@ -51,8 +51,8 @@ namespace EvlaNia.Actions.Validate.Fields.Date
       txtDescription.Text = settings.Description;
 
       lstField.SelectTypeId(settings.FieldIds[0]);
-      // Every setting below this point is applied only when a zone was stored, so a rule without
-      // an image selection keeps the designer defaults for all of them.
+      // The zone is applied only when one was stored, so a rule without an image selection keeps
+      // the designer zone.
       if (null != settings.ImageSelection)
       {
         Display(settings.ImageSelection);
@@ -60,6 +60,9 @@ namespace EvlaNia.Actions.Validate.Fields.Date
         // Copies are taken so edits in the dialog do not touch the rule until Save runs.
         m_SelectionCm = settings.ImageSelection.SelectionCm.DeepCopy();
         m_ImageSizeCm = settings.ImageSelection.ImageSizeCm.DeepCopy();
+      }
+      // The remaining settings apply whether or not a zone was stored.
+      {
         txtLabel.Text = settings.FieldLabel;
         lstView.SelectedIndex = (int)settings.View;
         txtPage.Value = (decimal)settings.PageNumber;
