@@ -305,6 +305,7 @@ namespace EvlaNia.Actions.Validate.Fields
             temp.Parent = this;
             temp.Font = m_Font[m_FontSize];
             int lineSize = temp.Height;
+            temp.Dispose();
             int top = 0;
 
             foreach (Control field in fields.Controls)
