@@ -233,6 +233,10 @@ namespace EvlaNia.Actions.Validate.Fields.List
 
             // The control is given the preloaded records and FilterMatchingRecords as its lookup,
             // so the list choices come from ListValues rather than a database query.
+            if (m_PreloadedRecords == null)
+            {
+                ListValues = m_ListValues;
+            }
             m_Control = new FieldList(tabIndex, FieldLabel, CursorInfo, FieldView.ReadOnly == View, hideIfNotFocused, Uppercase, Required, DbMatchRequired, FilterMatchingRecords, m_PreloadedRecords);
             // A freshly created field must be confirmed again; MapFields clears this flag after
             // its first call.
@@ -277,8 +281,8 @@ namespace EvlaNia.Actions.Validate.Fields.List
         }
         public static DbRecords FilterMatchingRecords(string fieldName, Guid fieldId, DbRecords records, IDictionary<Guid, FieldValue> fieldValues, string value, bool contains)
         {
-            // Throws on a null value. The lowered value is not used below, so every record is
-            // returned whatever was typed.
+            // Throws on a null value. Records whose first column starts with (or, when contains is
+            // set, contains) the lowered value are returned.
             value = value.ToLower();
 
             List<string[]> filteredList = new List<string[]>();
@@ -287,7 +291,10 @@ namespace EvlaNia.Actions.Validate.Fields.List
             {
                 foreach (string[] record in records.Lines)
                 {
-                    filteredList.Add(record);
+                    if (contains ? record[0].ToLower().Contains(value) : Starts(record[0], value))
+                    {
+                        filteredList.Add(record);
+                    }
                 }
             }
             catch (Exception ex)
