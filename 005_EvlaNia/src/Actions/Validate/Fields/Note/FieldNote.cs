@@ -198,7 +198,15 @@ namespace EvlaNia.Actions.Validate.Fields.Note
                     int start = txtValue.SelectionStart;
                     int length = txtValue.SelectionLength;
                     int scroll = txtValue.GetVerticalScrollPosition();
-                    txtValue.Rtf = rtb.Rtf;
+                    m_ValueDidntChange = true;
+                    try
+                    {
+                        txtValue.Rtf = rtb.Rtf;
+                    }
+                    finally
+                    {
+                        m_ValueDidntChange = false;
+                    }
                     txtValue.SelectionStart = start;
                     txtValue.SelectionLength = length;
                     txtValue.SetVerticalScrollPosition(scroll);
