@@ -45,6 +45,7 @@ namespace EvlaNia.Actions.Validate.Fields.Note {
          txtDescription.Text = settings.Description;
          // Only the first field id is shown and edited here; Save always writes back a single id.
          lstField.SelectTypeId(settings.FieldIds[0]);
+         m_TextTypesSettings = settings.TextTypesSettings?.DeepCopy() ?? new Dictionary<Guid, byte[]>();
          // Without an image selection, every control except the description and field keeps its
          // designer default.
          if (null != settings.ImageSelection) {
@@ -72,7 +73,6 @@ namespace EvlaNia.Actions.Validate.Fields.Note {
             chkCheckIfNotBlank.Checked = settings.CheckIfNotBlank;
             chkUppercase.Checked = settings.Uppercase;
             txtHeight.Value = settings.LineCount;
-            m_TextTypesSettings = settings.TextTypesSettings.DeepCopy();
             lstTextType.SelectTypeId(settings.TextTypeId);
             lstCursor.SelectedIndex = (int)settings.CursorInfo;
          }
@@ -513,6 +513,7 @@ namespace EvlaNia.Actions.Validate.Fields.Note {
          lstFile.Update();
 
          // Setting an index of -1 also raises this handler, which has no selected item to read.
+         if (null == lstFile.SelectedItem) return;
          string selectedDocument = ((NumberedFileName)lstFile.SelectedItem).FullFileName;
          grpDocument.Text = string.Format("Document {0} / {1}", 1 + lstFile.SelectedIndex, lstFile.Properties.Items.Count);
 
