@@ -62,7 +62,7 @@ namespace EvlaNia.Actions.Validate.Fields.Table
         private bool DoEnter()
         {
             // Enter in the line list moves the input to the first field of the line.
-            if (lstLines.HasFocus)
+            if (lstLines.HasFocus && 0 < m_Fields.Count)
             {
                 m_Fields[0].Focus();
                 return true;
@@ -222,6 +222,8 @@ namespace EvlaNia.Actions.Validate.Fields.Table
             {
                 SetHeight();
             }
+            if (0 == m_Fields.Count)
+                return;
 
             // Each field column gets an equal share of the list width, after the border, the
             // scrollbar (if any), the line-number column and one button width per edit button
