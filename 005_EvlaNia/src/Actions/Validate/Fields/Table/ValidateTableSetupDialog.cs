@@ -485,7 +485,7 @@ namespace EvlaNia.Actions.Validate.Fields.Table
         private void popupMenuSettings_BeforePopup(object sender, CancelEventArgs e)
         {
             // Paste is offered only when the clipboard currently holds settings.
-            mnuPaste.Enabled = ClipBoard.FromClipboard<ValidationSettings>() != null;
+            mnuPaste.Enabled = ClipBoard.FromClipboard<ValidateTable>() != null;
         }
 
         private void mnuCopy_ItemClick(object sender, ItemClickEventArgs e)
