@@ -87,8 +87,12 @@ namespace EvlaNia.Actions.Validate.Fields {
                     // first reaches that many groups.
                     foreach (Line line in fieldValues.GetValue(validateFields[fieldIndex].FieldIds[0]).Value.Lines)
                         foreach (WordGroup wordGroup in line.WordGroups) {
-                            if (lines.Count <= lineIndex)
-                                lines.Add(new Line[validateFields.Length]);
+                            if (lines.Count <= lineIndex) {
+                                Line[] row = new Line[validateFields.Length];
+                                for (int i = 0; i < row.Length; ++i)
+                                    row[i] = new Line();
+                                lines.Add(row);
+                            }
                             lines[lineIndex][fieldIndex] = new Line(wordGroup);
                             ++lineIndex;
                         }
