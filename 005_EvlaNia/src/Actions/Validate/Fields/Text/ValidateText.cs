@@ -188,7 +188,8 @@ namespace EvlaNia.Actions.Validate.Fields.Text
                     // from the instance doing the read.
                     ValidateText result = new ValidateText()
                     {
-                        Name = FieldLabel = name,
+                        Name = name,
+                        FieldLabel = name,
                         m_FieldId = this.m_FieldId,
                         Enabled = reader.ReadBoolean(),
                         m_DeprecatedReadOnly = reader.ReadBoolean(),
