@@ -107,5 +107,24 @@ namespace Tests.ValidateOrganize
             Assert.Equal("NF-e", settings.Settings(new Field[0]));
             Assert.Equal(new[] { "Error", "Identified", "Other" }, settings.NextActionLabels);
         }
+
+        [Fact]
+        public void AValidationSavedBeforeTheRejectSwitchStillRejects()
+        {
+            // Version 2: no fields, the reject reasons, the delay and the error message switch.
+            var stream = new System.IO.MemoryStream();
+            using (var writer = new TextSerializer(stream))
+            {
+                writer.Write(2);
+                writer.Write(0);
+                writer.Write(new[] { "Wrong vendor" });
+                writer.Write(15);
+                writer.Write(false);
+            }
+            var settings = TextDeserializer.FromBytes<ValidationSettings>(stream.ToArray());
+            Assert.True(settings.AllowReject);
+            Assert.Equal(new[] { "Wrong vendor" }, settings.RejectReasons);
+            Assert.Equal(15, settings.DelaySeconds);
+        }
     }
 }

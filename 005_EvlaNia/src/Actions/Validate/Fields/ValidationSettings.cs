@@ -114,17 +114,17 @@ namespace EvlaNia.Actions.Validate.Fields
                 // later value is misread.
                 int v= reader.ReadInt32();
                 // This assignment goes to the current instance, not to the object returned, so it
-                // has no effect on the loaded result; the returned object keeps AllowReject false
-                // unless version 3 or later reads it.
+                // has no effect on the loaded result; versions 0 to 2 set AllowReject on the
+                // returned object themselves, and version 3 or later reads it.
                 AllowReject= true;
                 switch( v)
                 {
                     case 0:
-                        return new ValidationSettings{ Fields= DeserializeFields(reader), RejectReasons= reader.ReadArrayStrings()};
+                        return new ValidationSettings{ Fields= DeserializeFields(reader), RejectReasons= reader.ReadArrayStrings(), AllowReject= true};
                     case 1:
-                        return new ValidationSettings{ Fields= DeserializeFields(reader), RejectReasons= reader.ReadArrayStrings(), DelaySeconds= reader.ReadInt32()};
+                        return new ValidationSettings{ Fields= DeserializeFields(reader), RejectReasons= reader.ReadArrayStrings(), DelaySeconds= reader.ReadInt32(), AllowReject= true};
                     case 2:
-                        return new ValidationSettings{ Fields= DeserializeFields(reader), RejectReasons= reader.ReadArrayStrings(), DelaySeconds= reader.ReadInt32(), ShowErrorMessage= reader.ReadBoolean()};
+                        return new ValidationSettings{ Fields= DeserializeFields(reader), RejectReasons= reader.ReadArrayStrings(), DelaySeconds= reader.ReadInt32(), ShowErrorMessage= reader.ReadBoolean(), AllowReject= true};
                     case 3:
                         return new ValidationSettings{ Fields= DeserializeFields(reader), AllowReject= reader.ReadBoolean(), RejectReasons= reader.ReadArrayStrings(), DelaySeconds= reader.ReadInt32(), ShowErrorMessage= reader.ReadBoolean()};
                     case 4:
