@@ -55,7 +55,7 @@ namespace EvlaNia.Actions.Validate
             // field.
             lstFields.BeginUnboundLoad();
             foreach (IValidateField field in settings.Fields)
-                AppendNewField(field);
+                AppendNewField(field.DeepCopy());
 
             lstFields.EndUnboundLoad();
             // Called directly because loading does not raise FocusedNodeChanged reliably. This
