@@ -148,6 +148,9 @@ namespace EvlaNia.Controls
                 // Deleting the trailing blank row is allowed; focusing the new last row then
                 // appends a fresh blank one.
                 lstActions.Nodes.Remove(lstActions.FocusedNode);
+                if (0 == lstActions.Nodes.Count) {
+                    AppendNewNode(lstActions);
+                }
                 MakeFocusedLineVisible();
             }
         }
@@ -168,7 +171,7 @@ namespace EvlaNia.Controls
             // Sends Ctrl+A then the label as keystrokes, so the token replaces the whole text of
             // whichever editor has keyboard focus, normally the condition cell that opened the
             // menu.
-            SendKeys.Send(@"^A" + DiskDocument.DocTypeLabel(docType));
+            SendKeys.Send(@"^a" + DiskDocument.DocTypeLabel(docType));
         }
 
         private void btnDocumentSourceImported_ItemClick( object sender, DevExpress.XtraBars.ItemClickEventArgs e ) {
@@ -185,7 +188,7 @@ namespace EvlaNia.Controls
 
         private static void SetImageFileFormat( ImageFileFormat.Format format ) {
             // Same keystroke replacement as SetDocumentSource, using the file-type label.
-            SendKeys.Send(@"^A" + ImageFileFormat.Label(format));
+            SendKeys.Send(@"^a" + ImageFileFormat.Label(format));
         }
 
         private void btnDocumentTypeJpg_ItemClick( object sender, DevExpress.XtraBars.ItemClickEventArgs e ) {
