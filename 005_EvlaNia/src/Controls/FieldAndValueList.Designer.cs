@@ -789,6 +789,7 @@ namespace EvlaNia.Controls {
 
     private void btnAdd_Click (object sender, System.EventArgs e) {
       this.lstLabels.Focus ();
+      if (null == this.lstLabels.FocusedNode) { this.lstLabels.FocusedNode = 0 < this.lstLabels.Nodes.Count ? this.lstLabels.Nodes [this.lstLabels.Nodes.Count - 1] : this.AppendNewNode (this.lstLabels); }
       if (!string.IsNullOrEmpty (this.lstLabels.FocusedNode [this.colText] as string)) {
         var focusRow = this.lstLabels.Nodes.IndexOf (this.lstLabels.FocusedNode);
         var node = this.AppendNewNode (this.lstLabels);
