@@ -331,9 +331,10 @@ namespace EvlaNia.Controls
                 for (int j = 0; j < nodes.Length; j++)
                 {
                     var node = nodes[j];
-                    // Rows whose Field Id matches a permanent field are kept; the rest of the
-                    // selection is still deleted.
-                    if (PermanentFields.All(fld => fld.Id != (node.Tag as Field).Id))
+                    // Rows whose Field Id matches a permanent field, and the blank entry row at
+                    // the end, are kept; the rest of the selection is still deleted.
+                    if (PermanentFields.All(fld => fld.Id != (node.Tag as Field).Id)
+                        && lstLabels.GetVisibleIndexByNode(node) + 1 != lstLabels.Nodes.Count)
                     {
                         lstLabels.Nodes.Remove(node);
                     }
