@@ -648,7 +648,7 @@ namespace EvlaNia.Controls
                     SizeF pageSizeInCm = this.m_Pdf.PageSizeCm(pageIndex);
                     return pageSizeInCm;
                 case "image/tiff":
-                    return this.PageSizeCm(this.FileName, (FitMode.ImageTif & this.m_FitTypes) != 0 ? this.m_PageSize : "");
+                    return this.PageSizeCm(this.FileName, (FitMode.ImageTif & this.m_FitTypes) != 0 ? this.m_PageSize : "", null, pageIndex);
                 default:
                     break;
             }
