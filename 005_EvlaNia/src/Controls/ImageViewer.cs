@@ -820,7 +820,7 @@ namespace EvlaNia.Controls
                 this.m_UndoSelectionPx = selection.SelectionCm.CmToPx(Image.Bitmap.VerticalResolution);
             }
 
-            float originalDpi = image.Dpi;
+            float originalDpi = Image?.Dpi ?? image.Dpi;
             // The viewer owns the bitmap. The previous image is disposed when it is replaced or
             // cleared.
             Image?.Dispose();
