@@ -88,14 +88,14 @@ namespace EvlaNia.Controls
 			{
 				var result = new Dictionary<string, string[]>();
 				// Rows with an empty key or value, including the trailing placeholder, are
-				// skipped. A duplicate key makes Dictionary.Add throw.
+				// skipped. A later row with a duplicate key replaces the earlier one.
 				foreach (TreeListNode node in lstMapping.Nodes)
 				{
 					string key = (string)node.GetValue(colKey);
 					string value = (string)node.GetValue(colValue);
 					if (!string.IsNullOrEmpty(key) && !string.IsNullOrEmpty(value))
 					{
-						result.Add(key, m_Menu.Normalize(value));
+						result[key] = m_Menu.Normalize(value);
 					}
 				}
 				return result;
