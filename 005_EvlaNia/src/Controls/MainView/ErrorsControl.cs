@@ -306,7 +306,7 @@ namespace EvlaNia.Controls.MainView
               using(new WaitCursor(this)) {
                 // The selection is copied to an array first because removing nodes inside the loop
                 // would change the collection being enumerated.
-                foreach(TreeListNode node in lstDocuments.Selection.Select(node => node).ToArray()) {
+                foreach(TreeListNode node in lstDocuments.Selection.Where(node => !Invalid(node)).ToArray()) {
                   RemoteDocument document = OpenDocument(node);
                   string documentUserName = DocumentUserName(node);
                   // The retry passes the edited field values from SetDocumentActionSettings, which
@@ -558,7 +558,11 @@ namespace EvlaNia.Controls.MainView
         .ToArray();
       if(1 == documentIds.Length) {
         TreeListNode node = lstDocuments.Selection[0];
-        DiskFile[] importedFiles = GetDiskDocument(((RemoteDocument)node[colDocDocument]).ImportedDocument).DiskFiles;
+        DiskDocument diskDocument = GetDiskDocument(((RemoteDocument)node[colDocDocument]).ImportedDocument);
+        if(null == diskDocument) {
+          return;
+        }
+        DiskFile[] importedFiles = diskDocument.DiskFiles;
         if(0 == importedFiles.Length) {
           XtraMessageBox.Show(this, EvlaNia.Properties.Resources.Message_DocumentWithoutFile, Text);
           return;
