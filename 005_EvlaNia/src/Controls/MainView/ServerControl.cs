@@ -288,7 +288,7 @@ namespace EvlaNia.Controls.MainView
             // spaces, queue id and recent flag. They land in node columns 2..8. The id is filled
             // only for status 4, so only those rows enable Restart.
             list.Add(new string[] { queueStatus.Description, queueStatus.Message,
-              string.Format(0 == lastCalled.Hours ? 0 == lastCalled.Minutes ? "{2}s ago" : "{1}m {2:D2}s ago" : "{0}h {1:D2}m {2:D2}s ago", lastCalled.Hours, lastCalled.Minutes, lastCalled.Seconds),
+              string.Format(0 == (int)lastCalled.TotalHours ? 0 == lastCalled.Minutes ? "{2}s ago" : "{1}m {2:D2}s ago" : "{0}h {1:D2}m {2:D2}s ago", (int)lastCalled.TotalHours, lastCalled.Minutes, lastCalled.Seconds),
               lastApplied, new string(' ', queueStatus.Status), 4 == queueStatus.Status ? Convert.ToString(queueStatus.Id) : string.Empty, 
               (twoHoursAfterLastSettlement < queueStatus.LastTimeApplied).ToString().ToLower() });
           }
@@ -349,6 +349,7 @@ namespace EvlaNia.Controls.MainView
         // to the first visible one.
         if (0 <= index)
         {
+          index = Math.Min(index, lstQueues.Nodes.Count - 1);
           for (; index > 0; index--) { if (lstQueues.Nodes[index].Visible) break; } for (; index < lstQueues.Nodes.Count; index++)
           {
             if (lstQueues.Nodes[index].Visible) { lstQueues.FocusedNode = lstQueues.Nodes[index]; break; }
@@ -430,14 +431,14 @@ namespace EvlaNia.Controls.MainView
       RefreshPanel();
     }
 
-    private void chkErrorManagement_CheckedChanged(object sender, EventArgs e) { SetServerInfo("SI.ClientErrorManagement", (bool)chkErrorManagement.EditValue); }
-    private void chkOrganizer_CheckedChanged(object sender, EventArgs e) { SetServerInfo("SI.ClientOrganizer", (bool)chkOrganizer.EditValue); }
-    private void chkWorkflows_CheckedChanged(object sender, EventArgs e) { SetServerInfo("SI.ClientWorkflows", (bool)chkWorkflows.EditValue); }
-    private void chkSkipDocuments_CheckedChanged(object sender, EventArgs e) { SetServerInfo("SI.ClientSkipDocuments", (bool)chkSkipDocuments.EditValue); }
-    private void chkOkAll_CheckedChanged(object sender, EventArgs e) { SetServerInfo("SI.ClientOkAll", (bool)chkOkAll.EditValue); }
-    private void chkOkSelected_CheckedChanged(object sender, EventArgs e) { SetServerInfo("SI.ClientOkSelected", (bool)chkOkSelected.EditValue); }
-    private void chkUnreserve_CheckedChanged(object sender, EventArgs e) { SetServerInfo("SI.ClientUnreserve", (bool)chkUnreserve.EditValue); }
-    private void chkReservedOnly_CheckedChanged(object sender, EventArgs e) { SetServerInfo("SI.ClientValidateReservedOnly", (bool)chkReservedOnly.EditValue); }
+    private void chkErrorManagement_CheckedChanged(object sender, EventArgs e) { SetServerInfo("SI.ClientErrorManagement", ((CheckEdit)sender).Checked); }
+    private void chkOrganizer_CheckedChanged(object sender, EventArgs e) { SetServerInfo("SI.ClientOrganizer", ((CheckEdit)sender).Checked); }
+    private void chkWorkflows_CheckedChanged(object sender, EventArgs e) { SetServerInfo("SI.ClientWorkflows", ((CheckEdit)sender).Checked); }
+    private void chkSkipDocuments_CheckedChanged(object sender, EventArgs e) { SetServerInfo("SI.ClientSkipDocuments", ((CheckEdit)sender).Checked); }
+    private void chkOkAll_CheckedChanged(object sender, EventArgs e) { SetServerInfo("SI.ClientOkAll", ((CheckEdit)sender).Checked); }
+    private void chkOkSelected_CheckedChanged(object sender, EventArgs e) { SetServerInfo("SI.ClientOkSelected", ((CheckEdit)sender).Checked); }
+    private void chkUnreserve_CheckedChanged(object sender, EventArgs e) { SetServerInfo("SI.ClientUnreserve", ((CheckEdit)sender).Checked); }
+    private void chkReservedOnly_CheckedChanged(object sender, EventArgs e) { SetServerInfo("SI.ClientValidateReservedOnly", ((CheckEdit)sender).Checked); }
 
     private void SetServerInfo(string key, bool value)
     {
