@@ -540,10 +540,16 @@ namespace EvlaNia.Controls.MainView
                     if (task.Enabled != chkEnabled.Down)
                     {
                         m_DontHandleIndexChangedEvent = true;
-                        var dt = lstTasks.EditValue as DisplayTask;
-                        m_SelectedTask = dt?.TaskId ?? Guid.Empty;
-                        RefreshPanel();
-                        m_DontHandleIndexChangedEvent = false;
+                        try
+                        {
+                            var dt = lstTasks.EditValue as DisplayTask;
+                            m_SelectedTask = dt?.TaskId ?? Guid.Empty;
+                            RefreshPanel();
+                        }
+                        finally
+                        {
+                            m_DontHandleIndexChangedEvent = false;
+                        }
                     }
 
                     // Leading and trailing asterisks and spaces are trimmed from the display name
@@ -630,7 +636,8 @@ namespace EvlaNia.Controls.MainView
                     if (DialogResult.OK == dialog.ShowDialog())
                     {
                         RefreshPanel();
-                        XtraMessageBox.Show(this, "Task '" + task.Name + "' has been successfully renamed to '" + m_TaskDefinition.Name + "'.", Text);
+                        if (m_TaskDefinition != null)
+                            XtraMessageBox.Show(this, "Task '" + task.Name + "' has been successfully renamed to '" + m_TaskDefinition.Name + "'.", Text);
                     }
                 }
             }
@@ -644,10 +651,9 @@ namespace EvlaNia.Controls.MainView
                 // Repaints the control before the blocking server call, so the closed message box
                 // does not leave an unpainted area.
                 Update();
+                var taskName = m_TaskDefinition.Name;
                 try
                 {
-                    var taskName = m_TaskDefinition.Name;
-
                     using (new WaitCursor(this))
                     {
                         Server.DeleteTask(ServerUrl, m_TaskDefinition.TaskId);
@@ -661,7 +667,7 @@ namespace EvlaNia.Controls.MainView
                 }
                 catch (Exception ex)
                 {
-                    ex.Show("Unable to delete task '" + m_TaskDefinition.Name + "'.\r\n\r\n", Text);
+                    ex.Show("Unable to delete task '" + taskName + "'.\r\n\r\n", Text);
                 }
             }
         }
