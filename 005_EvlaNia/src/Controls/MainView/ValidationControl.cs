@@ -1163,9 +1163,9 @@ namespace EvlaNia.Controls.MainView
             {
                 ex.Show(Text);
                 LogException.WriteException(m_AppSettings.ModuleLabel, null, "Validate", "ValidateFields", ex);
+                return startIndex;
             }
-            // Returned both when all fields pass and when an exception was shown. So an exception
-            // is treated like "nothing to focus", which callers treat as validated.
+            // Returned when all fields pass, which callers treat as validated.
             return defaultFieldIndex;
         }
         
