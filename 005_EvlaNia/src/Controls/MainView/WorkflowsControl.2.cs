@@ -688,7 +688,7 @@ namespace EvlaNia.Controls.MainView
 
             foreach (var childActionNode in childActionNodes)
             {
-                lstActions.Nodes.Remove(childActionNode);
+                actionNode.Nodes.Remove(childActionNode);
             }
 
             // Exactly two offset lists means the error entry plus a single successor. That
