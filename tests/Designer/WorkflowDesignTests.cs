@@ -12,6 +12,7 @@ using EvlaNia.Actions.ImportFromFolder;
 using EvlaNia.Actions.OnHoldAction;
 using EvlaNia.Actions.Repeat;
 using EvlaNia.Actions.Separate;
+using EvlaNia.Actions.Validate;
 using EvlaNia.Controls.MainView;
 using MiroNor;
 using RaltaVik.Extensions;
@@ -138,6 +139,27 @@ namespace Tests.Designer
                 new[] { new[] { -3 }, new[] { 1 } }, new[] { new[] { -4 }, new[] { 1 } },
                 new[] { new[] { -5 }, new int[0], new int[0] },
             }, published.Take(6).Select(a => a.NextActionOffsets));
+        }
+
+        [Fact]
+        public void APublishedValidateOpensForEditingWithAllItsRoutes()
+        {
+            // Validate's route 3 leads nowhere, route 4 to export A, routes 5 and 6 to export B.
+            IActionSettings[] actions = ImportThenExport();
+            int index = 2;
+            actions = WorkflowDefinition.InsertAction(actions, new ValidateSettings { NextActionOffsets = new[] { new int[0], new int[0], new int[0], new int[0], new int[0], new int[0], new int[0] } }, ref index, false);
+            index = actions.Length;
+            actions = WorkflowDefinition.InsertAction(actions, new ExportToFolderSettings { FileDiskDirectory = "B", NextActionOffsets = new[] { new int[0], new int[0], new int[0] } }, ref index, false);
+            int[][] routes = actions[2].NextActionOffsets;
+            (routes[3], routes[4], routes[5], routes[6]) = (new int[0], new[] { 1 }, new[] { 2 }, new[] { 2 });
+            routes = routes.DeepCopy();
+
+            IActionSettings[] published = WorkflowsControl.AfterEditing(actions);
+            var beforeEditing = typeof(WorkflowsControl).GetMethod("BeforeEditing", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static);
+            var edited = (IActionSettings[])beforeEditing.Invoke(null, new object[] { published });
+
+            Assert.Equal(actions.Select(a => a.GetType()), edited.Select(a => a.GetType()));
+            Assert.Equal(routes.Skip(3), edited[2].NextActionOffsets.Skip(3));
         }
 
         [Fact]

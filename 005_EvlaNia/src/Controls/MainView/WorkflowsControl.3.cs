@@ -157,7 +157,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
           // two places after the Validate or Organize action inside its group. The + 2 below turns
           // the DelayedApply's relative offset into one measured from this action.
           int[][] nextActionOffsets2 = ((DelayedApplySettings) actionSettingsArray1[index + 2]).NextActionOffsets;
-          for (int nextActionOffsetValue = 4; nextActionOffsetValue <= 6; ++nextActionOffsetValue)
+          for (int nextActionOffsetValue = 3; nextActionOffsetValue <= 6; ++nextActionOffsetValue)
           {
             if (nextActionOffsets1[nextActionOffsetValue].Length != 0)
             {
@@ -736,12 +736,13 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
           throw waitDialog.Exception;
       }
       // Keeps the recent list's selection-change handler from reacting while the list is
-      // reordered. The entry at the found index is removed, or the tenth entry when the workflow
-      // is not found or sits beyond position 9. The published workflow then goes to the top, so
+      // reordered. The entry at the found index is removed, or the tenth entry, if there is one,
+      // when the workflow is not found or sits beyond position 9. The published workflow then goes to the top, so
       // the list never grows past ten.
       this.m_DoNotHandleIndexChangedEvent = true;
       int index = this.txtWorkflow.Items.IndexOf((object) this.Workflow(workflow.WorkflowId));
-      ((CollectionBase) this.txtWorkflow.Items).RemoveAt(10 > index ? index : 9);
+      if (index >= 0 || this.txtWorkflow.Items.Count >= 10)
+        ((CollectionBase) this.txtWorkflow.Items).RemoveAt(index >= 0 && 10 > index ? index : 9);
       this.txtWorkflow.Items.Insert(0, (object) workflow);
       this.m_DoNotHandleIndexChangedEvent = false;
     }
