@@ -246,7 +246,7 @@ namespace EvlaNia.Controls.Organizer
             m_DocumentFieldValues = documentFieldValues;
             // The layout is kept twice. The original copy supplies the per-document field values
             // and email body pages when the result is built in the SeparateDocuments getter.
-            m_OriginalSeparateDocuments = m_SeparateDocuments = separateDocuments;
+            m_OriginalSeparateDocuments = m_SeparateDocuments = separateDocuments ?? new SeparateDocuments();
             m_DocumentFileFormat = documentFileFormat;
             m_DocumentPdfFormat = documentPdfFormat;
             m_ClipboardCopy = false;
@@ -865,7 +865,10 @@ namespace EvlaNia.Controls.Organizer
                     // pageIndex is -1 only right after a separator, so the earlier separator has
                     // no pages. Index is not advanced because the removal shifted the list.
                     if (-1 == pageIndex)
+                    {
                         m_Pages.RemoveAt(index - 1);
+                        m_Pages[index - 1].Renumber(separatorDocumentIndex, -1);
+                    }
                     else
                     {
                         page.Renumber(++separatorDocumentIndex, -1);
@@ -1498,7 +1501,7 @@ namespace EvlaNia.Controls.Organizer
         /// </summary>
         public bool IsValid(bool init = false)
         {
-            if (Classify)
+            if (Classify && 0 < m_Pages.Count)
             {
                 // Find the separator of the focused document.
                 OrganizePage separatorPage = m_Pages[0];
@@ -1706,7 +1709,7 @@ namespace EvlaNia.Controls.Organizer
             if (m_OriginalSeparateDocuments.Documents.Length == 0 || -1 == separatorDocumentIndex)
             {
                 IDictionary<Guid, FieldValue> fieldValues = new Dictionary<Guid, FieldValue>(m_DocumentFieldValues);
-                fieldValues.Add(ClassifyFieldId, separatorPage.ClassifyFieldValue);
+                fieldValues[ClassifyFieldId] = separatorPage.ClassifyFieldValue;
                 return fieldValues;
             }
             else
