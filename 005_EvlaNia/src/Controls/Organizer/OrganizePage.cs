@@ -60,7 +60,8 @@ namespace EvlaNia.Controls.Organizer {
 					// Counter.Delete runs only when an existing image is replaced. The very first
 					// assignment in a constructor pairs with Counter.Create instead.
 					Counter.Delete();
-					m_Image.Dispose();
+					if ( !ReferenceEquals(m_Image, DefaultImage) )
+						m_Image.Dispose();
 				}
 				m_Image = value;
 			}
@@ -109,18 +110,18 @@ namespace EvlaNia.Controls.Organizer {
 			if (IsSeparator) {
 				// For separators, a classify field with no stored value gets an empty FieldValue,
 				// so label and tooltip code can read it without checks.
-				if ( !documentFieldValues.TryGetValue(classifyFieldId, out FieldValue classifyFieldValue)) {
+				if ( null == documentFieldValues || !documentFieldValues.TryGetValue(classifyFieldId, out FieldValue classifyFieldValue)) {
 					classifyFieldValue = new FieldValue();
 				}
 				ClassifyFieldValue = classifyFieldValue;
 
 				List<string[]> pairs = new List<string[]>();
-				foreach (Field workflowField in workflowFields) {
+				foreach (Field workflowField in WorkflowFields) {
 					// The classify field is left out here because SetToolTip puts it first, using
 					// the corrected value when there is one.
 					if (workflowField.ShowInOpenDialog && workflowField.Id != classifyFieldId) {
 						pairs.Add(new string[] {workflowField.FieldLabel,
-							documentFieldValues.TryGetValue(workflowField.Id, out FieldValue fieldValue) ?
+							null != documentFieldValues && documentFieldValues.TryGetValue(workflowField.Id, out FieldValue fieldValue) ?
 								fieldValue.Value.Text(" ", "", " ", true) : string.Empty});
 					}
 				}
@@ -198,7 +199,8 @@ namespace EvlaNia.Controls.Organizer {
 		protected virtual void Dispose(bool disposing) {
 			if (!m_Disposed) {
 				if (disposing) {
-					m_Image?.Dispose();
+					if ( !ReferenceEquals(m_Image, DefaultImage) )
+						m_Image?.Dispose();
 					m_Image = null;
 					ClipImage?.Dispose();
 					ClipImage = null;
