@@ -93,6 +93,7 @@ namespace EvlaNia.Controls.Organizer
             if (MouseButtons.Left != (Control.MouseButtons & MouseButtons.Left))
             {
                 m_ScrollTimer.Stop();
+                return;
             }
             // The step is recomputed from the current pointer on each tick, which may stop the
             // timer again.
