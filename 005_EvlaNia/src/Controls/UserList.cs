@@ -140,6 +140,8 @@ namespace EvlaNia.Controls
         private void btnAdd_Click(object sender, EventArgs e)
         {
             this.lstLabels.Focus();
+            if (this.lstLabels.FocusedNode == null)
+                this.lstLabels.FocusedNode = this.AppendNewNode((DevExpress.XtraTreeList.TreeList)this.lstLabels);
             // Only a row holding a name gets a new row inserted after it, so repeated clicks do
             // not stack empty rows.
             if (!string.IsNullOrEmpty(this.lstLabels.FocusedNode[(object)this.colUser] as string))
