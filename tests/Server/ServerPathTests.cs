@@ -127,6 +127,18 @@ namespace Tests.Server
             }
         }
 
+        [Fact]
+        public void ExceptionReportIsListedAndDownloadedForTheErrorsView()
+        {
+            string report = EvlaNia.DebugInfo.LogException.WriteException(MetaServer.MetaServer.ServiceName, null, "Test", "Listed report", new InvalidOperationException("Report 4711"), (WfDocument)null);
+            DateTime id = DateTime.ParseExact(Path.GetFileNameWithoutExtension(report), "yyyy-MM-dd HH-mm-ss-fff", System.Globalization.CultureInfo.InvariantCulture);
+
+            // As the Errors view asks for them: the list, then each report by its date.
+            Assert.Contains(id, new MetaServer.Services.WorkflowService().ListExceptions(DateTime.MinValue, 200));
+            using (var file = new MetaServer.Services.TransferService().DownloadDefinition(new MetaServer.Services.DownloadDefinitionRequest { RequestType = 5, Date = id }))
+                Assert.Contains("Report 4711", new StreamReader(file.Stream).ReadToEnd());
+        }
+
         /// <summary>What WorkflowService.RestartServer clears after stopping the server, so that the server (or a later test) may make its own.</summary>
         private static void ReleaseServerManagers()
         {

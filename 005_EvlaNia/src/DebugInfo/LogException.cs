@@ -24,10 +24,9 @@ namespace EvlaNia.DebugInfo
 			string directory = MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ModuleDataDataSubDirectory, moduleId, "Log");
 			Utilities.CreateDirectory(directory);
 			// Matches only files stored two folders below the log directory, as FileName builds
-			// them: 46 is the separators plus "yyyy\MM\" (8) plus the 23-character timestamp and
-			// the 18-character extension, e.g. 1+8+23+18 = 50 minus the four counted in the
-			// folders' own lengths.
-			int dirsLen = 46 + directory.Length;
+			// them: 50 is the leading separator plus "yyyy\MM\" (8) plus the 23-character timestamp
+			// and the 18-character extension, 1+8+23+18 = 50.
+			int dirsLen = 50 + directory.Length;
 
 			List<DateTime> localList = new List<DateTime>();
 			// The pattern alone also matches names at other depths; the length check below keeps
@@ -104,22 +103,31 @@ namespace EvlaNia.DebugInfo
 		
 		public static string FileName(string moduleId, DateTime date, string fileExtension = ".ZALSANORException")
 		{
-			string directory = MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ModuleDataDataSubDirectory, moduleId, "Log");
-
-			// Loops until the name is free; the same date is reused on each pass, so a name that
-			// already exists is only released when that file goes away.
+			// Loops until the name is free; the date moves on by a millisecond on each pass, so a
+			// name that already exists is skipped.
 			while (true)
 			{
-				// Doubled backslashes in the literal give single escaped backslashes in the
-				// format, so the date becomes folders yyyy\MM with the file named by the full
-				// timestamp, e.g. 2021\03\2021-03-05 14-07-09-123.
-				string answer = Path.Combine(directory, date.ToString("yyyy\\\\MM\\\\yyyy-MM-dd HH-mm-ss-fff", CultureInfo.InvariantCulture) + fileExtension);
+				string answer = StoredFileName(moduleId, date, fileExtension);
 				if (!File.Exists(answer))
 					return answer;
 				
 				// need to wait for a different filename
 				System.Threading.Thread.Sleep(100);
+				date = date.AddMilliseconds(1);
 			}
+		}
+
+		/// <summary>
+		/// The name of the report of the given date, as FileName gave it, whether or not it exists.
+		/// </summary>
+		public static string StoredFileName(string moduleId, DateTime date, string fileExtension = ".ZALSANORException")
+		{
+			string directory = MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ModuleDataDataSubDirectory, moduleId, "Log");
+
+			// Doubled backslashes in the literal give single escaped backslashes in the format, so
+			// the date becomes folders yyyy\MM with the file named by the full timestamp, e.g.
+			// 2021\03\2021-03-05 14-07-09-123.
+			return Path.Combine(directory, date.ToString("yyyy\\\\MM\\\\yyyy-MM-dd HH-mm-ss-fff", CultureInfo.InvariantCulture) + fileExtension);
 		}
 		
 		/// <summary>

@@ -953,7 +953,7 @@ namespace MetaServer.Services
                 #region Windows Exception
 
                 case 5: // Windows Exception
-                    return RemoteFileInfo(LogException.FileName(MetaServer.ServiceName, request.Date, ".ZALSANORException"), false);
+                    return RemoteFileInfo(LogException.StoredFileName(MetaServer.ServiceName, request.Date, ".ZALSANORException"), false);
 
                 #endregion
 
