@@ -87,20 +87,27 @@ namespace EvlaNia.Dialogs
 		/// <param name="directory">The directory.</param>
 		private void ParseDirectory(string directory, int rootLength)
 		{
-			if (Directory.EnumerateFiles(directory).Any(
-				(fileName) =>
+			try
+			{
+				if (Directory.EnumerateFiles(directory).Any(
+					(fileName) =>
+					{
+						return FileBrowser.ValidExtensions.Contains(Path.GetExtension(fileName).ToUpper());
+					}))
 				{
-					return FileBrowser.ValidExtensions.Contains(Path.GetExtension(fileName).ToUpper());
-				}))
-			{
-				// Only the root directory is shorter than rootLength, so it is the only entry that
-				// gets the unnamed item.
-				string text = (rootLength <= directory.Length) ? directory.Substring(rootLength) : string.Empty;
-				lstDirectory.Properties.Items.Add(text);
+					// Only the root directory is shorter than rootLength, so it is the only entry that
+					// gets the unnamed item.
+					string text = (rootLength <= directory.Length) ? directory.Substring(rootLength) : string.Empty;
+					lstDirectory.Properties.Items.Add(text);
+				}
+				foreach (string subdirectory in Directory.EnumerateDirectories(directory))
+				{
+					ParseDirectory(subdirectory, rootLength);
+				}
 			}
-			foreach (string subdirectory in Directory.EnumerateDirectories(directory))
+			catch (UnauthorizedAccessException)
 			{
-				ParseDirectory(subdirectory, rootLength);
+				// Folders that cannot be read are not listed.
 			}
 		}
 
@@ -405,8 +412,11 @@ namespace EvlaNia.Dialogs
 					{
 						// The grid row handle and the tree node index refer to the same item, so
 						// focus carries over when switching views.
-						lstFile2.FocusedNode = lstFile2.Nodes[winExplorerView.FocusedRowHandle];
-						lstFile2.MakeNodeVisible(lstFile2.FocusedNode);
+						if (0 <= winExplorerView.FocusedRowHandle)
+						{
+							lstFile2.FocusedNode = lstFile2.Nodes[winExplorerView.FocusedRowHandle];
+							lstFile2.MakeNodeVisible(lstFile2.FocusedNode);
+						}
 						lstFile1.Visible = false;
 						lstFile2.Visible = true;
 						FitColumns();
@@ -503,6 +513,7 @@ namespace EvlaNia.Dialogs
 		/// <summary> Handle the selected index changed event.</summary>
 		private void lstDirectory_SelectedIndexChanged(object sender, EventArgs e)
 		{
+			timerPageCount.Stop();
 			RefreshFileList(Path.Combine(m_RootDirectory, lstDirectory.SelectedItem as string));
 			m_Row = 0;
 			timerThumbnails.Start();
