@@ -313,7 +313,7 @@ namespace EvlaNia.Dialogs {
             // 
             // DocumentOpenDialog
             // 
-            this.AcceptButton = this.btnCancel;
+            this.AcceptButton = this.btnOpen;
             resources.ApplyResources(this, "$this");
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.btnCancel;
