@@ -277,9 +277,9 @@ namespace EvlaNia.Dialogs {
                 catch {
                 }
             }
-            // Set from the worker thread; the filter saved before the reload is applied again to
+            // Set on the UI thread; the filter saved before the reload is applied again to
             // the new rows.
-            lstDocuments.ActiveFilterString = filter;
+            Invoke(new Action(() => lstDocuments.ActiveFilterString = filter));
         }
 
         public delegate void NodeProgress(RemoteDocument document, List<(Guid workflowId, Field[] Fields)> allWorkflowFields, bool locked, List<string> groupsWithoutUser);
@@ -323,6 +323,7 @@ namespace EvlaNia.Dialogs {
                         var column = new TreeListColumn {
                             Tag = new List<Guid> { field.Id },
                             Caption = field.FieldLabel,
+                            FieldName = field.FieldLabel,
                             Visible = true,
                             Width = 200,
                         };
