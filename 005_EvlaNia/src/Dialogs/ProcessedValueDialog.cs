@@ -170,6 +170,8 @@ namespace EvlaNia.Dialogs
 
             if (chkTableView.Checked)
                 LoadCsv();
+            else
+                RefreshText();
         }
 
         /// <summary>
