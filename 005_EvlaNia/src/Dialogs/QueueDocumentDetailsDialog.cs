@@ -309,7 +309,7 @@ namespace EvlaNia.Dialogs
 
                     if (isNewColumn)
                     {
-                        TreeListColumn treeListColumn = new TreeListColumn { Tag = new List<Guid> { field.Id }, Caption = field.FieldLabel, Visible = true, Width = 200 };
+                        TreeListColumn treeListColumn = new TreeListColumn { Tag = new List<Guid> { field.Id }, Caption = field.FieldLabel, FieldName = field.FieldLabel, Visible = true, Width = 200 };
                         treeListColumn.OptionsColumn.AllowEdit = false;
                         treeListColumn.OptionsColumn.ReadOnly = true;
                         lstDocuments.Columns.Add(treeListColumn);
