@@ -157,10 +157,12 @@ namespace EvlaNia.Dialogs
 			string newDrive = (string)parameters["NewDrive"];
 
 			string step = "";
+			bool serverStopped = false;
 			try
 			{
 				step = "Stop Server";
 				StopServer(waitDialog);
+				serverStopped = true;
 
 				// The destination is cleared first so files left by an earlier partial move cannot
 				// mix with the fresh copy.
@@ -181,6 +183,16 @@ namespace EvlaNia.Dialogs
 			}
 			catch (Exception ex)
 			{
+				if (serverStopped && "Start Server" != step)
+				{
+					try
+					{
+						StartServer(waitDialog);
+					}
+					catch (Exception)
+					{
+					}
+				}
 				throw new Exception("Failed to " + step + " when moving the server data folder.", ex);
 			}
 		}
