@@ -97,7 +97,7 @@ namespace EvlaNia.Dialogs
             // only the latest search fills the list.
             if (!args.Cancelled && (DateTime)args.UserState == m_DiscoveryDateTime)
             {
-                m_MetaServers = args.Result.Endpoints;
+                m_MetaServers = null == args.Error ? args.Result.Endpoints : new Collection<EndpointDiscoveryMetadata>();
                 m_DiscoveryClient = null;
                 timerFound.Start();
             }
