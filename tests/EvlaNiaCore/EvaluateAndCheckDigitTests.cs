@@ -29,6 +29,14 @@ namespace Tests.EvlaNiaCore
             Assert.Equal(expected, block.Text(syntax));
         }
 
+        [Fact]
+        public void ExtractDateSkipsTheSpacesOfASpaceTag()
+        {
+            var formula = new[] { "", "FmDa,DD", "", "ChSp", "", "FmDa,MM", "", "ChSp,2", "", "FmDa,YYYY" };
+            Assert.Equal(new DateTime(2024, 12, 5), new EvaluateExtractDate().Evaluate(formula, "05 12  2024", out int lastChar));
+            Assert.Equal(11, lastChar);
+        }
+
         private static readonly Dictionary<Guid, FieldValue> NoFields = new Dictionary<Guid, FieldValue>();
 
         private static void AssertCheck(ITextType type, string valid, string invalid)

@@ -267,6 +267,7 @@ namespace EvlaNia.Evaluate.Formats
 				{
 				case "ChSp":
 					text = EvaluateText.Spaces(parameters);
+					m_ValueIndex += text.Length;
 					break;
 				case "MkCh":
 					// A character placeholder skips exactly one input character without checking
