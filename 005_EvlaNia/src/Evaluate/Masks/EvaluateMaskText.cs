@@ -55,10 +55,9 @@ namespace EvlaNia.Evaluate.Masks
                     {
                         var valueIndex = 0;
                         int maskIndex;
-                        // Literals are copied only while value characters remain. Only '?'
-                        // positions take a value character. Positions marked 'A', 'X', '9' or 'C'
-                        // are skipped and add nothing. Value characters left over when the mask
-                        // ends are dropped.
+                        // Literals are copied only while value characters remain. Every mask
+                        // position ('?', 'A', 'X', '9' or 'C') takes a value character. Value
+                        // characters left over when the mask ends are dropped.
                         for (maskIndex = 0; maskIndex < maskChars.Length && valueIndex < value.Length; maskIndex++)
                         {
                             var maskChar = maskChars[maskIndex];
@@ -67,24 +66,24 @@ namespace EvlaNia.Evaluate.Masks
                                 case '\0': // Static character
                                     chars.Add(staticChars[maskIndex]);
                                     break;
-                                case '?': // Any character
+                                default: // Any mask character
                                     chars.Add(value[valueIndex]);
                                     valueIndex++;
                                     break;
                             }
                         }
-                        // Appends only the literals after the last '?', never a literal that sits
-                        // between two unfilled '?' positions. For example, mask "?? cm" with value
+                        // Appends only the literals after the last mask position, never a literal
+                        // that sits between two unfilled mask positions. For example, mask "?? cm" with value
                         // "5" gives "5 cm", and mask "??/??" with value "123" gives "12/3".
                         if (0 < value.Length && maskIndex < maskChars.Length)
                         {
                             var maskLastQuestionMarkIndex = maskChars.Length;
                             // Scans backwards from the end of the mask, but never below maskIndex,
-                            // to find the last '?'. If there is none, it stops one position before
+                            // to find the last mask position. If there is none, it stops one position before
                             // maskIndex.
                             while (0 <= --maskLastQuestionMarkIndex
                             && maskLastQuestionMarkIndex >= maskIndex
-                            && '?' != maskChars[maskLastQuestionMarkIndex]) { ; }
+                            && '\0' == maskChars[maskLastQuestionMarkIndex]) { ; }
                             maskIndex = maskLastQuestionMarkIndex + 1;
                             for (; maskIndex < maskChars.Length; maskIndex++)
                             {
@@ -109,13 +108,13 @@ namespace EvlaNia.Evaluate.Masks
                                 case '\0': // Static character
                                     chars.Add(staticChars[maskIndex]);
                                     break;
-                                case '?': // Any character
+                                default: // Any mask character
                                     chars.Add(value[valueIndex]);
                                     valueIndex--;
                                     break;
                             }
                         }
-                        // Mirrors the near case by adding the literals before the first '?'. For
+                        // Mirrors the near case by adding the literals before the first mask position. For
                         // example, mask "$???" with value "12" collects "21" and then "$", which
                         // reverses to "$12".
                         if (0 < value.Length && 0 <= maskIndex)
@@ -123,7 +122,7 @@ namespace EvlaNia.Evaluate.Masks
                             var maskNextQuestionMarkIndex = -1;
                             while (++maskNextQuestionMarkIndex < maskChars.Length
                             && maskNextQuestionMarkIndex <= maskIndex
-                            && '?' != maskChars[maskNextQuestionMarkIndex]) { ; }
+                            && '\0' == maskChars[maskNextQuestionMarkIndex]) { ; }
                             maskIndex = maskNextQuestionMarkIndex - 1;
                             for (; 0 <= maskIndex; maskIndex--)
                             {
