@@ -444,6 +444,7 @@ namespace EvlaNia.MetaServer
 		}
 
 		private bool m_KeepBlank;
+		private bool m_LoadedKeepBlank;
 		private bool m_Loaded = false;
 		/// <summary>
 		/// headerOnly leaves m_Loaded false so FindAll loads rows on demand. m_KeepBlank must be
@@ -461,7 +462,8 @@ namespace EvlaNia.MetaServer
 				if (!headerOnly)
 				{
 					// Rows keep Parse's trimming, so they may be shorter than m_Fields.
-					m_Lines = CsvParser.Parse(reader, Delimiter, '\"', m_Fields.Length, m_KeepBlank).Cast<List<string>>().Select(line => line.ToArray()).ToArray();
+					m_LoadedKeepBlank = m_KeepBlank;
+					m_Lines = CsvParser.Parse(reader, Delimiter, '\"', m_Fields.Length, m_LoadedKeepBlank).Cast<List<string>>().Select(line => line.ToArray()).ToArray();
 					m_Loaded = true;
 				}
 			}			
@@ -491,14 +493,12 @@ namespace EvlaNia.MetaServer
 		/// <returns>A two-dimensional array of lines and values.</returns>
 		public DbRecords FindAll(DbField[] fields, bool keepBlank = false)
 		{
-			// Set outside the lock; it only takes effect on the next full load, so rows already
-			// cached keep their previous blank handling.
-			m_KeepBlank = keepBlank;
 			lock (DatabaseFileName)
 			{	
 				ReloadIfOutdated();
-				if (!m_Loaded)
+				if (!m_Loaded || m_LoadedKeepBlank != keepBlank)
 				{
+					m_KeepBlank = keepBlank;
 					Load(false);
 				}
 				// Lazy: field names are resolved when the records are built, once per record, and
@@ -513,12 +513,12 @@ namespace EvlaNia.MetaServer
 
 		public DbRecords FindAll()
 		{
-			m_KeepBlank = true;
 			lock (DatabaseFileName)
 			{
 				ReloadIfOutdated();
-				if (!m_Loaded)
+				if (!m_Loaded || !m_LoadedKeepBlank)
 				{
+					m_KeepBlank = true;
 					Load(false);
 				}
 				// Returns the cached array itself with no fields, so changing it alters the cache.

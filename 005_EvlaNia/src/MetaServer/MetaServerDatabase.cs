@@ -431,7 +431,10 @@ namespace EvlaNia.MetaServer
 
         public DbRecords FindAll(DbTableName table, DbField[] fields)
         {
-            // This flag persists, so after this call every later load keeps blank lines.
+            // This flag persists, so after this call every later load keeps blank lines. Rows
+            // cached without blank lines are reloaded.
+            if (!this.m_KeepBlank)
+                this.m_Loaded = false;
             this.m_KeepBlank = true;
             return this.Find(table, false, (DbField[])null, new int[0], (string[])null, (DbField)null, (string)null, false, FindCount.All, fields, false, 2);
         }
