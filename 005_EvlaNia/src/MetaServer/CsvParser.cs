@@ -21,8 +21,8 @@ namespace EvlaNia.MetaServer
 			Delimiter(fileName, out delimiter, out lineSeparator, out missingLastSeparator);
 			StreamReader reader = new StreamReader(fileName);
 			// HeadAndTail pulls only the first parsed row; on an empty file the enumerator's
-			// Current is default, so the header would be null here.
-			fieldNames = Parse(reader, delimiter, qualifier).HeadAndTail().Item1.ToArray();
+			// Current is default, so an empty header is used in that case.
+			fieldNames = (Parse(reader, delimiter, qualifier).HeadAndTail().Item1 ?? new string[0]).ToArray();
 			return reader;
 		}
 
