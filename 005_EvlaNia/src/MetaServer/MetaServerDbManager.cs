@@ -84,9 +84,9 @@ namespace EvlaNia.MetaServer
             {
                 foreach (SqliteDatabase db in m_Databases.Values)
                 {
-                    m_Databases.Remove(db.DatabaseFileName);
                     db.Disconnect();
                 }
+                m_Databases.Clear();
             }
         }
 
