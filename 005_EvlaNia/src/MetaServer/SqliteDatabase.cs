@@ -480,7 +480,7 @@ namespace EvlaNia.MetaServer
         var match = false;
         // Every mapped name must be an existing column. An unknown name throws before anything is
         // sent to the database, but the CSV has already been rewritten by then.
-        foreach (var field in fields.Where(field => field.Id == kvp.Key))
+        foreach (var field in fields.Where(field => string.Compare(field.Id, kvp.Key, CultureInfo.CurrentCulture, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace | CompareOptions.StringSort) == 0))
         {
           match = true;
           fieldParams.Add(field);
