@@ -607,19 +607,19 @@ internal class MsalWebViewHelper
             };
             s_AppCache.Set(m_BaseCacheKey, m_PublicClientApp, policy);
             Log($"ForceUserLoginAsync: New app created and cached.");
+
+            // Interactive auth is called directly, since it does not take the semaphore itself.
+            await PerformInteractiveAuthAsync();
         }
         finally
         {
-            // The lock is released before the token request, because GetAuthTokenAsync takes the
-            // same non-reentrant semaphore.
+            // The lock is released after the interactive request, so no other caller can cache a
+            // token in between.
             m_TokenLock.Release();
         }
 
-        // Call interactive auth outside lock to avoid deadlock
-        await GetAuthTokenAsync(allowUserInteraction: true);
         UpdateTicketNames();
-        // m_AuthResult is set only by the silent and interactive paths. It can be null if
-        // GetAuthTokenAsync returned the stored token directly.
+        // m_AuthResult was set by the interactive request above, which throws if it fails.
         Log($"ForceUserLoginAsync: Completed. Username: {m_AuthResult.Account.Username}");
         return m_AuthResult.Account.Username;
     }
@@ -633,16 +633,7 @@ internal class MsalWebViewHelper
         {
             // MemoryCache doesn't have a native key-prefix removal,
             // so we enumerate and remove keys matching the pattern
-            var cacheField = typeof(MemoryCache).GetProperty("EntriesCollection",
-                System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic);
-
-            if (cacheField == null)
-            {
-                Log("ClearAllScopedTokens: Could not access cache entries.");
-                return;
-            }
-
-            var entries = cacheField.GetValue(s_AppCache) as System.Collections.ICollection;
+            var entries = s_AppCache.ToList() as System.Collections.ICollection;
             if (entries == null)
             {
                 Log("ClearAllScopedTokens: Entries null.");
