@@ -244,6 +244,7 @@ namespace EvlaNia.OcrLib {
                                 } else if (cia.Item[characterIndex].Confidence >= minimumConfidence) {
                                     // get OCR one Character
                                     char OCRChar = (char)cia.Item[characterIndex].OCRCharWUnicode;
+                                    int prevLineMinimumFontSize = lineMinimumFontSize, prevLineMaximumFontSize = lineMaximumFontSize;
                                     if (saveOcrInformation || extractTextSettings.FontSize) {
                                         int oCRCharHeight = (int)cia.Item[characterIndex].YDim;
                                         if (lineMinimumFontSize > oCRCharHeight) lineMinimumFontSize = oCRCharHeight;
@@ -282,9 +283,11 @@ namespace EvlaNia.OcrLib {
                                         }
                                         if (split) {
                                             NewLine(extractTextSettings, locationPx, rightPx, heightPx, line.ToString(), FontSize(uppercaseScale, heightPx), lineConfidence, groups,
-                                                textMinimumFontSize, textMaximumFontSize, lineMinimumFontSize, lineMaximumFontSize, saveOcrInformation, ref textMiniCharacterSize, ref textMaxiCharacterSize, useDefault);
+                                                textMinimumFontSize, textMaximumFontSize, prevLineMinimumFontSize, prevLineMaximumFontSize, saveOcrInformation, ref textMiniCharacterSize, ref textMaxiCharacterSize, useDefault);
                                             locationPx = new Point((int)cia.Item[characterIndex].XPos, (int)cia.Item[characterIndex].YPos);
+                                            heightPx = 0;
                                             line.Clear(); lineMinimumFontSize = 1 + ushort.MaxValue; lineMaximumFontSize = 0; lineConfidence = -1f;
+                                            if (saveOcrInformation || extractTextSettings.FontSize) { lineMinimumFontSize = lineMaximumFontSize = (int)cia.Item[characterIndex].YDim; }
                                         }
 
                                         // Character in the line
