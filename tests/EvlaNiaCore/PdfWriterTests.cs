@@ -11,6 +11,15 @@ namespace Tests.EvlaNiaCore
 {
     public class PdfWriterTests
     {
+        private static void SaveTiff(string tifFileName)
+        {
+            using (var bitmap = new Bitmap(150, 100, PixelFormat.Format24bppRgb))
+            {
+                bitmap.SetResolution(150, 150);
+                Tiff.FromImage(bitmap).Save(tifFileName, 80);
+            }
+        }
+
         [Fact]
         public void TiffPageBecomesAPdfPageWithItsJpegStreamAndPermissions()
         {
@@ -18,11 +27,7 @@ namespace Tests.EvlaNiaCore
             var pdfFileName = Path.ChangeExtension(tifFileName, ".pdf");
             try
             {
-                using (var bitmap = new Bitmap(150, 100, PixelFormat.Format24bppRgb))
-                {
-                    bitmap.SetResolution(150, 150);
-                    Tiff.FromImage(bitmap).Save(tifFileName, 80);
-                }
+                SaveTiff(tifFileName);
 
                 var settings = new PdfSettings { OwnerPassword = "owner", Allowed = PdfSettings.Permissions.Print };
                 using (var writer = new PdfWriter(pdfFileName, settings))
@@ -36,6 +41,32 @@ namespace Tests.EvlaNiaCore
                 Assert.Contains("/Width 150", pdf);
                 // Print alone sets permission bit 3 (4) over the reserved bits: 0xFFFFF0C4.
                 Assert.Contains("/P " + unchecked((int)0xFFFFF0C4), pdf);
+            }
+            finally
+            {
+                File.Delete(tifFileName);
+                File.Delete(pdfFileName);
+            }
+        }
+
+        [Fact]
+        public void TitleOutsideAsciiIsWrittenAsBigEndianUtf16()
+        {
+            var tifFileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".tif");
+            var pdfFileName = Path.ChangeExtension(tifFileName, ".pdf");
+            try
+            {
+                SaveTiff(tifFileName);
+
+                var fields = new System.Collections.Generic.Dictionary<string, string> { { "Name", "Café" } };
+                using (var writer = new PdfWriter(pdfFileName, new PdfSettings { Title = "Name" }, fields))
+                {
+                    writer.WriteTiff(tifFileName);
+                }
+
+                // "Café" as a PDF text string: FE FF, then 00 43 00 61 00 66 00 E9.
+                var pdf = Encoding.GetEncoding("ISO-8859-1").GetString(File.ReadAllBytes(pdfFileName));
+                Assert.Contains("/Title (\u00FE\u00FF\0C\0a\0f\0\u00E9)", pdf);
             }
             finally
             {

@@ -15,12 +15,12 @@ namespace EvlaNia.PdfLib
             byte[] result = Encoding.ASCII.GetBytes(text);
             if (text != Encoding.ASCII.GetString(result))
             {
-                // Encoding.Unicode is little-endian, yet result[0]=255 and result[1]=254 give the
-                // bytes FF FE.
-                byte[] unicodes = Encoding.Unicode.GetBytes(text);
+                // Encoding.BigEndianUnicode is big-endian, and result[0]=254 and result[1]=255 give the
+                // bytes FE FF.
+                byte[] unicodes = Encoding.BigEndianUnicode.GetBytes(text);
                 result = new byte[unicodes.Length + 2];
-                result[1] = 254;
-                result[0] = 255;
+                result[1] = 255;
+                result[0] = 254;
                 Array.Copy(unicodes, 0, result, 2, unicodes.Length);
             }
             return result;
