@@ -710,6 +710,12 @@ namespace PDFXCoreAPI.Engine
         {
             return new Content(m_Page, m_Item, m_Matrix);
         }
+
+        /// <summary>The form's objects live in the page's object tree, so the page's content is written again.</summary>
+        public void PlaceContent(IPXC_Content pContent, uint nFlags = 0)
+        {
+            m_Page.PlaceContent(pContent, nFlags);
+        }
     }
 
     /// <summary>The characters of a page as pdfium reads them; a line ends after each line feed pdfium puts in.</summary>

@@ -227,6 +227,8 @@ namespace PDFXCoreAPI
         [return: MarshalAs(UnmanagedType.Interface)]
         [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
         IPXC_Content GetContent([In, MarshalAs(UnmanagedType.I4)] PXC_ContentAccessMode kMode = PXC_ContentAccessMode.CAccessMode_Readonly);
+        [MethodImpl(MethodImplOptions.InternalCall, MethodCodeType=MethodCodeType.Runtime)]
+        void PlaceContent([In, MarshalAs(UnmanagedType.Interface)] IPXC_Content pContent, [In, MarshalAs(UnmanagedType.U4), Optional] uint nFlags);
     }
 
     [Guid("9B44A054-D66C-4AC6-90DB-2E23FBB67EF5"), ComImport]

@@ -282,6 +282,10 @@ namespace EvlaNia.PdfLib {
         }
 
         private void ReplaceImage(IPXC_Page page, IPXC_Content content, Bitmap bitmap) {
+            this.ReplaceImage(page, content, bitmap, null);
+        }
+
+        private void ReplaceImage(IPXC_Page page, IPXC_Content content, Bitmap bitmap, IPXC_XForm ownerForm) {
             var items = content.Items;
             for (UInt32 itemIndex = 0; itemIndex < items.Count; itemIndex++) {
                 var item = items[itemIndex];
@@ -290,7 +294,7 @@ namespace EvlaNia.PdfLib {
                 case PXC_CIType.CIT_XForm: {
                     var xForm = page.Document.GetXFormByHandle(item.XForm_Handle);
                     if (xForm != null)
-                        ReplaceImage(page, xForm.GetContent(PXC_ContentAccessMode.CAccessMode_Readonly), bitmap);
+                        ReplaceImage(page, xForm.GetContent(PXC_ContentAccessMode.CAccessMode_FullClone), bitmap, xForm);
                     break;
                 }
                 case PXC_CIType.CIT_Image:
@@ -326,8 +330,11 @@ namespace EvlaNia.PdfLib {
                             var newImage = page.Document.AddImageFromIXCPage(ixcPage, 0);
                             item.Image_Handle = newImage.Handle;
                             // The edited item only takes effect once the content is placed back on
-                            // the page.
-                            page.PlaceContent(content, 2);
+                            // the page, or on the form that holds it.
+                            if (ownerForm != null)
+                                ownerForm.PlaceContent(content, 2);
+                            else
+                                page.PlaceContent(content, 2);
                             // The GDI bitmap is only needed to build the IXC page, so it is freed
                             // once the image has been added. Without this, every call would leak a
                             // GDI handle.
@@ -1771,6 +1778,7 @@ namespace EvlaNia.PdfLib {
             List<WordGroup> fieldWordGroups = new List<WordGroup>();
             using (var processor = new PdfDocumentProcessor())
             {
+                processor.PasswordRequested += (sender, e) => e.PasswordString = this.Password;
                 processor.LoadDocument(this.m_FileNames[1]);
                 var formData = processor.GetFormData();
                 var fieldNames = formData.GetFieldNames();
