@@ -246,16 +246,25 @@ namespace RaltaVik.Database
 				}
 				if (success)
 				{
-					lstTable.Properties.Items.Clear();
-					lstTable.Properties.Items.AddRange(m_Tables = m_Db.GetTables(false));
-					// The saved table is reselected after the list is refilled. The handler is
-					// then called by hand to reload the lookup columns and mapping, because it may
-					// not fire when the selection does not change.
-					ExportToDatabaseSetupDialog.SelectTable(lstTable, m_Table);
-					lstTable_SelectedIndexChanged(null, null);
-					AcceptButton = btnOK;
-					foreach (var control in new Control[] {grpTableAndFields, lstMapping, btnOK})
-						control.Enabled = true;
+					try
+					{
+						lstTable.Properties.Items.Clear();
+						lstTable.Properties.Items.AddRange(m_Tables = m_Db.GetTables(false));
+						// The saved table is reselected after the list is refilled. The handler is
+						// then called by hand to reload the lookup columns and mapping, because it may
+						// not fire when the selection does not change.
+						ExportToDatabaseSetupDialog.SelectTable(lstTable, m_Table);
+						lstTable_SelectedIndexChanged(null, null);
+						AcceptButton = btnOK;
+						foreach (var control in new Control[] {grpTableAndFields, lstMapping, btnOK})
+							control.Enabled = true;
+					}
+					catch (Exception ex)
+					{
+						XtraMessageBox.Show(this, ex.Message, Text);
+						AcceptButton = btnCancel;
+						btnOK.Enabled = false;
+					}
 				}
 				else
 				{
