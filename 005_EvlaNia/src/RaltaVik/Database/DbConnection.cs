@@ -100,8 +100,8 @@ namespace RaltaVik.Database
 
         /// <summary>
         /// Two connections match only when type, log folder, server, database, user, password,
-        /// extra and timeout all agree. Strings are compared ignoring case, the password included,
-        /// and the timeout must be equal.
+        /// extra and timeout all agree. Strings are compared ignoring case, except the password,
+        /// which must match exactly, and the timeout must be equal.
         /// </summary>
         public bool SameConnection(string newServerUrl, DbConnection newConnection) {
             return m_TypeId.Equals(newConnection.m_TypeId) &&
@@ -109,7 +109,7 @@ namespace RaltaVik.Database
                 0 == string.Compare(m_ServerUrl, newServerUrl, StringComparison.CurrentCultureIgnoreCase) &&
                 0 == string.Compare(m_DatabaseName, newConnection.m_DatabaseName, StringComparison.CurrentCultureIgnoreCase) &&
                 0 == string.Compare(m_UserName, newConnection.m_UserName, StringComparison.CurrentCultureIgnoreCase) &&
-                0 == string.Compare(m_Password, newConnection.m_Password, StringComparison.CurrentCultureIgnoreCase) &&
+                0 == string.Compare(m_Password, newConnection.m_Password, StringComparison.Ordinal) &&
                 0 == string.Compare(m_Extra, newConnection.m_Extra, StringComparison.CurrentCultureIgnoreCase) &&
                 m_TimeoutSeconds == newConnection.m_TimeoutSeconds;
         }
