@@ -29,13 +29,13 @@ namespace Tests.Database
             return doc;
         }
 
-        private static string Lookup(PostgresOdbc pg, string vat)
+        private static string Lookup(PostgresOdbc pg, string vat, string lookupField = "vat")
         {
             var doc = Doc(vat);
             doc.SetFieldValue(Name, new Block("(as extracted)"));
             var rule = new ExtractRuleLookupDatabase
             {
-                Db = pg.Settings("vat"),
+                Db = pg.Settings(lookupField),
                 LookupValue = new[] { "", "IxVa," + Vat },
                 SearchMethod = ExtractRuleLookupDatabase.DbSearchMethod.IsEqual,
                 FieldMapping = new Dictionary<Guid, string> { { Name, "name" } }
@@ -97,6 +97,16 @@ namespace Tests.Database
                     rule.Apply(null, db, new EvlaNia.MetaServer.ServerInfo { Info = { ["SI.IsMetric"] = "True" } }, null, false, false, new EvlaNia.Evaluate.SeparatePageInfo { PageIndex = 3 }, new DocumentDirectories(dir, dir, ""), doc);
                 Directory.Delete(dir, true);
                 Assert.Equal("Second", doc.FieldValues.GetValue(Name).Value.Text(false));
+            }
+        }
+
+        [Fact]
+        public void Lookup_FindsANumberAsLongAsTheColumnsWidth()
+        {
+            using (var pg = new PostgresOdbc("num int4, name varchar(50)"))
+            {
+                pg.Execute("INSERT INTO " + pg.Table + " VALUES (?, ?), (?, ?)", 1234567890, "Acme NV", 7, "Other BV");
+                Assert.Equal("Acme NV", Lookup(pg, "1234567890", "num"));
             }
         }
     }

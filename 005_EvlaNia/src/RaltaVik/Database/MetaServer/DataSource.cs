@@ -157,7 +157,7 @@ namespace RaltaVik.Database.MetaServer
             string where = "WHERE 1=1 ";
             if (0 < maxiRecords)
             {
-                where = WhereFilter(filter ? filterFields : null, filterTypes, filterValues, (approxi ? "1=1 " : ((count == 0) ? Where(recordField, "=", recordFieldValue, searchSettings.Transliterate) : WhereStarts(recordField, recordFieldValue, searchSettings))));
+                where = WhereFilter(filter ? filterFields : null, filterTypes, filterValues, (approxi ? "1=1 " : ((count == 0) ? Where(recordField, "=", recordFieldValue, (searchSettings != null) && searchSettings.Transliterate) : WhereStarts(recordField, recordFieldValue, searchSettings))));
             }
 
             string orderBy = string.Empty;
@@ -354,10 +354,13 @@ namespace RaltaVik.Database.MetaServer
             List<string> whereList = new List<string>();
             if (null != filterFields)
             {
-                // The loop stops at once if the first filter field is null, even when later ones
-                // are set.
-                for (int f = 0; (f < filterFields.Length) && (null != filterFields[0]); ++f)
+                // Entries whose filter field is null are skipped.
+                for (int f = 0; f < filterFields.Length; ++f)
                 {
+                    if (null == filterFields[f])
+                    {
+                        continue;
+                    }
                     if (3 == filterTypes[f])
                     {
                         whereList.Add(WhereBlank(filterFields[f]));
@@ -638,8 +641,8 @@ namespace RaltaVik.Database.MetaServer
                     for (long conc2 = whole - 1; conc2 > (long.MinValue / 10); conc2 *= 10)
                     {
                         // Digit counts are compared with field.Size so that no ranges are built
-                        // beyond the column's width. If the first range already exceeds it, no
-                        // terms are built and the condition is empty.
+                        // beyond the column's width. If the first range already exceeds it, only
+                        // that first range is used.
                         if ((whole.ToString().Length >= field.Size) || (conc2.ToString().Length >= field.Size))
                         {
                             break;
@@ -659,6 +662,10 @@ namespace RaltaVik.Database.MetaServer
                         terms.Add(string.Format("(({1} <= {0}) AND ({0} < {2}))", name, whole, conc2));
                         whole *= 10;
                     }
+                }
+                if (0 == terms.Count)
+                {
+                    terms.Add(value.Contains("-") ? string.Format("(({2} < {0}) AND ({0} <= {1}))", name, whole, whole - 1) : string.Format("(({1} <= {0}) AND ({0} < {2}))", name, whole, whole + 1));
                 }
             }
 

@@ -249,9 +249,9 @@ namespace RaltaVik.Database.Odbc
             {
                 for (int i = 0; i < filterFields.Length; i++)
                 {
-                    if (null == filterFields[0])
+                    if (null == filterFields[i])
                     {
-                        break;
+                        continue;
                     }
                     else if (3 == filterTypes[i])
                     {
@@ -505,6 +505,10 @@ namespace RaltaVik.Database.Odbc
                             conditions.Add(string.Format("(({1} <= {0}) AND ({0} < {2}))", name, intNumber, right));
                             intNumber *= 10;
                         }
+                    }
+                    if (0 == conditions.Count)
+                    {
+                        conditions.Add(value.Contains("-") ? string.Format("(({2} < {0}) AND ({0} <= {1}))", name, intNumber, intNumber - 1) : string.Format("(({1} <= {0}) AND ({0} < {2}))", name, intNumber, intNumber + 1));
                     }
                 }
                 return string.Join(" OR ", conditions.ToArray()) + " ";

@@ -282,8 +282,12 @@ namespace RaltaVik.Database.Sql
 			var wheres = new List<string>();
 			if ( filterFields != null )
 			{
-				for ( int i = 0; i < filterFields.Length && null != filterFields[ 0 ]; ++i )
+				for ( int i = 0; i < filterFields.Length; ++i )
 				{
+					if ( null == filterFields[ i ] )
+					{
+						continue;
+					}
 					if ( 3 == filterTypes[ i ] )
 					{
 						wheres.Add( WhereBlank( filterFields[ i ] ) );
@@ -591,6 +595,12 @@ namespace RaltaVik.Database.Sql
 						newWheres.Add( string.Format( "(({1} <= {0}) AND ({0} < {2}))", fieldName, newValue, newPow ) );
 						newValue *= 10;
 					}
+				}
+				if ( 0 == newWheres.Count )
+				{
+					newWheres.Add( value.Contains( "-" ) ?
+							string.Format( "(({2} < {0}) AND ({0} <= {1}))", fieldName, newValue, newValue - 1 ) :
+							string.Format( "(({1} <= {0}) AND ({0} < {2}))", fieldName, newValue, newValue + 1 ) );
 				}
 			}
 
