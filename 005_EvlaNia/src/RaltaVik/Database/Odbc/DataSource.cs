@@ -530,7 +530,8 @@ namespace RaltaVik.Database.Odbc
 
         private static string EscapeValue(DbField field, string value, SearchMode searchMode = SearchMode.Equals)
         {
-            if (field.SystemType.ToString() != "System.String")
+            string systemType = field.SystemType.ToString();
+            if (systemType != "System.String" && systemType != "System.Guid" && systemType != "System.DateTime")
             {
                 throw new Exception(string.Format("SQL formatter does not handle field type {0}", field.SystemType));
             }
