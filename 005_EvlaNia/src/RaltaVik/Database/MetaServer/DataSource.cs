@@ -688,7 +688,8 @@ namespace RaltaVik.Database.MetaServer
 
         static string EscapeValue(DbField field, string value, SearchMode searchMode = SearchMode.Equals)
         {
-            if (field.SystemType.ToString() == "System.String")
+            string systemType = field.SystemType.ToString();
+            if (systemType == "System.String" || systemType == "System.Guid" || systemType == "System.DateTime")
             {
                 // Equals uses the value as is; StartsWith adds a trailing '%', and Contains also
                 // adds a leading '%'.

@@ -619,7 +619,8 @@ namespace RaltaVik.Database.Sql
 
 		private static string EscapeValue( DbField field, string value, SearchMode searchMode = SearchMode.Equals )
 		{
-			if ( "System.String" == field.SystemType.ToString() )
+			string type = field.SystemType.ToString();
+			if ( "System.String" == type || "System.Guid" == type || "System.DateTime" == type )
 			{
 				return EscapeValue( SearchMode.Equals == searchMode ? value : ( SearchMode.StartsWith == searchMode ? Like( value ) : "%" + Like( value ) ) );
 			}
