@@ -109,6 +109,7 @@ namespace RaltaVik.Database.Sql
         public Procedure[] GetProcedures(bool showError)
         {
             List<ProcedureParameter> parameters = new List<ProcedureParameter>();
+            List<string> parameterSchemas = new List<string>();
             using (DataTable table = m_Connection.GetSchema("ProcedureParameters"))
             {
                 foreach (DataRow row in table.Rows)
@@ -119,6 +120,7 @@ namespace RaltaVik.Database.Sql
                         dataType = (string)row["DATA_TYPE"];
                         SqlDbType sqlDbType = ProcedureParameter.ToSqlDbType[dataType];
                         Type systemType = ProcedureParameter.ToSystemType[sqlDbType];
+                        string parameterSchema = (string)row["SPECIFIC_SCHEMA"];
                         parameters.Add(new ProcedureParameter(
                             (string)row["SPECIFIC_NAME"],
                             (string)row["PARAMETER_NAME"],
@@ -127,6 +129,7 @@ namespace RaltaVik.Database.Sql
                             sqlDbType,
                             systemType,
                             row["CHARACTER_MAXIMUM_LENGTH"]));
+                        parameterSchemas.Add(parameterSchema);
                     }
                     catch (Exception ex)
                     {
@@ -150,10 +153,12 @@ namespace RaltaVik.Database.Sql
                     if ("PROCEDURE" == (string)row["ROUTINE_TYPE"])
                     {
                         Procedure procedure = new Procedure((string)row["ROUTINE_NAME"]);
+                        string procedureSchema = (string)row["SPECIFIC_SCHEMA"];
                         SortedList<int, ProcedureParameter> ordered = new SortedList<int, ProcedureParameter>();
-                        foreach (ProcedureParameter parameter in parameters)
+                        for (int i = 0; i < parameters.Count; i++)
                         {
-                            if (procedure.Name == parameter.ProcedureName)
+                            ProcedureParameter parameter = parameters[i];
+                            if (procedure.Name == parameter.ProcedureName && procedureSchema == parameterSchemas[i])
                             {
                                 ordered.Add(parameter.Position, parameter);
                             }
