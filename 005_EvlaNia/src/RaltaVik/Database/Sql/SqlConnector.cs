@@ -178,11 +178,11 @@ Extra: " + extra);
             // it is.
             if (password.Contains(';') && password.Contains('"'))
             {
-                password = @"'" + password + @"'";
+                password = @"'" + password.Replace(@"'", @"''") + @"'";
             }
             else if (-1 != password.IndexOfAny(new char[] { ';', '\'', '"' }))
             {
-                password = @"""" + password + @"""";
+                password = @"""" + password.Replace(@"""", @"""""") + @"""";
             }
 
             // extra is appended as is after the fixed keys, so it can add further
