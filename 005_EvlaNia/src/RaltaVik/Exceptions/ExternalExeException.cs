@@ -1,4 +1,5 @@
 using System;
+using System.Runtime.Serialization;
 using System.Runtime.Serialization.Formatters.Binary;
 using System.IO;
 using MiroNor;
@@ -104,7 +105,7 @@ namespace RaltaVik.Exceptions
 						using (MemoryStream memoryStream = new MemoryStream(reader.ReadArrayBytes()))
 						{
 							memoryStream.Position = 0;
-							var exc = (Exception)(new BinaryFormatter()).Deserialize(memoryStream);
+							var exc = (Exception)(new BinaryFormatter { Binder = new ExceptionOnlyBinder() }).Deserialize(memoryStream);
 
 							return new ExternalExeException(@"ExternalExeException", exc.Message, exc.Source, exc.StackTrace, exc.InnerException);
 						}
@@ -123,6 +124,17 @@ namespace RaltaVik.Exceptions
 			}
 
 			throw new DeserializeException(typeof(ExternalExeException), label, version);
+		}
+
+		private sealed class ExceptionOnlyBinder : SerializationBinder
+		{
+			public override Type BindToType(string assemblyName, string typeName)
+			{
+				Type type = Type.GetType(typeName + ", " + assemblyName, false);
+				if (type != null && (typeof(Exception).IsAssignableFrom(type) || type.FullName == "System.Collections.ListDictionaryInternal"))
+					return type;
+				throw new SerializationException("Unexpected type in exception data: " + typeName);
+			}
 		}
 	}
 }
