@@ -88,7 +88,7 @@ namespace RaltaVik.Extensions
                         string head = Serialize(new T(), true);
                         string data = (i == 0 ? text : text.Replace("\r\n\r\n", "\r\n"));
                         int idxOf = data.IndexOf(head, StringComparison.Ordinal);
-                        if (-1 == idxOf) break;
+                        if (-1 == idxOf) continue;
                         var body = data.Substring(idxOf + head.Length);
                         var values = TextDeserializer.FromBytes<T>(Encoding.UTF8.GetBytes(body));
                         return values;
