@@ -10,7 +10,7 @@ namespace RaltaVik
         /// <summary>
         /// Sets the character buffer size of the display name in ShFileInfo.
         /// </summary>
-        public const int MaxPath = 256;
+        public const int MaxPath = 260;
         public const uint FileAttributeNormal = 128u;
 
         #region External Native Methods
@@ -122,8 +122,8 @@ namespace RaltaVik
         /// </summary>
         public struct Size
         {
-            public int Height;
             public int Width;
+            public int Height;
 
             public Size(int width, int height)
             {
@@ -187,15 +187,15 @@ namespace RaltaVik
         [ComImport, InterfaceType(ComInterfaceType.InterfaceIsIUnknown), Guid("091162a4-bc96-411f-aae8-c5122cd03363")]
         public interface ISharedBitmap
         {
-            HResult Detach(out IntPtr phbm);
-
-            HResult GetFormat(out WtsAlphaType pat);
-
             HResult GetSharedBitmap(out IntPtr phbm);
 
             HResult GetSize([MarshalAs(UnmanagedType.Struct)] out Size pSize);
 
+            HResult GetFormat(out WtsAlphaType pat);
+
             HResult InitializeBitmap([In] IntPtr hbm, [In] WtsAlphaType wtsAT);
+
+            HResult Detach(out IntPtr phbm);
         }
 
         /// <summary>
