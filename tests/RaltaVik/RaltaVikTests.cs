@@ -30,5 +30,12 @@ namespace Tests.RaltaVik
             Assert.Equal(DbSearchMethod.Fuzzy, copy[Guid.Empty].SearchMethod);
             Assert.NotSame(settings[Guid.Empty], copy[Guid.Empty]);
         }
+
+        [Fact]
+        public void AnEmptyListOfNoItemsSelectsNothing()
+        {
+            Assert.Empty(NumberList.Evaluate("", 0));
+            Assert.Equal(new[] { 0, 1 }, NumberList.Evaluate("", 2));
+        }
     }
 }

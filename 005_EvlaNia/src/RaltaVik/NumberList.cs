@@ -161,8 +161,7 @@ namespace RaltaVik
 
         public static int[] Evaluate(string list, int count)
         {
-            // A count of 0 is allowed, and an empty list then becomes "1-0", which selects
-            // nothing.
+            // A count of 0 is allowed, and an empty list then selects nothing.
             if (0 > count) { throw new InvalidListException(string.Format("Invalid count: {0}", count)); }
             return Eval(list, count);
         }
@@ -179,7 +178,7 @@ namespace RaltaVik
         {
             string str = list.Replace(" ", "");
             // An empty list means the whole range, 1 to count.
-            if (string.IsNullOrEmpty(str)) { str = "1-" + count.ToString(); }
+            if (string.IsNullOrEmpty(str)) { if (0 == count) { return new int[0]; } str = "1-" + count.ToString(); }
             List<int> selectedItems = new List<int>();
 
             str = GetRange(str, selectedItems, count);
