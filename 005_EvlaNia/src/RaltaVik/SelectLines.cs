@@ -256,11 +256,10 @@ namespace RaltaVik
                             if (wordSeparators.Contains(index + length))
                             {
                                 bool wholeWord = true;
-                                // The loop starts at index + 1, which mixes a character position
-                                // with a position in the array. A space inside the match breaks it
-                                // as a whole word unless the mask allows a separator at that
-                                // offset.
-                                for (int checkIndex = index + 1; checkIndex < wordSeparators.Length; checkIndex++)
+                                // The loop examines every separator of the line. A space inside
+                                // the match breaks it as a whole word unless the mask allows a
+                                // separator at that offset.
+                                for (int checkIndex = 0; checkIndex < wordSeparators.Length; checkIndex++)
                                 {
                                     int wordIndex = wordSeparators[checkIndex];
                                     if (index < wordIndex && wordIndex < index + length - 1)
