@@ -151,11 +151,11 @@ namespace EvlaNia.RebexExt
         {
             if (string.IsNullOrEmpty(Root) == false)
             {
-                // Under an INBOX root, "Inbox" is upper-cased so it resolves to the INBOX folder
+                // Under an INBOX root, "Inbox" is emptied so it resolves to the INBOX folder
                 // itself rather than a child of it.
                 if ("INBOX" == Root && "Inbox" == path)
                 {
-                    path = path.ToUpper();
+                    path = string.Empty;
                 }
 
                 path = Root + "/" + path;
