@@ -1314,7 +1314,7 @@ namespace EvlaNia
       }
 
       /// <summary>
-      /// Returns the server's result directly from inside the try block.
+      /// Returns the server's result from inside the try block after closing the client.
       /// </summary>
       public static Dictionary<Guid, int> QueuesDocumentCounts(string serverUrl)
       {
@@ -1322,7 +1322,11 @@ namespace EvlaNia
         try
         {
           workflowClient.Endpoint.Address = new EndpointAddress(WorkflowServiceUrl(serverUrl));
-          return workflowClient.QueuesDocumentCounts();
+          Dictionary<Guid, int> queuesDocumentCounts = workflowClient.QueuesDocumentCounts();
+
+          workflowClient.Close();
+
+          return queuesDocumentCounts;
         }
         catch (Exception exc)
         {
