@@ -419,7 +419,7 @@ namespace EvlaNia.SharePoint.Basic
                 case FieldType.Currency:
                     // Reads the amount in the current culture and writes it with the invariant
                     // culture, so "1.234,50" under de-DE becomes "1234.50".
-                    return Convert.ToDecimal(value, System.Globalization.CultureInfo.CurrentCulture).ToString(
+                    return Convert.ToDecimal(value.Text(" ", "", " ", true), System.Globalization.CultureInfo.CurrentCulture).ToString(
                         System.Globalization.CultureInfo.InvariantCulture);
 
                 case FieldType.Boolean:
