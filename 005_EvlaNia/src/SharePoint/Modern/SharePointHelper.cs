@@ -219,10 +219,10 @@ namespace EvlaNia.SharePoint.Modern
             // "x.pdf".
             string folderPath = destServerRelativePath.Substring(0, destServerRelativePath.LastIndexOf('/'));
             JObject json;
-            // Files smaller than chunkSize, or any file when noChunk is set, go up in one request
+            // Files no larger than chunkSize, or any file when noChunk is set, go up in one request
             // read fully into memory. For example, with chunkSize 1048576, a 500000-byte file goes
             // in one piece and a 3000000-byte file goes in three chunks.
-            if (noChunk || fileSize < chunkSize)
+            if (noChunk || fileSize <= chunkSize)
                 json = await UploadFileBytesAsync(folderPath, fileName, File.ReadAllBytes(sourceFilePath));
             else
             {
