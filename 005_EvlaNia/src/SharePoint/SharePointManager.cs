@@ -124,9 +124,9 @@ namespace EvlaNia.SharePoint
     /// </summary>
     public string UserFileName(string userName, int mode)
     {
-      // Invalid path characters become hex entities, e.g. '|' becomes "&#x7c;", so any user name
-      // gives a usable file name.
-      var cleanUserName = Path.GetInvalidPathChars()
+      // Invalid file name characters and wildcards become hex entities, e.g. '|' becomes "&#x7c;",
+      // so any user name gives a usable file name.
+      var cleanUserName = Path.GetInvalidFileNameChars().Union(new[] { '*', '?' })
                               .Aggregate(userName, (current, ch) => current.Replace(ch.ToString(), $"&#x{(int)ch:x2};"));
       var fileName = $"User_{cleanUserName}";
 
