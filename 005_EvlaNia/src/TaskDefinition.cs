@@ -274,10 +274,8 @@ namespace EvlaNia
                     if (nextTime.Length > 0 && 0 > string.Compare(nextTime[1], nextRunTime[1], StringComparison.InvariantCultureIgnoreCase))
                     {
                         nextRunTime = nextTime;
-                        // runOnce reflects only the trigger that last became the earliest. A
-                        // run-once flag from a trigger that was later beaten is not cleared.
-                        if (runTaskOnce)
-                            runOnce = true;
+                        // runOnce reflects only the trigger that last became the earliest.
+                        runOnce = runTaskOnce;
                     }
                 }
             return nextRunTime;

@@ -72,6 +72,14 @@ namespace Tests.ImportsTasks
         }
 
         [Fact]
+        public void EarlierDailyTriggerIsNotRunOnceBehindAServerUpTrigger()
+        {
+            var task = Task(new TaskTriggerSettings { Enabled = true, Schedule = TaskTriggerSettings.ScheduleType.ServerUp, ServerUpMinutes = 30 }, Daily(6));
+            Assert.True(Due(task, new DateTime(2026, 3, 10, 6, 20, 0), out var once));
+            Assert.False(once);
+        }
+
+        [Fact]
         public void RunNowTriggerFiresAtOnceAndIsDroppedAfterwards()
         {
             // As TaskManager.RunTask adds it.
