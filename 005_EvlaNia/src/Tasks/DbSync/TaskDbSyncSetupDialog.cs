@@ -489,8 +489,18 @@ namespace EvlaNia.Tasks.DbSync
          switch (i)
          {
             case 1:
+            {
+               string server = txtServer.Text, userName = txtUserName.Text, password = txtPassword.Text, extra = txtExtra.Text, storedPassword = m_Password;
+               bool revealVisible = txtPassword.Properties.Buttons[1].Visible;
                RefreshDatabases();
+               txtServer.Text = server;
+               txtUserName.Text = userName;
+               m_Password = storedPassword;
+               txtPassword.Properties.Buttons[1].Visible = revealVisible;
+               txtPassword.Text = password;
+               txtExtra.Text = extra;
                break;
+            }
             case 2:
             {
                var settings = new DataSourceSettings();
