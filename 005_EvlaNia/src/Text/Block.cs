@@ -203,7 +203,10 @@ namespace EvlaNia.Text
                     // value "Café au" with the search "e" folds to "cafe au", which splits into
                     // ["caf"," au"]. The output is "Caf" in normal colour, "é" highlighted and "
                     // au" in normal colour, and foundCount rises by 1.
-                    var segments = NoDiacritics(wordGroup.Text("").ToLower()).Split(new[] { findText }, StringSplitOptions.None);
+                    var folded = NoDiacritics(wordGroup.Text("").ToLower());
+                    var segments = findText.Length == 0
+                        ? new[] { folded }
+                        : folded.Split(new[] { findText }, StringSplitOptions.None);
                     var n = 0;
                     for (var i = 0; i < segments.Length; i++)
                     {
