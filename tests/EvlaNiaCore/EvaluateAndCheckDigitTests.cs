@@ -96,6 +96,7 @@ namespace Tests.EvlaNiaCore
             new object[] { new TextTypeBoletoBancario(), "00190500954014481606906809350314112340000010000", "00190500954014481606906809350315112340000010000" },
             new object[] { new TextTypeBoletoBancario(), "836400000011154100481006500000000009012345678903", "836400000011154100481006500000000009012345678904" }, // a utility bill: a Luhn digit per block
             new object[] { new TextTypeBoletoBancario { Format = 1 }, "00191123400000100000500940144816060680935031", "00192123400000100000500940144816060680935031" },
+            new object[] { new TextTypeBoletoBancario { Format = 1 }, "83600000001154100481005000000000001234567890", "83640000001154100481005000000000001234567890" }, // a utility barcode: its general digit (index 3)
         };
 
         [Theory]

@@ -84,7 +84,11 @@ namespace EvlaNia.TextType.Format
 			if (!IsDigits(value, value.Length))
 				return false;
 			if (44 == value.Length)
+			{
+				if ('8' == value[0] && !DvGeral8(value))
+					return false;
 				value = BarcodeToString(value);
+			}
 			if (47 == value.Length)
 			{
 				string banco = value.Substring(0, 3);
@@ -185,6 +189,14 @@ namespace EvlaNia.TextType.Format
 			if (dv11 % 10 == 0)
 				dv11 = 1;
 			return value[4] - '0' == dv11;
+		}
+
+		private static bool DvGeral8(string value)
+		{
+			// The general check digit sits at index 3 and uses mod 10 or mod 11.
+			string rest = value.Substring(0, 3) + value.Substring(4);
+			int dv = value[3] - '0';
+			return dv == Dv10(rest) || dv == Dv11(rest);
 		}
 
 		private static bool IsDigits(string value, int length)
