@@ -426,7 +426,7 @@ namespace EvlaNia.TextType.Format
                             // A space inside the match that the mask does not treat as a separator
                             // means the match spans more than one word, so it is not taken.
                             bool wholeWord = true;
-                            for (int i = wordSeparator + 1; i < wordSeparators.Length; i++)
+                            for (int i = 0; i < wordSeparators.Length; i++)
                             {
                                 int wordSep = wordSeparators[i];
                                 if (wordSeparator < wordSep && wordSep < wordSeparator + length - 1 &&
