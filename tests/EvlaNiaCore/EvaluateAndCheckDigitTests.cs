@@ -73,6 +73,7 @@ namespace Tests.EvlaNiaCore
             new object[] { new TextTypeVatBe(), "0403019261", "0403019262" },
             new object[] { new TextTypeNationalNumberBe(), "85073003328", "85073003329" },
             new object[] { new TextTypeNationalNumberBe(), "02010100147", "02010100146" },
+            new object[] { new TextTypeNationalNumberBe(), "20010100108", "20010100109" },      // born 1920: the number as it is
             new object[] { new TextTypeVcsBe { Format = 2 }, "+++090/9337/55493+++", "+++090/9337/55494+++" },
             new object[] { new TextTypeKbc(), "12345672", "12345673" },
             new object[] { new TextTypeInamiRiziv(), "12345625000", "12345626000" },

@@ -128,9 +128,14 @@ namespace EvlaNia.TextType.Format
       if (!IsDigits(value, 11))
         return false;
 
-      // Safe to convert because IsDigits passed. When the first two digits are not greater than
-      // the current year's last two, a leading "2" is added for the check.
-      long valueL = (DateTime.Now.Year % 100 >= Convert.ToInt32(value.Substring(0, 2))) ? Convert.ToInt64("2" + value) : Convert.ToInt64(value);
+      // Safe to convert because IsDigits passed. The number is checked as is; when the first two digits are not greater than
+      // the current year's last two, it is also checked with a leading "2".
+      long valueL = Convert.ToInt64(value);
+      if (97 - ((valueL/100)%97) == valueL%100)
+        return true;
+      if (DateTime.Now.Year % 100 < Convert.ToInt32(value.Substring(0, 2)))
+        return false;
+      valueL = Convert.ToInt64("2" + value);
       // The check is 97 minus (base mod 97), so it runs 1..97. For 85010112387 (when 85 is above
       // the current two-digit year): 850101123 mod 97 = 10, and 97 - 10 = 87.
       if (97 - ((valueL/100)%97) != valueL%100)
