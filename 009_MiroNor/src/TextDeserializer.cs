@@ -115,7 +115,7 @@ namespace MiroNor
 			{
 				try
 				{
-					m_Stream = new FileStream(fileName, FileMode.Open);
+					m_Stream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read);
 				}
 				catch (Exception x)
 				{

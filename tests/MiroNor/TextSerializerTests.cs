@@ -130,6 +130,20 @@ namespace Tests.MiroNor
         }
 
         [Fact]
+        public void TwoReadersReadTheSameFileAtOnce()
+        {
+            var file = Path.GetTempFileName();
+            try
+            {
+                TextSerializer.ToFile(new Item { Name = "shared" }, file);
+                using (var first = new TextDeserializer(file))
+                using (var second = new TextDeserializer(file))
+                    Assert.Equal(first.ReadString(), second.ReadString());
+            }
+            finally { File.Delete(file); }
+        }
+
+        [Fact]
         public void TruncatedOrWrongRecordsAreRefused()
         {
             var bytes = TextSerializer.ToBytes(new Item { Name = "complete" });
