@@ -244,7 +244,9 @@ namespace EvlaNia.Actions.ExportToRestApi {
     // Settings
 
     private void Display(ExportToRestApiSettings settings) {
-      m_InstanceId=settings.InstanceId;
+      // An empty instance id gets a new Guid here, once, so the OAuth2 login and every save use the
+      // same id.
+      m_InstanceId=Guid.Empty.Equals(settings.InstanceId) ? Guid.NewGuid() : settings.InstanceId;
       txtDescription.Text=settings.Description;
       // FileTypes lines up by position with the File source checklist items. The file source value
       // combines the flags of the checked items, and 0 means nothing is checked.
@@ -268,11 +270,8 @@ namespace EvlaNia.Actions.ExportToRestApi {
     }
 
     private void Save(ExportToRestApiSettings settings) {
-      // An empty instance id gets a new Guid once, which later saves keep. A pasted configuration
-      // keeps this dialog's id, so it stays linked to this instance's stored OAuth2 user info.
-      if (Guid.Empty.Equals(m_InstanceId)) {
-        m_InstanceId=Guid.NewGuid();
-      }
+      // A pasted configuration keeps this dialog's id, so it stays linked to this instance's stored
+      // OAuth2 user info.
       settings.InstanceId=m_InstanceId;
       settings.Description=txtDescription.Text.Trim();
       settings.FileSource=FileSource;
@@ -498,9 +497,6 @@ namespace EvlaNia.Actions.ExportToRestApi {
     // OAuth2
 
     private void btnOAuth2Login_Click(object sender, EventArgs e) {
-      if (Guid.Empty.Equals(m_InstanceId)) {
-        m_InstanceId=Guid.NewGuid();
-      }
       using (var dialog=new OAuth2Dialog(m_AppSettings, m_ServerInfo, m_InstanceId, m_OAuth2Settings)) {
         dialog.ShowDialog();
       }
