@@ -99,6 +99,7 @@ namespace ArchiveLinkBCR
 
             // Zeitstempel für eindeutigen Dateinamen
             string now = DateTime.Now.ToString("yyyyMMdd_HHmmss");
+            HashSet<string> usedNames = new HashSet<string>(StringComparer.OrdinalIgnoreCase);
 
             // Neue PDFs schreiben
             foreach (PageGroup group in groups)
@@ -106,6 +107,10 @@ namespace ArchiveLinkBCR
                 // Each invalid file name character becomes "_", e.g. "A/B:C" gives "A_B_C".
                 string safeKey = string.Join("_", group.ObjectKey.Split(Path.GetInvalidFileNameChars()));
                 string outFileName = $"{safeKey}_{now}.pdf";
+                int suffix = 1;
+                while (usedNames.Contains(outFileName))
+                    outFileName = $"{safeKey}_{now}_{++suffix}.pdf";
+                usedNames.Add(outFileName);
                 string fullOutPath = Path.Combine(outputDir, outFileName);
 
                 ExtractPages(inputFile, fullOutPath, group.Pages);                

@@ -36,6 +36,17 @@ namespace Tests.ArchiveLink
         }
 
         [Fact]
+        public void PartsWithTheSameBarcodeGoToFilesOfTheirOwn()
+        {
+            string pdf = f.BarcodePdf("repeat.pdf", "4711", null, "4711");
+            var parts = new PdfSplitter(new BarcodeReader1D("Code39")).Split(pdf, Path.Combine(f.Dir, "repeat"));
+
+            Assert.NotEqual(parts[0].FilePath, parts[1].FilePath);
+            using (var reader = new iTextSharp.text.pdf.PdfReader(parts[0].FilePath))
+                Assert.Equal(2, reader.NumberOfPages);
+        }
+
+        [Fact]
         public async Task ScanProcessorSplitsAndStopsAtTheLicenceCheck()
         {
             string watch = Directory.CreateDirectory(Path.Combine(f.Dir, "watch")).FullName;
