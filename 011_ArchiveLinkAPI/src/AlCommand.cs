@@ -92,8 +92,8 @@ namespace ArchiveLinkAPI
                 xResult.setValues(xResponse);
 
                 // A response with status 200 but Content-Length 0 is still rejected. A length of
-                // -1, meaning unknown, gets past this check, and the buffer allocation below then
-                // throws. That exception is wrapped as a command error.
+                // -1, meaning unknown, gets past this check, and the body is then read until the
+                // stream ends; an empty body is rejected there as well.
                 if ((xResponse.StatusCode != HttpStatusCode.OK)
                     || (xResponse.ContentLength == 0))
                 {
@@ -101,7 +101,7 @@ namespace ArchiveLinkAPI
                 }
 
                 //determine response data
-                Byte[] xRes = new Byte[xResponse.ContentLength];
+                Byte[] xRes = new Byte[Math.Max(xResponse.ContentLength, 0)];
                 Stream xResStream = xResponse.GetResponseStream();
                 int xReadBytes;
                 int xRemBytes = (int)xResponse.ContentLength;
@@ -109,12 +109,23 @@ namespace ArchiveLinkAPI
 
                 // Stream.Read may return fewer bytes than asked for, so the loop keeps reading
                 // until the whole Content-Length has arrived. If the stream ends early, Read
-                // returns 0 and the loop never finishes.
+                // returns 0 and the response is rejected.
                 while (xRemBytes > 0)
                 {
                     xReadBytes = xResStream.Read(xRes, xBytesOffset, xRemBytes);
+                    if (xReadBytes == 0)
+                        throw new Exception("invalid server response received");
                     xBytesOffset += xReadBytes;
                     xRemBytes -= xReadBytes;
+                }
+
+                if (xResponse.ContentLength < 0)
+                {
+                    MemoryStream xResMem = new MemoryStream();
+                    xResStream.CopyTo(xResMem);
+                    xRes = xResMem.ToArray();
+                    if (xRes.Length == 0)
+                        throw new Exception("invalid server response received");
                 }
 
                 xResStream.Close();

@@ -1,5 +1,9 @@
 using System.IO;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
+using System.Text;
+using System.Threading.Tasks;
 using ArchiveLinkAPI;
 using Xunit;
 
@@ -26,6 +30,29 @@ namespace Tests.ArchiveLink
             Assert.Equal("0047", client.ProtocolVersion);
             Assert.Equal(new[] { "A1", "S1" }, client.Repositories.Keys.OrderBy(k => k).ToArray());
             Assert.Null(client.GetRepository("ZZ"));
+        }
+
+        [Fact]
+        public void ServerInfoSentChunkedIsRead()
+        {
+            var probe = new TcpListener(IPAddress.Loopback, 0);
+            probe.Start();
+            int port = ((IPEndPoint)probe.LocalEndpoint).Port;
+            probe.Stop();
+            var listener = new HttpListener();
+            listener.Prefixes.Add("http://127.0.0.1:" + port + "/");
+            listener.Start();
+            Task.Run(() =>
+            {
+                HttpListenerResponse response = listener.GetContext().Response;
+                response.SendChunked = true;
+                response.ContentType = "text/plain";
+                byte[] body = Encoding.ASCII.GetBytes("serverStatus=running;pVersion=0047;\r\ncontRep=C1;contRepStatus=running;pVersion=0047;\r\n");
+                response.OutputStream.Write(body, 0, body.Length);
+                response.Close();
+            });
+            try { Assert.Equal(new[] { "C1" }, new AlClient("http://127.0.0.1:" + port + "/archive").Repositories.Keys.ToArray()); }
+            finally { listener.Close(); }
         }
 
         [Fact]
