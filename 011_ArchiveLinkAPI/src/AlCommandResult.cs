@@ -110,10 +110,12 @@ namespace ArchiveLinkAPI
             // in that case. Otherwise the buffer is sized from ResponseContentLength.
             if (ResponseContentLength <= 0) return string.Empty;
             byte[] buffer = new byte[ResponseContentLength];
-            ResponseStream.Read (buffer, 0, (int)ResponseContentLength);
+            int total = 0, n;
+            while (total < buffer.Length && (n = ResponseStream.Read (buffer, total, buffer.Length - total)) > 0)
+                total += n;
             if (ResponseEncoding != null && ResponseEncoding.Length < 0) 
-                return Encoding.GetEncoding(ResponseEncoding)?.GetString(buffer);
-            return Encoding.UTF8?.GetString (buffer);
+                return Encoding.GetEncoding(ResponseEncoding)?.GetString(buffer, 0, total);
+            return Encoding.UTF8?.GetString (buffer, 0, total);
         }
 
     }
