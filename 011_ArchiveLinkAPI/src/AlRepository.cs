@@ -150,8 +150,9 @@ namespace ArchiveLinkAPI
         {
             ConfigurationSectionGroup SectionGroup = ConfigurationSectionExtensions.getRepositorySectionGroup ();
             // Section names are compared as "repositories/" plus the profile, ignoring case. "A1"
-            // matches a section named "Repositories/a1". An unknown profile returns null.
-            configProfile = "repositories/" + configProfile;
+            // matches a section named "Repositories/a1". The profile is encoded as the writers
+            // encode it. An unknown profile returns null.
+            configProfile = "repositories/" + System.Xml.XmlConvert.EncodeLocalName (configProfile);
             if (SectionGroup != null) {
                 ConfigurationSectionCollection SectionCollection = SectionGroup.Sections;
                 if (SectionCollection != null) {

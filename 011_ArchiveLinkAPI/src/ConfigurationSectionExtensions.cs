@@ -67,8 +67,9 @@ namespace ArchiveLinkAPI
         public static void DeleteConfiguration(AlRepository rep)
         {
             // Entries are keyed as host plus repository name, e.g. host "arch01" and name "A1"
-            // give "arch01-A1"; the same rule is used by all three writers.
-            string name = rep.Client.URI.Host + "-" + rep.Name;
+            // give "arch01-A1", encoded where it is no XML name ("127.0.0.1-A1" gives
+            // "_x0031_27.0.0.1-A1"); the same rule is used by all three writers.
+            string name = XmlConvert.EncodeLocalName(rep.Client.URI.Host + "-" + rep.Name);
 
             XmlDocument doc = new XmlDocument();
             doc.Load(config.FilePath);
@@ -103,7 +104,7 @@ namespace ArchiveLinkAPI
         }
         internal static void UpdateConfiguration(AlRepository rep)
         {
-            string name = rep.Client.URI.Host + "-" + rep.Name;
+            string name = XmlConvert.EncodeLocalName(rep.Client.URI.Host + "-" + rep.Name);
 
             XmlDocument doc = new XmlDocument();
             doc.Load(config.FilePath);
@@ -147,7 +148,7 @@ namespace ArchiveLinkAPI
         }
         public static void AddConfiguration(AlRepository rep)
         {
-            string name = rep.Client.URI.Host + "-" + rep.Name;
+            string name = XmlConvert.EncodeLocalName(rep.Client.URI.Host + "-" + rep.Name);
 
             XmlDocument doc = new XmlDocument();
             doc.Load(config.FilePath);

@@ -141,6 +141,12 @@ namespace Tests.ArchiveLink
             Assert.Null(AlRepository.getConfiguredRepository("arch-A1"));
             repo.AddToConfiguration();
             Assert.Equal("http://arch:8080/archive", AlRepository.getConfiguredRepositories().Single().Client.URI.ToString());
+            // A repository on an IP address has a key that is no XML name as it stands.
+            AlRepository onIp = Repository();
+            onIp.AddToConfiguration();
+            Assert.Equal(f.Server.Url, AlRepository.getConfiguredRepository("127.0.0.1-A1").Client.URI.ToString());
+            onIp.DeleteFromConfiguration();
+            Assert.Null(AlRepository.getConfiguredRepository("127.0.0.1-A1"));
         }
     }
 }
