@@ -236,6 +236,9 @@ namespace CB_RestService {
             // Read incoming stream
             while ( 0 < ( bytesRead = data.Read( buffer, bufferIndex, buffer.Length - bufferIndex ) ) ) {
                 bufferIndex += bytesRead;
+                if ( bufferIndex == buffer.Length ) {
+                    Array.Resize( ref buffer, buffer.Length * 2 );
+                }
             }
 
             //-----------------------------------------------------------------------------------------------------

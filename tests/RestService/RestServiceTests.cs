@@ -134,6 +134,16 @@ namespace Tests.RestService
         }
 
         [Fact]
+        public void Webhook_LargerThanTheReadBuffer_IsWrittenWhole()
+        {
+            string note = new string('x', 600 * 1024);
+
+            Assert.True(m_Host.Send(HttpMethod.Put, "DocumentProcessed", RestHost.Form(new[] { Pair("note", note) })).IsSuccessStatusCode);
+            string processed = Path.Combine(m_Host.Folder, "Test Rest", "Webhooks", "Processed");
+            Assert.Contains(Directory.GetFiles(processed), file => File.ReadAllText(file).Trim() == "note=" + note);
+        }
+
+        [Fact]
         public void MetaServers_ListsNoServerWhenNoneAnswersTheDiscovery()
         {
             // Under Mono the discovery client throws instead of giving an empty list when nobody answers, and finds no server
