@@ -157,8 +157,9 @@ namespace MS_Organize
                 pagesToDelete.AddRange(separatorTwoPages);
             }
 
-            // Building the end pages in page order keeps endPages ascending. A duplicate end index
-            // only yields an empty range, which is skipped. For example, with separators at 0 and
+            // A page that one mode ends after and the other ends before adds its ends out of order,
+            // so endPages is sorted below. A duplicate end index only yields an empty range, which
+            // is skipped. For example, with separators at 0 and
             // 3 and ApplyAfterSeparator true on 4 pages, the end pages are 1 and 4 (4 is already
             // pageCount), giving the pages [0] and [1,2,3].
             List<int> endPages = new List<int>();
@@ -173,6 +174,7 @@ namespace MS_Organize
                     endPages.Add(settings.ApplyAfterSeparator2 ? i + 1 : i);
                 }
             }
+            endPages.Sort();
 
             List<SeparateDocument> separateDocuments = new List<SeparateDocument>();
             
@@ -294,7 +296,7 @@ namespace MS_Organize
                                 // in this loop on each page's own text.
                                 if (applyAfterSeparator && i < pagesFieldValues.Count - 1)
                                 {
-                                    pagesFieldValues[i + 1] = pagesFieldValues[i];
+                                    pagesFieldValues[i + 1] = pagesFieldValues[i].DeepCopy();
                                 }
                             }
                         }
