@@ -145,7 +145,7 @@ namespace MetaService
         {
           Environment.ExitCode = (int)ExitCode.NotAdmin;
           Console.WriteLine("This command requires administrator privileges.");
-          return false;
+          return true;
         }
 
         switch (mode)
