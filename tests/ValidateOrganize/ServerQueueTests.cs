@@ -154,6 +154,17 @@ namespace Tests.ValidateOrganize
             Assert.Equal(new[] { ActionState.Ready, ActionState.Skipped }, States(document).Skip(2).ToArray());
         }
 
+        [Fact]
+        public void ClassifySelectsTwoAttachmentsOfTheSameName()
+        {
+            var classify = new ClassifySettings { EmailType = (int)EmailType.Generic, ImageFileTypes = 2, NextActionOffsets = new[] { new[] { 1 }, new[] { 2 }, new int[0] } };
+            WfDocument document = Start(new Field[0], 1, classify, Mark(), Mark());
+            document.Email.Attachments = new[] { new EmailAttachment("scan.pdf", "application/pdf"), new EmailAttachment("scan.pdf", "application/pdf") };
+
+            Assert.Equal(1, Run(new ClassifyAction(Server, new QueueProgress(1), 50, new RefBoolean())));
+            Assert.Equal(new[] { 0, 1 }, document.Validated.SelectedAttachments);
+        }
+
         private static PreprocessSettings Preprocess() => new PreprocessSettings { NextActionOffsets = new[] { new int[0], new[] { 1 }, new int[0], new int[0] } };
 
         /// <summary>The documents waiting at the given action: their page counts in set order.</summary>

@@ -135,10 +135,10 @@ namespace MetaServer.Actions.Actions
         {
             if (null == selectedAttachmentIndexes)
             {
-                System.Collections.Generic.SortedList<string, int> sortedList = new System.Collections.Generic.SortedList<string, int>();
+                System.Collections.Generic.SortedList<Tuple<string, int>, int> sortedList = new System.Collections.Generic.SortedList<Tuple<string, int>, int>();
                 for (int index = 0; index < Document.Email.Attachments.Length; index++)
                 {
-                    sortedList.Add(Document.Email.Attachments[index].DisplayName, index);
+                    sortedList.Add(Tuple.Create(Document.Email.Attachments[index].DisplayName, index), index);
                 }
                 selectedAttachmentIndexes = sortedList.Select(kvp => kvp.Value).ToArray();
             }
@@ -148,12 +148,12 @@ namespace MetaServer.Actions.Actions
         {
             if (null == selectedAttachmentIndexes)
             {
-                System.Collections.Generic.SortedList<string, int> sortedList = new System.Collections.Generic.SortedList<string, int>();
+                System.Collections.Generic.SortedList<Tuple<string, int>, int> sortedList = new System.Collections.Generic.SortedList<Tuple<string, int>, int>();
                 for (int index = 0; index < Document.Email.Attachments.Length; index++)
                 {
                     if (Document.Email.Attachments[index].IsOfImageFileType(imageFileTypes))
                     {
-                        sortedList.Add(Document.Email.Attachments[index].DisplayName, index);
+                        sortedList.Add(Tuple.Create(Document.Email.Attachments[index].DisplayName, index), index);
                     }
                 }
                 selectedAttachmentIndexes = sortedList.Select(kvp => kvp.Value).ToArray();
