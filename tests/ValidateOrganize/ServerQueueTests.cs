@@ -241,6 +241,20 @@ namespace Tests.ValidateOrganize
         }
 
         [Fact]
+        public void ConvertToPdfAReplacesTheDocumentWithTheConvertedFile()
+        {
+            var pdfA = new EvlaNia.Actions.ConvertToPdfA.ConvertToPdfASettings { Convert = true, Format = 3, NextActionOffsets = new[] { new int[0], new[] { 1 }, new int[0] } };
+            WfDocument document = Start(new Field[0], 1, Preprocess(), pdfA, Mark());
+            Run(new PreprocessAction(Server, new QueueProgress(1), 50, new RefBoolean()));
+
+            int converted = Run(new ConvertToPdfAAction(Server, new QueueProgress(1), 50, new RefBoolean()));
+            Assert.True("" == document.Validated.ErrorMessage, document.Validated.ErrorMessage);
+            Assert.Equal(1, converted);
+            Assert.Equal("PDF/A-2b", pdfA.Apply(Path.Combine(m_Documents.DocumentProcessedDirectory(document.Id), document.DiskDocument.DiskFiles[0].ProcessedFileName)));
+            Assert.Equal("PDF/A-2b", document.PdfACompliance);
+        }
+
+        [Fact]
         public void PreorganizeWithoutFormsMakesTheThumbnails()
         {
             var preorganize = new PreorganizeSettings { NextActionOffsets = new[] { new int[0], new[] { 1 }, new[] { 2 } } };

@@ -61,6 +61,8 @@ namespace MetaServer.Actions.Actions
             }
             else
             {
+              File.Copy(tempFile, inputFile, true);
+              Document.PdfACompliance = settings.Apply(inputFile);
               // The log is only useful when conversion fails, so a successful run deletes it, and
               // a failure to delete it is ignored.
               try
