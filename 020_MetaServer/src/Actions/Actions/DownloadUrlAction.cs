@@ -41,7 +41,7 @@ namespace MetaServer.Actions.Actions
             DownloadUrlActionSettings downloadSettings = (DownloadUrlActionSettings)parameters;
             HttpWebRequest webRequest = (HttpWebRequest)WebRequest.Create(downloadSettings.Link.Url);
             webRequest.Proxy = null;
-            webRequest.UseDefaultCredentials = true;
+            webRequest.UseDefaultCredentials = false;
             webRequest.CookieContainer = new CookieContainer();
             ServicePointManager.SecurityProtocol = SecurityProtocolType.Tls | SecurityProtocolType.Tls11 | SecurityProtocolType.Tls12;
 
