@@ -354,7 +354,7 @@ namespace MetaServer.Actions.Actions
                 if (pageThumbnail.TryGetValue(thumbnailPage, out thumbnailTags))
                 {
                   if (0 > page)
-                    pageThumbnail.Add(page, thumbnailTags);
+                    pageThumbnail[page] = thumbnailTags;
                   continue;
                 }
 
