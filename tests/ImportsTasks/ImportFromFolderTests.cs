@@ -118,6 +118,24 @@ namespace Tests.ImportsTasks
         }
 
         [Fact]
+        public void AFolderWhoseImportFailsKeepsItsTriggerFileForALaterPass()
+        {
+            var page = Scan(Path.Combine("batch", "page.pdf"));
+            var trigger = Scan(Path.Combine("batch", "DocComplete.txt"), content: "");
+            var import = Settings();
+            import.DocCreation = 2;
+            // Without the daily licence check passed, the import of the listed folder aborts.
+            using (Start(import, out var action))
+            {
+                ServerStart.RunUntil(action, () => QueueProgress.QueueStatus.Aborted == action.QueueStatus.Status);
+
+                Assert.Equal(QueueProgress.QueueStatus.Aborted, action.QueueStatus.Status);
+                Assert.True(File.Exists(page));
+                Assert.True(File.Exists(trigger));
+            }
+        }
+
+        [Fact]
         public void MoreActiveWorkflowsThanLicensedAbortTheImporterAndSendTheAlert()
         {
             var scan = Scan("scan.pdf");

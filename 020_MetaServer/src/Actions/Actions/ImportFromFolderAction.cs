@@ -594,9 +594,13 @@ namespace MetaServer.Actions.Actions
                             if (!String.IsNullOrEmpty(firstDirectory))
                             {
                                 AddFilesInDirToAvailableDocuments(availableDocuments, firstDirectory);
-                                // The trigger file is deleted once the directory is listed, so the
-                                // same directory is not picked again on the next pass.
-                                Utilities.DeleteFile(Path.Combine(firstDirectory, m_Settings.DocSubDirectoryFileName));
+                                // The trigger file is deleted here when the directory has nothing to
+                                // import, otherwise once its document is started, so the same
+                                // directory is not picked again on a later pass.
+                                if (0 == availableDocuments.Count)
+                                {
+                                    Utilities.DeleteFile(Path.Combine(firstDirectory, m_Settings.DocSubDirectoryFileName));
+                                }
                             }
                             break;
                         }
@@ -1061,6 +1065,10 @@ namespace MetaServer.Actions.Actions
                 // Set only after StartNewDocument. From here on, a failure must not delete the
                 // document, because the workflow already owns it.
                 startedDocument = true;
+                if (2 == m_Settings.DocCreation)
+                {
+                    Utilities.DeleteFile(Path.Combine(sourceDirectory, m_Settings.DocSubDirectoryFileName));
+                }
                 LogQueueStatus(String.Format("Importing document {0} of {1}: {2}", documentIndex + 1, documentCount, name), QueueProgress.QueueStatus.Running, "Document " + m_Document.ShortStringId);
                 
                 // Successful documents are saved to log file and archived regardless of StartNewDocument Success
@@ -1079,10 +1087,10 @@ namespace MetaServer.Actions.Actions
             }
             catch (Exception e)
             {
-                // On any failure, reserved files get their original names back so they can be
-                // retried. The exception is then rethrown with the first file name, which aborts
-                // Start.
-                foreach (var fileName in addedReservedExtensionFiles)
+                // On a failure before the document is started, reserved files get their original
+                // names back so they can be retried. The exception is then rethrown with the first
+                // file name, which aborts Start.
+                foreach (var fileName in startedDocument ? new List<string>() : addedReservedExtensionFiles)
                 {
                     try
                     {
