@@ -225,7 +225,7 @@ namespace MetaServer.Actions.Actions {
                 if (m_TimeStamp != timestamp) {
                     m_TimeStamp = timestamp;
                     m_Settings = TextDeserializer.FromFile<Monitoring>(m_SettingsFileName);
-                    if (m_Settings.MonitorQueues) {
+                    if (m_Settings.MonitorQueues || m_Settings.MonitorMemory) {
                         LogTimeoutSeconds = m_Settings.DelayMinutes * 60;
                         Utilities.CreateDirectory(m_Settings.Folder);
                     }
