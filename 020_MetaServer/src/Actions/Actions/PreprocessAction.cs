@@ -233,7 +233,7 @@ namespace MetaServer.Actions.Actions {
                         fileFormat = PdfType.First == pdfType ? ImageFileFormat.Format.PdfType1 : PdfType.Second == pdfType ? ImageFileFormat.Format.PdfType2 : PdfType.Third == pdfType ? ImageFileFormat.Format.PdfType3 : PdfType.Fourth == pdfType ? ImageFileFormat.Format.PdfType4 : PdfType.Fifth == pdfType ? ImageFileFormat.Format.PdfType5 : ImageFileFormat.Format.Pdf;
                         pdfFormat = PdfType.First == pdfType ? ImageFileFormat.PdfFormat.PdfA1 : PdfType.Second == pdfType ? ImageFileFormat.PdfFormat.PdfA2 : PdfType.Third == pdfType ? ImageFileFormat.PdfFormat.PdfA3 : PdfType.Fourth == pdfType ? ImageFileFormat.PdfFormat.PdfA3 : PdfType.Fifth == pdfType ? ImageFileFormat.PdfFormat.PdfA3 : ImageFileFormat.PdfFormat.NotPdf;
                         if (ImageFileFormat.Format.PdfType5 == fileFormat && settings.ConvertToImagePdf) {
-                            pdfFileName = ConvertToImagePdf(fileName, settings.ConvertToImagePdfSettings);
+                            pdfFileName = ConvertToImagePdf(pdfFileName, settings.ConvertToImagePdfSettings);
                             pdfFormat = ImageFileFormat.PdfFormat.PdfA1;
                         }
                     } catch (PdfIncorrectPasswordException incorrectPasswordException) {
@@ -345,12 +345,12 @@ namespace MetaServer.Actions.Actions {
                     string repairedFileName = new ConvertToImagePdfSettings().Apply(documentActionTempDirectory, document.StringId, attachmentInfo.FileName, null);
                     // The image PDF is moved to "<index>.PDF" in the attachment's own folder, so a
                     // later pass that fails on the same attachment reads the repaired file.
-                    String copyFileName = Path.Combine(Path.GetDirectoryName(attachmentInfo.FileName), String.Format("{0}.PDF", invalidPdfAttachmentIndex));
+                    String copyFileName = Path.Combine(Path.GetDirectoryName(attachmentInfo.FileName), String.Format("{0}.PDF", attachmentInfo.AttachmentIndex));
                     Utilities.MoveFile(repairedFileName, copyFileName, true);
                     // Repaired attachments are image PDFs, so they are recorded as PdfType1 /
                     // PDF/A-1 whatever they were before; the display name and extension are kept
                     // for the separate-document list.
-                    attachmentInfos[invalidPdfAttachmentIndex] = new AttachmentInfo(invalidPdfAttachmentIndex, copyFileName, ImageFileFormat.Format.PdfType1, ImageFileFormat.PdfFormat.PdfA1, attachmentInfo.DisplayName, attachmentInfo.Extension);
+                    attachmentInfos[invalidPdfAttachmentIndex] = new AttachmentInfo(attachmentInfo.AttachmentIndex, copyFileName, ImageFileFormat.Format.PdfType1, ImageFileFormat.PdfFormat.PdfA1, attachmentInfo.DisplayName, attachmentInfo.Extension);
                 }
             }
             return separateDocuments;
