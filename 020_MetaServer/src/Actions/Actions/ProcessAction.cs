@@ -116,6 +116,7 @@ namespace MetaServer.Actions.Actions
                     while (ActionStatus.Running == m_Status)
                     {
                         applied             = false;
+                        document            = null;
 
                         // Reset for each document so error text and close calls never carry the
                         // previous document's indices.
