@@ -31,12 +31,12 @@ namespace Tests.Exports
             m_Server.Stop();
         }
 
-        private int Webhook()
+        private int Webhook(EvlaNia.Dialogs.FileSourceSettings.Enum fileSource = EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedPdf)
         {
             m_Run = new ServerRun(new WebhookSettings
             {
                 Enabled = true, Url = m_Server.Url + "hook", UserName = "scanner", Password = "secret", TimeoutSeconds = 30,
-                FileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedPdf,
+                FileSource = (int)fileSource,
                 FieldMapping = new Dictionary<string, string[]> { ["invoice"] = new[] { "", "IxVa," + ServerRun.InvoiceId } },
                 NextActionOffsets = new[] { new int[0], new int[0] },
             });
@@ -57,6 +57,16 @@ namespace Tests.Exports
             var file = parts.Single(part => part.Name == "file");
             Assert.Equal("Imported_PDF.scan.PDF", file.FileName);
             Assert.StartsWith("%PDF-1.4", Encoding.ASCII.GetString(((MemoryStream)file.Data).ToArray()));
+        }
+
+        [Fact]
+        public void WebhookSendsEachOfSeveralFilesWhole()
+        {
+            int result = Webhook(EvlaNia.Dialogs.FileSourceSettings.Enum.ProcessedPdf | EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedPdf);
+            Assert.True(1 == result, m_Run.ErrorMessage);
+            var files = new HttpMultipartParser.MultipartFormDataParser(new MemoryStream(Assert.Single(m_Server.Received).Body)).Files.Where(part => part.Name == "file").ToList();
+            Assert.Equal(2, files.Count);
+            Assert.All(files, file => Assert.EndsWith("%%EOF\n", Encoding.ASCII.GetString(((MemoryStream)file.Data).ToArray())));
         }
 
         [Fact]

@@ -191,7 +191,7 @@ namespace MetaServer.Actions.Actions
 
                     string mimeType = RaltaVik.Mime.Type(file[3]);
 
-                    writer.Write("--" + boundaryId + "\r\n" +
+                    writer.Write((ReferenceEquals(file, publishedFiles[0]) ? "" : "\r\n") + "--" + boundaryId + "\r\n" +
                         "Content-Disposition: form-data; name=\"file\"; filename=\"" + uploadFileName + "\"" + "\r\n" +
                         "Content-Type: " + mimeType + "\r\n" +
                         "\r\n");
