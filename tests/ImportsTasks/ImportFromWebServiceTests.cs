@@ -72,6 +72,15 @@ namespace Tests.ImportsTasks
         }
 
         [Fact]
+        public void RefusedUploadGetsItsNameBack()
+        {
+            var file = Upload("order.pdf");
+            Start();
+            Assert.Throws<Exception>(() => m_Server.Documents.CreateDocument(m_WorkflowId, Path.GetDirectoryName(file), new[] { "order.pdf" }, new Dictionary<string, string> { { "Vendor", "x" } }, out _));
+            Assert.Equal(new[] { file }, Directory.GetFiles(Path.GetDirectoryName(file)));
+        }
+
+        [Fact]
         public void UnlicensedServiceRefusesTheUpload()
         {
             var file = Upload("order.pdf");

@@ -584,8 +584,8 @@ namespace MetaServer.Managers
     /// <summary>
     /// Creates and starts a document from files that were submitted to a workflow's first enabled
     /// "Import from Web Service" action. Each file is reserved by renaming it before the document
-    /// is built. If the document cannot be started, it is deleted and the exception is raised
-    /// again.
+    /// is built. If the document cannot be started, it is deleted, the reserved files get their
+    /// names back and the exception is raised again.
     /// </summary>
     public DateTime CreateDocument(Guid workflowId, String sourceDirectory, String[] fileNames, IDictionary<String, String> mappedValues, out String workflowName)
     {
@@ -633,6 +633,7 @@ namespace MetaServer.Managers
           foreach (var path in reservedFiles)
             try { Utilities.MoveFile(path, Path.ChangeExtension(path, null), false); }
             catch { }
+          reservedFiles.Clear();
           throw (new Exception("Unable to reserve all files."));
         }
         //-----
@@ -671,6 +672,10 @@ namespace MetaServer.Managers
         // afterwards.
         if ((document != null) && !started)
           this.DeleteDocument(document);
+        if (!started)
+          foreach (var path in reservedFiles)
+            try { Utilities.MoveFile(path, Path.ChangeExtension(path, null), false); }
+            catch { }
         throw;
       }
     }
@@ -1007,7 +1012,7 @@ namespace MetaServer.Managers
         var oldActions = document.WorkflowDefinition.Actions;
         //-----
         if ((newActions.Length > 2) && (newActions[2].TypeId == this.m_PreprocessTypeId) && (oldActions.Length > 2) && (oldActions[2].TypeId != this.m_PreprocessTypeId))
-          if ((document.ImportActionIndex < newActions.Length) && (document.ImportActionType == newActions[(document.ImportActionIndex * 2) - 1].TypeId))
+          if (((document.ImportActionIndex * 2) - 1 < newActions.Length) && (document.ImportActionType == newActions[(document.ImportActionIndex * 2) - 1].TypeId))
             importIndex = document.ImportActionIndex * 2 - 1;
         if (importIndex == -1)
           if ((document.ImportActionIndex < newActions.Length) && document.ImportActionType == newActions[document.ImportActionIndex].TypeId)
