@@ -60,6 +60,42 @@ namespace Tests.Server
         }
 
         [Fact]
+        public void ExportedDocumentOfAWorkflowWithTwoWatchedFoldersIsDeleted()
+        {
+            // Importing from the first folder skips the second import, and the document is done once exported.
+            var first = new ImportFromFolderSettings { WatchedDirectory = m_Watched, NextActionOffsets = new[] { new int[0], new[] { 2 } } };
+            var second = new ImportFromFolderSettings { WatchedDirectory = Path.Combine(m_Server.Root, "In2"), NextActionOffsets = new[] { new int[0], new[] { 1 } } };
+            var export = new ExportToFolderSettings { FileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedPdf, FileDiskDirectory = m_Export, FileFileName = new[] { "Document-", "SNW0,3", "", "FTEx" }, NextActionOffsets = new[] { new int[0], new int[0], new int[0] } };
+            string path = m_Server.WriteWorkflow(new WorkflowDefinition(Guid.NewGuid(), "Two folders", true, DateTime.Now, "", new Field[0], "", false, false, new IActionSettings[] { first, second, export }));
+            ServerQueue.WriteOnePagePdf(Path.Combine(m_Watched, "scan.pdf"));
+            DocumentManager documents = m_Server.StartManagers();
+
+            WfDocument document = ServerQueue.Import(documents, TextDeserializer.FromFile<WorkflowDefinition>(path), m_Watched, "scan.pdf");
+            m_Server.RunQueueOnce(new ExportToFolderAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
+
+            Assert.Equal(new[] { ActionState.Done, ActionState.Skipped, ActionState.Done }, document.WorkflowStatus.ActionsStates.Select(state => state.State).ToArray());
+            Assert.Single(Directory.GetFiles(m_Export));
+            Assert.False(Directory.Exists(documents.DocumentDirectory(document.Id)));
+        }
+
+        [Fact]
+        public void DocumentGoingOnToTwoActionsIsQueuedForBoth()
+        {
+            var import = new ImportFromFolderSettings { WatchedDirectory = m_Watched, NextActionOffsets = new[] { new int[0], new[] { 1, 2 } } };
+            var export = new ExportToFolderSettings { FileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedPdf, FileDiskDirectory = m_Export, FileFileName = new[] { "Document-", "SNW0,3", "", "FTEx" }, NextActionOffsets = new[] { new int[0], new int[0], new int[0] } };
+            var select = new EvlaNia.Actions.Select.SelectSettings { NextActionOffsets = new[] { new int[0], new int[0] } };
+            string path = m_Server.WriteWorkflow(new WorkflowDefinition(Guid.NewGuid(), "Both ways", true, DateTime.Now, "", new Field[0], "", false, false, new IActionSettings[] { import, export, select }));
+            ServerQueue.WriteOnePagePdf(Path.Combine(m_Watched, "scan.pdf"));
+            DocumentManager documents = m_Server.StartManagers();
+
+            WfDocument document = ServerQueue.Import(documents, TextDeserializer.FromFile<WorkflowDefinition>(path), m_Watched, "scan.pdf");
+            m_Server.RunQueueOnce(new ExportToFolderAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean()));
+
+            Assert.Equal(new[] { ActionState.Done, ActionState.Done, ActionState.Ready }, document.WorkflowStatus.ActionsStates.Select(state => state.State).ToArray());
+            Assert.Single(Directory.GetFiles(m_Export));
+        }
+
+        [Fact]
         public void FailingActionLeavesTheDocumentInErrorWithItsMessage()
         {
             // A file name formula that gives no name.

@@ -665,8 +665,12 @@ namespace MetaServer.Managers
 					else
 					{
 						// Single documents are also kept in the Imported File Action queue
-						AppendToActionQueue(m_ImportedFileActionId, false, document, 0);
-						if (forValidation)
+						if (!(m_ActionQueues.TryGetValue(m_ImportedFileActionId, out SortedList<DateTime, ActionQueueItem> importedQueue)
+							&& importedQueue.ContainsKey(document.Id)))
+						{
+							AppendToActionQueue(m_ImportedFileActionId, false, document, 0);
+						}
+						if (forValidation && !m_DocumentsForValidation.Contains(document.Id))
 						{
 							m_DocumentsForValidation.Add(document.Id);
 						}
@@ -2324,15 +2328,17 @@ namespace MetaServer.Managers
 					DocumentManager.Instance.SaveDocument(document);
 					document.Lock = null;
 					// Action queue is updated from these changes
+					RemoveFromAllActionQueues(document.WorkflowDefinition.WorkflowId, document.Id, document.SetInfo.Id);
 					AppendReadyToActionQueues(document);
 					return;
 				}
 				// Common status change for all actions
 				FinishAction(document, statusStates, actionIndex, nextActionOffsetIndex);
 				// Computed after FinishAction so that the state just set to Done is included. The
-				// document is complete only when every action is Done; Skipped actions make this
-				// false.
-				bool isLastState = statusStates.All(actionState => ActionState.Done == actionState.State);
+				// document is complete only when every action is Done or Skipped; Skipped actions
+				// count as finished.
+				bool isLastState = statusStates.All(actionState => ActionState.Done == actionState.State
+					|| ActionState.Skipped == actionState.State);
 				RemoveConcurrentUser(
 					document.WorkflowDefinition.Actions[ actionIndex ].TypeId,
 					userName );
