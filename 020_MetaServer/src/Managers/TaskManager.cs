@@ -157,8 +157,22 @@ namespace MetaServer.Managers
 
         }
 
+        /// <summary>
+        /// Refuses a task name whose file would not lie in the tasks directory (a separator or a
+        /// parent folder in the name; under Mono's MONO_IOMAP a backslash is one too).
+        /// </summary>
+        private void CheckTaskName(string name)
+        {
+            string directoryName = Path.GetFullPath(TasksDirectory).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+            if (null == name || !string.Equals(Path.GetDirectoryName(Path.GetFullPath(Path.Combine(directoryName, name + ".CBMSTask"))), directoryName, StringComparison.OrdinalIgnoreCase))
+            {
+                throw new Exception("This task name is not a valid file name: " + name);
+            }
+        }
+
         private void CreateTask(TaskDefinition task)
         {
+            CheckTaskName(task.Name);
             string fileName = Path.Combine(TasksDirectory, task.Name + ".CBMSTask");
             if (File.Exists(fileName))
             {
@@ -529,6 +543,7 @@ namespace MetaServer.Managers
                 TaskDefinition task = TextDeserializer.FromFile<TaskDefinition>(pathName);
                 lock (this)
                 {
+                    CheckTaskName(task.Name);
                     string newPathName = Path.Combine(TasksDirectory, task.Name + ".CBMSTask");
                     TaskDefinition currentTask = Task(taskId, false); //does not require tasks to ExistS
                     if (null == currentTask)
