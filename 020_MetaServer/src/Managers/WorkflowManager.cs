@@ -554,6 +554,12 @@ namespace MetaServer.Managers
         /// <returns>The path of the workflow definition file.</returns>
         private string WorkflowFileName(string workflowName)
         {
+            string directoryName = Path.GetFullPath(WorkflowsDirectory).TrimEnd(Path.DirectorySeparatorChar, Path.AltDirectorySeparatorChar);
+            string fullPath = Path.GetFullPath(Path.Combine(directoryName, workflowName + ".CBEvlaNia"));
+            if (!string.Equals(Path.GetDirectoryName(fullPath), directoryName, StringComparison.OrdinalIgnoreCase))
+            {
+                throw new Exception("Invalid workflow name: " + workflowName);
+            }
             return Path.Combine(WorkflowsDirectory, workflowName + ".CBEvlaNia");
         }
 
@@ -975,6 +981,7 @@ namespace MetaServer.Managers
 
                 UploadWorkflowFile(workflowId, stream);
 
+                bool limitWasExceeded = m_LimitExceeded;
                 m_Workflows = LoadWorkflows();
 
                 if (importHasChanged)
@@ -982,7 +989,7 @@ namespace MetaServer.Managers
                     if (!Workflow(workflowId).Enabled)
                     {
                         int[] counts = WorkflowCounts();
-                        if (counts[0] == counts[1] + counts[2])
+                        if (limitWasExceeded && counts[0] == counts[1] + counts[2])
                         {
                             foreach (WorkflowDefinition workflow in m_Workflows)
                             {
