@@ -120,7 +120,7 @@ namespace MetaServer
 				{
 					// Reading back the written file checks it parses before it is copied over the
 					// backup; if either step throws, the backup is left as it was.
-					m_Instance = TextDeserializer.FromFile<ServerSettings>(m_SettingsFileName);
+					TextDeserializer.FromFile<ServerSettings>(m_SettingsFileName);
 					Utilities.CopyFile(m_SettingsFileName, Path.ChangeExtension(m_SettingsFileName, Extension), true);
 				}
 				catch
