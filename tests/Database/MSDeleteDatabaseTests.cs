@@ -1,5 +1,6 @@
 // Delete from a database: 020's MSDeleteDatabaseAction removes the MetaServer database that its setting names for the document.
 using System;
+using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using EvlaNia;
@@ -44,6 +45,27 @@ namespace Tests.Database
                 Assert.False(File.Exists(Path.Combine(dir, "Batch-B17.csv")));
                 Assert.False(File.Exists(Path.Combine(dir, "Batch-B17.sqlite")));
                 Assert.True(File.Exists(Path.Combine(dir, "Customers.csv")));
+            }
+            finally
+            {
+                MetaServerDbManager.Instance = null;
+                GC.Collect();
+                Directory.Delete(dir, true);
+            }
+        }
+
+        [Fact]
+        public void UpdateOfAColumnTheDatabaseLacksFailsForTheClient()
+        {
+            var dir = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "db-update-" + Guid.NewGuid().ToString("N"))).FullName;
+            File.WriteAllLines(Path.Combine(dir, "Customers.csv"), new[] { "Name,City", "Jones,York" });
+            MetaServerDbManager.Instance = null;
+            new MetaServerDbManager(dir);
+            try
+            {
+                // A database field's new record as the designer sends it to the server's service:
+                // the failed update reaches the client instead of a normal return.
+                Assert.ThrowsAny<Exception>(() => new global::MetaServer.Services.DatabaseService().UpdateDb("Customers", "Name", "Smith", new Dictionary<string, string> { { "Town", "Hull" } }));
             }
             finally
             {

@@ -102,6 +102,7 @@ namespace MetaServer.Services
 			catch(Exception exception)
 			{
 				LogException.WriteException(@"MetaServer", MetaServer.ServerValues(false), Label, "UpdateDb", exception, null);
+				throw new Exception("Update in MetaServer database " + databaseName + " failed: " + exception.Message, exception);
 			}
 		}
 
