@@ -195,12 +195,11 @@ namespace EvlaNia.Actions.Extract.Find.LookupDatabase
          {
             // Each non-empty filter field keeps its own slot. A blank second filter leaves slot 1
             // unused, so slots line up with the values from FilterValues.
-            for (int i = 0, j = 0; i < nameFields.Length && i < Db.FilterTable.Fields.Length; ++i)
+            for (int i = 0; i < nameFields.Length && i < Db.FilterTable.Fields.Length; ++i)
                if (!string.IsNullOrEmpty(Db.FilterTable.Fields[i]))
                {
                   filterTypes[i] = Db.FilterTable.Types[i];
                   nameFields[i] = RaltaVik.Database.DbConnection.GetField(Db.Table, fields, Db.FilterTable.Fields[i]);
-                  ++j;
                }
          }
          foreach (DbField nameField in nameFields)

@@ -406,14 +406,12 @@ namespace EvlaNia.Actions.Validate.Fields.Database
             {
                 // Configured filters with an empty field name are skipped and the rest keep their
                 // own slot; with fields "", "B", "C", slots 1 and 2 get B and C.
-                var filterIndex = 0;
                 for (var n = 0; n < connectionSettings.FilterFields.Length && n < db.FilterTable.Fields.Length; n++)
                 {
                     if (!string.IsNullOrEmpty(db.FilterTable.Fields[n]))
                     {
                         connectionSettings.FilterTypes[n] = db.FilterTable.Types[n];
                         connectionSettings.FilterFields[n] = DbConnection.GetField(db.Table, queryFields, db.FilterTable.Fields[n]);
-                        filterIndex++;
                     }
                 }
             }
