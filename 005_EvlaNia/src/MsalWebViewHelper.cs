@@ -633,12 +633,7 @@ internal class MsalWebViewHelper
         {
             // MemoryCache doesn't have a native key-prefix removal,
             // so we enumerate and remove keys matching the pattern
-            var entries = s_AppCache.ToList() as System.Collections.ICollection;
-            if (entries == null)
-            {
-                Log("ClearAllScopedTokens: Entries null.");
-                return;
-            }
+            var entries = s_AppCache.ToList();
 
             var keysToRemove = new System.Collections.Generic.List<string>();
             // The prefix covers every scope hash for this host and user, not just the current
@@ -647,14 +642,9 @@ internal class MsalWebViewHelper
 
             foreach (var entry in entries)
             {
-                var keyProp = entry.GetType().GetProperty("Key");
-                if (keyProp != null)
+                if (entry.Key.StartsWith(prefix))
                 {
-                    string key = keyProp.GetValue(entry) as string;
-                    if (key != null && key.StartsWith(prefix))
-                    {
-                        keysToRemove.Add(key);
-                    }
+                    keysToRemove.Add(entry.Key);
                 }
             }
 

@@ -281,11 +281,7 @@ namespace EvlaNia.PdfLib {
             doc.WriteToFile(newPdfFileName);
         }
 
-        private void ReplaceImage(IPXC_Page page, IPXC_Content content, Bitmap bitmap) {
-            this.ReplaceImage(page, content, bitmap, null);
-        }
-
-        private void ReplaceImage(IPXC_Page page, IPXC_Content content, Bitmap bitmap, IPXC_XForm ownerForm) {
+        private void ReplaceImage(IPXC_Page page, IPXC_Content content, Bitmap bitmap, IPXC_XForm ownerForm = null) {
             var items = content.Items;
             for (UInt32 itemIndex = 0; itemIndex < items.Count; itemIndex++) {
                 var item = items[itemIndex];
