@@ -67,14 +67,14 @@ namespace RunVrsApp
                 throw new Exception($"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.VrsWorker} usage incorrect number of arguments");
             }
 
-            var split0 = args[1].Split('|');
+            var folderLocationSplit = args[1].Split('|');
             // Arguments have the form "Token|value"; the token must match exactly, otherwise the
             // argument is rejected.
-            if (VrsEngine.VrsJobToken.FolderLocation.ToString() != split0[0])
+            if (VrsEngine.VrsJobToken.FolderLocation.ToString() != folderLocationSplit[0])
             {
                 throw new Exception($"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.VrsWorker} unable to recognize parameter: {args[1]}");
             }
-            string logFolderName = split0[2];
+            string logFolderName = folderLocationSplit[2];
             if (!Directory.Exists(logFolderName))
             {
                 throw new Exception($"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.VrsWorker} directory does not exist: {logFolderName}");
@@ -87,7 +87,7 @@ namespace RunVrsApp
             vrsLogger.Attach(logFolderName, ActivityLog.Tag.VrsWorker);
             vrsLogger.Append("MS_RunVrsApp: attached to log folder");
 
-            string docActionTempDirectory = split0[1];
+            string docActionTempDirectory = folderLocationSplit[1];
             if (!Directory.Exists(docActionTempDirectory))
             {
                 string msg = $"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.VrsWorker} directory does not exist: {docActionTempDirectory}";
@@ -95,14 +95,14 @@ namespace RunVrsApp
                 throw new Exception(msg);
             }
 
-            var split1 = args[2].Split('|');
-            if (VrsEngine.VrsJobToken.WaitForWorker.ToString() != split1[0])
+            var waitForWorkerSplit = args[2].Split('|');
+            if (VrsEngine.VrsJobToken.WaitForWorker.ToString() != waitForWorkerSplit[0])
             {
                 string msg = $"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.VrsWorker} unable to recognize parameter: {args[2]}";
                 vrsLogger.Append(msg);
                 throw new Exception(msg);
             }
-            bool batchMode = bool.Parse(split1[1]);
+            bool batchMode = bool.Parse(waitForWorkerSplit[1]);
 
             // The exception file lives in the job temp folder, which is where the caller reads
             // details for the SeeExternalExeFile error codes.
@@ -112,24 +112,24 @@ namespace RunVrsApp
             VrsEngineNonMetaServer.CreateVrs();
             vrsLogger.Append("MS_RunVrsApp: CreateVrs success");
 
-            var split2 = args[3].Split('|');
-            if (VrsEngine.VrsJobToken.CallingProcessName.ToString() != split2[0])
+            var callingProcessNameSplit = args[3].Split('|');
+            if (VrsEngine.VrsJobToken.CallingProcessName.ToString() != callingProcessNameSplit[0])
             {
-                string msg = $"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.VrsWorker} unable to recognize parameter: {split2[0]}";
+                string msg = $"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.VrsWorker} unable to recognize parameter: {callingProcessNameSplit[0]}";
                 vrsLogger.Append(msg);
                 throw new Exception(msg);
             }
-            string callingProcessName = split2[1];
+            string callingProcessName = callingProcessNameSplit[1];
             vrsLogger.Append($"MS_RunVrsApp: callingProcessName: {callingProcessName}");
 
-            var split3 = args[4].Split('|');
-            if (VrsEngine.VrsJobToken.CallingProcessId.ToString() != split3[0])
+            var callingProcessIdSplit = args[4].Split('|');
+            if (VrsEngine.VrsJobToken.CallingProcessId.ToString() != callingProcessIdSplit[0])
             {
-                string msg = $"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.VrsWorker} unable to recognize parameter: {split3[0]}";
+                string msg = $"Error: MS_RunVrsApp.exe {VrsEngine.RunToken.VrsWorker} unable to recognize parameter: {callingProcessIdSplit[0]}";
                 vrsLogger.Append(msg);
                 throw new Exception(msg);
             }
-            int processId = int.Parse(split3[1]);
+            int processId = int.Parse(callingProcessIdSplit[1]);
             vrsLogger.Append($"MS_RunVrsApp: callingProcessId: {processId}");
 
             string jobFile = Path.Combine(docActionTempDirectory, "VrsWorkerJob.txt");
@@ -167,25 +167,25 @@ namespace RunVrsApp
                     // twice and the caller can post the next one.
                     File.Delete(jobFile);
 
-                    var split = text.Split('|');
+                    var jobSplit = text.Split('|');
 
-                    if (VrsEngine.VrsJobToken.ProcessEditVrs.ToString() == split[0])
+                    if (VrsEngine.VrsJobToken.ProcessEditVrs.ToString() == jobSplit[0])
                     {
                         // Process job
 
-                        if (split.Length != 8)
+                        if (jobSplit.Length != 8)
                         {
-                            throw new VrsInternalException(-11, $"{VrsEngine.VrsJobToken.ProcessEditVrs} internal error (jobSplit.Length != 8), found {split.Length}", null);
+                            throw new VrsInternalException(-11, $"{VrsEngine.VrsJobToken.ProcessEditVrs} internal error (jobSplit.Length != 8), found {jobSplit.Length}", null);
                         }
 
-                        string pdfFileName = split[1];
-                        string pageList = split[2];
-                        string imageOutputFolder = split[4];
-                        string processImageJson = split[5];
-                        string pagelistSplit = split[6];
+                        string pdfFileName = jobSplit[1];
+                        string pageList = jobSplit[2];
+                        string imageOutputFolder = jobSplit[4];
+                        string processImageJson = jobSplit[5];
+                        string pagelistSplit = jobSplit[6];
                         // The Admin path keeps the Vrs TIF for the caller; otherwise the pages are
                         // rebuilt into the workflow PDF.
-                        bool preserveVrsOutputTiff = VrsEngine.VrsJobToken.PreserveVrsOutputTiff.ToString() == split[7];
+                        bool preserveVrsOutputTiff = VrsEngine.VrsJobToken.PreserveVrsOutputTiff.ToString() == jobSplit[7];
 
                         vrsLogger.Append($"MS_RunVrsApp: Found work: pageList '{pagelistSplit}'");
 
@@ -228,14 +228,14 @@ namespace RunVrsApp
                             throw new VrsInternalException(-12, EditVrsCommon.SeeExternalExeFile, e);
                         }
                     }
-                    else if (VrsEngine.VrsJobToken.Quit.ToString() == split[0])
+                    else if (VrsEngine.VrsJobToken.Quit.ToString() == jobSplit[0])
                     {
                         vrsLogger.Append("MS_RunVrsApp: Received Quit message");
                         break;
                     }
                     else
                     {
-                        throw new VrsInternalException(-26, $"Unsupported job item {split[0]}", null);
+                        throw new VrsInternalException(-26, $"Unsupported job item {jobSplit[0]}", null);
                     }
                 }
                 catch (VrsInternalException vie)
@@ -353,27 +353,27 @@ namespace RunVrsApp
 
             try
             {
-                // Despite the name, this picks the first page that has a rasterized file; -1 when
-                // none was rasterized, in which case no output is produced and null is returned.
-                int largestTifSizeIndex = Array.FindIndex(rasterizedFileNames, s => !string.IsNullOrEmpty(s.RasterizedFileName));
+                // Index of the first page that has a rasterized file; -1 when none was
+                // rasterized, in which case no output is produced and null is returned.
+                int firstRasterizedIndex = Array.FindIndex(rasterizedFileNames, s => !string.IsNullOrEmpty(s.RasterizedFileName));
 
-                if (0 <= largestTifSizeIndex)
+                if (0 <= firstRasterizedIndex)
                 {
-                    string inputTif = rasterizedFileNames[largestTifSizeIndex].RasterizedFileName;
+                    string inputTif = rasterizedFileNames[firstRasterizedIndex].RasterizedFileName;
 
                     // The output name is fixed as a .tif here, so the ".jp" check below only
                     // matters if ProcessImage changes the name through its own handling.
-                    vrsOutputTiffFileName = Path.Combine(documentActionTempDirectory, $"Vrs{largestTifSizeIndex}.tif");
+                    vrsOutputTiffFileName = Path.Combine(documentActionTempDirectory, $"Vrs{firstRasterizedIndex}.tif");
                     Utilities.DeleteFile(vrsOutputTiffFileName);
 
                     // Vrs per instructions from the Admin
-                    if (rasterizedFileNames[largestTifSizeIndex].IsTooSmallForVrs)
+                    if (rasterizedFileNames[firstRasterizedIndex].IsTooSmallForVrs)
                     {
                         Utilities.CopyFileWithRetry(inputTif, vrsOutputTiffFileName, overwrite: false);
                     }
                     else
                     {
-                        metadata = VrsEngineNonMetaServer.ProcessImage(inputTif, rasterizedFileNames[largestTifSizeIndex], processImageSettings, vrsOutputTiffFileName);
+                        metadata = VrsEngineNonMetaServer.ProcessImage(inputTif, rasterizedFileNames[firstRasterizedIndex], processImageSettings, vrsOutputTiffFileName);
 
                         // If output is jpeg, convert it back to tif, because SaveToVisualRepository expects tif, and jpeg does not preserve BW
                         if (vrsOutputTiffFileName.Contains(".jp"))
@@ -676,12 +676,12 @@ namespace RunVrsApp
                 throw new Exception($"Error: MS_RunVrsApp.exe {PdfMrcEngine.RunToken.PdfMrcCompression} usage incorrect number of arguments");
             }
 
-            var split0 = args[1].Split('|');
-            if (PdfMrcEngine.PdfMrcJobToken.FolderLocation.ToString() != split0[0])
+            var folderLocationSplit = args[1].Split('|');
+            if (PdfMrcEngine.PdfMrcJobToken.FolderLocation.ToString() != folderLocationSplit[0])
             {
                 throw new Exception($"Error: MS_RunVrsApp.exe {PdfMrcEngine.RunToken.PdfMrcCompression} unable to recognize parameter: {args[1]}");
             }
-            string processDirectory = split0[1];
+            string processDirectory = folderLocationSplit[1];
             if (!Directory.Exists(processDirectory))
             {
                 throw new Exception($"Error: MS_RunVrsApp.exe {PdfMrcEngine.RunToken.PdfMrcCompression} directory does not exist: {processDirectory}");
@@ -690,19 +690,19 @@ namespace RunVrsApp
             var directory = new DirectoryInfo(processDirectory);
             string uniqueName = directory.Name;
 
-            var split1 = args[2].Split('|');
-            if (PdfMrcEngine.PdfMrcJobToken.CallingProcessName.ToString() != split1[0])
+            var callingProcessNameSplit = args[2].Split('|');
+            if (PdfMrcEngine.PdfMrcJobToken.CallingProcessName.ToString() != callingProcessNameSplit[0])
             {
-                throw new Exception($"Error: MS_RunVrsApp.exe {PdfMrcEngine.RunToken.PdfMrcCompression} unable to recognize parameter: {split1[0]}");
+                throw new Exception($"Error: MS_RunVrsApp.exe {PdfMrcEngine.RunToken.PdfMrcCompression} unable to recognize parameter: {callingProcessNameSplit[0]}");
             }
-            string callingProcessName = split1[1];
+            string callingProcessName = callingProcessNameSplit[1];
 
-            var split2 = args[3].Split('|');
-            if (PdfMrcEngine.PdfMrcJobToken.CallingProcessId.ToString() != split2[0])
+            var callingProcessIdSplit = args[3].Split('|');
+            if (PdfMrcEngine.PdfMrcJobToken.CallingProcessId.ToString() != callingProcessIdSplit[0])
             {
-                throw new Exception($"Error: MS_RunVrsApp.exe {PdfMrcEngine.RunToken.PdfMrcCompression} unable to recognize parameter: {split2[0]}");
+                throw new Exception($"Error: MS_RunVrsApp.exe {PdfMrcEngine.RunToken.PdfMrcCompression} unable to recognize parameter: {callingProcessIdSplit[0]}");
             }
-            int processId = int.Parse(split2[1]);
+            int processId = int.Parse(callingProcessIdSplit[1]);
 
             string jobFile = Path.Combine(processDirectory, "PdfMrcWorkerJob.txt");
 
@@ -727,14 +727,14 @@ namespace RunVrsApp
                 var text = File.ReadAllText(jobFile);
                 File.Delete(jobFile);
 
-                var split = text.Split('|');
+                var jobSplit = text.Split('|');
 
-                if (PdfMrcEngine.PdfMrcJobToken.Item.ToString() == split[0])
+                if (PdfMrcEngine.PdfMrcJobToken.Item.ToString() == jobSplit[0])
                 {
                     // Process job
-                    if (7 != split.Length)
+                    if (7 != jobSplit.Length)
                     {
-                        throw new VrsInternalException(-51, $"{VrsEngine.VrsJobToken.ProcessEditVrs} internal error (jobSplit.Length != 7), found {split.Length}", null);
+                        throw new VrsInternalException(-51, $"{VrsEngine.VrsJobToken.ProcessEditVrs} internal error (jobSplit.Length != 7), found {jobSplit.Length}", null);
                     }
 
                     // The engine is initialized once per process and guarded by a static flag;
@@ -745,11 +745,11 @@ namespace RunVrsApp
                         _pdfMrcEngineInitialized = true;
                     }
 
-                    string pdfFileName = split[1];
-                    string pdfMrcSettings = split[2];
-                    string pdfMrcProcessDirectory = split[4];
-                    bool keepFirstPage = split[5] == PdfMrcEngine.PdfMrcJobToken.CalledFromAdminUi.ToString();
-                    bool pageListFlag = split[6] == PdfMrcEngine.PdfMrcJobToken.AssumeAllPagesImageBased.ToString();
+                    string pdfFileName = jobSplit[1];
+                    string pdfMrcSettings = jobSplit[2];
+                    string pdfMrcProcessDirectory = jobSplit[4];
+                    bool keepFirstPage = jobSplit[5] == PdfMrcEngine.PdfMrcJobToken.CalledFromAdminUi.ToString();
+                    bool assumeAllPagesImageBased = jobSplit[6] == PdfMrcEngine.PdfMrcJobToken.AssumeAllPagesImageBased.ToString();
                     var convertToPdfMrcSettings = JsonConvert.DeserializeObject<ConvertToPdfMrcSettings>(pdfMrcSettings);
 
                     try
@@ -763,7 +763,7 @@ namespace RunVrsApp
                         string pageList = string.Empty;
                         if (!File.Exists(convertAllFlagFile))
                         {
-                            pageList = convertToPdfMrcSettings.GetPageList(pdfFileName, pageListFlag);
+                            pageList = convertToPdfMrcSettings.GetPageList(pdfFileName, assumeAllPagesImageBased);
                         }
 
                         // A None page list means no page needs conversion, so the result is
@@ -802,7 +802,7 @@ namespace RunVrsApp
                 }
                 else
                 {
-                    throw new VrsInternalException(-59, $"Unsupported job item {split[0]}", null);
+                    throw new VrsInternalException(-59, $"Unsupported job item {jobSplit[0]}", null);
                 }
             }
             catch (VrsInternalException vie)
