@@ -66,8 +66,8 @@ namespace ArchiveLinkRFC
                 // http_port HTTP_Sport http_nosig version
                 if (fields.Length <= 0) continue;
                 // Rows without a repository id or host are skipped.
-                if (String.IsNullOrEmpty(fields[0].ToString())) continue;
-                if (String.IsNullOrEmpty(fields[1].ToString())) continue;
+                if (String.IsNullOrEmpty(fields[0])) continue;
+                if (String.IsNullOrEmpty(fields[1])) continue;
 
                 OACRepository oacrepo = new OACRepository();
                 oacrepo.Repository = fields[0].Trim();
@@ -77,7 +77,7 @@ namespace ArchiveLinkRFC
                 oacrepo.HttpsPort = fields[4].Trim();
                 // An exact "X" in the no-signature column means no signature is needed; any other
                 // value, padded "X" included, turns Signature on.
-                oacrepo.Signature = !"X".Equals(fields[5].ToString());
+                oacrepo.Signature = !"X".Equals(fields[5]);
                 // The VERSION column is stored in Protocol.
                 oacrepo.Protocol = fields[6].Trim();
 
