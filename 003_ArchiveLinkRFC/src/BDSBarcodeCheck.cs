@@ -30,8 +30,8 @@ namespace ArchiveLinkRFC
                 return false;
             }
             IRfcFunction fm = rfcDest.Repository.CreateFunction("RFC_READ_TABLE");
-            string Table = table.ToString().ToUpper();
-            fm.SetValue("QUERY_TABLE", Table);
+            string tableName = table.ToString().ToUpper();
+            fm.SetValue("QUERY_TABLE", tableName);
             fm.SetValue("DELIMITER", "|");
             IRfcTable fieldsTable = fm.GetTable("FIELDS");
             fieldsTable.Append();
