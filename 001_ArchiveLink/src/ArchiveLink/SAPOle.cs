@@ -450,10 +450,10 @@ namespace ArchiveLink
                 constraintCheckRFC();
                 ConstraintCheckRepository(RepositoryName);
                 // ConstraintCheckRepository has confirmed the key, so this lookup cannot miss.
-                OACRepository alRepo = repositoryTable[RepositoryName];
-                AlClient alClient = new AlClient(alRepo.URI);
-                alClient.UseSecurity = alRepo.Signature;
-                alClient.ProtocolVersion = alRepo.Protocol;
+                OACRepository contrep = repositoryTable[RepositoryName];
+                AlClient alClient = new AlClient(contrep.URI);
+                alClient.UseSecurity = contrep.Signature;
+                alClient.ProtocolVersion = contrep.Protocol;
                 if (!alClient.UseSecurity)
                 {
                     return 0;
@@ -461,7 +461,7 @@ namespace ArchiveLink
                 AlRepository contentRepository = alClient.GetRepository(RepositoryName);
                 if (contentRepository == null)
                 {
-                    throw new Exception("repository not defined in ContentServer " + alRepo.URI.ToString());
+                    throw new Exception("repository not defined in ContentServer " + contrep.URI.ToString());
                 }
                 contentRepository.PutCert();
                 logger.Info("certificate sent to repositry {0} on server {1}", RepositoryName, alClient.URI.ToString());
