@@ -499,14 +499,14 @@ namespace ArchiveLink
         {
             Guid g = Guid.NewGuid();
             byte[] bytes = g.ToByteArray();
-            uint unch = BitConverter.ToUInt32(bytes, 0);
-            ushort unsh1 = BitConverter.ToUInt16(bytes, 4);
-            ushort unsh2 = BitConverter.ToUInt16(bytes, 6);
+            uint data1 = BitConverter.ToUInt32(bytes, 0);
+            ushort data2 = BitConverter.ToUInt16(bytes, 4);
+            ushort data3 = BitConverter.ToUInt16(bytes, 6);
             byte[] rest = new byte[8];
             Array.Copy(bytes, 8, rest, 0, 8);
 
             return String.Format("{0:X8}{1:X4}{2:X4}{3:X2}{4:X2}{5:X2}{6:X2}{7:X2}{8:X2}{9:X2}{10:X2}",
-                unch, unsh1, unsh2, rest[0], rest[1], rest[2], rest[3], rest[4], rest[5], rest[6], rest[7]);
+                data1, data2, data3, rest[0], rest[1], rest[2], rest[3], rest[4], rest[5], rest[6], rest[7]);
         }
 
         /// <summary>
