@@ -283,8 +283,7 @@ namespace DordaDor.PdfLib
 
         private void WriteLine(string format, int value)
         {
-            var result = string.Format(format, value);
-            WriteLine(result);
+            WriteLine(string.Format(format, value));
         }
 
         private void WriteLine(string value)
@@ -295,8 +294,7 @@ namespace DordaDor.PdfLib
 
         private void WriteLine(int value)
         {
-            var result = $"{value}";
-            WriteLine(result);
+            WriteLine($"{value}");
         }
 
         private int WriteObjectHeader(string objectName = "", int objectNumber = 0)
@@ -304,8 +302,7 @@ namespace DordaDor.PdfLib
             if (0 >= objectNumber)
                 objectNumber = NewObject();
 
-            var result = $"{objectNumber} 0 obj\r<<\r";
-            Write(result);
+            Write($"{objectNumber} 0 obj\r<<\r");
 
             if (!string.IsNullOrEmpty(objectName))
                 WriteValue("Type", objectName, true);
@@ -349,8 +346,7 @@ namespace DordaDor.PdfLib
 
         private void WriteDicoHeader(string dicoName)
         {
-            var result = $"/{dicoName}\r<<\r";
-            Write(result);
+            Write($"/{dicoName}\r<<\r");
         }
 
         private void WriteDicoFooter()
@@ -360,33 +356,28 @@ namespace DordaDor.PdfLib
 
         private void WriteReference(string objectName, int referenceNumber)
         {
-            var result = $"/{objectName} {referenceNumber} 0 R\r";
-            Write(result);
+            Write($"/{objectName} {referenceNumber} 0 R\r");
         }
 
         private void WriteValue(string key, string value, bool slash = true)
         {
-            var result = $"/{key} {(slash ? "/" : "")}{value}\r";
-            Write(result);
+            Write($"/{key} {(slash ? "/" : "")}{value}\r");
         }
 
         private void WriteValue(string key, int value)
         {
-            var result = $"/{key} {value}\r";
-            Write(result);
+            Write($"/{key} {value}\r");
         }
 
         private void WriteValue(string key, byte[] value)
         {
-            var result = $"/{key} ";
-            Write(result);
+            Write($"/{key} ");
             WriteLine(value);
         }
 
         private void WriteRectangle(string key, string width, string height)
         {
-            var result = $"/{key} [0 0 {width} {height}]\r";
-            Write(result);
+            Write($"/{key} [0 0 {width} {height}]\r");
         }
 
         private int NewObject()
