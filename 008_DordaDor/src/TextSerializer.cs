@@ -23,7 +23,7 @@ namespace DordaDor.Settings
         {
             // Opening is tried up to five times with one-second waits; if all fail, the first
             // exception is thrown, not the last.
-            int numberOfTries = 1;
+            int secondsToWait = 1;
             Exception first = null;
             int retry = 0;
             for(;;)
@@ -39,7 +39,7 @@ namespace DordaDor.Settings
                         first = exception;
                     else if(4 == retry)
                         throw first;
-                    Thread.Sleep(numberOfTries*1000);
+                    Thread.Sleep(secondsToWait*1000);
                     retry += 1;
                 }
             }
