@@ -164,10 +164,10 @@ namespace MiroNor
 		{
 			var valueBytes = Encoding.UTF8.GetBytes(value);
 			m_Writer.Write(Encoding.UTF8.GetBytes($@"{valueBytes.Length}"));
-			m_Writer.Write((char) ',');
+			m_Writer.Write(',');
 			m_Writer.Write(valueBytes);
-			m_Writer.Write((char)'\r');
-			m_Writer.Write((char)'\n');
+			m_Writer.Write('\r');
+			m_Writer.Write('\n');
 		}
 
 		/// <summary>
@@ -459,8 +459,8 @@ namespace MiroNor
 		{
 			Write(length);
 			m_Writer.Write(values, 0, length);
-			m_Writer.Write((char)'\r');
-			m_Writer.Write((char)'\n');
+			m_Writer.Write('\r');
+			m_Writer.Write('\n');
 		}
 
 		/// <summary>
@@ -662,8 +662,8 @@ namespace MiroNor
 				Write(p.Key);
 				Write(p.Value.Length);
 				m_Writer.Write(p.Value);
-				m_Writer.Write((char) '\r');
-				m_Writer.Write((char) '\n');
+				m_Writer.Write('\r');
+				m_Writer.Write('\n');
 			}
 		}
 
