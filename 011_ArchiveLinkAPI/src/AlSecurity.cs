@@ -64,17 +64,17 @@ namespace ArchiveLinkAPI
             // factory is built or used.
             ISignatureFactory signatureFactory = new Asn1SignatureFactory("SHA1withDSA", CAKey, random);
 
-            CmsSignedDataGenerator gen2 = new CmsSignedDataGenerator();
+            CmsSignedDataGenerator generator = new CmsSignedDataGenerator();
 
             SignerInfoGeneratorBuilder builder = new SignerInfoGeneratorBuilder();
-            gen2.AddSignerInfoGenerator(builder.Build(signatureFactory, cert));
+            generator.AddSignerInfoGenerator(builder.Build(signatureFactory, cert));
             
             CmsProcessable data = new CmsProcessableByteArray(encryptBytes);            
             
             // false makes the signature detached: the encoded block holds no content, so a
             // verifier needs encryptBytes separately. No certificate is added, so the verifier
             // must also hold the signer's certificate.
-            return gen2.Generate(data, false).GetEncoded("DER");
+            return generator.Generate(data, false).GetEncoded("DER");
         }
 
         /// <summary>
@@ -98,15 +98,15 @@ namespace ArchiveLinkAPI
 
             ISignatureFactory signatureFactory = new Asn1SignatureFactory("SHA1withDSA", CAKey, random);
 
-            CmsSignedDataGenerator gen2 = new CmsSignedDataGenerator();
-            gen2.AddSignerInfoGenerator(new SignerInfoGeneratorBuilder().Build(signatureFactory, cert));
-            gen2.AddCertificates(certs);
+            CmsSignedDataGenerator generator = new CmsSignedDataGenerator();
+            generator.AddSignerInfoGenerator(new SignerInfoGeneratorBuilder().Build(signatureFactory, cert));
+            generator.AddCertificates(certs);
 
             CmsProcessable data = new CmsProcessableByteArray(encryptBytes);
             
             // true encapsulates encryptBytes inside the block, and with the added certificate the
             // result verifies on its own.
-            return gen2.Generate(data, true).GetEncoded("DER");
+            return generator.Generate(data, true).GetEncoded("DER");
         }
          
     }
