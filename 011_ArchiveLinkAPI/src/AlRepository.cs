@@ -127,11 +127,11 @@ namespace ArchiveLinkAPI
             if (!sectionValuesCollection.AllKeys.Contains ("url")) throw new System.Configuration.ConfigurationErrorsException ("missing key url in configuration");
             // Built from the full url, so secKey detection runs first. The repository constructor
             // below may then overwrite UseSecurity from the same section.
-            var URL = new AlClient (sectionValuesCollection["url"]);
+            var client = new AlClient (sectionValuesCollection["url"]);
             if (!sectionValuesCollection.AllKeys.Contains ("name")) throw new System.Configuration.ConfigurationErrorsException ("missing key name in configuration");
             string name = sectionValuesCollection["name"];
 
-            var Rep = new AlRepository (URL, name);
+            var Rep = new AlRepository (client, name);
             // Defaults to 0047 here, while repositories read from server info get an empty string
             // when pVersion is absent. The server is not contacted.
             if (sectionValuesCollection.AllKeys.Contains ("pVersion")) Rep.ProtocolVersion = sectionValuesCollection["pVersion"];
