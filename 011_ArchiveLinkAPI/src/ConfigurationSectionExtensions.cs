@@ -116,8 +116,8 @@ namespace ArchiveLinkAPI
             {
                 // Update replaces the whole element rather than editing values, so keys not in the
                 // list below are dropped.
-                XmlNode newNode = oldValues.SelectSingleNode(name);
-                oldValues.RemoveChild(newNode);
+                XmlNode oldEntry = oldValues.SelectSingleNode(name);
+                oldValues.RemoveChild(oldEntry);
                 XmlElement newest = doc.CreateElement(name);
                 oldValues.AppendChild(newest);
 
@@ -135,10 +135,10 @@ namespace ArchiveLinkAPI
                 };
                 foreach (var kvp in values)
                 {
-                    XmlElement sec1 = doc.CreateElement("add");
-                    sec1.SetAttribute("key", kvp.Key);
-                    sec1.SetAttribute("value", kvp.Value);
-                    newest.AppendChild(sec1);
+                    XmlElement addElement = doc.CreateElement("add");
+                    addElement.SetAttribute("key", kvp.Key);
+                    addElement.SetAttribute("value", kvp.Value);
+                    newest.AppendChild(addElement);
                 }
                 // The file is saved with the existing section declaration left in place; only the
                 // data element is rewritten.
@@ -173,10 +173,10 @@ namespace ArchiveLinkAPI
                 };
                 foreach (var kvp in values)
                 {
-                    XmlElement sec1 = doc.CreateElement("add");
-                    sec1.SetAttribute("key", kvp.Key);
-                    sec1.SetAttribute("value", kvp.Value);
-                    newest.AppendChild(sec1);
+                    XmlElement addElement = doc.CreateElement("add");
+                    addElement.SetAttribute("key", kvp.Key);
+                    addElement.SetAttribute("value", kvp.Value);
+                    newest.AppendChild(addElement);
                 }
 
                 XmlElement entry = doc.CreateElement("section");
