@@ -56,10 +56,10 @@ namespace MachineInfo
 			public string ItemName { get; set; }
 			public string ItemValue { get; set; }
 
-			public MyRecord(string name, string country)
+			public MyRecord(string name, string value)
 			{
 				this.ItemName = name;
-				this.ItemValue = country;
+				this.ItemValue = value;
 			}
 		}
 
