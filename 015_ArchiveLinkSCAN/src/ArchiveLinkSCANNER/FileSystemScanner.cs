@@ -40,9 +40,9 @@ namespace ArchiveLinkSCANNER
            
             // Gespeichertes Profil holen
             SAPOle sapOleComponent = new SAPOle();
-            string jsonProfile = sapOleComponent.SavedScannerProfileGetByName(profileName);
+            string savedProfile = sapOleComponent.SavedScannerProfileGetByName(profileName);
             ScanProfile profile = new ScanProfile();
-            profile.Parse(jsonProfile);
+            profile.Parse(savedProfile);
             // Verbindung anlegen
             string rfcdest = profile.RfcDestination;
             // The connection is opened before the configuration checks, so an invalid profile
