@@ -21,9 +21,9 @@ namespace MS_Organize
   {
    // The serialized action carries a single argument group; any other count means the caller and
    // this reader disagree on the format, so it is rejected before anything is read.
-   int length = reader.ReadInt32();
-   if (1 != length)
-    throw new RaltaVik.Exceptions.DeserializeException("CmisPost", label, length);
+   int version = reader.ReadInt32();
+   if (1 != version)
+    throw new RaltaVik.Exceptions.DeserializeException("CmisPost", label, version);
 
    // Arguments are read in the order the writer serialized them: URL, Atom entry XML, user name,
    // password. Reordering these calls changes which value lands in which parameter.
@@ -47,9 +47,9 @@ namespace MS_Organize
   {
    // Same single-group rule as the other actions; the exception label is shared with the plain
    // POST variant.
-   int length = reader.ReadInt32();
-   if(1 != length)
-    throw new RaltaVik.Exceptions.DeserializeException("CmisPost", label, length);
+   int version = reader.ReadInt32();
+   if(1 != version)
+    throw new RaltaVik.Exceptions.DeserializeException("CmisPost", label, version);
 
    // Same argument order as Post; only the authentication style differs.
    string output = HttpWrapperCmis11.Post6(
@@ -69,9 +69,9 @@ namespace MS_Organize
   public static void ApplyPut(string documentActionTempDirectory, string label, TextDeserializer reader)
   {
     // Same single-group rule; a count other than one aborts before any upload starts.
-    int length = reader.ReadInt32();
-    if (1 != length)
-      throw new RaltaVik.Exceptions.DeserializeException("CmisPut", label, length);
+    int version = reader.ReadInt32();
+    if (1 != version)
+      throw new RaltaVik.Exceptions.DeserializeException("CmisPut", label, version);
 
     // Order: URL, local file path, MIME type, timeout in seconds, user name, password, no-chunk
     // flag, log directory.
@@ -97,9 +97,9 @@ namespace MS_Organize
   //===========================================================================================
   public static void ApplyPut6(string documentActionTempDirectory, string label, TextDeserializer reader)
   {
-    int length = reader.ReadInt32();
-    if (1 != length)
-      throw new RaltaVik.Exceptions.DeserializeException("CmisPut", label, length);
+    int version = reader.ReadInt32();
+    if (1 != version)
+      throw new RaltaVik.Exceptions.DeserializeException("CmisPut", label, version);
 
     // Same argument order as Put; only the authentication style differs.
     System.Net.HttpStatusCode stateCode = HttpWrapperCmis11.Put6(

@@ -11,9 +11,9 @@ namespace MS_Organize
   //==========================================================================================
   public static void Apply(string documentActionTempDirectory, string label, TextDeserializer reader)
   {
-    int length = reader.ReadInt32();
-    if (1 != length)
-      throw new RaltaVik.Exceptions.DeserializeException("ConvertToPdf", label, length);
+    int version = reader.ReadInt32();
+    if (1 != version)
+      throw new RaltaVik.Exceptions.DeserializeException("ConvertToPdf", label, version);
 
     // The returned array of page numbers is written unchanged as the single result value.
     int[] topPages = ConvertFiles.ToPdf

@@ -21,9 +21,9 @@ namespace MS_Organize
   //===========================================================================================
   public static void Apply(string documentActionTempDirectory, string label, TextDeserializer reader)
   {
-   int length = reader.ReadInt32();
-   if (1 != length)
-    throw new RaltaVik.Exceptions.DeserializeException("ConvertToSearchablePage", label, length);
+   int version = reader.ReadInt32();
+   if (1 != version)
+    throw new RaltaVik.Exceptions.DeserializeException("ConvertToSearchablePage", label, version);
 
    string pdfFileName = reader.ReadString();
    int pageIndex = reader.ReadInt32();

@@ -19,9 +19,9 @@ namespace MS_Organize
   //===========================================================================================
   public static void Apply(string documentActionTempDirectory, string label, TextDeserializer reader)
   {
-   int length = reader.ReadInt32();
-   if (1 != length)
-    throw new RaltaVik.Exceptions.DeserializeException("EditScalePage", label, length);
+   int version = reader.ReadInt32();
+   if (1 != version)
+    throw new RaltaVik.Exceptions.DeserializeException("EditScalePage", label, version);
 
    EditScalePage(
     documentActionTempDirectory
