@@ -19,7 +19,7 @@ namespace MS_Organize
   //===========================================================================================
   public static void ApplyPost(string documentActionTempDirectory, string label, TextDeserializer reader)
   {
-   // The serialized action carries a single argument group; any other count means the caller and
+   // Only version 1 of the request layout is understood; any other version means the caller and
    // this reader disagree on the format, so it is rejected before anything is read.
    int version = reader.ReadInt32();
    if (1 != version)
@@ -45,7 +45,7 @@ namespace MS_Organize
   //===========================================================================================
   public static void ApplyPost6(string documentActionTempDirectory, string label, TextDeserializer reader)
   {
-   // Same single-group rule as the other actions; the exception label is shared with the plain
+   // Same version rule as the other actions; the exception label is shared with the plain
    // POST variant.
    int version = reader.ReadInt32();
    if(1 != version)
@@ -68,7 +68,7 @@ namespace MS_Organize
   //===========================================================================================
   public static void ApplyPut(string documentActionTempDirectory, string label, TextDeserializer reader)
   {
-    // Same single-group rule; a count other than one aborts before any upload starts.
+    // Same version rule; a version other than 1 aborts before any upload starts.
     int version = reader.ReadInt32();
     if (1 != version)
       throw new RaltaVik.Exceptions.DeserializeException("CmisPut", label, version);
