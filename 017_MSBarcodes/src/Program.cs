@@ -40,8 +40,8 @@ class Program
             }
             commandLine = commandLine.Trim();
             // The first argument character picks the base folder: '0' means the MetaServer folder,
-            // anything else the temp folder. Characters from index 2 on name the job subfolder, so
-            // an argument shorter than two characters throws here or below.
+            // anything else the temp folder. The job subfolder follows, after a '\' or '/' separator
+            // where the caller left one; an empty argument throws here.
             string folder = '0' == commandLine[0] ? MsEnvironment.GetSpecialName(MsEnvironment.SpecialName.ModuleDataDataDirectory, "MetaServer", "") : Path.GetTempPath();
             string folderPath = Path.Combine(folder, commandLine.Substring(1).TrimStart('\\', '/'));
             try
