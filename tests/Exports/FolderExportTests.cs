@@ -112,7 +112,7 @@ namespace Tests.Exports
         [Fact]
         public void SftpExportArrivesWithKeyLogin()
         {
-            string target = "/srv/exporttest/" + m_Remote + "/4711.txt";
+            string target = FtpRoot + "/" + m_Remote + "/4711.txt";
             using (var destination = new DestRebexSftp("127.0.0.1", 22022, "exporttest", false, "", "/srv/ci-servers/client_key",
                        0, "", 0, "", "", 30, false, false, ""))
             {
