@@ -101,7 +101,7 @@ namespace Tests.Exports
                 new BoxManager(boxDirectory);
                 BoxExportTests.SignIn();
                 ClientsFromTheProgramsConfiguration();
-                ServerQueue.WithoutSynchronizationContext(() => KeepsWhatIsSetOnceListed(new ExportToBoxSettings { Description = "Invoices", UserName = "scanner@example.test", TimeoutSeconds = 30, FileSource = 16, FolderPath = "All Files/Invoices",
+                ServerQueue.WithoutSynchronizationContext(() => KeepsWhatIsSetOnceListed(new ExportToBoxSettings { Description = "Invoices", UserName = "scanner@example.test", TimeoutSeconds = 30, FileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.EmailAttachmentPdf, FolderPath = "All Files/Invoices",
                     DocumentName = Formula, DocumentDescription = Formula, TemplateId = "invoice", FieldMapping = new Dictionary<string, string[]> { ["invoiceNumber"] = Formula },
                     DocumentLink = SetupScreenTests.Invoice.Id, Company = false, NextActionOffsets = new[] { new int[0], new int[0] } },
                     s =>
@@ -124,7 +124,7 @@ namespace Tests.Exports
         [Fact]
         public void RestApiScreenOpensWithTheServersInfoAndKeepsWhatIsSet()
         {
-            ServerQueue.WithoutSynchronizationContext(() => KeepsWhatIsSet(new EvlaNia.Actions.ExportToRestApi.ExportToRestApiSettings { Description = "Invoices", FileSource = 16, StopOnError = false, Log = true, NextActionOffsets = new[] { new int[0], new int[0], new int[0] } },
+            ServerQueue.WithoutSynchronizationContext(() => KeepsWhatIsSet(new EvlaNia.Actions.ExportToRestApi.ExportToRestApiSettings { Description = "Invoices", FileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.EmailAttachmentPdf, StopOnError = false, Log = true, NextActionOffsets = new[] { new int[0], new int[0], new int[0] } },
                 s => new EvlaNia.Actions.ExportToRestApi.ExportToRestApiSetupDialog(App, s, "13", m_ServerInfo, new string[0], Guid.NewGuid(), "Invoices", new string[0], 0, "A4", 80,
                     new EvlaNia.Actions.Fields { AllFields = SetupScreenTests.Fields })));
         }

@@ -100,7 +100,7 @@ namespace Tests.Exports
             KeepsWhatIsSet(new ZaaksysteemSettings { Url = "http://127.0.0.1:8098", ApiKey = "key", ApiInterface = "7", Zaaknummer = Invoice.Id, FileName = Formula,
                 MappingDocument = new Dictionary<string, string[]> { ["omschrijving"] = Formula }, EmailAddress = Invoice.Id },
                 s => new ZaaksysteemSetupDialog(App, s, server, DateTime.Now, Fields));
-            KeepsWhatIsSet(new ExportToWebServerSettings { Description = "Invoices", FileSource = 0x00010000 | 0x00002000, WebServerId = inProces.TypeId, NextActionOffsets = new[] { new int[0], new int[0] },
+            KeepsWhatIsSet(new ExportToWebServerSettings { Description = "Invoices", FileSource = (int)(EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedPdf | EvlaNia.Dialogs.FileSourceSettings.Enum.ProcessedPdf), WebServerId = inProces.TypeId, NextActionOffsets = new[] { new int[0], new int[0] },
                 WebServerSettings = new Dictionary<Guid, byte[]> { [inProces.TypeId] = TextSerializer.ToBytes(inProces) } },
                 s => new ExportToWebServerSetupDialog(App, s, "2", server, Fields, false));
             KeepsWhatIsSet(new ProxySettings { ProxyType = 2, ProxyHost = "127.0.0.1", ProxyPort = 1080, ProxyUserName = "proxy", ProxyPassword = "secret" },
@@ -121,10 +121,10 @@ namespace Tests.Exports
                 DocumentClass = "PDF", RepositoryId = "Z1", ArchivingScenario = ArchivingScenario.Late, LateBarcodeId = Invoice.Id, CheckInternalBarcode = true, NextActionOffsets = new[] { new int[0], new int[0] } },
                 s => new EvlaNia.Actions.ExportToSap.ExportToSapSetupDialog(App, s, "3", server, Fields));
             KeepsWhatIsSet(new EvlaNia.Actions.ExportToEnadoc.ExportToEnadocSettings { Description = "Invoices", ServerUrl = "http://127.0.0.1:8096", OnPremise = true, TimeoutSeconds = 20,
-                RetryDelaySeconds = 5, Log = true, FileSource = 16 | 512, DocumentName = Formula, DocumentLink = Invoice.Id, NextActionOffsets = new[] { new int[0], new int[0] } },
+                RetryDelaySeconds = 5, Log = true, FileSource = (int)(EvlaNia.Dialogs.FileSourceSettings.Enum.EmailAttachmentPdf | EvlaNia.Dialogs.FileSourceSettings.Enum.EmailAttachmentTif), DocumentName = Formula, DocumentLink = Invoice.Id, NextActionOffsets = new[] { new int[0], new int[0] } },
                 s => new EvlaNia.Actions.ExportToEnadoc.ExportToEnadocSetupDialog(App, s, "4", server, Fields, false));
 
-            KeepsWhatIsSet(new ExportToFolderSettings { Description = "Invoices", TimeoutSeconds = 20, FileSource = 0x00002000, FileDiskDirectory = "/srv/export", FileFileName = new[] { "Invoice ", "SeNu,3" },
+            KeepsWhatIsSet(new ExportToFolderSettings { Description = "Invoices", TimeoutSeconds = 20, FileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ProcessedPdf, FileDiskDirectory = "/srv/export", FileFileName = new[] { "Invoice ", "SeNu,3" },
                 DoNotCreatePath = true, FileIndexFormat = new FormatterFCustomSettings().TypeId, NextActionOffsets = new[] { new int[0], new int[0], new int[0] } },
                 s => new ExportToFolderSetupDialog(App, s, "5", server, Fields, false));
 
@@ -164,13 +164,13 @@ namespace Tests.Exports
         [Fact]
         public void WebServerScreenKeepsTheChosenServerAndFiles()
         {
-            var settings = new ExportToWebServerSettings { FileSource = 0x00010000 };
+            var settings = new ExportToWebServerSettings { FileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedPdf };
             Confirm(new ExportToWebServerSetupDialog(App, settings, "2", new EvlaNia.MetaServer.ServerInfo(), Fields, false), controls =>
             {
                 controls.OfType<CheckedListBox>().Single().SetItemChecked(18, true);   // Processed PDF
                 controls.OfType<ComboBoxEdit>().Single().SelectedIndex = 3;             // Zaaksysteem
             });
-            Assert.Equal(0x00010000 | 0x00002000, settings.FileSource);
+            Assert.Equal((int)(EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedPdf | EvlaNia.Dialogs.FileSourceSettings.Enum.ProcessedPdf), settings.FileSource);
             Assert.Equal(new ZaaksysteemSettings().TypeId, settings.WebServerId);
         }
 
@@ -182,7 +182,7 @@ namespace Tests.Exports
             try
             {
                 KeepsWhatIsSetOnceListed(new EvlaNia.Actions.ExportToAlfresco.ExportToAlfrescoSettings { Description = "Invoices", ServerUrl = cmis.Url, UserName = "admin", Password = "secret",
-                    Connected = true, TimeoutSeconds = 30, FileSource = 16, Repository = "/Invoices", DocumentName = Formula, ContentTypeId = "D:ex:invoice", AspectIds = new[] { "P:cm:titled" },
+                    Connected = true, TimeoutSeconds = 30, FileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.EmailAttachmentPdf, Repository = "/Invoices", DocumentName = Formula, ContentTypeId = "D:ex:invoice", AspectIds = new[] { "P:cm:titled" },
                     FieldMapping = new Dictionary<string, string[]> { ["cm:title"] = Formula, ["ex:number"] = Formula }, NextActionOffsets = new[] { new int[0], new int[0] } },
                     s => new EvlaNia.Actions.ExportToAlfresco.ExportToAlfrescoSetupDialog(App, s, "7", new EvlaNia.MetaServer.ServerInfo(), Fields), "lstContentType");
             }
@@ -200,7 +200,7 @@ namespace Tests.Exports
             try
             {
                 KeepsWhatIsSetOnceListed(new EvlaNia.Actions.ExportToCotranet.ExportToCotranetSettings { Description = "Factures", Url = cotranet.Url, UserName = "scan", Password = "secret",
-                    Connected = true, TimeoutSeconds = 30, FileSource = 16, FolderPath = "/Racine", DocumentFolder = Formula, FolderTypeId = "FP1", DocumentTypeId = "DP1", FileName = Formula,
+                    Connected = true, TimeoutSeconds = 30, FileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.EmailAttachmentPdf, FolderPath = "/Racine", DocumentFolder = Formula, FolderTypeId = "FP1", DocumentTypeId = "DP1", FileName = Formula,
                     FieldMapping = new Dictionary<string, string[]> { ["11"] = Formula, ["13"] = new[] { "12.5" } }, NextActionOffsets = new[] { new int[0], new int[0] } },
                     s => new EvlaNia.Actions.ExportToCotranet.ExportToCotranetSetupDialog(App, s, "8", new EvlaNia.MetaServer.ServerInfo(), Fields, false), "lstDocumentType");
             }
@@ -218,7 +218,7 @@ namespace Tests.Exports
             try
             {
                 KeepsWhatIsSetOnceListed(new EvlaNia.Actions.ExportToDocuWare.ExportToDocuWareSettings { Description = "Invoices", ServerUrl = docuWare.Url, UserName = "scanner", Password = "secret",
-                    Organization = "Acme", Connected = true, FileSource = 16, CabinetId = "c1", DocumentName = Formula,
+                    Organization = "Acme", Connected = true, FileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.EmailAttachmentPdf, CabinetId = "c1", DocumentName = Formula,
                     FieldMapping = new Dictionary<string, string[]> { ["INVOICE_NO"] = Formula }, DocumentLink = Invoice.Id, NextActionOffsets = new[] { new int[0], new int[0] } },
                     s => new EvlaNia.Actions.ExportToDocuWare.ExportToDocuWareSetupDialog(App, s, "9", new EvlaNia.MetaServer.ServerInfo(), Fields, false), "lstCabinet");
             }
@@ -236,7 +236,7 @@ namespace Tests.Exports
             try
             {
                 KeepsWhatIsSetOnceListed(new EvlaNia.Actions.ExportToSharePoint.ExportToSharePointSettings { Description = "Invoices", ServerUrl = new[] { sharePoint.Url }, Authentication = 1,
-                    UserName = "scan", Password = "secret", Connected = true, TimeoutSeconds = 30, FileSource = 16, LibraryId = "{6A9C5E1D-2F0B-4C1E-9B77-3D5A8C0E4F21}", DocumentName = Formula,
+                    UserName = "scan", Password = "secret", Connected = true, TimeoutSeconds = 30, FileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.EmailAttachmentPdf, LibraryId = "{6A9C5E1D-2F0B-4C1E-9B77-3D5A8C0E4F21}", DocumentName = Formula,
                     ContentTypeId = "0x0101009A1B2C3D4E5F60718293A4B5C6D7E8F9", FieldMapping = new Dictionary<string, string[]> { ["{2E0A3D1B-7C44-4B1E-8F6A-0D9C3B5A7E11}"] = Formula },
                     NextActionOffsets = new[] { new int[0], new int[0] } },
                     s => new EvlaNia.Actions.ExportToSharePoint.ExportToSharePointSetupDialog(App, s, "10", new EvlaNia.MetaServer.ServerInfo(), Fields, false), "lstLibrary");
