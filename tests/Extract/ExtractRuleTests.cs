@@ -67,8 +67,7 @@ namespace Tests.Extract
 
         internal static void Run(IExtractRule rule, WfDocument doc, DbManager db = null, EvlaNia.Activation.LicenseInfo license = null)
         {
-            var dir = Dir;
-            rule.Apply(null, db, new ServerInfo { Info = { ["SI.IsMetric"] = "True" } }, license, false, true, new SeparatePageInfo { PageIndex = -1 }, new DocumentDirectories(dir, dir, ""), doc);
+            rule.Apply(null, db, new ServerInfo { Info = { ["SI.IsMetric"] = "True" } }, license, false, true, new SeparatePageInfo { PageIndex = -1 }, new DocumentDirectories(Dir, Dir, ""), doc);
         }
 
         private static string[] Lines(WfDocument doc, Guid id) =>
