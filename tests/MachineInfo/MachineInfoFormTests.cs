@@ -40,7 +40,7 @@ namespace Tests.MachineInfo
                     Assert.Equal("Get Info", getInfo.Text);
                     // ComputerName answers; RegistryItems then finds no HKLM\...\CurrentVersion key under Mono
                     // (OpenSubKey gives null), so the click ends before the list is filled.
-                    var clicked = (MethodInfo)form.GetType().GetMethod("simpleButton1_Click", BindingFlags.NonPublic | BindingFlags.Instance);
+                    var clicked = form.GetType().GetMethod("simpleButton1_Click", BindingFlags.NonPublic | BindingFlags.Instance);
                     var e = Assert.Throws<TargetInvocationException>(() => clicked.Invoke(form, new object[] { getInfo, EventArgs.Empty }));
                     Assert.IsType<NullReferenceException>(e.InnerException);
                     Assert.Null(list.DataSource);
