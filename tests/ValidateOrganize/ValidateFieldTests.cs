@@ -90,7 +90,7 @@ namespace Tests.ValidateOrganize
         }
 
         [Fact]
-        public void CalculatedNumberAddsAFieldOrAFixedValueAndRefusesAnUnknownOperation()
+        public void CalculatedNumberAddsAFieldOrMultipliesByAFixedValueAndRefusesAnUnknownOperation()
         {
             var values = Values("12,25", "2,5");
             var settings = new CalculateNumberSettings { FieldId1 = FieldId, Operation = 0, Field2 = OtherFieldId.ToString("B") };
