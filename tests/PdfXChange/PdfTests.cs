@@ -135,7 +135,7 @@ namespace Tests.PdfXChange
                 Ascii("<< /Type /Page /Parent 2 0 R /MediaBox [0 0 200 100] /Resources " + resources + " /Contents 4 0 R >>"),
                 Stream("", Ascii(content)),
                 Ascii("<< /Type /Font /Subtype /Type1 /BaseFont /Helvetica >>"),
-                Stream("/Type /XObject /Subtype /Image /Width 400 /Height 200 /ColorSpace /DeviceGray /BitsPerComponent 8", pixels),
+                Stream("/Type /XObject /Subtype /Image /Width " + width + " /Height " + height + " /ColorSpace /DeviceGray /BitsPerComponent 8", pixels),
                 Ascii("<< /Type /Page /Parent 2 0 R /Rotate 90 /MediaBox [0 0 200 100] /Resources " + resources + " /Contents 4 0 R >>"),
                 Stream("/Type /XObject /Subtype /Form /BBox [0 0 200 100] /Resources << /XObject << /Im1 6 0 R >> >>", Ascii(scan))
             };
