@@ -56,7 +56,7 @@ namespace Tests.Designer
             private ServiceHost[] m_Hosts;
             private string m_Workflows;
 
-            /// <summary>The managers as the server creates them (no licence is present), its two services on a free port; gives the server URL.</summary>
+            /// <summary>The managers as the server creates them (no licence is present), its services on a free port; gives the server URL.</summary>
             public string Start(string root)
             {
                 Directory.CreateDirectory(MetaServer.Environment.MsEnvironment.GetSpecialName(MetaServer.Environment.MsEnvironment.SpecialName.ModuleDataDirectory, "MetaServer"));
