@@ -11,7 +11,7 @@ namespace PDFXCoreAPI.Engine
 {
     class Doc : IPXC_Document, IPXC_DocumentInfo, IPXC_AcroForm, IPXC_Pages
     {
-        const int E_FAIL = unchecked((int)0x80004005);
+        internal const int E_FAIL = unchecked((int)0x80004005);
         const uint ErrorPassword = 4;
 
         readonly Inst m_Inst;
@@ -336,7 +336,7 @@ namespace PDFXCoreAPI.Engine
         {
             lock (Pdfium.Sync)
                 if (!Pdfium.FPDFPage_GenerateContent(Handle))
-                    throw new COMException("Unable to write the page content", unchecked((int)0x80004005));
+                    throw new COMException("Unable to write the page content", Doc.E_FAIL);
         }
 
         public void DrawToMemory(IntPtr pBuffer, int nStride, PXC_DrawFormat nBufferFormat, ref tagRECT pDestRect, ref PXC_Matrix pMatrix, IPXC_PageRenderParams pRParams = null, IPXC_OCContext pRContext = null, IProgressMon pProgressMon = null)
@@ -574,7 +574,7 @@ namespace PDFXCoreAPI.Engine
                 else
                     replaced = SetBitmap(bitmap);
                 if (!replaced)
-                    throw new COMException("Unable to replace the image", unchecked((int)0x80004005));
+                    throw new COMException("Unable to replace the image", Doc.E_FAIL);
             }
         }
 

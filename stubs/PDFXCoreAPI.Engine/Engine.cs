@@ -316,7 +316,7 @@ namespace PDFXCoreAPI.Engine
                     {
                         var bitmap = Pdfium.FPDFImageObj_GetBitmap(m_ImageObject);
                         if (bitmap == IntPtr.Zero)
-                            throw new COMException("Unable to read the image", unchecked((int)0x80004005));
+                            throw new COMException("Unable to read the image", Doc.E_FAIL);
                         try
                         {
                             m_Bitmap = Bitmaps.FromPdfium(bitmap);
