@@ -154,7 +154,7 @@ namespace DevExpress.XtraEditors
         public SplitFixedPanel FixedPanel
         {
             get => fixedPanel;
-            set { fixedPanel = value; split.FixedPanel = (System.Windows.Forms.FixedPanel)(int)value; }
+            set { fixedPanel = value; split.FixedPanel = (System.Windows.Forms.FixedPanel)value; }
         }
 
         int Extent => Horizontal ? split.Width : split.Height;

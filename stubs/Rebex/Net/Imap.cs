@@ -319,7 +319,7 @@ namespace Rebex.Net
         public void SetMessageFlags(string uniqueId, ImapFlagAction action, ImapMessageFlags flags)
         {
             // Rebex's and MailKit's flag bits are the same for the system flags.
-            var messageFlags = (MessageFlags)(int)flags;
+            var messageFlags = (MessageFlags)flags;
             NetworkSessionException.Wrap(() =>
             {
                 var uid = Uid(uniqueId);
