@@ -441,7 +441,7 @@ namespace EvlaNia.Actions.EditVrs
             
             txtBwAutoContrastLevel.Visible = txtBwAutoContrastLevel.Enabled = chkBwAutoContrast.Checked;
 
-            lblBwAutoContrastLevel.Text = chkBwAutoContrast.Checked ? "Sensitivity:" : "Edge Aggr.:"; ;
+            lblBwAutoContrastLevel.Text = chkBwAutoContrast.Checked ? "Sensitivity:" : "Edge Aggr.:";
             txtBwBrightness.Enabled = !chkBwAutoBrightness.Checked && !chkBwAutoContrast.Checked;
 
             DevExpress.Utils.ToolTipItem toolTipItem = new DevExpress.Utils.ToolTipItem();
@@ -507,7 +507,7 @@ namespace EvlaNia.Actions.EditVrs
 
             // MRU entries are tab-separated, and the directory path is the second field. An entry
             // without a tab would throw here.
-            string directoryPath = (((DevExpress.XtraEditors.BaseListBoxControl)lstMru).SelectedItem as string).Split('\t')[1];
+            string directoryPath = (lstMru.SelectedItem as string).Split('\t')[1];
             SelectDirectory(directoryPath);
         }
         
