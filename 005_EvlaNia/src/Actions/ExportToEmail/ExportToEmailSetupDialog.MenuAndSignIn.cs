@@ -69,17 +69,17 @@ public partial class ExportToEmailSetupDialog : XtraForm
    private void mnuPaste_ItemClick(object sender, ItemClickEventArgs e)
    {
       // A full settings object takes priority over a lone SMTP server when both can be read.
-      ExportToEmailSettings returnValues1 = ClipBoard.FromClipboard<ExportToEmailSettings>();
-      if (null != returnValues1)
+      ExportToEmailSettings settings = ClipBoard.FromClipboard<ExportToEmailSettings>();
+      if (null != settings)
       {
-         Display(returnValues1);
+         Display(settings);
          return;
       }
 
-      SmtpServer returnValues2 = ClipBoard.FromClipboard<SmtpServer>();
-      if (null != returnValues2)
+      SmtpServer server = ClipBoard.FromClipboard<SmtpServer>();
+      if (null != server)
       {
-         Display(returnValues2);
+         Display(server);
       }
    }
 
