@@ -24,7 +24,7 @@ namespace EvlaNia.Actions.ExportToFolder
             // Index 0 of lstDestination is the local or network folder; every other index is an
             // FTP-type server. The two groups of assignments below show only the panels for the
             // chosen kind, so hidden controls are also disabled.
-            var k = (lstDestination.SelectedIndex != 0);
+            var ftp = (lstDestination.SelectedIndex != 0);
 
             panelSettingsDisk.Enabled = panelSettingsDisk.Visible =
                 panelFileDisk.Enabled = panelFileDisk.Visible =
@@ -32,7 +32,7 @@ namespace EvlaNia.Actions.ExportToFolder
                         panelFIndexFileDisk.Enabled = panelFIndexFileDisk.Visible =
                             tipFileDiskExists.Enabled = tipFileDiskExists.Visible =
                                 lstFileDiskExists.Enabled = lstFileDiskExists.Visible =
-                                        lstFDiskExists.Enabled = lstFDiskExists.Visible = !k;
+                                        lstFDiskExists.Enabled = lstFDiskExists.Visible = !ftp;
 
             panelSettingsFtp.Enabled = panelSettingsFtp.Visible =
                 panelFileFtp.Enabled = panelFileFtp.Visible =
@@ -40,11 +40,11 @@ namespace EvlaNia.Actions.ExportToFolder
                         panelFIndexFileFtp.Enabled = panelFIndexFileFtp.Visible =
                                 lstFileFtpExists.Enabled = lstFileFtpExists.Visible =
                                     chkFileFtpDownload.Enabled = chkFileFtpDownload.Visible =
-                                        lstFFtpExists.Enabled = lstFFtpExists.Visible = k;
+                                        lstFFtpExists.Enabled = lstFFtpExists.Visible = ftp;
 
             // Disk and FTP destinations use different file-name syntaxes, so all three file-name
             // editors are switched together to keep them consistent.
-            EvaluateText.SyntaxType syntax = k ? EvaluateText.SyntaxType.UnixPath : EvaluateText.SyntaxType.WindowsPath;
+            EvaluateText.SyntaxType syntax = ftp ? EvaluateText.SyntaxType.UnixPath : EvaluateText.SyntaxType.WindowsPath;
             txtFileFileName.Syntax = txtDIndexFileName.Syntax = txtFIndexFileName.Syntax = syntax;
         }
 
@@ -170,13 +170,13 @@ namespace EvlaNia.Actions.ExportToFolder
                     control = txtFileFileName;
                     // The value is read only to force evaluation. If reading Value throws,
                     // txtFileFileName is already the recorded control, so it gets the focus.
-                    var dummy = txtFileFileName.Value;
+                    _ = txtFileFileName.Value;
                 }
                 // The error message ties this FileSource bit to Processed TIF. On a disk
                 // destination, exists-modes 2 and 3 (Append and Prepend) are rejected with that
                 // source.
                 if (lstDestination.SelectedIndex == 0)
-                    if ((0x00020000 & FileSource) != 0 &&
+                    if (((int)FileSourceSettings.Enum.ProcessedTif & FileSource) != 0 &&
                         lstFileDiskExists.SelectedIndex.IsWithin(2, 3))
                     {
                         page = pageFiles;
@@ -220,7 +220,7 @@ namespace EvlaNia.Actions.ExportToFolder
                         }
                         control = txtDIndexFileName;
                         // Read for its side effect only; see the file-name check above.
-                        var dummy = txtDIndexFileName.Value;
+                        _ = txtDIndexFileName.Value;
                     }
                 }
                 // File Index
@@ -254,7 +254,7 @@ namespace EvlaNia.Actions.ExportToFolder
                         throw new Exception("Field does not exist.");
                     }
                     control = txtFIndexFileName;
-                    var dummy = txtFIndexFileName.Value;
+                    _ = txtFIndexFileName.Value;
 
                     if (lstDestination.SelectedIndex == 0)
                     {
@@ -301,21 +301,19 @@ namespace EvlaNia.Actions.ExportToFolder
                     {
                         // Convert.ToInt32 throws on a non-numeric or empty port. The catch below
                         // turns that into a message box and returns null.
-                        var rebexSFtp = new DestRebexSftp(txtFtpServerUrl.Text.Trim(), Convert.ToInt32(txtFtpPort.Text.Trim()),
+                        destination = new DestRebexSftp(txtFtpServerUrl.Text.Trim(), Convert.ToInt32(txtFtpPort.Text.Trim()),
                             txtFtpUserName.Text.Trim(), 0 == lstFtpPassword.SelectedIndex, txtFtpPassword.Text.Trim(), txtFtpKeyFileName.Text,
                             m_Proxy.ProxyType, m_Proxy.ProxyHost, m_Proxy.ProxyPort, m_Proxy.ProxyUserName, m_Proxy.ProxyPassword,
                             Convert.ToInt32(txtInternetTimeout.Value), chkHighSpeed.Checked, chkDontCreatePath.Checked,
                             Log.FileName(m_LogEmail, m_AppSettings.ModuleLabel, GetType().Name, ".CBMSSFtp"));
-                        destination = rebexSFtp;
                     }
                     else
                     {
-                        var rebexFtps = new DestRebexFtps(txtFtpServerUrl.Text.Trim(), Convert.ToInt32(txtFtpPort.Text.Trim()),
+                        destination = new DestRebexFtps(txtFtpServerUrl.Text.Trim(), Convert.ToInt32(txtFtpPort.Text.Trim()),
                             txtFtpUserName.Text.Trim(), txtFtpPassword.Text.Trim(), lstFtpSecurity.SelectedIndex, (Rebex.Net.TlsVersion)lstFtpTlsVersions.ListChecked(),
                             m_Proxy.ProxyType, m_Proxy.ProxyHost, m_Proxy.ProxyPort, m_Proxy.ProxyUserName, m_Proxy.ProxyPassword,
                             Convert.ToInt32(txtInternetTimeout.Value), chkHighSpeed.Checked, chkDontCreatePath.Checked,
                             Log.FileName(m_LogEmail, m_AppSettings.ModuleLabel, GetType().Name, ".CBMSFtpS"));
-                        destination = rebexFtps;
                     }
 
                     // Completion
@@ -444,8 +442,8 @@ namespace EvlaNia.Actions.ExportToFolder
                 var formatter = (ISelectedFileFormatter)TextDeserializer.Deserialize(m_FormattersSettings, (ISelectedFileFormatter)lstFIndexFormat.SelectedItem);
                 // For a disk destination, exists-mode 2 selects 3. For FTP, exists-mode 3 selects
                 // 3. Every other case passes 1. The email index passes -1 instead.
-                int tif = ((0 == lstDestination.SelectedIndex) ? 2 == lstFDiskExists.SelectedIndex : 3 == lstFFtpExists.SelectedIndex) ? 3 : 1;
-                if (formatter.Setup(m_AppSettings, this, (lstDestination.SelectedIndex == 0), m_ServerInfo, m_SetupStart, m_Fields, tif))
+                int maxPreviewLineCount = ((0 == lstDestination.SelectedIndex) ? 2 == lstFDiskExists.SelectedIndex : 3 == lstFFtpExists.SelectedIndex) ? 3 : 1;
+                if (formatter.Setup(m_AppSettings, this, (lstDestination.SelectedIndex == 0), m_ServerInfo, m_SetupStart, m_Fields, maxPreviewLineCount))
                 {
                     TextSerializer.Serialize(m_FormattersSettings, formatter);
                     UpdateFIndexPreview();
