@@ -17,8 +17,8 @@ public partial class ExtractRuleExtractBarcodeSetupDialog : XtraForm
     {
         // Skew tolerance applies only to the first deskew mode; any other index, or no selection,
         // disables all three controls.
-        foreach (Control i in new Control[] { lblSkewTolerance, tipSkewTolerance, lstSkewTolerance })
-            i.Enabled = lstDeskewMode.SelectedIndex == 0;
+        foreach (Control control in new Control[] { lblSkewTolerance, tipSkewTolerance, lstSkewTolerance })
+            control.Enabled = lstDeskewMode.SelectedIndex == 0;
     }
 
     private void ExtractRuleExtractBarcodeSetupDialog_SizeChanged(object sender, EventArgs e)
