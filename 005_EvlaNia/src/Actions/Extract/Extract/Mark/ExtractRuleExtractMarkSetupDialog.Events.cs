@@ -486,7 +486,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
 
                             if (null != rule.MarkInformation.BwImage)
                             {
-                                imgPage.SetImage(new SdkBitmap(((Bitmap)rule.MarkInformation.BwImage), true), ColorMode.Bw);
+                                imgPage.SetImage(new SdkBitmap(rule.MarkInformation.BwImage, true), ColorMode.Bw);
                             }
                             else if (ColorMode.Color == imgPage.ImageColor)
                             {
@@ -504,7 +504,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
                                 {
                                     blackLevelCount = Math.Min(blackLevelCount, rule.MarkInformation.BlackCounts[index]);
                                 }
-                                // Keeps the divisor in line 497 at least 1, so a page whose
+                                // Keeps the mode 2 divisor below at least 1, so a page whose
                                 // emptiest mark has no black pixels cannot divide by zero.
                                 blackLevelCount = Math.Max(1, blackLevelCount);
                             }
@@ -813,7 +813,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
 
         private void lstCondition_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ((RepositoryItemButtonEdit)lstCondition.Properties).Buttons[1].Enabled = (0 != lstCondition.SelectedIndex);
+            lstCondition.Properties.Buttons[1].Enabled = (0 != lstCondition.SelectedIndex);
         }
 
         private void lstCondition_Properties_ButtonClick(object sender, ButtonPressedEventArgs e)
