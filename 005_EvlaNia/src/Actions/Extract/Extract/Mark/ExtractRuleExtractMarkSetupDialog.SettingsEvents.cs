@@ -57,7 +57,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
         {
             try
             {
-                using (var w = new WaitCursor(this))
+                using (new WaitCursor(this))
                 {
                     var document = new WfDocument(DateTime.Now)
                     {
@@ -114,20 +114,18 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
                         anchor.WordSelectionCm = new RectangleF();
                         var intersections = from line in fieldValue.Lines
                                             from lineWordGroup in line.WordGroups
-                                            let l = line
-                                            let lwg = lineWordGroup
-                                            select new { line = l, lineWordGroup = lwg };
+                                            select new { line, lineWordGroup };
                         // A word group matches when it has a size, lies on the preview page,
                         // overlaps the user's selection and contains the anchor word; only the
                         // first match is used.
-                        foreach (var a in from a in intersections
+                        foreach (var wordGroup in from a in intersections
                                           where a.lineWordGroup.HasSize
                                                 && m_PageIndex == a.lineWordGroup.SourceInfo.PageIndex
                                                 && anchor.ImageSelection.ImageSelectionPt(imgPage.ImageSizeCm.CmToPt()).IntersectsWith(a.lineWordGroup.SourceInfo.RectanglePt)
                                                 && a.lineWordGroup.Text("").Contains(anchor.Word)
                                           select a.lineWordGroup)
                         {
-                            anchor.WordSelectionCm = a.SourceInfo.RectanglePt.PtToCm();
+                            anchor.WordSelectionCm = wordGroup.SourceInfo.RectanglePt.PtToCm();
                             break;
                         }
                     }
