@@ -529,14 +529,14 @@ namespace EvlaNia.Actions.Extract.Extract.Text
         {
             // Work on a deep copy so that copying never changes m_Settings, which the dialog saves
             // only on OK.
-            var pastin = ObjectExtension.DeepCopy(m_Settings);
+            var settings = ObjectExtension.DeepCopy(m_Settings);
 
             try
             {
                 // Save only writes the current controls into the copy, which is what lands on the
                 // clipboard.
-                Save(pastin);
-                ClipBoard.ToClipboard(pastin);
+                Save(settings);
+                ClipBoard.ToClipboard(settings);
             }
             catch
             {
@@ -546,10 +546,10 @@ namespace EvlaNia.Actions.Extract.Extract.Text
 
         private void mnuPaste_ItemClick(object sender, ItemClickEventArgs e)
         {
-            ExtractRuleExtractText pastin = ClipBoard.FromClipboard<ExtractRuleExtractText>();
-            if (null != pastin)
+            ExtractRuleExtractText settings = ClipBoard.FromClipboard<ExtractRuleExtractText>();
+            if (null != settings)
             {
-                Display(pastin);
+                Display(settings);
                 // The pasted settings can change the selection without changing the page, so a
                 // redraw is forced.
                 SetPage(m_PageIndex, true);
