@@ -220,7 +220,7 @@ namespace EvlaNia.Actions.Separate
 		private void lstValues_CustomNodeCellEdit( object sender, GetCustomNodeCellEditEventArgs e )
 		{
 			if ( colShowProcessed == e.Column )
-				e.RepositoryItem = null != e.Node[colProcessedValue] && !string.IsNullOrEmpty( e.Node[colProcessedValue].ToString() ) ? btnShowProcessed as RepositoryItem : lblNothing as RepositoryItem;
+				e.RepositoryItem = null != e.Node[colProcessedValue] && !string.IsNullOrEmpty( e.Node[colProcessedValue].ToString() ) ? btnShowProcessed : lblNothing;
 		}
 
 		private void btnShowProcessed_ButtonClick( object sender, ButtonPressedEventArgs e )

@@ -154,37 +154,37 @@ namespace EvlaNia.Actions.Separate
                 // Rules run in list order and each sees the field values left by the ones before;
                 // disabled rules still count in ruleNr so the number in an error matches the row
                 // in the list.
-                foreach (IExtractRule rule1 in rules)
+                foreach (IExtractRule rule in rules)
                 {
                     ruleNr++;
-                    ruleLabel = rule1.Label;
-                    if (!rule1.Enabled)
+                    ruleLabel = rule.Label;
+                    if (!rule.Enabled)
                         continue;
-                    if (rule1 is ExtractRuleExtractBarcode rule2)
-                        rule2.BrowseFileName = m_Browser.FileName;
-                    else if (rule1 is ExtractRuleExtractMark rule3)  // before Text!!
-                        rule3.BrowseFileName = m_Browser.FileName;
-                    else if (rule1 is ExtractRuleExtractAzure rule4)
+                    if (rule is ExtractRuleExtractBarcode barcode)
+                        barcode.BrowseFileName = m_Browser.FileName;
+                    else if (rule is ExtractRuleExtractMark mark)  // before Text!!
+                        mark.BrowseFileName = m_Browser.FileName;
+                    else if (rule is ExtractRuleExtractAzure azure)
                     {
-                        rule4.BrowseFileName = m_Browser.FileName;
+                        azure.BrowseFileName = m_Browser.FileName;
                         // An Azure rule without a selected resource stops the whole run here,
                         // before Apply, with a message asking the user to pick one.
-                        if (Guid.Empty == rule4.ExtractAzureSetupSettings.ServerSettings.AzureResource)
+                        if (Guid.Empty == azure.ExtractAzureSetupSettings.ServerSettings.AzureResource)
                             throw new Exception(AzureLib.AzureResourceSettings.MessagePleaseSelectAzureResource);
                     }
-                    else if (rule1 is ExtractRuleExtractText rule5)
-                        rule5.BrowseFileName = m_Browser.FileName;
-                    else if (rule1 is ExtractRuleExtractTextHiAcc rule6)
-                        rule6.BrowseFileName = m_Browser.FileName;
-                    else if (rule1 is ExtractRuleExtractAzureForm rule7)
+                    else if (rule is ExtractRuleExtractText text)
+                        text.BrowseFileName = m_Browser.FileName;
+                    else if (rule is ExtractRuleExtractTextHiAcc textHiAcc)
+                        textHiAcc.BrowseFileName = m_Browser.FileName;
+                    else if (rule is ExtractRuleExtractAzureForm azureForm)
                     {
-                        rule7.BrowseFileName = m_Browser.FileName;
-                        if (Guid.Empty == rule7.ExtractAzureFormSetupSettings.ServerSettings.AzureResource)
+                        azureForm.BrowseFileName = m_Browser.FileName;
+                        if (Guid.Empty == azureForm.ExtractAzureFormSetupSettings.ServerSettings.AzureResource)
                             throw new Exception(AzureLib.AzureResourceSettings.MessagePleaseSelectAzureResource);
                     }
-                    else if (rule1 is ExtractRuleFormatSummarizeSetup rule8)
-                            rule8.BrowseFileName = m_Browser.FileName;
-                    rule1.Apply(
+                    else if (rule is ExtractRuleFormatSummarizeSetup summarize)
+                            summarize.BrowseFileName = m_Browser.FileName;
+                    rule.Apply(
                         null,
                         m_DbManager,
                         m_ServerInfo,
