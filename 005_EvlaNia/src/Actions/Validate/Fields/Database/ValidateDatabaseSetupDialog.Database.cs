@@ -54,11 +54,11 @@ namespace EvlaNia.Actions.Validate.Fields.Database
 			foreach (var control in new Control[] { lblDbName, lstDbName })
 				control.Visible = control.Enabled = !String.IsNullOrEmpty(DbType.DatabaseLabel);
 
-			var superTip = new ToolTipItem() { Text = DbType.DatabaseToolTip };
+			var toolTipItem = new ToolTipItem() { Text = DbType.DatabaseToolTip };
 
 			tipDbName.SuperTip = new SuperToolTip();
-			tipDbName.SuperTip.Items.Add(superTip);
-			tipDbName.Visible = !String.IsNullOrEmpty(superTip.Text);
+			tipDbName.SuperTip.Items.Add(toolTipItem);
+			tipDbName.Visible = !String.IsNullOrEmpty(toolTipItem.Text);
 
 			foreach (var control in new Control[] { lblUserName, txtUserName })
 				control.Visible = control.Enabled = !String.IsNullOrEmpty(DbType.UserNameLabel);

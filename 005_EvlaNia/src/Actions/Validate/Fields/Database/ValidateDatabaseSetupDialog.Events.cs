@@ -237,7 +237,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
 
         private void lstTextType_SelectedIndexChanged(object sender, EventArgs e)
         {
-            ((RepositoryItemButtonEdit)lstTextType.Properties).Buttons[1].Enabled = null != lstTextType.SelectedItem && ((ITextType)lstTextType.SelectedItem).HasSetup;
+            lstTextType.Properties.Buttons[1].Enabled = null != lstTextType.SelectedItem && ((ITextType)lstTextType.SelectedItem).HasSetup;
         }
 
         private void lstTextType_Properties_ButtonClick(object sender, ButtonPressedEventArgs e)
@@ -246,7 +246,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
             {
                 // Works on a deserialized copy and stores it back only if setup reports success,
                 // so cancelling the setup leaves the stored text type unchanged.
-                var textType = (ITextType)TextDeserializer.Deserialize(m_TextTypesSettings, (ISerializable)(ITextType)lstTextType.SelectedItem);
+                var textType = (ITextType)TextDeserializer.Deserialize(m_TextTypesSettings, (ITextType)lstTextType.SelectedItem);
                 if (textType.Setup(m_AppSettings, m_ServerInfo, m_Fields, true))
                     TextSerializer.Serialize(m_TextTypesSettings, textType);
             }

@@ -215,7 +215,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
 
             lstFile.Properties.Items.Clear();
 
-            bool select = true;
+            bool empty = true;
 
             if (System.IO.Directory.Exists(directory))
             {
@@ -234,7 +234,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
 
                     string previousTestFile = m_TestFolder.File;
 
-                    select = false;
+                    empty = false;
                     // The index is reset so that the assignment below counts as a selection change
                     // and loads the file.
                     lstFile.SelectedIndex = -1;
@@ -268,7 +268,7 @@ namespace EvlaNia.Actions.Validate.Fields.Database
 
             // This is reached when the folder does not exist or holds no documents. Document and
             // page navigation is then disabled and the browser is closed.
-            if (select)
+            if (empty)
             {
                 // At the end, after closing, 
                 // this points to the first file when Closed
