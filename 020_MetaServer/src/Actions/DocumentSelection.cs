@@ -68,30 +68,30 @@ namespace MetaServer.Actions
 			// a document with three disk files can add up to three entries per imported kind.
 			if (string.IsNullOrEmpty(Document.Email.UniqueId))
 				if (Document.DiskDocument.Source == EvlaNia.Document.DiskDocument.DocumentSource.Scanner || EvlaNia.Document.DiskDocument.DocumentSource.FileSystem == Document.DiskDocument.Source)
-					foreach (var diskFile2 in Document.DiskDocument.DiskFiles)
+					foreach (var file in Document.DiskDocument.DiskFiles)
 					{
 						if ((fileSource & (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedPdf) != 0)
-							selectedFiles.AddRange(SelectImportedPdf(diskFile2, fileSourceLabels));
+							selectedFiles.AddRange(SelectImportedPdf(file, fileSourceLabels));
 
 
 						if ((fileSource & (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedTif) != 0)
-							selectedFiles.AddRange(SelectImportedTif(diskFile2, fileSourceLabels));
+							selectedFiles.AddRange(SelectImportedTif(file, fileSourceLabels));
 
 						
 						if ((fileSource & (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedJpg) != 0)
-							selectedFiles.AddRange(SelectImportedJpg(diskFile2, fileSourceLabels));
+							selectedFiles.AddRange(SelectImportedJpg(file, fileSourceLabels));
 
 
 						if ((fileSource & (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedPng) != 0)
-							selectedFiles.AddRange(SelectImportedPng(diskFile2, fileSourceLabels));
+							selectedFiles.AddRange(SelectImportedPng(file, fileSourceLabels));
 
 
 						if ((fileSource & (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedExcel) != 0)
-							selectedFiles.AddRange(SelectImportedExcel(diskFile2, fileSourceLabels));
+							selectedFiles.AddRange(SelectImportedExcel(file, fileSourceLabels));
 
 
 						if ((fileSource & (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedWord) != 0)
-							selectedFiles.AddRange(SelectImportedWord(diskFile2, fileSourceLabels));
+							selectedFiles.AddRange(SelectImportedWord(file, fileSourceLabels));
 					}
 
 
