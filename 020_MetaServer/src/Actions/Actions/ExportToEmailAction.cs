@@ -115,7 +115,7 @@ namespace MetaServer.Actions.Actions
         }
         catch (Exception ex)
         {
-          bool retrying = false;
+          bool resent = false;
 
           // A rejected recipient triggers one resend: the message is rebuilt as an error notice
           // and addressed back to the sender. Only when that resend succeeds does the step count
@@ -126,17 +126,17 @@ namespace MetaServer.Actions.Actions
             {
               message = PrepareMessage(message);
               RebexExt.Smtp.SendMessage(Label, smtpServer, Document.WorkflowDefinition.LogEmail, "MetaServer", GetType().Name, message);
-              retrying = true;
+              resent = true;
             }
-            catch (Exception ex2)
+            catch (Exception resendException)
             {
               // If the notice also fails, its error replaces the first one, and that error decides
               // between retrying and rethrowing.
-              ex = ex2;
+              ex = resendException;
             }
           }
 
-          if (!retrying)
+          if (!resent)
           {
             // Non-retriable errors are rethrown with the original stack; retriable ones wait five
             // minutes before the step runs again.
@@ -155,7 +155,7 @@ namespace MetaServer.Actions.Actions
       // successful send.
       if (m_Settings.FileCreateIndex)
       {
-        int fileSource = 524288;
+        int fileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ProcessedPdfOfSet;
         List<SelectedFile> selectedFiles = new DocumentSelection(Document, DocumentEmailDirectory, DocumentCreatedFilesDirectory, SetCreatedFilesDirectory, DocumentProcessedDirectory).SelectedFiles(fileSource, m_Settings.FileSourceLabels);
         using (IDestination destination = new DestDisk())
         {
