@@ -130,7 +130,7 @@ namespace MetaServer.Actions.Actions
 
 				// Index among enabled fields only of the first result other than Valid; stays -1
 				// when all are valid.
-				int fvf = -1;
+				int firstInvalidIndex = -1;
 				List<Validity> validities = new List<Validity>();
 				List<IFieldData> fieldDatas = new List<IFieldData>();
 				for( int fieldNdx = 0; fieldNdx < Fields.Length; fieldNdx++ )
@@ -142,9 +142,9 @@ namespace MetaServer.Actions.Actions
 						Validity validity = field.CheckValidity( m_Share, m_FieldValues );
 						validities.Add( validity );
 						fieldDatas.Add( field.FieldData );
-						if( Validity.Valid != validity && -1 == fvf )
+						if( Validity.Valid != validity && -1 == firstInvalidIndex )
 						{
-							fvf = validities.Count - 1;
+							firstInvalidIndex = validities.Count - 1;
 						}
 					}
 				}
@@ -153,8 +153,8 @@ namespace MetaServer.Actions.Actions
 
 				// The next action's settings receive the results; its bool array has one false per
 				// enabled field.
-				Document.WorkflowStatus.ActionsStates[ ActionIndex + 1 ].Settings = MiroNor.TextSerializer.ToBytes( new ValidateUISettings( fvf, new bool[ validities.Count ], validities.ToArray(), fieldDatas.ToArray() ) );
-				return -1 == fvf;
+				Document.WorkflowStatus.ActionsStates[ ActionIndex + 1 ].Settings = MiroNor.TextSerializer.ToBytes( new ValidateUISettings( firstInvalidIndex, new bool[ validities.Count ], validities.ToArray(), fieldDatas.ToArray() ) );
+				return -1 == firstInvalidIndex;
 			}
 			catch( Exception ex )
 			{
