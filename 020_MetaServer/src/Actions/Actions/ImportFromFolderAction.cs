@@ -930,16 +930,16 @@ namespace MetaServer.Actions.Actions
                 {
                     continue;
                 }
-                DateTime fileDate2 = dateReference == 0 ? fileInfo.LastWriteTime : fileInfo.LastAccessTime;
+                DateTime fileDate = dateReference == 0 ? fileInfo.LastWriteTime : fileInfo.LastAccessTime;
                 // As in FirstFileOfDirectory, one recent file disqualifies the directory. The
                 // default DateTime returned means "not ready".
-                if (delaySeconds >= (DateTime.Now - fileDate2).TotalSeconds)
+                if (delaySeconds >= (DateTime.Now - fileDate).TotalSeconds)
                 {
                     return new DateTime();
                 }
-                if (result < fileDate2)
+                if (result < fileDate)
                 {
-                    result = fileDate2;
+                    result = fileDate;
                 }
             }
             return result;
