@@ -59,7 +59,7 @@ namespace MetaServer.Actions.Actions
 			if (string.IsNullOrEmpty(fileName))
 				throw new Exception("No image file available.");
 
-			string barcode7 = string.Empty;
+			string barcode = string.Empty;
 			string documentType = string.Empty;
 
 			// Each scenario fills either the barcode or the document type; the other one stays
@@ -67,10 +67,10 @@ namespace MetaServer.Actions.Actions
 			switch (settings.ArchivingScenario)
 			{
 				case ArchivingScenario.Late:
-					barcode7 = Document.FieldValues.GetValue(settings.LateBarcodeId).Value.Text();
+					barcode = Document.FieldValues.GetValue(settings.LateBarcodeId).Value.Text();
 					break;
 				case ArchivingScenario.Early:
-					barcode7 = Document.FieldValues.GetValue(settings.EarlyBarcodeId).Value.Text();
+					barcode = Document.FieldValues.GetValue(settings.EarlyBarcodeId).Value.Text();
 					break;
 				case ArchivingScenario.EarlyWorkflow:
 					try
@@ -87,7 +87,7 @@ namespace MetaServer.Actions.Actions
 			try
 			{
 				string logFile = Log.FileName(settings.Log, "MetaServer", "SAP", ".Log");
-				int result = SapConnector.UploadFile(DocumentActionTempDirectory, logFile, settings, fileName, barcode7, documentType);
+				int result = SapConnector.UploadFile(DocumentActionTempDirectory, logFile, settings, fileName, barcode, documentType);
 				// Results 1 and 2 either stop with a retryable error, when there are two
 				// next-action offsets, or return 2 to take the other branch. Any other result
 				// returns 1.
@@ -96,13 +96,13 @@ namespace MetaServer.Actions.Actions
 					case 1:
 						if (2 == settings.NextActionOffsets.Length)
 						{
-							throw new DontStopQueueException("No matching barcode found in SAP: " + barcode7 + ". Delete this documents or associate a business object to the barcode value in SAP and press Retry Action in the Errors tab.");
+							throw new DontStopQueueException("No matching barcode found in SAP: " + barcode + ". Delete this documents or associate a business object to the barcode value in SAP and press Retry Action in the Errors tab.");
 						}
 						return 2;
 					case 2:
 						if (2 == settings.NextActionOffsets.Length)
 						{
-							throw new DontStopQueueException("Barcode already exists in SAP: " + barcode7 + ". Delete this document or remove the existing document in SAP and press Retry Action in the Errors tab.");
+							throw new DontStopQueueException("Barcode already exists in SAP: " + barcode + ". Delete this document or remove the existing document in SAP and press Retry Action in the Errors tab.");
 						}
 						return 2;
 					default:
