@@ -332,9 +332,9 @@ namespace MetaServer.Actions.Actions
                     catch { }
                     if (0 < m_Message.From.Count) values.Add(("From", m_Message.From[0].DisplayName));
                     string fieldName = "To";
-                    foreach (var to1 in m_Message.To)
+                    foreach (var recipient in m_Message.To)
                     {
-                        values.Add((fieldName, to1.DisplayName));
+                        values.Add((fieldName, recipient.DisplayName));
                         fieldName = "   ";
                     }
                     values.Add(("Subject", m_Message.Subject));
