@@ -108,9 +108,9 @@ namespace MetaServer.Actions.Actions {
                                 if (actionSettings.TypeId == m_ImportedFileActionId)
                                     continue;
 
-                                int count2 = queuesCounter.TryGetValue(actionSettings.TypeId, out int value2) ? value2 : 0;
+                                int actionCount = queuesCounter.TryGetValue(actionSettings.TypeId, out int queued) ? queued : 0;
 
-                                counters.Actions.Add(actionSettings.Label, count2);
+                                counters.Actions.Add(actionSettings.Label, actionCount);
 
                                 // Per-role counts are keyed by the action's TypeId, so role keys
                                 // from the first loop must be action type ids.
