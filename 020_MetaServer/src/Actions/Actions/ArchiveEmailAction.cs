@@ -100,11 +100,11 @@ namespace MetaServer.Actions.Actions
             if (DateTime.MinValue != setInfo.Id)
             {
                 string sync = Path.Combine(setdir, "Set");
-                string docid = Path.Combine(sync, Document.Id.ToString("yyyy-MM-dd HH-mm-ss-fff", CultureInfo.InvariantCulture) + ".DocProcessed");
+                string docProcessedFileName = Path.Combine(sync, Document.Id.ToString("yyyy-MM-dd HH-mm-ss-fff", CultureInfo.InvariantCulture) + ".DocProcessed");
                 int setFilesCount = Directory.GetFiles(sync, "*.DocProcessed").Length;
                 // This document's marker may not be written yet, so it is counted here; for
                 // example 2 files plus this one equals a header count of 3.
-                if (!File.Exists(docid))
+                if (!File.Exists(docProcessedFileName))
                 {
                     setFilesCount++;
                 }
@@ -120,7 +120,7 @@ namespace MetaServer.Actions.Actions
                 foreach (string fileName in Directory.GetFiles(sync, "*.DocProcessed"))
                 {
                     // Empty marker files are skipped as they hold no validation result.
-                    if (fileName != docid && 0 < new FileInfo(fileName).Length)
+                    if (fileName != docProcessedFileName && 0 < new FileInfo(fileName).Length)
                     {
                         DocProcessed docProcessed = TextDeserializer.FromFile<DocProcessed>(fileName);
                         if ((ValidatedType.Deleted == docProcessed.ValidatedAs) || (ValidatedType.InvalidFile == docProcessed.ValidatedAs))
