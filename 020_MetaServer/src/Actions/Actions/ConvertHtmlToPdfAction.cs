@@ -171,12 +171,11 @@ namespace MetaServer.Actions.Actions
 		}
 		ImgConverter GetImgConverter(ConvertHtmlToPdfSettings settings)
 		{
-			ImgConverter imgConverter = new ImgConverter(
+			return new ImgConverter(
 			                                             762, 0)
 			                            {
 				                            JavaScriptEnabled = true
 			                            };
-			return imgConverter;
 		}
 		static PdfConverter GetUrlPdfConverter(ConvertHtmlToPdfSettings settings, int imageHeight)
 		{
