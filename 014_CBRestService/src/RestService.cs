@@ -68,7 +68,7 @@ namespace CB_RestService {
                                                   .Replace( "/DorreNia/MetaServer/Services/ServerInfoService/", "/" ) )
                                             .ToList();
                 discoveryClient.Close();
-                return urls.Where( serverUrl => 1 == MetaServerRestApiVersion( serverUrl + "DorreNia/MetaServer/Services/" ) )
+                return urls.Where( serverUrl => ExpectedMSRestApiVersion == MetaServerRestApiVersion( serverUrl + "DorreNia/MetaServer/Services/" ) )
                             .ToArray();
             }
         }
@@ -189,10 +189,10 @@ namespace CB_RestService {
             get {
                 // DORRENIA_DRIVE stands in for the C: drive as it does for the server (ProgramData below it)
                 string drive = Environment.GetEnvironmentVariable( "DORRENIA_DRIVE" );
-                string sFileName = Path.Combine( null == drive ? Environment.GetFolderPath( Environment.SpecialFolder.CommonApplicationData ) : Path.Combine( drive, "ProgramData" ),
+                string settingsDirectory = Path.Combine( null == drive ? Environment.GetFolderPath( Environment.SpecialFolder.CommonApplicationData ) : Path.Combine( drive, "ProgramData" ),
                     "DorreNia\\Programs\\RestService" );
-                Directory.CreateDirectory( sFileName );
-                return Path.Combine( sFileName, "RestService.CBMSRSSettings" );
+                Directory.CreateDirectory( settingsDirectory );
+                return Path.Combine( settingsDirectory, "RestService.CBMSRSSettings" );
             }
         }
 
