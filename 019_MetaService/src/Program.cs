@@ -50,7 +50,7 @@ namespace MetaService
     {
       try
       {
-        Environment.ExitCode = 0;
+        Environment.ExitCode = (int)ExitCode.Success;
 
         // With no arguments the process runs as the service itself rather than as the controller.
         if (args.Length == 0)
