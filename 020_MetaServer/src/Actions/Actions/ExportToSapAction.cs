@@ -42,7 +42,7 @@ namespace MetaServer.Actions.Actions
 
 			// FileSource 8192 takes the processed file. Any other value takes the first TIFF among
 			// the alternate formats.
-			if (settings.FileSource == 8192)
+			if (settings.FileSource == ExportFileSource.PDF)
 				fileName = Path.Combine(base.DocumentProcessedDirectory, diskFile.ProcessedFileName);
 			else
 			{
