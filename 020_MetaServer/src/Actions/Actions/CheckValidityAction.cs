@@ -149,7 +149,7 @@ namespace MetaServer.Actions.Actions
 					}
 				}
 
-				validatedAs = 1;
+				validatedAs = (int)Validated.ValidatedType.Valid;
 
 				// The next action's settings receive the results; its bool array has one false per
 				// enabled field.
