@@ -33,7 +33,7 @@ namespace MetaServer.Actions.Actions
                 EvaluateFileNames(files);
 
                 Log log = new(Log.DirectoryName(wsettings.Log, nameof(MetaServer)), Label);
-                Exception e = null;
+                Exception firstException = null;
                 var i = 0;
                 // Up to five attempts are made. The first failure is kept, and if the fifth
                 // attempt also fails, that first exception is thrown rather than the latest one.
@@ -50,10 +50,10 @@ namespace MetaServer.Actions.Actions
                         // failure.
                         if (0 == i)
                             // Save first exception.
-                            e = ex;
+                            firstException = ex;
                         else if (4 == i)
                             // Throw first exception.
-                            throw e;
+                            throw firstException;
                         i++;
                         log.Write(string.Format("PutException_{0}", i), ex);
                         // Only closed connections and status 429, 500, 502, 503 or 504 are
@@ -98,19 +98,19 @@ namespace MetaServer.Actions.Actions
         /// </summary>
         private void EvaluateFileNames(IEnumerable<SelectedFile> selectedFiles)
         {
-            EvaluateFileFileName e = new EvaluateFileFileName(["", "SoFN", "", "FTEx"], EvaluateText.SyntaxType.UnixPath);
+            EvaluateFileFileName evaluateFileName = new EvaluateFileFileName(["", "SoFN", "", "FTEx"], EvaluateText.SyntaxType.UnixPath);
             foreach (SelectedFile sf in selectedFiles)
             {
-                string a;
+                string exportPath;
                 try
                 {
                     // Backslashes become forward slashes and leading or trailing slashes are
                     // removed. So "\sub\name.pdf" ends up as "sub/name.pdf".
-                    a = e.Evaluate(ServerInfo, Document, sf, 1, sf.MimeTypeExtension)
-                        .Text(e.Syntax, "", "", " ").Replace('\\', '/').Trim(['/']);
+                    exportPath = evaluateFileName.Evaluate(ServerInfo, Document, sf, 1, sf.MimeTypeExtension)
+                        .Text(evaluateFileName.Syntax, "", "", " ").Replace('\\', '/').Trim(['/']);
                     // An empty result is turned into an exception so it is reported as an invalid
                     // name below.
-                    if (string.IsNullOrEmpty(a))
+                    if (string.IsNullOrEmpty(exportPath))
                         throw new Exception("No export file name defined.");
                 }
                 catch (Exception ex)
@@ -120,9 +120,9 @@ namespace MetaServer.Actions.Actions
 
                 // For "sub/name.pdf" the parts are the directory "sub", the name "name" and the
                 // extension ".pdf".
-                sf.ExportDirectory = Path.GetDirectoryName(a);
-                sf.ExportFileName = Path.GetFileNameWithoutExtension(a);
-                sf.ExportExtension = Path.GetExtension(a);
+                sf.ExportDirectory = Path.GetDirectoryName(exportPath);
+                sf.ExportFileName = Path.GetFileNameWithoutExtension(exportPath);
+                sf.ExportExtension = Path.GetExtension(exportPath);
             }
         }
 
@@ -137,7 +137,7 @@ namespace MetaServer.Actions.Actions
 
             log.Write("Put", [settings.Url,
                 "Fields:", string.Join("\r\n", mappedValues.Select(kvp => "    " + kvp.Key + "=" + kvp.Value)),
-                "Files:", string.Join("\r\n", publishedFiles.Select(kvp => "    " + kvp[1] + "=" + kvp[2]))]);
+                "Files:", string.Join("\r\n", publishedFiles.Select(publishedFile => "    " + publishedFile[1] + "=" + publishedFile[2]))]);
 
             // A fresh GUID without hyphens serves as the multipart boundary, so it cannot clash
             // with an earlier request.
