@@ -123,10 +123,9 @@ namespace MetaServer.Actions.Actions
 
 		private MailMessage PrepareMessage()
 		{
-			DateTime t = DateTime.Now;
 			var message = new MailMessage
 			{
-				Date = new MailDateTime(t),
+				Date = new MailDateTime(DateTime.Now),
 				From = new MailAddressCollection { new MailAddress(m_Settings.From, m_Settings.FromName) },
 				To = new MailAddressCollection(),
 				Subject = Document.ErrorMessage.Replace("\r\n", "\n").Replace("\r", "\n").Replace("\n", " ")
@@ -260,10 +259,9 @@ namespace MetaServer.Actions.Actions
 			if (!settings.Enabled)
 				return;
 
-			DateTime t = DateTime.Now;
 			var message = new MailMessage
 			{
-				Date = new MailDateTime(t),
+				Date = new MailDateTime(DateTime.Now),
 				From = new MailAddressCollection { new MailAddress(settings.From, settings.FromName) },
 				Subject = new EvaluateTask(settings.Subject, EvaluateText.SyntaxType.Text).Evaluate(serverInfo, task).Text()
 			};
@@ -300,10 +298,9 @@ namespace MetaServer.Actions.Actions
 			if (!settings.Enabled)
 				return;
 
-			DateTime t = DateTime.Now;
 			var message = new MailMessage
 			{
-				Date = new MailDateTime(t),
+				Date = new MailDateTime(DateTime.Now),
 				From = new MailAddressCollection { new MailAddress(settings.From, settings.FromName) },
 				Subject = $"RenneTra: {Environment.MsEnvironment.ComputerName}: {exc.Message}".Replace("\r\n", "\n").Replace("\r", "\n").Replace("\n", " ")
 			};
