@@ -91,8 +91,8 @@ namespace MetaServer.Actions.Actions
           }
 
           int len = ConvertToSearchableWorker.PageJob.JobActionTempDirectoryMaxLength(DocumentActionTempDirectory);
-          EvlaNia.Actions.EditVrs.PathLinker p = new EvlaNia.Actions.EditVrs.PathLinker(false, DocumentActionTempDirectory);
-          string jobActionTempDirectory = p.GetShortTempDirectory(len);
+          EvlaNia.Actions.EditVrs.PathLinker pathLinker = new EvlaNia.Actions.EditVrs.PathLinker(false, DocumentActionTempDirectory);
+          string jobActionTempDirectory = pathLinker.GetShortTempDirectory(len);
 
           // Parallel mode needs the internet engine and at least 2 threads. With 1 thread or a
           // local engine, pages are converted one at a time inside AssemblePdfPages.
@@ -113,7 +113,7 @@ namespace MetaServer.Actions.Actions
             LogVrs = Document.WorkflowDefinition.LogVrs,
             ReportProgress = ReportProgress,
             ServerActionInfo = serverActionInfo,
-            PathLinker = p,
+            PathLinker = pathLinker,
           };
         }
 
