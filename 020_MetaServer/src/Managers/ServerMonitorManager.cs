@@ -39,22 +39,22 @@ namespace MetaServer.Managers
             lock(this)
             { 
                 //Get CPU usage
-                ManagementObjectSearcher mosCPU1 = new ManagementObjectSearcher("select PercentProcessorTime from Win32_PerfFormattedData_PerfOS_Processor where Name='_Total'");
-                Int32 cpu = Convert.ToInt32(mosCPU1.Get().Cast<ManagementObject>().First().Properties["PercentProcessorTime"].Value);
+                ManagementObjectSearcher cpuSearcher = new ManagementObjectSearcher("select PercentProcessorTime from Win32_PerfFormattedData_PerfOS_Processor where Name='_Total'");
+                Int32 cpu = Convert.ToInt32(cpuSearcher.Get().Cast<ManagementObject>().First().Properties["PercentProcessorTime"].Value);
 
                 //Get RAM usage
                 int memory = 0;
-                ManagementObjectSearcher mosRAM1 = new ManagementObjectSearcher("select * from Win32_OperatingSystem");
-                var Ram = mosRAM1.Get().Cast<ManagementObject>().Select(properties =>
+                ManagementObjectSearcher memorySearcher = new ManagementObjectSearcher("select * from Win32_OperatingSystem");
+                var ram = memorySearcher.Get().Cast<ManagementObject>().Select(properties =>
                                           new
                                           {
                                               FreePhysicalMemory = double.Parse(properties["FreePhysicalMemory"].ToString()),
                                               TotalVisibleMemorySize = double.Parse(properties["TotalVisibleMemorySize"].ToString()),
                                           }).FirstOrDefault();
-                if (Ram != null)
+                if (ram != null)
                 {
                     // Example: total 16,000,000 KB and free 4,000,000 KB gives 75.
-                    memory = Convert.ToInt32((((Ram.TotalVisibleMemorySize - Ram.FreePhysicalMemory) / Ram.TotalVisibleMemorySize) * 100));
+                    memory = Convert.ToInt32((((ram.TotalVisibleMemorySize - ram.FreePhysicalMemory) / ram.TotalVisibleMemorySize) * 100));
                 }
 
                 //Get Disk usage
