@@ -1865,16 +1865,16 @@ namespace MetaServer.Managers
 
             int count = 0;
             int copyCount = 0;
-            foreach (string dir0 in Directory.EnumerateDirectories(directory, "????", SearchOption.TopDirectoryOnly))
+            foreach (string yearDirectory in Directory.EnumerateDirectories(directory, "????", SearchOption.TopDirectoryOnly))
             {
-                foreach (string dir1 in Directory.EnumerateDirectories(dir0, "??.??", SearchOption.TopDirectoryOnly))
+                foreach (string dayDirectory in Directory.EnumerateDirectories(yearDirectory, "??.??", SearchOption.TopDirectoryOnly))
                 {
-                    foreach (string dir2 in Directory.EnumerateDirectories(dir1, "??.??.??.???", SearchOption.TopDirectoryOnly))
+                    foreach (string timeDirectory in Directory.EnumerateDirectories(dayDirectory, "??.??.??.???", SearchOption.TopDirectoryOnly))
                     {
                         if (count >= documentIndex)
                         {
-                            string destination = newDrive + dir2.Substring(oldDrive.Length);
-                            Utilities.CopyDirectory(dir2, destination);
+                            string destination = newDrive + timeDirectory.Substring(oldDrive.Length);
+                            Utilities.CopyDirectory(timeDirectory, destination);
                             if (++copyCount >= documentCount)
                             {
                                 return copyCount;
