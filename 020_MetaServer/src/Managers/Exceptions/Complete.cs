@@ -207,7 +207,7 @@ namespace MetaServer.Actions.Actions
         internal override int ApplyAction(ref int validatedAs, ref int[] selectedAttachmentIndexes,
             ref string[] selectedLinks, ref int delaySeconds)
         {
-            EvlaNia.Actions.ApplySeparation.ApplySeparationSettings Settings =
+            EvlaNia.Actions.ApplySeparation.ApplySeparationSettings settings =
                 (EvlaNia.Actions.ApplySeparation.ApplySeparationSettings)ActionSettings;
 
             // With no disk file there is nothing to split, and no set header is saved.
@@ -218,10 +218,10 @@ namespace MetaServer.Actions.Actions
 
                 EvlaNia.Document.SeparateDocuments separateDocs =
                     Managers.DocumentManager.Instance.SeparateDocuments(Document.Id);
-                Settings.Apply(DocumentActionTempDirectory, Document.StringId, sourceFileName,
+                settings.Apply(DocumentActionTempDirectory, Document.StringId, sourceFileName,
                     FileNameMask, separateDocs, ReportProgress);
 
-                string setId = string.Empty;
+                string setHeaderDirectory = string.Empty;
                 int documentCount = separateDocs.Documents.Length;
                 SetHeader setHeader = new SetHeader(true);
                 DateTime lastDocumentId = Document.Id;
@@ -316,11 +316,11 @@ namespace MetaServer.Actions.Actions
                         Managers.QueueProgress.QueueStatus.Running, "Document " + document.ShortStringId);
 
                     // The set folder is saved once, after the first document exists, and the
-                    // header is written there after the loop. If no document is created, setId
-                    // stays empty.
+                    // header is written there after the loop. If no document is created,
+                    // setHeaderDirectory stays empty.
                     if (0 == documentIndex)
                     {
-                        setId = System.IO.Path.Combine(DocumentManager.SaveSetDocument(Document), "Set");
+                        setHeaderDirectory = System.IO.Path.Combine(DocumentManager.SaveSetDocument(Document), "Set");
                     }
 
                     // Create / Append To Training Folder
@@ -361,7 +361,7 @@ namespace MetaServer.Actions.Actions
                 }
 
                 setHeader.DocumentCount = documentCount;
-                DocumentManager.SaveSetHeader(setId, setHeader);
+                DocumentManager.SaveSetHeader(setHeaderDirectory, setHeader);
             }
 
             return 1;
@@ -429,7 +429,7 @@ namespace MetaServer.Actions.Actions
         internal override int ApplyAction(ref int validatedAs, ref int[] selectedAttachmentIndexes,
             ref string[] selectedLinks, ref int delaySeconds)
         {
-            EvlaNia.Actions.EditRedact.EditRedactSettings Settings =
+            EvlaNia.Actions.EditRedact.EditRedactSettings settings =
                 (EvlaNia.Actions.EditRedact.EditRedactSettings)ActionSettings;
 
             if (0 != Document.DiskDocument.DiskFiles.Length)
@@ -437,7 +437,7 @@ namespace MetaServer.Actions.Actions
                 EvlaNia.Document.DiskFile processedFile = Document.DiskDocument.DiskFiles[0];
                 string fileName = System.IO.Path.Combine(DocumentProcessedDirectory, processedFile.ProcessedFileName);
                 // Throws KeyNotFoundException if the document lacks the configured field.
-                EvlaNia.Document.FieldValue documentFieldValue = Document.FieldValues[Settings.FieldId];
+                EvlaNia.Document.FieldValue documentFieldValue = Document.FieldValues[settings.FieldId];
 
                 List<System.Drawing.RectangleF> rectangleList = new List<System.Drawing.RectangleF>();
                 List<int> pageIndexes = new List<int>();
@@ -456,7 +456,7 @@ namespace MetaServer.Actions.Actions
                     }
                 }
 
-                Settings.Apply(DocumentActionTempDirectory, Document.StringId, Document.JpegQuality,
+                settings.Apply(DocumentActionTempDirectory, Document.StringId, Document.JpegQuality,
                     rectangleList.ToArray(), pageIndexes.ToArray(), fileName, ReportProgress);
             }
 
