@@ -105,13 +105,13 @@ namespace EvlaNia.MetaServer
 				bool changed = false;
 				using (StreamReader reader2 = CsvParser.ParseHeadAndTail(DatabaseFileName, out char delimiter2, out string lineSeparator2, out bool missingLastSeparator2, out string[] fieldNames2))
 				{
-					using (Stream writer = new FileStream(tempFileName, FileMode.Create))
+					using (Stream stream = new FileStream(tempFileName, FileMode.Create))
 					{
-						using (StreamWriter writer2 = new StreamWriter(writer, Encoding.UTF8))
+						using (StreamWriter writer = new StreamWriter(stream, Encoding.UTF8))
 						{
 							// Writes delimiterAsString from the first pass; delimiter2 from the
 							// second pass is only used for quoting.
-							writer2.WriteLine(string.Join(delimiterAsString, fieldNames2.Select(value => Quote(value, delimiter2))));
+							writer.WriteLine(string.Join(delimiterAsString, fieldNames2.Select(value => Quote(value, delimiter2))));
 							foreach (List<string> line2 in CsvParser.Parse(reader2, delimiter2, '\"', fieldNames2.Length, true))
 							{
 								string value = ((fieldIndex < line2.Count) ? line2[fieldIndex] : "");
@@ -125,7 +125,7 @@ namespace EvlaNia.MetaServer
 										continue;
 									}
 								}
-								writer2.WriteLine(string.Join(delimiterAsString, line2.Select(value2 => Quote(value2, delimiter2))));
+								writer.WriteLine(string.Join(delimiterAsString, line2.Select(value2 => Quote(value2, delimiter2))));
 							}
 						}	
 					}						
@@ -161,11 +161,11 @@ namespace EvlaNia.MetaServer
 						throw new Exception(string.Format("Field {1} not found in database {0}", Path.GetFileNameWithoutExtension(DatabaseFileName), fieldName));
 					}
 					
-					using (Stream writer = new FileStream(tempFileName, FileMode.Create))
+					using (Stream stream = new FileStream(tempFileName, FileMode.Create))
 					{
-						using (StreamWriter writer2 = new StreamWriter(writer, Encoding.UTF8))
+						using (StreamWriter writer = new StreamWriter(stream, Encoding.UTF8))
 						{
-							writer2.WriteLine(string.Join(delimiterAsString, fieldNames.Select(value => Quote(value, delimiter))));
+							writer.WriteLine(string.Join(delimiterAsString, fieldNames.Select(value => Quote(value, delimiter))));
 							foreach (List<string> line in CsvParser.Parse(reader, delimiter, '\"', fieldNames.Length, true))
 							{
 								// A record too short to reach the field matches only if the values
@@ -177,7 +177,7 @@ namespace EvlaNia.MetaServer
 								}
 								else
 								{
-									writer2.WriteLine(string.Join(delimiterAsString, line.Select(value2 => Quote(value2, delimiter))));
+									writer.WriteLine(string.Join(delimiterAsString, line.Select(value2 => Quote(value2, delimiter))));
 								}
 							}
 						}
@@ -214,11 +214,11 @@ namespace EvlaNia.MetaServer
 						throw new Exception(string.Format("Field {1} not found in database {0}", Path.GetFileNameWithoutExtension(DatabaseFileName), fieldName));
 					}
 
-					using (Stream writer = new FileStream(tempFileName, FileMode.Create))
+					using (Stream stream = new FileStream(tempFileName, FileMode.Create))
 					{
-						using (StreamWriter writer2 = new StreamWriter(writer, Encoding.UTF8))
+						using (StreamWriter writer = new StreamWriter(stream, Encoding.UTF8))
 						{
-							writer2.WriteLine(string.Join(delimiterAsString, fieldNames.Select(value => Quote(value, delimiter))));
+							writer.WriteLine(string.Join(delimiterAsString, fieldNames.Select(value => Quote(value, delimiter))));
 							foreach (List<string> line in CsvParser.Parse(reader, delimiter, '\"', fieldNames.Length, true))
 							{
 								if (fieldIndex < line.Count)
@@ -234,7 +234,7 @@ namespace EvlaNia.MetaServer
 										changed = true;
 									}
 								}
-								writer2.WriteLine(string.Join(delimiterAsString, line.Select(value => Quote(value, delimiter))));								
+								writer.WriteLine(string.Join(delimiterAsString, line.Select(value => Quote(value, delimiter))));								
 							}
 						}
 					}
@@ -289,11 +289,11 @@ namespace EvlaNia.MetaServer
 						fieldNames = newFieldNames.ToArray();
 					}
 
-					using (Stream writer = new FileStream(tempFileName, FileMode.Create))
+					using (Stream stream = new FileStream(tempFileName, FileMode.Create))
 					{
-						using (StreamWriter writer2 = new StreamWriter(writer, Encoding.UTF8))
+						using (StreamWriter writer = new StreamWriter(stream, Encoding.UTF8))
 						{
-							writer2.WriteLine(string.Join(delimiterAsString, fieldNames.Select(value => Quote(value, delimiter))));
+							writer.WriteLine(string.Join(delimiterAsString, fieldNames.Select(value => Quote(value, delimiter))));
 							// fieldNames has already grown by one here, but Parse ignores the
 							// count.
 							foreach (List<string> line in CsvParser.Parse(reader, delimiter, '\"', fieldNames.Length, true))
@@ -327,7 +327,7 @@ namespace EvlaNia.MetaServer
 									line[fieldIndex] = targetFieldNewValue;
 									changed = true;
 								}
-								writer2.WriteLine(string.Join(delimiterAsString, line.Select(value => Quote(value, delimiter))));
+								writer.WriteLine(string.Join(delimiterAsString, line.Select(value => Quote(value, delimiter))));
 							}
 						}
 					}
@@ -363,11 +363,11 @@ namespace EvlaNia.MetaServer
 					}
 
 					//First read the records and sort them				
-					using (Stream writer = new FileStream(tempFileName, FileMode.Create))
+					using (Stream stream = new FileStream(tempFileName, FileMode.Create))
 					{
-						using (StreamWriter writer2 = new StreamWriter(writer, Encoding.UTF8))
+						using (StreamWriter writer = new StreamWriter(stream, Encoding.UTF8))
 						{
-							writer2.WriteLine(string.Join(delimiterAsString, fieldNames.Select(value => Quote(value, delimiter))));
+							writer.WriteLine(string.Join(delimiterAsString, fieldNames.Select(value => Quote(value, delimiter))));
 							IEnumerable<List<string>> lines = CsvParser.Parse(reader, delimiter, '\"', fieldNames.Length, true).Cast<List<string>>();
 							IEnumerable<List<string>> orderedLines;
 							if (0 == fieldType) //sorting by Text or Alphanumeric
@@ -384,7 +384,7 @@ namespace EvlaNia.MetaServer
 							}
 							foreach (List<string> line in orderedLines)
 							{
-								writer2.WriteLine(string.Join(delimiterAsString, line.Select(value => Quote(value, delimiter))));
+								writer.WriteLine(string.Join(delimiterAsString, line.Select(value => Quote(value, delimiter))));
 							}							
 						}						
 					}											
