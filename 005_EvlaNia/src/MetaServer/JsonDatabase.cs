@@ -55,9 +55,7 @@ namespace EvlaNia.MetaServer
 
         public static string[] GetJsonFieldNames(string databaseUrl, int timeoutSeconds)
         {
-            var json = LoadJson(databaseUrl, timeoutSeconds);
-
-            return GetJsonFieldNames(json);
+            return GetJsonFieldNames(LoadJson(databaseUrl, timeoutSeconds));
         }
 
         /// <summary>
@@ -82,9 +80,9 @@ namespace EvlaNia.MetaServer
                 foreach (var o in field.Value.Children().Where(ch => ch is JProperty))
                 {
                     var property = (JProperty) o;
-                    var oName = property.Name;
-                    if (!fieldNames.Contains(oName))
-                        fieldNames.Add(oName);
+                    var propertyName = property.Name;
+                    if (!fieldNames.Contains(propertyName))
+                        fieldNames.Add(propertyName);
                 }
             }
 
@@ -95,14 +93,14 @@ namespace EvlaNia.MetaServer
         {
             using (var client = new WebClient())
             {
-                using (var s = client.OpenRead(databaseUrl))
+                using (var stream = client.OpenRead(databaseUrl))
                 {
                     // Converts seconds to milliseconds, for example 30 to 30000. Zero or negative
                     // values pass through unchanged.
-                    s.ReadTimeout = timeout > 0 ? timeout * 1000 : timeout;
-                    using (var r = new StreamReader(s))
+                    stream.ReadTimeout = timeout > 0 ? timeout * 1000 : timeout;
+                    using (var reader = new StreamReader(stream))
                     {
-                        return r.ReadToEnd();
+                        return reader.ReadToEnd();
                     }
                 }
             }
