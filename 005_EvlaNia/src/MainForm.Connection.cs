@@ -298,25 +298,25 @@ namespace EvlaNia {
           int color = 0 < icons[0] && 0 < icons[2] ? (organizer ? 0 : 2) : (0 < icons[0] ? 0 : 2);
           if (0 == icons[0] && 0 == icons[2])
             color = organizer ? (0 < icons[1] ? 1 : 3) : (0 < icons[3] ? 3 : 1);
-          int num = icons[color];
-          if (null == m_OverlayIcon[num])
-            m_OverlayIcon[num] = new Image[4];
-          if (0 < num && null == m_OverlayIcon[num][color])
-            m_OverlayIcon[num][color] = OverlayIcon(num, color);
-          taskbarAssistant.OverlayIcon = m_OverlayIcon[num][color];
+          int count = icons[color];
+          if (null == m_OverlayIcon[count])
+            m_OverlayIcon[count] = new Image[4];
+          if (0 < count && null == m_OverlayIcon[count][color])
+            m_OverlayIcon[count][color] = OverlayIcon(count, color);
+          taskbarAssistant.OverlayIcon = m_OverlayIcon[count][color];
 
           // Run Now
-          WorkflowService.TaskRunNowInfo tri = MetaServer.Server.TaskRunNowInfo(m_ServerUrl);
-          if (string.IsNullOrEmpty(tri.Name))
+          WorkflowService.TaskRunNowInfo runNowInfo = MetaServer.Server.TaskRunNowInfo(m_ServerUrl);
+          if (string.IsNullOrEmpty(runNowInfo.Name))
             txtRunNow.Caption = string.Empty;
           else
-            if (DateTime.MinValue != tri.EndTime)
-            txtRunNow.Caption = "Task:    " + tri.Name + ",    finished " + Utilities.FormatTime(tri.EndTime);
+            if (DateTime.MinValue != runNowInfo.EndTime)
+            txtRunNow.Caption = "Task:    " + runNowInfo.Name + ",    finished " + Utilities.FormatTime(runNowInfo.EndTime);
           else
-            if (DateTime.MinValue != tri.StartTime)
-            txtRunNow.Caption = "Task:    " + tri.Name + ",    started " + Utilities.FormatTime(tri.StartTime);
+            if (DateTime.MinValue != runNowInfo.StartTime)
+            txtRunNow.Caption = "Task:    " + runNowInfo.Name + ",    started " + Utilities.FormatTime(runNowInfo.StartTime);
           else
-            txtRunNow.Caption = "Task:    " + tri.Name + ",    scheduled " + Utilities.FormatTime(tri.ScheduledTime);
+            txtRunNow.Caption = "Task:    " + runNowInfo.Name + ",    scheduled " + Utilities.FormatTime(runNowInfo.ScheduledTime);
 
           timerDbDocCounter.Interval = 1000;
         }
@@ -449,9 +449,9 @@ namespace EvlaNia {
         SaveWindowSettings();
 
         foreach (RibbonPage page in ribbonControl.Pages) {
-          bool tag = m_Mode.Flag == (int)page.Tag;
-          foreach (object o in page.Groups)
-            ((RibbonPageGroup)o).Enabled = tag;
+          bool isModePage = m_Mode.Flag == (int)page.Tag;
+          foreach (RibbonPageGroup group in page.Groups)
+            group.Enabled = isModePage;
         }
 
         foreach (XtraTabPage tabPage in tabMode.TabPages) {
