@@ -55,9 +55,9 @@ namespace EvlaNia
             // m_OverlayIcon is a collection of image sets; null sets and null images inside them
             // are skipped.
             foreach (System.Drawing.Image image in
-                       from a in (from images in m_OverlayIcon where images != null from image in images select new { images, image })
-                       where a.image != null
-                       select a.image)
+                       from images in m_OverlayIcon where images != null from image in images
+                       where image != null
+                       select image)
             {
                 image.Dispose();
             }
