@@ -54,10 +54,10 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
         if (this.m_WorkflowDefinition.Actions[nextAction] is IDescActionSettings definition)
           node[colNextActionDescription] = definition.Description;
         else
-          node[colNextActionDescription] = (object) string.Empty;
+          node[colNextActionDescription] = string.Empty;
       }
       else
-        node[colNextActionDescription] = (object) string.Empty;
+        node[colNextActionDescription] = string.Empty;
     }
 
     /// <summary>
@@ -118,7 +118,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
             // Branches whose label starts with "*" or matches one of these terminal labels,
             // compared in lower case, stay empty. The Contains check keeps an entry from being
             // added twice when a branch is reached from more than one import.
-            if (separated && !links.Contains(num) && !actionLabel.StartsWith("*") && !((IEnumerable<string>) new string[6]
+            if (separated && !links.Contains(num) && !actionLabel.StartsWith("*") && !new string[6]
             {
               "invalid",
               "reject",
@@ -126,7 +126,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
               "delete",
               "file locked",
               "{ default }"
-            }).Contains<string>(actionLabel.ToLower()))
+            }.Contains(actionLabel.ToLower()))
               links.Add(num);
           }
         }
@@ -233,8 +233,8 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
       if (!flag1 & flag)
       {
         int length = actionSettingsArray1.Length;
-        Array.Resize<IActionSettings>(ref actionSettingsArray1, actionSettingsArray1.Length + 1);
-        actionSettingsArray1[length] = (IActionSettings) new OnHoldActionSettings()
+        Array.Resize(ref actionSettingsArray1, actionSettingsArray1.Length + 1);
+        actionSettingsArray1[length] = new OnHoldActionSettings()
         {
           NextActionOffsets = new int[2][]
           {
@@ -275,7 +275,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
           // Validate, ValidateSkipped and DelayedApply. For example, a Validate at 5 becomes
           // CheckValidity at 5, Validate at 6, ValidateSkipped at 7 and DelayedApply at 8.
           actionSettingsArray = WorkflowDefinition.InsertActions(actionSettingsArray, ref num1, 3, true);
-          actionSettingsArray[num1] = (IActionSettings) new ValidateSettings()
+          actionSettingsArray[num1] = new ValidateSettings()
           {
             EditingActionIndex = editingActionIndex,
             ValidationSettings = settings1.ValidationSettings,
@@ -291,7 +291,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
             }
           };
           int num2 = num1 + 1;
-          actionSettingsArray[num2] = (IActionSettings) new ValidateSkippedSettings()
+          actionSettingsArray[num2] = new ValidateSkippedSettings()
           {
             EditingActionIndex = editingActionIndex,
             ValidationSettings = settings1.ValidationSettings,
@@ -307,7 +307,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
             }
           };
           int num3 = num2 + 1;
-          actionSettingsArray[num3] = (IActionSettings) new DelayedApplySettings()
+          actionSettingsArray[num3] = new DelayedApplySettings()
           {
             EditingActionIndex = editingActionIndex,
             ValidationSettings = settings1.ValidationSettings,
@@ -322,7 +322,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
               WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[index1], 6, num3 - index1)
             }
           };
-          actionSettingsArray[index1] = (IActionSettings) new CheckValiditySettings()
+          actionSettingsArray[index1] = new CheckValiditySettings()
           {
             EditingActionIndex = editingActionIndex,
             ValidationSettings = settings1.ValidationSettings,
@@ -340,7 +340,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
           // Same four-action expansion as for Validate, with Preorganize in front and
           // OrganizeSkipped in place of ValidateSkipped.
           actionSettingsArray = WorkflowDefinition.InsertActions(actionSettingsArray, ref num4, 3, true);
-          actionSettingsArray[num4] = (IActionSettings) new OrganizeSettings()
+          actionSettingsArray[num4] = new OrganizeSettings()
           {
             EditingActionIndex = editingActionIndex,
             ValidationSettings = settings2.ValidationSettings,
@@ -356,7 +356,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
             }
           };
           int num5 = num4 + 1;
-          actionSettingsArray[num5] = (IActionSettings) new OrganizeSkippedSettings()
+          actionSettingsArray[num5] = new OrganizeSkippedSettings()
           {
             EditingActionIndex = editingActionIndex,
             ValidationSettings = settings2.ValidationSettings,
@@ -372,7 +372,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
             }
           };
           int num6 = num5 + 1;
-          actionSettingsArray[num6] = (IActionSettings) new DelayedApplySettings()
+          actionSettingsArray[num6] = new DelayedApplySettings()
           {
             EditingActionIndex = editingActionIndex,
             ValidationSettings = settings2.ValidationSettings,
@@ -387,7 +387,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
               WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[index1], 6, num6 - index1)
             }
           };
-          actionSettingsArray[index1] = (IActionSettings) new PreorganizeSettings()
+          actionSettingsArray[index1] = new PreorganizeSettings()
           {
             EditingActionIndex = editingActionIndex,
             ValidationSettings = settings2.ValidationSettings,
@@ -410,7 +410,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
           // then points to Preprocess, and Preprocess inherits the original branches re-based by
           // one.
           actionSettingsArray = WorkflowDefinition.InsertActions(actionSettingsArray, ref num7, 1, false);
-          actionSettingsArray[num7] = (IActionSettings) new PreprocessSettings()
+          actionSettingsArray[num7] = new PreprocessSettings()
           {
             EditingActionIndex = editingActionIndex,
             Passwords = settings3.Passwords,
@@ -432,7 +432,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
               WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[index1], 3, num7 - index1)
             }
           };
-          ((IActionSettings) settings3).NextActionOffsets[1] = new int[1]{ 1 };
+          settings3.NextActionOffsets[1] = new int[1]{ 1 };
         }
         else if (actionSettingsArray[index1] is OnHoldActionSettings action)
         {
@@ -441,7 +441,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
           // The export-to-email settings held by the on-hold action become a real action right
           // after it. The on-hold action leads there only when that export is enabled or creates a
           // file index.
-          actionSettingsArray[num] = (IActionSettings) action.ExportToEmail;
+          actionSettingsArray[num] = action.ExportToEmail;
           actionSettingsArray[num].NextActionOffsets = new int[2][]
           {
             new int[1]{ -num },
@@ -456,8 +456,8 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
       // An error action is always appended last. Every branch of action 0, apart from branch 0, is
       // then pointed at it with an offset equal to its index, since offsets from index 0 are
       // absolute.
-      Array.Resize<IActionSettings>(ref actionSettingsArray, actionSettingsArray.Length + 1);
-      actionSettingsArray[actionSettingsArray.Length - 1] = (IActionSettings) new ErrorSettings()
+      Array.Resize(ref actionSettingsArray, actionSettingsArray.Length + 1);
+      actionSettingsArray[actionSettingsArray.Length - 1] = new ErrorSettings()
       {
         // Generated actions take EditingActionIndex values starting at the length of the edited
         // list, so they never clash with an edited action's index.
@@ -496,8 +496,8 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
       if (flag)
       {
         int length2 = actionSettingsArray.Length;
-        Array.Resize<IActionSettings>(ref actionSettingsArray, actionSettingsArray.Length + 3);
-        actionSettingsArray[length2] = (IActionSettings) new DistributeSettings()
+        Array.Resize(ref actionSettingsArray, actionSettingsArray.Length + 3);
+        actionSettingsArray[length2] = new DistributeSettings()
         {
           IfEmail = true,
           EditingActionIndex = length1++,
@@ -529,7 +529,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
           }
         }
         int length3 = length2 + 1;
-        actionSettingsArray[length3] = (IActionSettings) new ArchiveEmailSettings()
+        actionSettingsArray[length3] = new ArchiveEmailSettings()
         {
           EditingActionIndex = length1++,
           NextActionOffsets = new int[2][]
@@ -545,7 +545,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
           new int[1]{ -index },
           Array.Empty<int>()
         };
-        actionSettingsArray[index] = (IActionSettings) webhookSettings;
+        actionSettingsArray[index] = webhookSettings;
       }
       return actionSettingsArray;
     }
@@ -576,7 +576,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
       int nextActionOffsetIndex,
       int offset)
     {
-      return action.NextActionOffsets[nextActionOffsetIndex].Select<int, int>((Func<int, int>) (nextActionOffset => nextActionOffset - offset)).ToArray<int>();
+      return action.NextActionOffsets[nextActionOffsetIndex].Select(nextActionOffset => nextActionOffset - offset).ToArray();
     }
 
     private TreeListNode AppendNewAction(IActionSettings settings, int number)
@@ -588,11 +588,11 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
 
     private void UpdateAction(TreeListNode node, IActionSettings settings, int number)
     {
-      node[this.colNumber] = (object) number;
-      node[this.colAction] = (object) settings;
+      node[this.colNumber] = number;
+      node[this.colAction] = settings;
       // Only the displayed label changes; the settings object keeps its own label.
-      node[this.colLabel] = (object) settings.Label.Replace("Processed Set", "Export Processed Set");
-      node[this.colSettings] = (object) settings.Settings(this.m_WorkflowDefinition.Fields);
+      node[this.colLabel] = settings.Label.Replace("Processed Set", "Export Processed Set");
+      node[this.colSettings] = settings.Settings(this.m_WorkflowDefinition.Fields);
     }
 
     private void UpdateColors()
@@ -600,16 +600,16 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
       // In edit mode the graph is built from the BeforeGraph copy, so unlinked branches after
       // separation count as routed to on-hold. Tag 0 marks imports, 2 marks actions in the graph
       // and 1 marks all others. The graph entries are compared with one-based node numbers.
-      List<string> list = WorkflowDefinition.SaveAsGraph(this.m_EditMode ? WorkflowsControl.BeforeGraph(this.m_WorkflowDefinition.Actions) : this.m_WorkflowDefinition.Actions, this.m_EditMode).Split(',').ToList<string>();
+      List<string> list = WorkflowDefinition.SaveAsGraph(this.m_EditMode ? WorkflowsControl.BeforeGraph(this.m_WorkflowDefinition.Actions) : this.m_WorkflowDefinition.Actions, this.m_EditMode).Split(',').ToList();
       for (int index = 0; index < this.lstActions.Nodes.Count; ++index)
       {
         TreeListNode node = this.lstActions.Nodes[index];
         if (node[this.colAction] is IImportActionSettings)
-          node.Tag = (object) 0;
+          node.Tag = 0;
         else if (list.Contains(Convert.ToString(index + 1)))
-          node.Tag = (object) 2;
+          node.Tag = 2;
         else
-          node.Tag = (object) 1;
+          node.Tag = 1;
       }
       this.RefreshWindow();
     }
@@ -651,7 +651,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
         int actionIndex1;
         if (WorkflowActions.HasRepeatInsideRepeat(this.m_WorkflowDefinition.Actions, out fromAction, out actionIndex1))
         {
-          XtraMessageBox.Show((IWin32Window) this, string.Format("Nested repeat actions are not supported.\n\nAction {0} is inside action {1}.", (object) actionIndex1, (object) fromAction), this.Text);
+          XtraMessageBox.Show((IWin32Window) this, string.Format("Nested repeat actions are not supported.\n\nAction {0} is inside action {1}.", actionIndex1, fromAction), this.Text);
         }
         else
         {
@@ -659,7 +659,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
           int actionIndex3;
           if (WorkflowActions.HasSeparateInsideRepeat(this.m_WorkflowDefinition.Actions, out actionIndex2, out actionIndex3))
           {
-            XtraMessageBox.Show((IWin32Window) this, string.Format("Separate actions cannot be placed inside a repeat loop.\n\nAction {0} is inside action {1}.", (object) actionIndex3, (object) actionIndex2), this.Text);
+            XtraMessageBox.Show((IWin32Window) this, string.Format("Separate actions cannot be placed inside a repeat loop.\n\nAction {0} is inside action {1}.", actionIndex3, actionIndex2), this.Text);
           }
           else if (WorkflowActions.HasMultipleSeparators(WorkflowsControl.AfterEditing(this.m_WorkflowDefinition.Actions)))
           {
@@ -718,15 +718,15 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
       {
         {
           "Workflow",
-          (object) workflow
+          workflow
         },
         {
           "PublishingFileName",
-          (object) publishingFileName
+          publishingFileName
         },
         {
           "ExistingDocuments",
-          (object) existingDocuments
+          existingDocuments
         }
       }))
       {
@@ -740,10 +740,10 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
       // when the workflow is not found or sits beyond position 9. The published workflow then goes to the top, so
       // the list never grows past ten.
       this.m_DoNotHandleIndexChangedEvent = true;
-      int index = this.txtWorkflow.Items.IndexOf((object) this.Workflow(workflow.WorkflowId));
+      int index = this.txtWorkflow.Items.IndexOf(this.Workflow(workflow.WorkflowId));
       if (index >= 0 || this.txtWorkflow.Items.Count >= 10)
         ((CollectionBase) this.txtWorkflow.Items).RemoveAt(index >= 0 && 10 > index ? index : 9);
-      this.txtWorkflow.Items.Insert(0, (object) workflow);
+      this.txtWorkflow.Items.Insert(0, workflow);
       this.m_DoNotHandleIndexChangedEvent = false;
     }
 
