@@ -67,23 +67,23 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
     {
       IActionSettings[] actionSettingsArray = workflowActions.DeepCopy<IActionSettings[]>();
       List<int> links = new List<int>();
-      for (int index1 = 0; index1 < actionSettingsArray.Length; ++index1)
+      for (int actionIndex = 0; actionIndex < actionSettingsArray.Length; ++actionIndex)
       {
         // The walk starts only from import actions; actions not reachable from any import are
         // never marked.
-        if (actionSettingsArray[index1] is IImportActionSettings)
-          WorkflowsControl.ParseNextActions(actionSettingsArray, index1, new bool[actionSettingsArray.Length], false, links);
+        if (actionSettingsArray[actionIndex] is IImportActionSettings)
+          WorkflowsControl.ParseNextActions(actionSettingsArray, actionIndex, new bool[actionSettingsArray.Length], false, links);
       }
-      foreach (int num in links)
+      foreach (int link in links)
       {
         // Each entry packs an action index and a branch index as action * 10000 + branch, so
         // action 3, branch 2 is stored as 30002. Decoding assumes no action has 10000 or more
         // branches.
-        int index2 = num / 10000;
-        int index3 = num % 10000;
+        int linkedActionIndex = link / 10000;
+        int branchIndex = link % 10000;
         // Every dangling branch found after a separating step is pointed at the on-hold action, so
         // the graph view shows where those documents would go once published.
-        actionSettingsArray[index2].NextActionOffsets[index3] = WorkflowsControl.OnHoldActionIndex(actionSettingsArray, index2, true);
+        actionSettingsArray[linkedActionIndex].NextActionOffsets[branchIndex] = WorkflowsControl.OnHoldActionIndex(actionSettingsArray, linkedActionIndex, true);
       }
       return actionSettingsArray;
     }
@@ -113,12 +113,12 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
           // the on-hold action itself.
           if (!(actions[actionIndex] is OnHoldActionSettings))
           {
-            int num = actionIndex * 10000 + index;
+            int link = actionIndex * 10000 + index;
             string actionLabel = actions[actionIndex].NextActionLabels[index];
             // Branches whose label starts with "*" or matches one of these terminal labels,
             // compared in lower case, stay empty. The Contains check keeps an entry from being
             // added twice when a branch is reached from more than one import.
-            if (separated && !links.Contains(num) && !actionLabel.StartsWith("*") && !new string[6]
+            if (separated && !links.Contains(link) && !actionLabel.StartsWith("*") && !new string[6]
             {
               "invalid",
               "reject",
@@ -127,13 +127,13 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
               "file locked",
               "{ default }"
             }.Contains(actionLabel.ToLower()))
-              links.Add(num);
+              links.Add(link);
           }
         }
         else
         {
-          foreach (int num in actionOffset)
-            WorkflowsControl.ParseNextActions(actions, actionIndex + num, beenThere, separated, links);
+          foreach (int offset in actionOffset)
+            WorkflowsControl.ParseNextActions(actions, actionIndex + offset, beenThere, separated, links);
         }
       }
     }
@@ -146,95 +146,92 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
     /// </summary>
     private static IActionSettings[] BeforeEditing(IActionSettings[] workflowActions)
     {
-      IActionSettings[] actionSettingsArray1 = workflowActions.DeepCopy<IActionSettings[]>();
-      for (int index = actionSettingsArray1.Length - 1; index > 0; --index)
+      IActionSettings[] actionSettingsArray = workflowActions.DeepCopy<IActionSettings[]>();
+      for (int index = actionSettingsArray.Length - 1; index > 0; --index)
       {
-        IActionSettings actionSettings = actionSettingsArray1[index];
+        IActionSettings actionSettings = actionSettingsArray[index];
         if (actionSettings is ValidateSettings || actionSettings is OrganizeSettings)
         {
-          int[][] nextActionOffsets1 = actionSettings.NextActionOffsets;
+          int[][] nextActionOffsets = actionSettings.NextActionOffsets;
           // Assumes the stored layout built by AfterEditing, where the DelayedApply action sits
           // two places after the Validate or Organize action inside its group. The + 2 below turns
           // the DelayedApply's relative offset into one measured from this action.
-          int[][] nextActionOffsets2 = ((DelayedApplySettings) actionSettingsArray1[index + 2]).NextActionOffsets;
-          for (int nextActionOffsetValue = 3; nextActionOffsetValue <= 6; ++nextActionOffsetValue)
+          int[][] delayedApplyOffsets = ((DelayedApplySettings) actionSettingsArray[index + 2]).NextActionOffsets;
+          for (int branchIndex = 3; branchIndex <= 6; ++branchIndex)
           {
-            if (nextActionOffsets1[nextActionOffsetValue].Length != 0)
+            if (nextActionOffsets[branchIndex].Length != 0)
             {
-              int[] array;
-              if (nextActionOffsets2[nextActionOffsetValue].Length != 0)
-                (array = new int[1])[0] = nextActionOffsets2[nextActionOffsetValue][0] + 2;
-              else
-                array = Array.Empty<int>();
-              nextActionOffsets1[nextActionOffsetValue] = array;
+              nextActionOffsets[branchIndex] = delayedApplyOffsets[branchIndex].Length != 0
+                ? new int[1] { delayedApplyOffsets[branchIndex][0] + 2 }
+                : Array.Empty<int>();
             }
           }
         }
       }
-      bool flag = false;
-      for (int index = actionSettingsArray1.Length - 1; index > 0; --index)
+      bool hasSeparation = false;
+      for (int index = actionSettingsArray.Length - 1; index > 0; --index)
       {
-        IActionSettings action = actionSettingsArray1[index];
-        if (action is CheckValiditySettings && actionSettingsArray1[index + 1] is ValidateSettings)
+        IActionSettings action = actionSettingsArray[index];
+        if (action is CheckValiditySettings && actionSettingsArray[index + 1] is ValidateSettings)
         {
           // The check step's branch 2 points at the Validate or Organize action that follows.
           // Moving it into branch 1 before deleting the check step keeps that link; DeleteAction
           // is expected to re-aim offsets across the gap.
           action.NextActionOffsets[1] = action.NextActionOffsets[2];
-          actionSettingsArray1 = WorkflowDefinition.DeleteAction(actionSettingsArray1, index);
+          actionSettingsArray = WorkflowDefinition.DeleteAction(actionSettingsArray, index);
         }
-        else if (action is PreorganizeSettings && actionSettingsArray1[index + 1] is OrganizeSettings)
+        else if (action is PreorganizeSettings && actionSettingsArray[index + 1] is OrganizeSettings)
         {
           action.NextActionOffsets[1] = action.NextActionOffsets[2];
-          actionSettingsArray1 = WorkflowDefinition.DeleteAction(actionSettingsArray1, index);
+          actionSettingsArray = WorkflowDefinition.DeleteAction(actionSettingsArray, index);
         }
         else if (action is ValidateSkippedSettings || action is OrganizeSkippedSettings || action is DelayedApplySettings || action is PreprocessSettings)
         {
-          actionSettingsArray1 = WorkflowDefinition.DeleteAction(actionSettingsArray1, index);
+          actionSettingsArray = WorkflowDefinition.DeleteAction(actionSettingsArray, index);
         }
         else
         {
           // Records whether any separating step remains, which decides below whether an on-hold
           // action has to be added.
           if (action is ApplySeparationSettings || action is SeparateAndClassifySettings || action is SeparateDocumentSettings || action is OrganizeSettings)
-            flag = true;
+            hasSeparation = true;
         }
       }
-      for (int index = actionSettingsArray1.Length - 1; index > 0; --index)
+      for (int index = actionSettingsArray.Length - 1; index > 0; --index)
       {
-        IActionSettings action = actionSettingsArray1[index];
+        IActionSettings action = actionSettingsArray[index];
         // These actions are appended by AfterEditing on every publish, so they are removed here
         // and never shown for editing.
         if (action is ArchiveEmailSettings || action is DistributeSettings distributeSettings && distributeSettings.IfEmail || action is WebhookSettings || action is ErrorSettings)
-          actionSettingsArray1 = WorkflowDefinition.RemoveAction(actionSettingsArray1, index);
+          actionSettingsArray = WorkflowDefinition.RemoveAction(actionSettingsArray, index);
       }
-      bool flag1 = false;
+      bool hasOnHoldAction = false;
       // Starts at Length - 2 and stops at the first on-hold action found, so only one on-hold
       // action takes over an export-to-email action.
-      for (int index = actionSettingsArray1.Length - 2; index > 0; --index)
+      for (int index = actionSettingsArray.Length - 2; index > 0; --index)
       {
-        if (actionSettingsArray1[index] is OnHoldActionSettings onHoldActionSettings)
+        if (actionSettingsArray[index] is OnHoldActionSettings onHoldActionSettings)
         {
-          flag1 = true;
+          hasOnHoldAction = true;
           // When no export-to-email action follows, a fresh settings object is attached so that
           // ExportToEmail is never null in the editor.
-          if (index + 1 >= actionSettingsArray1.Length || !(actionSettingsArray1[index + 1] is ExportToEmailSettings actionSettings))
+          if (index + 1 >= actionSettingsArray.Length || !(actionSettingsArray[index + 1] is ExportToEmailSettings exportToEmailSettings))
           {
             onHoldActionSettings.ExportToEmail = new ExportToEmailSettings();
             break;
           }
-          onHoldActionSettings.ExportToEmail = actionSettings;
-          actionSettingsArray1 = WorkflowDefinition.RemoveAction(actionSettingsArray1, index + 1);
+          onHoldActionSettings.ExportToEmail = exportToEmailSettings;
+          actionSettingsArray = WorkflowDefinition.RemoveAction(actionSettingsArray, index + 1);
           break;
         }
       }
       // A chain with a separating step but no on-hold action gets one appended at the end. Its
       // branch 0 is -length, which points back to index 0.
-      if (!flag1 & flag)
+      if (!hasOnHoldAction && hasSeparation)
       {
-        int length = actionSettingsArray1.Length;
-        Array.Resize(ref actionSettingsArray1, actionSettingsArray1.Length + 1);
-        actionSettingsArray1[length] = new OnHoldActionSettings()
+        int length = actionSettingsArray.Length;
+        Array.Resize(ref actionSettingsArray, actionSettingsArray.Length + 1);
+        actionSettingsArray[length] = new OnHoldActionSettings()
         {
           NextActionOffsets = new int[2][]
           {
@@ -243,7 +240,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
           }
         };
       }
-      return actionSettingsArray1;
+      return actionSettingsArray;
     }
 
     /// <summary>
@@ -254,7 +251,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
     public static IActionSettings[] AfterEditing(IActionSettings[] workflowActions)
     {
       IActionSettings[] actionSettingsArray = workflowActions.DeepCopy<IActionSettings[]>();
-      int length1 = actionSettingsArray.Length;
+      int nextEditingActionIndex = actionSettingsArray.Length;
       for (int actionIndex = 0; actionIndex < actionSettingsArray.Length; ++actionIndex)
         actionSettingsArray[actionIndex].EditingActionIndex = actionIndex;
       // Removes helper actions left over from an earlier expansion so they are not doubled when
@@ -265,23 +262,23 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
         if (workflowAction is ValidateSkippedSettings || workflowAction is OrganizeSkippedSettings || workflowAction is DelayedApplySettings)
           actionSettingsArray = WorkflowDefinition.DeleteAction(actionSettingsArray, index);
       }
-      for (int index1 = actionSettingsArray.Length - 1; index1 > 0; --index1)
+      for (int actionIndex = actionSettingsArray.Length - 1; actionIndex > 0; --actionIndex)
       {
-        int editingActionIndex = actionSettingsArray[index1].EditingActionIndex;
-        if (actionSettingsArray[index1] is ValidateSettings settings1)
+        int editingActionIndex = actionSettingsArray[actionIndex].EditingActionIndex;
+        if (actionSettingsArray[actionIndex] is ValidateSettings validateSettings)
         {
-          int num1 = index1 + 1;
-          // Opens three slots after index1, so one Validate becomes four actions: CheckValidity,
+          int validateIndex = actionIndex + 1;
+          // Opens three slots after actionIndex, so one Validate becomes four actions: CheckValidity,
           // Validate, ValidateSkipped and DelayedApply. For example, a Validate at 5 becomes
           // CheckValidity at 5, Validate at 6, ValidateSkipped at 7 and DelayedApply at 8.
-          actionSettingsArray = WorkflowDefinition.InsertActions(actionSettingsArray, ref num1, 3, true);
-          actionSettingsArray[num1] = new ValidateSettings()
+          actionSettingsArray = WorkflowDefinition.InsertActions(actionSettingsArray, ref validateIndex, 3, true);
+          actionSettingsArray[validateIndex] = new ValidateSettings()
           {
             EditingActionIndex = editingActionIndex,
-            ValidationSettings = settings1.ValidationSettings,
+            ValidationSettings = validateSettings.ValidationSettings,
             NextActionOffsets = new int[7][]
             {
-              new int[1]{ -num1 },
+              new int[1]{ -validateIndex },
               new int[1],
               new int[1]{ 1 },
               new int[1]{ 2 },
@@ -290,14 +287,14 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
               new int[1]{ 2 }
             }
           };
-          int num2 = num1 + 1;
-          actionSettingsArray[num2] = new ValidateSkippedSettings()
+          int validateSkippedIndex = validateIndex + 1;
+          actionSettingsArray[validateSkippedIndex] = new ValidateSkippedSettings()
           {
             EditingActionIndex = editingActionIndex,
-            ValidationSettings = settings1.ValidationSettings,
+            ValidationSettings = validateSettings.ValidationSettings,
             NextActionOffsets = new int[7][]
             {
-              new int[1]{ -num2 },
+              new int[1]{ -validateSkippedIndex },
               new int[1],
               new int[1],
               new int[1]{ 1 },
@@ -306,47 +303,47 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
               new int[1]{ 1 }
             }
           };
-          int num3 = num2 + 1;
-          actionSettingsArray[num3] = new DelayedApplySettings()
+          int delayedApplyIndex = validateSkippedIndex + 1;
+          actionSettingsArray[delayedApplyIndex] = new DelayedApplySettings()
           {
             EditingActionIndex = editingActionIndex,
-            ValidationSettings = settings1.ValidationSettings,
+            ValidationSettings = validateSettings.ValidationSettings,
             NextActionOffsets = new int[7][]
             {
-              new int[1]{ -num3 },
+              new int[1]{ -delayedApplyIndex },
               new int[1],
               new int[1],
-              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[index1], 3, num3 - index1),
-              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[index1], 4, num3 - index1),
-              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[index1], 5, num3 - index1),
-              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[index1], 6, num3 - index1)
+              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[actionIndex], 3, delayedApplyIndex - actionIndex),
+              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[actionIndex], 4, delayedApplyIndex - actionIndex),
+              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[actionIndex], 5, delayedApplyIndex - actionIndex),
+              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[actionIndex], 6, delayedApplyIndex - actionIndex)
             }
           };
-          actionSettingsArray[index1] = new CheckValiditySettings()
+          actionSettingsArray[actionIndex] = new CheckValiditySettings()
           {
             EditingActionIndex = editingActionIndex,
-            ValidationSettings = settings1.ValidationSettings,
+            ValidationSettings = validateSettings.ValidationSettings,
             NextActionOffsets = new int[3][]
             {
-              new int[1]{ -index1 },
-              actionSettingsArray[index1].NextActionOffsets[3],
+              new int[1]{ -actionIndex },
+              actionSettingsArray[actionIndex].NextActionOffsets[3],
               new int[1]{ 1 }
             }
           };
         }
-        else if (actionSettingsArray[index1] is OrganizeSettings settings2)
+        else if (actionSettingsArray[actionIndex] is OrganizeSettings organizeSettings)
         {
-          int num4 = index1 + 1;
+          int organizeIndex = actionIndex + 1;
           // Same four-action expansion as for Validate, with Preorganize in front and
           // OrganizeSkipped in place of ValidateSkipped.
-          actionSettingsArray = WorkflowDefinition.InsertActions(actionSettingsArray, ref num4, 3, true);
-          actionSettingsArray[num4] = new OrganizeSettings()
+          actionSettingsArray = WorkflowDefinition.InsertActions(actionSettingsArray, ref organizeIndex, 3, true);
+          actionSettingsArray[organizeIndex] = new OrganizeSettings()
           {
             EditingActionIndex = editingActionIndex,
-            ValidationSettings = settings2.ValidationSettings,
+            ValidationSettings = organizeSettings.ValidationSettings,
             NextActionOffsets = new int[7][]
             {
-              new int[1]{ -num4 },
+              new int[1]{ -organizeIndex },
               new int[1],
               new int[1]{ 1 },
               new int[1]{ 2 },
@@ -355,14 +352,14 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
               new int[1]{ 2 }
             }
           };
-          int num5 = num4 + 1;
-          actionSettingsArray[num5] = new OrganizeSkippedSettings()
+          int organizeSkippedIndex = organizeIndex + 1;
+          actionSettingsArray[organizeSkippedIndex] = new OrganizeSkippedSettings()
           {
             EditingActionIndex = editingActionIndex,
-            ValidationSettings = settings2.ValidationSettings,
+            ValidationSettings = organizeSettings.ValidationSettings,
             NextActionOffsets = new int[7][]
             {
-              new int[1]{ -num5 },
+              new int[1]{ -organizeSkippedIndex },
               new int[1],
               new int[1],
               new int[1]{ 1 },
@@ -371,83 +368,83 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
               new int[1]{ 1 }
             }
           };
-          int num6 = num5 + 1;
-          actionSettingsArray[num6] = new DelayedApplySettings()
+          int delayedApplyIndex = organizeSkippedIndex + 1;
+          actionSettingsArray[delayedApplyIndex] = new DelayedApplySettings()
           {
             EditingActionIndex = editingActionIndex,
-            ValidationSettings = settings2.ValidationSettings,
+            ValidationSettings = organizeSettings.ValidationSettings,
             NextActionOffsets = new int[7][]
             {
-              new int[1]{ -num6 },
+              new int[1]{ -delayedApplyIndex },
               new int[1],
               new int[1],
-              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[index1], 3, num6 - index1),
-              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[index1], 4, num6 - index1),
-              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[index1], 5, num6 - index1),
-              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[index1], 6, num6 - index1)
+              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[actionIndex], 3, delayedApplyIndex - actionIndex),
+              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[actionIndex], 4, delayedApplyIndex - actionIndex),
+              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[actionIndex], 5, delayedApplyIndex - actionIndex),
+              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[actionIndex], 6, delayedApplyIndex - actionIndex)
             }
           };
-          actionSettingsArray[index1] = new PreorganizeSettings()
+          actionSettingsArray[actionIndex] = new PreorganizeSettings()
           {
             EditingActionIndex = editingActionIndex,
-            ValidationSettings = settings2.ValidationSettings,
+            ValidationSettings = organizeSettings.ValidationSettings,
             NextActionOffsets = new int[3][]
             {
-              new int[1]{ -index1 },
-              actionSettingsArray[index1].NextActionOffsets[3],
+              new int[1]{ -actionIndex },
+              actionSettingsArray[actionIndex].NextActionOffsets[3],
               new int[1]{ 1 }
             }
           };
         }
-        else if (actionSettingsArray[index1] is ApplySeparationSettings actionSettings)
-          actionSettings.NextActionOffsets[1] = WorkflowsControl.OnHoldActionIndex(actionSettingsArray, index1, true);
-        else if (actionSettingsArray[index1] is IImportActionSettings && !(actionSettingsArray[index1] is ImportFromWorkflowSettings))
+        else if (actionSettingsArray[actionIndex] is ApplySeparationSettings applySeparationSettings)
+          applySeparationSettings.NextActionOffsets[1] = WorkflowsControl.OnHoldActionIndex(actionSettingsArray, actionIndex, true);
+        else if (actionSettingsArray[actionIndex] is IImportActionSettings && !(actionSettingsArray[actionIndex] is ImportFromWorkflowSettings))
         {
-          IImportActionSettings settings3 = (IImportActionSettings) actionSettingsArray[index1];
-          int num7 = index1 + 1;
+          IImportActionSettings importSettings = (IImportActionSettings) actionSettingsArray[actionIndex];
+          int preprocessIndex = actionIndex + 1;
           // Each import, except an import from another workflow, is followed by a Preprocess
           // action that carries over the import's file-handling options. The import's branch 1
           // then points to Preprocess, and Preprocess inherits the original branches re-based by
           // one.
-          actionSettingsArray = WorkflowDefinition.InsertActions(actionSettingsArray, ref num7, 1, false);
-          actionSettingsArray[num7] = new PreprocessSettings()
+          actionSettingsArray = WorkflowDefinition.InsertActions(actionSettingsArray, ref preprocessIndex, 1, false);
+          actionSettingsArray[preprocessIndex] = new PreprocessSettings()
           {
             EditingActionIndex = editingActionIndex,
-            Passwords = settings3.Passwords,
-            ProcessInvalidFiles = (settings3.ForceProcessFiles || settings3.ProcessInvalidFiles),
-            ProcessPasswordProtectedFiles = (settings3.ForceProcessFiles || settings3.ProcessPasswordProtectedFiles),
-            ConvertToImagePdf = settings3.ConvertToImagePdf,
-            ConvertToImagePdfSettings = settings3.ConvertToImagePdfSettings,
-            ImportPageSetupSettings = settings3.ImportPageSetupSettings,
-            RepairPdf = settings3.RepairPdf,
-            NextActionOffsets = 2 == actionSettingsArray[index1].NextActionOffsets.Length ? new int[2][]
+            Passwords = importSettings.Passwords,
+            ProcessInvalidFiles = (importSettings.ForceProcessFiles || importSettings.ProcessInvalidFiles),
+            ProcessPasswordProtectedFiles = (importSettings.ForceProcessFiles || importSettings.ProcessPasswordProtectedFiles),
+            ConvertToImagePdf = importSettings.ConvertToImagePdf,
+            ConvertToImagePdfSettings = importSettings.ConvertToImagePdfSettings,
+            ImportPageSetupSettings = importSettings.ImportPageSetupSettings,
+            RepairPdf = importSettings.RepairPdf,
+            NextActionOffsets = 2 == actionSettingsArray[actionIndex].NextActionOffsets.Length ? new int[2][]
             {
-              new int[1]{ -num7 },
-              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[index1], 1, num7 - index1)
+              new int[1]{ -preprocessIndex },
+              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[actionIndex], 1, preprocessIndex - actionIndex)
             } : new int[4][]
             {
-              new int[1]{ -num7 },
-              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[index1], 1, num7 - index1),
-              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[index1], 2, num7 - index1),
-              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[index1], 3, num7 - index1)
+              new int[1]{ -preprocessIndex },
+              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[actionIndex], 1, preprocessIndex - actionIndex),
+              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[actionIndex], 2, preprocessIndex - actionIndex),
+              WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[actionIndex], 3, preprocessIndex - actionIndex)
             }
           };
-          settings3.NextActionOffsets[1] = new int[1]{ 1 };
+          importSettings.NextActionOffsets[1] = new int[1]{ 1 };
         }
-        else if (actionSettingsArray[index1] is OnHoldActionSettings action)
+        else if (actionSettingsArray[actionIndex] is OnHoldActionSettings onHoldAction)
         {
-          int num = index1 + 1;
-          actionSettingsArray = WorkflowDefinition.InsertActions(actionSettingsArray, ref num, 1, false);
+          int exportToEmailIndex = actionIndex + 1;
+          actionSettingsArray = WorkflowDefinition.InsertActions(actionSettingsArray, ref exportToEmailIndex, 1, false);
           // The export-to-email settings held by the on-hold action become a real action right
           // after it. The on-hold action leads there only when that export is enabled or creates a
           // file index.
-          actionSettingsArray[num] = action.ExportToEmail;
-          actionSettingsArray[num].NextActionOffsets = new int[2][]
+          actionSettingsArray[exportToEmailIndex] = onHoldAction.ExportToEmail;
+          actionSettingsArray[exportToEmailIndex].NextActionOffsets = new int[2][]
           {
-            new int[1]{ -num },
-            WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[index1], 1, num - index1)
+            new int[1]{ -exportToEmailIndex },
+            WorkflowsControl.ShiftNextActionOffset(actionSettingsArray[actionIndex], 1, exportToEmailIndex - actionIndex)
           };
-          action.NextActionOffsets[1] = !action.ExportToEmail.Enabled && !action.ExportToEmail.FileCreateIndex ? Array.Empty<int>() : new int[1]
+          onHoldAction.NextActionOffsets[1] = !onHoldAction.ExportToEmail.Enabled && !onHoldAction.ExportToEmail.FileCreateIndex ? Array.Empty<int>() : new int[1]
           {
             1
           };
@@ -461,7 +458,7 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
       {
         // Generated actions take EditingActionIndex values starting at the length of the edited
         // list, so they never clash with an edited action's index.
-        EditingActionIndex = length1++,
+        EditingActionIndex = nextEditingActionIndex++,
         NextActionOffsets = new int[7][]
         {
           Array.Empty<int>(),
@@ -479,73 +476,73 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
           actionSettingsArray.Length - 1
         };
       WebhookSettings webhookSettings = new WebhookSettings();
-      bool flag = false;
+      bool addEmailDelivery = false;
       // Email delivery actions are appended only when there is an email or web-service import. The
       // first web-service import supplies the webhook settings and ends the search.
       for (int index = 0; index < actionSettingsArray.Length; ++index)
       {
         if (actionSettingsArray[index] is ImportFromWebServiceSettings webServiceSettings)
         {
-          flag = true;
+          addEmailDelivery = true;
           webhookSettings = webServiceSettings.WebhookProcessed;
           break;
         }
         if (actionSettingsArray[index] is ImportEmailSettings)
-          flag = true;
+          addEmailDelivery = true;
       }
-      if (flag)
+      if (addEmailDelivery)
       {
-        int length2 = actionSettingsArray.Length;
+        int distributeIndex = actionSettingsArray.Length;
         Array.Resize(ref actionSettingsArray, actionSettingsArray.Length + 3);
-        actionSettingsArray[length2] = new DistributeSettings()
+        actionSettingsArray[distributeIndex] = new DistributeSettings()
         {
           IfEmail = true,
-          EditingActionIndex = length1++,
+          EditingActionIndex = nextEditingActionIndex++,
           NextActionOffsets = new int[4][]
           {
-            new int[1]{ -length2 },
+            new int[1]{ -distributeIndex },
             new int[1]{ 1 },
             new int[1]{ 2 },
             Array.Empty<int>()
           }
         };
         // In every pre-existing action except email alerts and email archiving, each empty branch
-        // is sent to the new Distribute action. Its offset, Length - index1 - 3, equals length2 -
-        // index1. Branch 0 is always skipped, and branch 1 of a separating step is skipped as
-        // well, since it already points to the on-hold action.
-        for (int index1 = 0; index1 < length2; ++index1)
+        // is sent to the new Distribute action. Its offset, Length - actionIndex - 3, equals
+        // distributeIndex - actionIndex. Branch 0 is always skipped, and branch 1 of a separating
+        // step is skipped as well, since it already points to the on-hold action.
+        for (int actionIndex = 0; actionIndex < distributeIndex; ++actionIndex)
         {
-          IActionSettings workflowAction = actionSettingsArray[index1];
+          IActionSettings workflowAction = actionSettingsArray[actionIndex];
           if (!(workflowAction is EmailAlertSettings) && !(workflowAction is ArchiveEmailSettings))
           {
-            for (int index2 = workflowAction is ApplySeparationSettings ? 2 : 1; index2 < actionSettingsArray[index1].NextActionOffsets.Length; ++index2)
+            for (int branchIndex = workflowAction is ApplySeparationSettings ? 2 : 1; branchIndex < actionSettingsArray[actionIndex].NextActionOffsets.Length; ++branchIndex)
             {
-              if (actionSettingsArray[index1].NextActionOffsets[index2].Length == 0)
-                actionSettingsArray[index1].NextActionOffsets[index2] = new int[1]
+              if (actionSettingsArray[actionIndex].NextActionOffsets[branchIndex].Length == 0)
+                actionSettingsArray[actionIndex].NextActionOffsets[branchIndex] = new int[1]
                 {
-                  actionSettingsArray.Length - index1 - 3
+                  actionSettingsArray.Length - actionIndex - 3
                 };
             }
           }
         }
-        int length3 = length2 + 1;
-        actionSettingsArray[length3] = new ArchiveEmailSettings()
+        int archiveEmailIndex = distributeIndex + 1;
+        actionSettingsArray[archiveEmailIndex] = new ArchiveEmailSettings()
         {
-          EditingActionIndex = length1++,
+          EditingActionIndex = nextEditingActionIndex++,
           NextActionOffsets = new int[2][]
           {
-            new int[1]{ -length3 },
+            new int[1]{ -archiveEmailIndex },
             Array.Empty<int>()
           }
         };
-        int index = length3 + 1;
-        webhookSettings.EditingActionIndex = length1++;
+        int webhookIndex = archiveEmailIndex + 1;
+        webhookSettings.EditingActionIndex = nextEditingActionIndex++;
         webhookSettings.NextActionOffsets = new int[2][]
         {
-          new int[1]{ -index },
+          new int[1]{ -webhookIndex },
           Array.Empty<int>()
         };
-        actionSettingsArray[index] = webhookSettings;
+        actionSettingsArray[webhookIndex] = webhookSettings;
       }
       return actionSettingsArray;
     }
@@ -647,19 +644,19 @@ public partial class WorkflowsControl : XtraUserControl, ITabControl
       }
       else
       {
-        int fromAction;
-        int actionIndex1;
-        if (WorkflowActions.HasRepeatInsideRepeat(this.m_WorkflowDefinition.Actions, out fromAction, out actionIndex1))
+        int repeatActionIndex;
+        int subRepeatActionIndex;
+        if (WorkflowActions.HasRepeatInsideRepeat(this.m_WorkflowDefinition.Actions, out repeatActionIndex, out subRepeatActionIndex))
         {
-          XtraMessageBox.Show((IWin32Window) this, string.Format("Nested repeat actions are not supported.\n\nAction {0} is inside action {1}.", actionIndex1, fromAction), this.Text);
+          XtraMessageBox.Show((IWin32Window) this, string.Format("Nested repeat actions are not supported.\n\nAction {0} is inside action {1}.", subRepeatActionIndex, repeatActionIndex), this.Text);
         }
         else
         {
-          int actionIndex2;
-          int actionIndex3;
-          if (WorkflowActions.HasSeparateInsideRepeat(this.m_WorkflowDefinition.Actions, out actionIndex2, out actionIndex3))
+          int enclosingRepeatActionIndex;
+          int separateActionIndex;
+          if (WorkflowActions.HasSeparateInsideRepeat(this.m_WorkflowDefinition.Actions, out enclosingRepeatActionIndex, out separateActionIndex))
           {
-            XtraMessageBox.Show((IWin32Window) this, string.Format("Separate actions cannot be placed inside a repeat loop.\n\nAction {0} is inside action {1}.", actionIndex3, actionIndex2), this.Text);
+            XtraMessageBox.Show((IWin32Window) this, string.Format("Separate actions cannot be placed inside a repeat loop.\n\nAction {0} is inside action {1}.", separateActionIndex, enclosingRepeatActionIndex), this.Text);
           }
           else if (WorkflowActions.HasMultipleSeparators(WorkflowsControl.AfterEditing(this.m_WorkflowDefinition.Actions)))
           {
