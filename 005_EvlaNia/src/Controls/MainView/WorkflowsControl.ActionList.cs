@@ -135,14 +135,13 @@ namespace EvlaNia.Controls.MainView
         {
           txtWorkflow.Items.Add(new DisplayWorkflow(f));
         }
-        bool empty = false;
+        bool selected = false;
         // One entry is selected outright. With several, selection tries the remembered Id first,
         // then the one saved in the "Main" window settings, then the first enabled workflow. The
-        // "empty" flag is in fact true when something was selected; the view is cleared only when
-        // nothing was.
+        // view is cleared only when nothing was selected.
         if (1 == txtWorkflow.Items.Count)
         {
-          empty = true;
+          selected = true;
           lstWorkflows.EditValue = txtWorkflow.Items[0];
         }
         else if (0 < txtWorkflow.Items.Count)
@@ -164,11 +163,11 @@ namespace EvlaNia.Controls.MainView
 
           if (item != null)
           {
-            empty = true;
+            selected = true;
             lstWorkflows.EditValue = item;
           }
         }
-        if (!empty)
+        if (!selected)
         {
           ClearWorkflow(true, true);
         }
