@@ -8,7 +8,7 @@ namespace EvlaNia.Controls.MainView
 {
   /// <summary>
   /// The ribbon's workflow settings (on/off, description, logging) and the add-action buttons of
-  /// the actions from Apply to MetaServer; the later ones are in WorkflowsControl.5.cs.
+  /// the actions from Apply to MetaServer; the later ones are in WorkflowsControl.ActionList.cs.
   /// </summary>
   public partial class WorkflowsControl
   {

@@ -3,8 +3,8 @@ using DevExpress.XtraBars;
 namespace EvlaNia.Controls.MainView
 {
   /// <summary>
-  /// Add-action buttons whose settings classes (ConvertToPdfASettings, EditDeletePageSettings,
-  /// ImportFromWorkflowSettings) are not written yet.
+  /// Add-action buttons for converting to PDF/A, deleting pages and importing from another
+  /// workflow.
   /// </summary>
   public partial class WorkflowsControl
   {
