@@ -85,9 +85,9 @@ public class DocumentCountersDialog : XtraForm
 		WindowSettings windowSettings = this.m_AppSettings.WindowSettings(base.Name);
 		// The stored position is read before AllowResize and applied after it, so the window
 		// restore cannot override it.
-		int num = windowSettings.ReadInt32("Splitter", this.splitWorkflows.SplitterPosition);
+		int splitterPosition = windowSettings.ReadInt32("Splitter", this.splitWorkflows.SplitterPosition);
 		this.AllowResize(windowSettings, XtraFormExtension.ResizeMode.WidthAndHeight, -1, -1, true);
-		this.splitWorkflows.SplitterPosition = num;
+		this.splitWorkflows.SplitterPosition = splitterPosition;
 		this.DocumentCountersDialog_SizeChanged();
 		this.timerLoad.Start();
 	}
@@ -147,44 +147,44 @@ public class DocumentCountersDialog : XtraForm
 	private void RefreshQueues()
 	{
 		Dictionary<Guid, int> documentCounts = Server.QueuesDocumentCounts(this.m_ServerUrl);
-		int num = documentCounts.Values.Sum();
-		// num is the server-wide total and num2 the part not yet assigned to a row. For example,
+		int total = documentCounts.Values.Sum();
+		// total is the server-wide count and unassigned the part not yet assigned to a row. For example,
 		// with a total of 100, listed actions holding 70, imported 10, empty key 5 and prioritized
 		// 3, the "other" row shows 12 and the in-queues box shows 100 - 15 - 3 = 82.
-		int num2 = num;
+		int unassigned = total;
 		foreach (IActionSettings allAction in WorkflowDefinition.AllActions)
 		{
 			// Imported files get no queue row. They are summed below together with the Guid.Empty
 			// bucket so they are not subtracted twice.
 			if (this.m_ImportedFileActionId != allAction.TypeId)
 			{
-				num2 -= this.UpdateQueueNode(documentCounts, allAction.TypeId, allAction.Label);
+				unassigned -= this.UpdateQueueNode(documentCounts, allAction.TypeId, allAction.Label);
 			}
 		}
-		int value = 0;
-		Guid[] array = new Guid[2]
+		int importedCount = 0;
+		Guid[] importedKeys = new Guid[2]
 		{
 			this.m_ImportedFileActionId,
 			Guid.Empty
 		};
-		foreach (Guid key in array)
+		foreach (Guid key in importedKeys)
 		{
-			if (documentCounts.TryGetValue(key, out var value2))
+			if (documentCounts.TryGetValue(key, out var count))
 			{
-				value += value2;
-				num2 -= value2;
+				importedCount += count;
+				unassigned -= count;
 			}
 		}
-		// A missing key leaves value3 at 0, so the prioritized box then shows 0 and nothing is
+		// A missing key leaves prioritizedCount at 0, so the prioritized box then shows 0 and nothing is
 		// subtracted.
-		documentCounts.TryGetValue(new Guid("{1E554AE5-069E-4120-8D57-1BA81DA95AF0}"), out var value3);
-		this.txtPrioritized.Text = Convert.ToString(value3);
-		num2 -= value3;
-		this.txtImportedFiles.Text = Convert.ToString(value);
+		documentCounts.TryGetValue(new Guid("{1E554AE5-069E-4120-8D57-1BA81DA95AF0}"), out var prioritizedCount);
+		this.txtPrioritized.Text = Convert.ToString(prioritizedCount);
+		unassigned -= prioritizedCount;
+		this.txtImportedFiles.Text = Convert.ToString(importedCount);
 		// In-queues counts every document that is neither imported nor prioritized, including the
 		// ones shown in the "other" row.
-		this.txtInQueues.Text = Convert.ToString(num - value - value3);
-		if (num2 != 0)
+		this.txtInQueues.Text = Convert.ToString(total - importedCount - prioritizedCount);
+		if (unassigned != 0)
 		{
 			// Counts not claimed by any listed action, the imported and empty-key buckets or the
 			// prioritized key go to one extra "other" row, found by its label text. The row is
@@ -193,7 +193,7 @@ public class DocumentCountersDialog : XtraForm
 			TreeListNode treeListNode = this.lstQueues.Nodes.FirstOrDefault((TreeListNode queueNode) => (string)queueNode[this.colQueuesQueue] == this.lblOtherAction.Text) ?? this.lstQueues.AppendNode(new object[0], -1);
 			treeListNode[this.colQueuesActionId] = null;
 			treeListNode[this.colQueuesQueue] = this.lblOtherAction.Text;
-			treeListNode[this.colQueuesDocuments] = num2;
+			treeListNode[this.colQueuesDocuments] = unassigned;
 		}
 	}
 
@@ -219,8 +219,8 @@ public class DocumentCountersDialog : XtraForm
 	{
 		if (e.Column.VisibleIndex == 0)
 		{
-			int num = e.Column.TreeList.GetVisibleIndexByNode(e.Node) + 1;
-			e.Value = Convert.ToString(num);
+			int rowNumber = e.Column.TreeList.GetVisibleIndexByNode(e.Node) + 1;
+			e.Value = Convert.ToString(rowNumber);
 		}
 	}
 
@@ -252,19 +252,19 @@ public class DocumentCountersDialog : XtraForm
 	{
 		if (e.Column.VisibleIndex == 0)
 		{
-			int num = e.Column.TreeList.GetVisibleIndexByNode(e.Node) + 1;
-			e.Value = Convert.ToString(num);
+			int rowNumber = e.Column.TreeList.GetVisibleIndexByNode(e.Node) + 1;
+			e.Value = Convert.ToString(rowNumber);
 		}
 	}
 
 	private void RefreshUsage()
 	{
 		// The array must hold at least four values, in the order CPU, memory, disk and disk space.
-		int[] array = Server.ServerUsage(this.m_ServerUrl);
-		this.gaugeCpu.Value = array[0];
-		this.gaugeMemory.Value = array[1];
-		this.gaugeDisk.Value = array[2];
-		this.gaugeDiskSpace.Value = array[3];
+		int[] usage = Server.ServerUsage(this.m_ServerUrl);
+		this.gaugeCpu.Value = usage[0];
+		this.gaugeMemory.Value = usage[1];
+		this.gaugeDisk.Value = usage[2];
+		this.gaugeDiskSpace.Value = usage[3];
 	}
 
 	private void DocumentCountersDialog_FormClosing(object sender, FormClosingEventArgs e)
@@ -275,8 +275,8 @@ public class DocumentCountersDialog : XtraForm
 
 	private void lstQueues_FocusedNodeChanged(object sender, FocusedNodeChangedEventArgs e)
 	{
-		bool value = this.lstQueues.FocusedNode?[this.colQueuesActionId] != null;
-		this.btnQueueDetails.Enabled = value;
+		bool hasActionId = this.lstQueues.FocusedNode?[this.colQueuesActionId] != null;
+		this.btnQueueDetails.Enabled = hasActionId;
 	}
 
 	private void lstQueues_Enter(object sender, EventArgs e)
