@@ -106,15 +106,15 @@ namespace EvlaNia.TextType.Format
         }
       }
 
-      int num = numericIban.Length;
+      int length = numericIban.Length;
 
       long mod = 0;
 
       // The digit string can exceed long, so the remainder is carried forward: up to two digits
       // placed before nine new ones always fits.
-      for (int i = 0; i < num; i += 9)
+      for (int i = 0; i < length; i += 9)
       {
-        int l = i + 9 > num ? num - i : 9;
+        int l = i + 9 > length ? length - i : 9;
 
         mod = Convert.ToInt64(Convert.ToString(mod) + numericIban.Substring(i, l)) % 97;
       }

@@ -93,18 +93,18 @@ public class TextTypeVatCh : ITextType, ISerializable, IObjectTypeId
 		{
 			return false;
 		}
-		int[] array = new int[8] { 5, 4, 3, 2, 7, 6, 5, 4 };
-		int num = 0;
-		for (int i = 0; i < array.Length; i++)
+		int[] weights = new int[8] { 5, 4, 3, 2, 7, 6, 5, 4 };
+		int sum = 0;
+		for (int i = 0; i < weights.Length; i++)
 		{
-			// Subtracting 48 turns an ASCII digit into its value. This is sound only because
+			// Subtracting '0' turns an ASCII digit into its value. This is sound only because
 			// IsDigits has already passed.
-			num += array[i] * (value[i] - 48);
+			sum += weights[i] * (value[i] - '0');
 		}
 		// The first eight digits are weighted 5,4,3,2,7,6,5,4, and the ninth must equal (11 - sum
 		// mod 11) mod 11. A result of 10 matches no digit, so such numbers never pass. Example:
 		// 123456788 sums to 168, 168 mod 11 is 3, so the check digit is 8.
-		return (11 - num % 11) % 11 == value[8] - 48;
+		return (11 - sum % 11) % 11 == value[8] - '0';
 	}
 
 	private static bool IsDigits(string value, int length)

@@ -95,22 +95,22 @@ public class TextTypeVatDe : ITextType, ISerializable, IObjectTypeId
 		}
 		// The running product starts at 10. Each digit is added mod 10 (a 0 becomes 10), then
 		// doubled mod 11, so the product always stays between 1 and 10.
-		int num = 10;
+		int product = 10;
 		for (int i = 0; i < 8; i++)
 		{
-			int num2 = (value[i] - 48 + num) % 10;
-			if (num2 == 0)
+			int sum = (value[i] - '0' + product) % 10;
+			if (sum == 0)
 			{
-				num2 = 10;
+				sum = 10;
 			}
-			num = num2 * 2 % 11;
+			product = sum * 2 % 11;
 		}
 		// The check value is therefore 1 to 10, and 10 is written as the digit 0. Example:
 		// 12345678 leaves a product of 3, giving 8, so 123456788 passes.
-		num = 11 - num;
-		if (10 != num)
+		product = 11 - product;
+		if (10 != product)
 		{
-			return num == value[8] - 48;
+			return product == value[8] - '0';
 		}
 		return '0' == value[8];
 	}
