@@ -45,7 +45,7 @@ namespace EvlaNia.MetaServer
             {
                 this.ReloadIfOutdated();
                 int recordFieldIndex = string.IsNullOrEmpty(recordFieldName) ? -1 : this.FieldIndex(recordFieldName);
-                int[] fieldIndexes = ((IEnumerable<string>)fieldNames).Select<string, int>(new Func<string, int>(this.FieldIndex)).ToArray<int>();
+                int[] fieldIndexes = fieldNames.Select<string, int>(new Func<string, int>(this.FieldIndex)).ToArray<int>();
                 if (fieldIndexes.Length != 0)
                 {
                     // Index is the FindCount value: slot 1 caps at 2 rows, enough to tell one
@@ -53,9 +53,9 @@ namespace EvlaNia.MetaServer
                     // IndexOutOfRangeException.
                     int maxRecords = new int[4]
                     {
-            1001,
+            MaxiRecords,
             2,
-            1001,
+            MaxiRecords,
             int.MaxValue
                     }[(int)count];
                     int found = 0;
@@ -75,7 +75,7 @@ namespace EvlaNia.MetaServer
                     };
                     if (filter)
                     {
-                        filterFieldIndexes = ((IEnumerable<string>)filterFieldNames).Select<string, int>(new Func<string, int>(this.FieldIndex)).ToArray<int>();
+                        filterFieldIndexes = filterFieldNames.Select<string, int>(new Func<string, int>(this.FieldIndex)).ToArray<int>();
                         for (int index = 0; index < filterValuesLower.Length; ++index)
                             filterValuesLower[index] = filterValues[index].ToLower();
                     }
@@ -85,7 +85,7 @@ namespace EvlaNia.MetaServer
                         {
                             if (!filter || !this.Filtered(filterFieldIndexes, filterTypes, filterValuesLower, mLine))
                             {
-                                all.Add(((IEnumerable<int>)fieldIndexes).Select<int, string>((Func<int, string>)(fieldIndex => mLine[fieldIndex])).ToArray<string>());
+                                all.Add(fieldIndexes.Select<int, string>(fieldIndex => mLine[fieldIndex]).ToArray<string>());
                                 if (++found >= maxRecords)
                                     break;
                             }
@@ -106,18 +106,18 @@ namespace EvlaNia.MetaServer
                         {
                             string[] mLine = this.m_Lines[(int)mSortedKey[1]];
                             string lower = mLine[recordFieldIndex].ToLower();
-                            bool flag = false;
+                            bool matches = false;
                             // In contains mode no row ever ends the scan early, so every sorted
                             // key is visited until the cap is reached.
                             if (contains)
-                                flag = -1 < lower.IndexOf(recordFieldValue, StringComparison.CurrentCultureIgnoreCase);
+                                matches = -1 < lower.IndexOf(recordFieldValue, StringComparison.CurrentCultureIgnoreCase);
                             else if (lower.Length >= recordFieldValue.Length && string.Compare(lower.Substring(0, recordFieldValue.Length), recordFieldValue, CultureInfo.CurrentCulture, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace | CompareOptions.StringSort) == 0)
-                                flag = count != FindCount.Exact || lower.Length == recordFieldValue.Length;
+                                matches = count != FindCount.Exact || lower.Length == recordFieldValue.Length;
                             else if (0 < string.Compare(lower, recordFieldValue, CultureInfo.CurrentCulture, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace | CompareOptions.StringSort))
                                 break;
-                            if (flag && (!filter || !this.Filtered(filterFieldIndexes, filterTypes, filterValuesLower, mLine)))
+                            if (matches && (!filter || !this.Filtered(filterFieldIndexes, filterTypes, filterValuesLower, mLine)))
                             {
-                                all.Add(((IEnumerable<int>)fieldIndexes).Select<int, string>((Func<int, string>)(fieldIndex => mLine[fieldIndex])).ToArray<string>());
+                                all.Add(fieldIndexes.Select<int, string>(fieldIndex => mLine[fieldIndex]).ToArray<string>());
                                 if (++found >= maxRecords)
                                     break;
                             }
@@ -129,7 +129,7 @@ namespace EvlaNia.MetaServer
                 if (-1 != recordFieldIndex)
                 {
                     int sortFieldIndex = this.FieldIndex(fieldNames, recordFieldName);
-                    all = all.OrderBy<string[], string>((Func<string[], string>)(line => line[sortFieldIndex]), new DbValueComparer()).ToList<string[]>();
+                    all = all.OrderBy<string[], string>(line => line[sortFieldIndex], new DbValueComparer()).ToList<string[]>();
                 }
             }
             return all.ToArray();
@@ -146,7 +146,7 @@ namespace EvlaNia.MetaServer
           string[] filterValuesLower,
           string[] line)
         {
-            bool flag = false;
+            bool dropped = false;
             for (int index = 0; index < filterValuesLower.Length; ++index)
             {
                 if (!string.IsNullOrEmpty(filterValuesLower[index]))
@@ -155,24 +155,24 @@ namespace EvlaNia.MetaServer
                     {
                         if (!(line[filterFieldIndexes[index]].ToLower() != filterValuesLower[index]))
                             continue;
-                        flag = true;
+                        dropped = true;
                         break;
                     }
                     if (2 == filterTypes[index])
                     {
                         if (!(line[filterFieldIndexes[index]].ToLower() == filterValuesLower[index]))
                             continue;
-                        flag = true;
+                        dropped = true;
                         break;
                     }
                     if (1 == filterTypes[index] && !line[filterFieldIndexes[index]].ToLower().StartsWith(filterValuesLower[index]))
                     {
-                        flag = true;
+                        dropped = true;
                         break;
                     }
                 }
             }
-            return flag;
+            return dropped;
         }
 
         internal void UpdateDb(
@@ -189,7 +189,7 @@ namespace EvlaNia.MetaServer
                 string[] FieldNames;
                 using (StreamReader streamReader = CsvParser.ParseHeadAndTail(DatabaseFileName, out Delimiter, out _, out _, out FieldNames, '"'))
                 {
-                    if (CsvParser.Parse(streamReader, Delimiter, '"', -1, false).Any<IList<string>>((Func<IList<string>, bool>)(line => string.Compare(line[lookupFieldIndex], recordFieldValue, CultureInfo.CurrentCulture, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace | CompareOptions.StringSort) == 0)))
+                    if (CsvParser.Parse(streamReader, Delimiter, '"', -1, false).Any<IList<string>>(line => string.Compare(line[lookupFieldIndex], recordFieldValue, CultureInfo.CurrentCulture, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace | CompareOptions.StringSort) == 0))
                         return;
                 }
                 List<string> fileLines = File.ReadAllLines(this.DatabaseFileName).ToList<string>();
@@ -202,7 +202,7 @@ namespace EvlaNia.MetaServer
         };
                 // SortedList.Add throws on a duplicate index, so a mapped key naming the lookup
                 // field, or two keys naming the same field, raises an exception.
-                foreach (KeyValuePair<string, string> mappedValue in (IEnumerable<KeyValuePair<string, string>>)mappedValues)
+                foreach (KeyValuePair<string, string> mappedValue in mappedValues)
                     valuesByIndex.Add(this.FieldIndex(mappedValue.Key), mappedValue.Value);
                 List<string> values = new List<string>();
                 for (int index = 0; index < this.m_FieldNames.Length; ++index)
@@ -213,8 +213,8 @@ namespace EvlaNia.MetaServer
                     valuesByIndex.TryGetValue(index, out value);
                     values.Add(this.Quote(value));
                 }
-                fileLines.Add(string.Join(this.Delimiter.ToString(), (IEnumerable<string>)values));
-                File.WriteAllLines(this.DatabaseFileName, (IEnumerable<string>)fileLines, Encoding.UTF8);
+                fileLines.Add(string.Join(this.Delimiter.ToString(), values));
+                File.WriteAllLines(this.DatabaseFileName, fileLines, Encoding.UTF8);
                 // A full reload clears the loaded rows, so the next Find parses the file again.
                 this.Load(true);
             }
@@ -224,7 +224,7 @@ namespace EvlaNia.MetaServer
         {
             // Depends on the file having columns named Key and Value. Exact with no filter returns
             // at most two rows, and only the first is used.
-            string[][] records = this.Find(false, (string[])null, (int[])null, (string[])null, "Key", key, false, FindCount.Exact, new string[2]
+            string[][] records = this.Find(false, null, null, null, "Key", key, false, FindCount.Exact, new string[2]
             {
          "Key",
         "Value"
@@ -240,7 +240,7 @@ namespace EvlaNia.MetaServer
             {
                 // Matches on column 0, which assumes the Key column comes first. m_Lines can still
                 // be empty here if no Find has loaded the rows yet.
-                string[] existing = ((IEnumerable<string[]>)this.m_Lines).FirstOrDefault<string[]>((Func<string[], bool>)(line => string.Compare(line[0], key, CultureInfo.CurrentCulture, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace | CompareOptions.StringSort) == 0));
+                string[] existing = this.m_Lines.FirstOrDefault<string[]>(line => string.Compare(line[0], key, CultureInfo.CurrentCulture, CompareOptions.IgnoreCase | CompareOptions.IgnoreNonSpace | CompareOptions.StringSort) == 0);
                 if (existing != null)
                 {
                     existing[1] = value;
@@ -262,13 +262,13 @@ namespace EvlaNia.MetaServer
                 // Removes every file line whose raw text starts with the quoted key followed by
                 // the delimiter, then appends the new pair. This always keeps one line per key.
                 string keyPrefix = keyLower + this.Delimiter.ToString();
-                List<string> list = ((IEnumerable<string>)File.ReadAllLines(this.DatabaseFileName, Encoding.UTF8)).Where<string>((Func<string, bool>)(line => !line.ToLower().StartsWith(keyPrefix))).ToList<string>();
-                list.Add(string.Join(this.Delimiter.ToString(), (IEnumerable<string>)new List<string>()
+                List<string> list = File.ReadAllLines(this.DatabaseFileName, Encoding.UTF8).Where<string>(line => !line.ToLower().StartsWith(keyPrefix)).ToList<string>();
+                list.Add(string.Join(this.Delimiter.ToString(), new List<string>()
         {
           key,
           this.Quote(value)
         }));
-                File.WriteAllLines(this.DatabaseFileName, (IEnumerable<string>)list, Encoding.UTF8);
+                File.WriteAllLines(this.DatabaseFileName, list, Encoding.UTF8);
                 // Storing the new write time stops ReloadIfOutdated from discarding the in-memory
                 // change made above.
                 this.m_TimeStamp = new FileInfo(this.DatabaseFileName).LastWriteTime;
@@ -284,9 +284,9 @@ namespace EvlaNia.MetaServer
                 keys[index] = new object[2]
                 {
           this.m_Lines[index][lookupFieldIndex],
-          (object) index
+          index
                 };
-            this.m_SortedKeys[lookupFieldIndex] = ((IEnumerable<object[]>)keys).OrderBy<object[], string>((Func<object[], string>)(line => (string)line[0]), (IComparer<string>)new DbValueComparer()).ToArray<object[]>();
+            this.m_SortedKeys[lookupFieldIndex] = keys.OrderBy<object[], string>(line => (string)line[0], new DbValueComparer()).ToArray<object[]>();
         }
 
         private string Quote(string value) => MetaServerDatabase.Quote(value, this.m_RequiresQuotes);
@@ -317,14 +317,14 @@ namespace EvlaNia.MetaServer
             char[] requiresQuotes = new char[4] { '"', ',', '\r', '\n' };
             List<string> lines = new List<string>()
       {
-        string.Join(delimiter, ((IEnumerable<string>) fields).Select<string, string>((Func<string, string>) (value => MetaServerDatabase.Quote(value, requiresQuotes))))
+        string.Join(delimiter, fields.Select<string, string>(value => MetaServerDatabase.Quote(value, requiresQuotes)))
       };
             if (records != null)
             {
                 foreach (string[] line in records.Lines)
-                    lines.Add(string.Join(delimiter, ((IEnumerable<string>)line).Select<string, string>((Func<string, string>)(value => MetaServerDatabase.Quote(value, requiresQuotes)))));
+                    lines.Add(string.Join(delimiter, line.Select<string, string>(value => MetaServerDatabase.Quote(value, requiresQuotes))));
             }
-            File.WriteAllLines(databaseFileName, (IEnumerable<string>)lines, Encoding.UTF8);
+            File.WriteAllLines(databaseFileName, lines, Encoding.UTF8);
         }
 
         private void ReloadIfOutdated()
@@ -351,7 +351,7 @@ namespace EvlaNia.MetaServer
           '\r',
           '\n'
                 };
-                this.m_Fields = ((IEnumerable<string>)this.m_FieldNames).Select<string, DbField>((Func<string, DbField>)(fieldName => new DbField(fieldName))).ToArray<DbField>();
+                this.m_Fields = this.m_FieldNames.Select<string, DbField>(fieldName => new DbField(fieldName)).ToArray<DbField>();
                 // Clearing the sort cache per load keeps the row indexes from pointing at rows
                 // that no longer exist.
                 this.m_SortedKeys = new object[this.m_Fields.Length][];
@@ -360,7 +360,7 @@ namespace EvlaNia.MetaServer
                     return;
                 // Rows are parsed to the header's field count, so indexing any field index is in
                 // range for each row.
-                this.m_Lines = ((System.Collections.IEnumerable)CsvParser.Parse(streamReader, this.Delimiter, '"', this.m_Fields.Length, this.m_KeepBlank)).Cast<List<string>>().Select<List<string>, string[]>((Func<List<string>, string[]>)(line => line.ToArray())).ToArray<string[]>();
+                this.m_Lines = CsvParser.Parse(streamReader, this.Delimiter, '"', this.m_Fields.Length, this.m_KeepBlank).Cast<List<string>>().Select<List<string>, string[]>(line => line.ToArray()).ToArray<string[]>();
                 this.m_Loaded = true;
             }
         }
@@ -436,7 +436,7 @@ namespace EvlaNia.MetaServer
             if (!this.m_KeepBlank)
                 this.m_Loaded = false;
             this.m_KeepBlank = true;
-            return this.Find(table, false, (DbField[])null, new int[0], (string[])null, (DbField)null, (string)null, false, FindCount.All, fields, false, 2);
+            return this.Find(table, false, null, new int[0], null, null, null, false, FindCount.All, fields, false, 2);
         }
 
         public DbRecords FindAll(
@@ -445,7 +445,7 @@ namespace EvlaNia.MetaServer
           bool hideDecimals,
           int digitsAfterDecimals)
         {
-            return this.Find(table, false, (DbField[])null, new int[0], (string[])null, (DbField)null, (string)null, false, FindCount.All, fields, hideDecimals, digitsAfterDecimals);
+            return this.Find(table, false, null, new int[0], null, null, null, false, FindCount.All, fields, hideDecimals, digitsAfterDecimals);
         }
 
         public DbRecords Find(
@@ -468,7 +468,7 @@ namespace EvlaNia.MetaServer
                 filterFields = new DbField[1] { recordField };
             if (fields == null)
                 fields = new DbField[1] { recordField };
-            string[][] lines = this.Find(filter, ((IEnumerable<DbField>)filterFields).Select<DbField, string>((Func<DbField, string>)(field => field.Name)).ToArray<string>(), filterTypes, filterValues, recordField.Name, recordFieldValue, contains, count, ((IEnumerable<DbField>)fields).Select<DbField, string>((Func<DbField, string>)(field => field.Name)).ToArray<string>(), hideDecimals, digitsAfterDecimals);
+            string[][] lines = this.Find(filter, filterFields.Select<DbField, string>(field => field.Name).ToArray<string>(), filterTypes, filterValues, recordField.Name, recordFieldValue, contains, count, fields.Select<DbField, string>(field => field.Name).ToArray<string>(), hideDecimals, digitsAfterDecimals);
             return new DbRecords(fields, lines);
         }
 
