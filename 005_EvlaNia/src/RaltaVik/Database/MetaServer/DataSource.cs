@@ -123,7 +123,7 @@ namespace RaltaVik.Database.MetaServer
         }
 
         /// <summary>
-        /// Builds the SELECT for a lookup. count decides the row limit: zero or Maxi gives 1001,
+        /// Builds the SELECT for a lookup. count decides the row limit: Exact or Maxi gives 1001,
         /// Multiple gives 2 (enough to tell a unique match from several), and anything else gives
         /// no limit and no record condition.
         /// </summary>
@@ -133,8 +133,7 @@ namespace RaltaVik.Database.MetaServer
             // field.
             bool approxi = (searchSettings != null) && (DbSearchMethod.Fuzzy == searchSettings.SearchMethod);
 
-            int iMaxiRecords = DataSource.MaxiRecords;
-            int maxiRecords = ((count == 0) ? iMaxiRecords : ((FindCount.Multiple == count) ? 2 : ((FindCount.Maxi == count) ? iMaxiRecords : 0)));
+            int maxiRecords = ((FindCount.Exact == count) ? MaxiRecords : ((FindCount.Multiple == count) ? 2 : ((FindCount.Maxi == count) ? MaxiRecords : 0)));
 
             // Bracket and case settings are stored on the instance, so the helpers below depend on
             // this being set first; one instance should not build two queries at once.
@@ -157,20 +156,20 @@ namespace RaltaVik.Database.MetaServer
             string where = "WHERE 1=1 ";
             if (0 < maxiRecords)
             {
-                where = WhereFilter(filter ? filterFields : null, filterTypes, filterValues, (approxi ? "1=1 " : ((count == 0) ? Where(recordField, "=", recordFieldValue, (searchSettings != null) && searchSettings.Transliterate) : WhereStarts(recordField, recordFieldValue, searchSettings))));
+                where = WhereFilter(filter ? filterFields : null, filterTypes, filterValues, (approxi ? "1=1 " : ((FindCount.Exact == count) ? Where(recordField, "=", recordFieldValue, (searchSettings != null) && searchSettings.Transliterate) : WhereStarts(recordField, recordFieldValue, searchSettings))));
             }
 
             string orderBy = string.Empty;
             if (null != recordField)
             {
-                List<string> fields1 = new List<string>();
+                List<string> orderFields = new List<string>();
                 // The ORDER BY column is qualified with the table name unless the qualify format
-                // is zero.
-                fields1.Add(string.Format("{1}{0}", EscapeName(recordField.Id), (((int)sqlFormat.QualifyFormat == 0) ? "" : tableName + ".")));
-                orderBy = "ORDER BY " + string.Join(",", fields1);
+                // is Default.
+                orderFields.Add(string.Format("{1}{0}", EscapeName(recordField.Id), ((QualifyFormat.Default == sqlFormat.QualifyFormat) ? "" : tableName + ".")));
+                orderBy = "ORDER BY " + string.Join(",", orderFields);
             }
 
-            string r;
+            string findString;
 
             if (approxi)
             {
@@ -185,23 +184,23 @@ namespace RaltaVik.Database.MetaServer
                 var fieldNamesWithoutConfidence = fieldNames.Where(fieldName => !fieldName.Contains(DbConnection.LookupFuzzyConfidence.Id)).ToArray();
                 // Relies on jaro_winkler, translit and LIMIT being available in the target
                 // database; rows come back highest similarity first.
-                r = string.Format("WITH Jar0Winkler AS (SELECT jaro_winkler(LOWER(translit({6})), LOWER(translit({5}))) AS [{7}],{4} FROM {0}) SELECT {3} FROM [Jar0Winkler] {2}ORDER BY [{7}] DESC{1};", tableName, (0 < maxiRecords) ? string.Format(" LIMIT {0}", maxiRecords) : "", where, string.Join(",", fieldNames),string.Join(",", fieldNamesWithoutConfidence), EscapeName(recordField.Id),EscapeValue(recordFieldValue),DbConnection.LookupFuzzyConfidence.Id);
+                findString = string.Format("WITH Jar0Winkler AS (SELECT jaro_winkler(LOWER(translit({6})), LOWER(translit({5}))) AS [{7}],{4} FROM {0}) SELECT {3} FROM [Jar0Winkler] {2}ORDER BY [{7}] DESC{1};", tableName, (0 < maxiRecords) ? string.Format(" LIMIT {0}", maxiRecords) : "", where, string.Join(",", fieldNames),string.Join(",", fieldNamesWithoutConfidence), EscapeName(recordField.Id),EscapeValue(recordFieldValue),DbConnection.LookupFuzzyConfidence.Id);
             }
             else
             {
                 switch (sqlFormat.CountFormat)
                 {
                     case CountFormat.Limit:
-                        r = LimitString(tableName, where, maxiRecords, orderBy, fieldNames);
+                        findString = LimitString(tableName, where, maxiRecords, orderBy, fieldNames);
                         break;
                     case CountFormat.RowNum:
-                        r = RowNumString(tableName, where, maxiRecords, orderBy, fieldNames);
+                        findString = RowNumString(tableName, where, maxiRecords, orderBy, fieldNames);
                         break;
                     case CountFormat.Top:
-                        r = TopString(tableName, where, maxiRecords, orderBy, fieldNames);
+                        findString = TopString(tableName, where, maxiRecords, orderBy, fieldNames);
                         break;
                     default:
-                        r = FetchString(tableName, where, maxiRecords, orderBy, fieldNames);
+                        findString = FetchString(tableName, where, maxiRecords, orderBy, fieldNames);
                         break;
                 }
             }
@@ -210,10 +209,10 @@ namespace RaltaVik.Database.MetaServer
             // with two.
             if (TerminatorFormat.Semicolon == sqlFormat.TerminatorFormat)
             {
-                r += ";";
+                findString += ";";
             }
 
-            return r;
+            return findString;
         }
 
         public string InsertString(SqlFormat sqlFormat, DbTableName table, List<DbField> fields, List<string> values, DbField imageField)
@@ -240,12 +239,12 @@ namespace RaltaVik.Database.MetaServer
 
             // values are written into the SQL as given and must already be quoted SQL literals or
             // parameter names.
-            string r = string.Format("INSERT INTO {0} ({1}) VALUES ({2})", tableName, string.Join(", ", fieldNames), string.Join(", ", values));
+            string insertString = string.Format("INSERT INTO {0} ({1}) VALUES ({2})", tableName, string.Join(", ", fieldNames), string.Join(", ", values));
             if (TerminatorFormat.Semicolon == sqlFormat.TerminatorFormat)
             {
-                r += ";";
+                insertString += ";";
             }
-            return r;
+            return insertString;
         }
 
         /// <summary>
@@ -276,12 +275,12 @@ namespace RaltaVik.Database.MetaServer
             // matching order.
             string[] fieldNames = fields.Select((DbField field, int index) => EscapeName(field.Id) + " = " + values[index]).ToArray();
 
-            string r = string.Format("UPDATE {0} SET {3} WHERE {1} = {2}", tableName, EscapeName(fields[0].Id), values[0], string.Join(", ", fieldNames.Skip(1).ToArray()));
+            string updateString = string.Format("UPDATE {0} SET {3} WHERE {1} = {2}", tableName, EscapeName(fields[0].Id), values[0], string.Join(", ", fieldNames.Skip(1).ToArray()));
             if (TerminatorFormat.Semicolon == sqlFormat.TerminatorFormat)
             {
-                r += ";";
+                updateString += ";";
             }
-            return r;
+            return updateString;
         }
         #endregion
 
@@ -598,21 +597,21 @@ namespace RaltaVik.Database.MetaServer
                     {
                         // Negative values grow away from zero, so the range runs from one step
                         // below up to the value: "-1.2" gives -1.3 < x <= -1.2.
-                        decimal conc = decimal.Truncate(number * place);
-                        decimal conc2 = conc - decimal.One;
-                        conc2 /= place;
-                        conc /= place;
+                        decimal upper = decimal.Truncate(number * place);
+                        decimal lower = upper - decimal.One;
+                        lower /= place;
+                        upper /= place;
                         string format = "000000000".Substring(0, afterDot);
-                        terms.Add(string.Format(CultureInfo.InvariantCulture, string.Format("(({{1:0.{0}}} < {{0}}) AND ({{0}} <= {{2:0.{0}}}))", format), name, conc2, conc));
+                        terms.Add(string.Format(CultureInfo.InvariantCulture, string.Format("(({{1:0.{0}}} < {{0}}) AND ({{0}} <= {{2:0.{0}}}))", format), name, lower, upper));
                     }
                     else
                     {
-                        decimal conc = decimal.Truncate(number * place);
-                        decimal conc2 = conc + decimal.One;
-                        conc /= place;
-                        conc2 /= place;
+                        decimal lower = decimal.Truncate(number * place);
+                        decimal upper = lower + decimal.One;
+                        lower /= place;
+                        upper /= place;
                         string format = "000000000".Substring(0, afterDot);
-                        terms.Add(string.Format(CultureInfo.InvariantCulture, string.Format("(({{1:0.{0}}} <= {{0}}) AND ({{0}} < {{2:0.{0}}}))", format), name, conc, conc2));
+                        terms.Add(string.Format(CultureInfo.InvariantCulture, string.Format("(({{1:0.{0}}} <= {{0}}) AND ({{0}} < {{2:0.{0}}}))", format), name, lower, upper));
                     }
                 }
                 else
@@ -638,28 +637,28 @@ namespace RaltaVik.Database.MetaServer
                 {
                     // Each pass multiplies both bounds by ten to cover values with one more digit;
                     // the bound stops the multiplication before it overflows a long.
-                    for (long conc2 = whole - 1; conc2 > (long.MinValue / 10); conc2 *= 10)
+                    for (long bound = whole - 1; bound > (long.MinValue / 10); bound *= 10)
                     {
                         // Digit counts are compared with field.Size so that no ranges are built
                         // beyond the column's width. If the first range already exceeds it, only
                         // that first range is used.
-                        if ((whole.ToString().Length >= field.Size) || (conc2.ToString().Length >= field.Size))
+                        if ((whole.ToString().Length >= field.Size) || (bound.ToString().Length >= field.Size))
                         {
                             break;
                         }
-                        terms.Add(string.Format("(({2} < {0}) AND ({0} <= {1}))", name, whole, conc2));
+                        terms.Add(string.Format("(({2} < {0}) AND ({0} <= {1}))", name, whole, bound));
                         whole *= 10;
                     }
                 }
                 else
                 {
-                    for (long conc2 = whole + 1; conc2 < (long.MaxValue / 10); conc2 *= 10)
+                    for (long bound = whole + 1; bound < (long.MaxValue / 10); bound *= 10)
                     {
-                        if ((whole.ToString().Length >= field.Size) || (conc2.ToString().Length >= field.Size))
+                        if ((whole.ToString().Length >= field.Size) || (bound.ToString().Length >= field.Size))
                         {
                             break;
                         }
-                        terms.Add(string.Format("(({1} <= {0}) AND ({0} < {2}))", name, whole, conc2));
+                        terms.Add(string.Format("(({1} <= {0}) AND ({0} < {2}))", name, whole, bound));
                         whole *= 10;
                     }
                 }
