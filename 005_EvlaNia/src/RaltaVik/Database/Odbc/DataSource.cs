@@ -450,21 +450,21 @@ namespace RaltaVik.Database.Odbc
                         decimal rate = Convert.ToDecimal("10000000000".Substring(0, 1 + decimals));
                         if (value.Contains("-"))
                         {
-                            decimal dleft = decimal.Truncate(number * rate);
-                            decimal dright = dleft - decimal.One;
-                            dright /= rate;
-                            dleft /= rate;
+                            decimal upper = decimal.Truncate(number * rate);
+                            decimal lower = upper - decimal.One;
+                            lower /= rate;
+                            upper /= rate;
                             string zeros = "000000000".Substring(0, decimals);
-                            conditions.Add(string.Format(CultureInfo.InvariantCulture, string.Format("(({{1:0.{0}}} < {{0}}) AND ({{0}} <= {{2:0.{0}}}))", zeros), name, dright, dleft));
+                            conditions.Add(string.Format(CultureInfo.InvariantCulture, string.Format("(({{1:0.{0}}} < {{0}}) AND ({{0}} <= {{2:0.{0}}}))", zeros), name, lower, upper));
                         }
                         else
                         {
-                            decimal dleft = decimal.Truncate(number * rate);
-                            decimal dright = dleft + decimal.One;
-                            dleft /= rate;
-                            dright /= rate;
+                            decimal lower = decimal.Truncate(number * rate);
+                            decimal upper = lower + decimal.One;
+                            lower /= rate;
+                            upper /= rate;
                             string zeros = "000000000".Substring(0, decimals);
-                            conditions.Add(string.Format(CultureInfo.InvariantCulture, string.Format("(({{1:0.{0}}} <= {{0}}) AND ({{0}} < {{2:0.{0}}}))", zeros), name, dleft, dright));
+                            conditions.Add(string.Format(CultureInfo.InvariantCulture, string.Format("(({{1:0.{0}}} <= {{0}}) AND ({{0}} < {{2:0.{0}}}))", zeros), name, lower, upper));
                         }
                     }
                     else
