@@ -519,7 +519,7 @@ namespace RaltaVik.Database.Sql
 				return "(" + fieldName + " >= 0) ";
 			}
 
-			decimal doubleValue = Convert.ToDecimal( value );
+			decimal decimalValue = Convert.ToDecimal( value );
 			System.Globalization.CultureInfo ci = new System.Globalization.CultureInfo( System.Globalization.CultureInfo.CurrentCulture.Name );
 			int decimalSeparatorPosition = value.IndexOf( ci.NumberFormat.NumberDecimalSeparator );
 
@@ -534,44 +534,44 @@ namespace RaltaVik.Database.Sql
 					// Formatting like "-123.456" with 3 digits after decimal
 					if ( value.Contains( "-" ) )
 					{
-						decimal doubleValueCut = decimal.Truncate( doubleValue * multiplier );
-						decimal leftValueCut = doubleValueCut - decimal.One;
+						decimal valueCut = decimal.Truncate( decimalValue * multiplier );
+						decimal leftValueCut = valueCut - decimal.One;
 						leftValueCut /= multiplier;
-						doubleValueCut /= multiplier;
+						valueCut /= multiplier;
 						string format = "000000000".Substring( 0, decimals );
 						newWheres.Add( string.Format( System.Globalization.CultureInfo.InvariantCulture,
 								string.Format( "(({{1:0.{0}}} < {{0}}) AND ({{0}} <= {{2:0.{0}}}))", format ),
-								fieldName, leftValueCut, doubleValueCut ) );
+								fieldName, leftValueCut, valueCut ) );
 					}
 					// Formatting like "123.456" with 3 digits after decimal
 					else
 					{
-						decimal doubleValueCut = decimal.Truncate( doubleValue * multiplier );
-						decimal rightValueCut = doubleValueCut + decimal.One;
-						doubleValueCut /= multiplier;
+						decimal valueCut = decimal.Truncate( decimalValue * multiplier );
+						decimal rightValueCut = valueCut + decimal.One;
+						valueCut /= multiplier;
 						rightValueCut /= multiplier;
 						string format = "000000000".Substring( 0, decimals );
 						newWheres.Add( string.Format( System.Globalization.CultureInfo.InvariantCulture,
 								string.Format( "(({{1:0.{0}}} <= {{0}}) AND ({{0}} < {{2:0.{0}}}))", format ),
-								fieldName, doubleValueCut, rightValueCut ) );
+								fieldName, valueCut, rightValueCut ) );
 					}
 				}
 				else if ( value.Contains( "-" ) )
 				{
 					newWheres.Add( string.Format( System.Globalization.CultureInfo.InvariantCulture,
 							"(({1:0.0} < {0}) AND ({0} <= {2:0.0}))",
-							fieldName, ( doubleValue - decimal.One ), doubleValue ) );
+							fieldName, ( decimalValue - decimal.One ), decimalValue ) );
 				}
 				else
 				{
 					newWheres.Add( string.Format( System.Globalization.CultureInfo.InvariantCulture,
 							"(({1:0.0} <= {0}) AND ({0} < {2:0.0}))",
-							fieldName, doubleValue, ( doubleValue + decimal.One ) ) );
+							fieldName, decimalValue, ( decimalValue + decimal.One ) ) );
 				}
 			}
 			else
 			{
-				long newValue = ( long )doubleValue;
+				long newValue = ( long )decimalValue;
 				if ( value.Contains( "-" ) )
 				{
 					for ( long newPow = newValue - 1; newPow > -922337203685477580L; newPow *= 10 )
