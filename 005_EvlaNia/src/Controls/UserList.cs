@@ -56,9 +56,9 @@ namespace EvlaNia.Controls
             get
             {
                 List<string> names = new List<string>();
-                foreach (object obj in ((DevExpress.XtraTreeList.TreeList)this.lstLabels).Nodes)
+                foreach (TreeListNode node in this.lstLabels.Nodes)
                 {
-                    string value = ((TreeListNode)obj)[this.colUser] as string;
+                    string value = node[this.colUser] as string;
                     // Empty rows, including the trailing blank row, are skipped. A repeated name
                     // keeps only its first position, so the returned order follows the rows.
                     if (!string.IsNullOrEmpty(value) && !names.Contains(value))
@@ -78,22 +78,22 @@ namespace EvlaNia.Controls
                 // at the bottom.
                 for (index = 0; index < value.Length + 1; ++index)
                 {
-                    if (index >= ((DevExpress.XtraTreeList.TreeList)this.lstLabels).Nodes.Count)
-                        this.AppendNewNode((DevExpress.XtraTreeList.TreeList)this.lstLabels);
-                    TreeListNode node = ((DevExpress.XtraTreeList.TreeList)this.lstLabels).Nodes[index];
+                    if (index >= this.lstLabels.Nodes.Count)
+                        this.AppendNewNode(this.lstLabels);
+                    TreeListNode node = this.lstLabels.Nodes[index];
                     if (index < value.Length)
-                        node[this.colUser] = (object)value[index];
+                        node[this.colUser] = value[index];
                 }
-                ((DevExpress.XtraTreeList.TreeList)this.lstLabels).FocusedNode = (TreeListNode)null;
-                int num = ((DevExpress.XtraTreeList.TreeList)this.lstLabels).AllNodesCount;
+                this.lstLabels.FocusedNode = null;
+                int nodeCount = this.lstLabels.AllNodesCount;
                 // Trims the surplus so only the values plus one trailing row remain. It always
-                // removes the node at index value.Length. Example: 5 nodes and 2 values gives num
-                // 4 and 3 (both > 2), so two deletions leave 3 nodes.
-                while ((num = num - 1) > value.Length)
-                    ((DevExpress.XtraTreeList.TreeList)this.lstLabels).DeleteNode(((DevExpress.XtraTreeList.TreeList)this.lstLabels).Nodes[value.Length]);
+                // removes the node at index value.Length. Example: 5 nodes and 2 values gives
+                // nodeCount 4 and 3 (both > 2), so two deletions leave 3 nodes.
+                while ((nodeCount = nodeCount - 1) > value.Length)
+                    this.lstLabels.DeleteNode(this.lstLabels.Nodes[value.Length]);
                 // The first row is focused afterwards. It is the blank row when the list is empty.
-                if (0 < ((DevExpress.XtraTreeList.TreeList)this.lstLabels).Nodes.Count)
-                    ((DevExpress.XtraTreeList.TreeList)this.lstLabels).FocusedNode = ((DevExpress.XtraTreeList.TreeList)this.lstLabels).Nodes[0];
+                if (0 < this.lstLabels.Nodes.Count)
+                    this.lstLabels.FocusedNode = this.lstLabels.Nodes[0];
             }
         }
 
@@ -121,12 +121,12 @@ namespace EvlaNia.Controls
                 return;
             TreeList treeList = e.Column.TreeList;
             int visibleIndexByNode = treeList.GetVisibleIndexByNode(e.Node);
-            int num = visibleIndexByNode + 1;
+            int rowNumber = visibleIndexByNode + 1;
             // The last row is the blank entry row and is left unnumbered. With 3 nodes, rows 0 and
             // 1 show "1" and "2" and row 2 shows nothing.
-            if (num >= treeList.Nodes.Count)
+            if (rowNumber >= treeList.Nodes.Count)
                 return;
-            e.Value = (object)Convert.ToString(num);
+            e.Value = Convert.ToString(rowNumber);
         }
 
         /// <summary>
@@ -141,15 +141,15 @@ namespace EvlaNia.Controls
         {
             this.lstLabels.Focus();
             if (this.lstLabels.FocusedNode == null)
-                this.lstLabels.FocusedNode = this.AppendNewNode((DevExpress.XtraTreeList.TreeList)this.lstLabels);
+                this.lstLabels.FocusedNode = this.AppendNewNode(this.lstLabels);
             // Only a row holding a name gets a new row inserted after it, so repeated clicks do
             // not stack empty rows.
-            if (!string.IsNullOrEmpty(this.lstLabels.FocusedNode[(object)this.colUser] as string))
+            if (!string.IsNullOrEmpty(this.lstLabels.FocusedNode[this.colUser] as string))
             {
                 // Position among the root nodes, one below the focused row. The node is appended
                 // first and then moved there.
                 int index = this.lstLabels.Nodes.IndexOf(this.lstLabels.FocusedNode) + 1;
-                TreeListNode node = this.AppendNewNode((DevExpress.XtraTreeList.TreeList)this.lstLabels);
+                TreeListNode node = this.AppendNewNode(this.lstLabels);
                 this.lstLabels.SetNodeIndex(node, index);
                 this.lstLabels.FocusedNode = node;
             }
@@ -174,26 +174,26 @@ namespace EvlaNia.Controls
             // Nodes are sorted by screen position and then packed into consecutive slots starting
             // one above the topmost selected node. A scattered selection therefore closes up into
             // a block. Example: rows 2 and 5 selected move to rows 1 and 2.
-            TreeListNode[] treeListNodeArray = this.lstLabels.Selection.OrderBy<TreeListNode, int>((Func<TreeListNode, int>)(node => this.lstLabels.GetVisibleIndexByNode(node))).ToArray<TreeListNode>();
+            TreeListNode[] selectedNodes = this.lstLabels.Selection.OrderBy<TreeListNode, int>(node => this.lstLabels.GetVisibleIndexByNode(node)).ToArray<TreeListNode>();
             // Clamped at 0, so when the topmost selected node is already first, the block only
             // closes up and nothing moves past the top.
-            int index1 = Math.Max(this.lstLabels.GetVisibleIndexByNode(treeListNodeArray[0]) - 1, 0);
-            int index2 = index1;
-            bool flag = false;
-            foreach (TreeListNode node in treeListNodeArray)
+            int topIndex = Math.Max(this.lstLabels.GetVisibleIndexByNode(selectedNodes[0]) - 1, 0);
+            int targetIndex = topIndex;
+            bool moved = false;
+            foreach (TreeListNode node in selectedNodes)
             {
-                if (index2 != this.lstLabels.GetNodeIndex(node))
+                if (targetIndex != this.lstLabels.GetNodeIndex(node))
                 {
-                    flag = true;
-                    this.lstLabels.SetNodeIndex(node, index2);
+                    moved = true;
+                    this.lstLabels.SetNodeIndex(node, targetIndex);
                 }
-                ++index2;
+                ++targetIndex;
             }
             // When every node is already in its target slot, focus and scrolling are left
             // untouched.
-            if (!flag)
+            if (!moved)
                 return;
-            this.lstLabels.FocusedNode = this.lstLabels.Nodes[index1];
+            this.lstLabels.FocusedNode = this.lstLabels.Nodes[topIndex];
             this.MakeFocusedLineVisible();
             this.lstLabels.Focus();
         }
@@ -213,19 +213,19 @@ namespace EvlaNia.Controls
                 return;
             // Mirrors Move Up from the bottom: nodes are taken lowest first and packed upward from
             // one below the lowest selected node. The target is clamped to the last index.
-            TreeListNode[] array = this.lstLabels.Selection.OrderByDescending<TreeListNode, int>(node => lstLabels.GetVisibleIndexByNode(node)).ToArray();
-            int rowHandle = Math.Min(lstLabels.GetVisibleIndexByNode(array[0]) + 1, lstLabels.Nodes.Count - 1);
-            bool flag = false;
-            foreach (TreeListNode node3 in array)
+            TreeListNode[] selectedNodes = this.lstLabels.Selection.OrderByDescending<TreeListNode, int>(node => lstLabels.GetVisibleIndexByNode(node)).ToArray();
+            int rowHandle = Math.Min(lstLabels.GetVisibleIndexByNode(selectedNodes[0]) + 1, lstLabels.Nodes.Count - 1);
+            bool moved = false;
+            foreach (TreeListNode node in selectedNodes)
             {
-                if (rowHandle != lstLabels.GetNodeIndex(node3))
+                if (rowHandle != lstLabels.GetNodeIndex(node))
                 {
-                    flag = true;
-                    lstLabels.SetNodeIndex(node3, rowHandle);
+                    moved = true;
+                    lstLabels.SetNodeIndex(node, rowHandle);
                 }
                 rowHandle--;
             }
-            if (!flag)
+            if (!moved)
                 return;
             // After the loop rowHandle sits one above the block, so rowHandle + 1 is the topmost
             // moved node.
@@ -246,7 +246,7 @@ namespace EvlaNia.Controls
             this.lstLabels.FocusedColumn = this.colUser;
             // Called directly with null event args so the trailing-blank-row rule also runs after
             // programmatic focus changes such as delete or move. The handler does not read e.
-            this.lstLabels_FocusedNodeChanged((object)this.lstLabels, (FocusedNodeChangedEventArgs)null);
+            this.lstLabels_FocusedNodeChanged(this.lstLabels, null);
         }
 
         /// <summary>
@@ -257,7 +257,7 @@ namespace EvlaNia.Controls
         /// <param name="e">An object that contains event data for the SelectionChanged event. This parameter is not used.</param>
         private void lstLabels_SelectionChanged(object sender, EventArgs e)
         {
-            bool flag = 0 < lstLabels.Selection.Count;
+            bool hasSelection = 0 < lstLabels.Selection.Count;
             // Delete and both move buttons need a selection. The designer starts them disabled to
             // match the empty initial selection.
             foreach (SimpleButton simpleButton in new SimpleButton[3]
@@ -266,7 +266,7 @@ namespace EvlaNia.Controls
                 btnMoveUp,
                 btnMoveDown
             })
-                simpleButton.Enabled = flag;
+                simpleButton.Enabled = hasSelection;
         }
 
         /// <summary>
@@ -298,7 +298,7 @@ namespace EvlaNia.Controls
             TreeListNode node = list.AppendNode((object)null, -1);
             // An empty string rather than null, so the row reads as blank wherever the user column
             // is tested.
-            node[this.colUser] = (object)string.Empty;
+            node[this.colUser] = string.Empty;
             return node;
         }
 
@@ -369,7 +369,7 @@ namespace EvlaNia.Controls
             if (0 != this.m_SystemUsers.Count)
                 return;
             using (new RaltaVik.WaitCursor((Control)this))
-                this.m_SystemUsers.AddRange((IEnumerable<string>)this.AllUserNames());
+                this.m_SystemUsers.AddRange(this.AllUserNames());
             // The combo items are filled from the cached list in the same step, so the dropdown
             // and the cache hold the same names.
             this.lstNames.Items.AddRange((ICollection)this.m_SystemUsers);
