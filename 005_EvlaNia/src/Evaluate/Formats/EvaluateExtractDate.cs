@@ -184,16 +184,16 @@ namespace EvlaNia.Evaluate.Formats
 
 		/// <summary>
 		/// Builds a preview of the formula. Items alternate between literal text and option codes,
-		/// starting with literal text, which is why the flag toggles on every item. Each character
+		/// starting with literal text, which is why isLiteral toggles on every item. Each character
 		/// placeholder is shown as "?".
 		/// </summary>
 		public string UiText(string[] format)
 		{
 			string text = string.Empty;
-			bool flag = true;
+			bool isLiteral = true;
 			foreach (string[] item in EvaluateText.Formula(format))
 			{
-				if (flag)
+				if (isLiteral)
 				{
 					text += item[0];
 				}
@@ -215,7 +215,7 @@ namespace EvlaNia.Evaluate.Formats
 						break;
 					}
 				}
-				flag = !flag;
+				isLiteral = !isLiteral;
 			}
 			return text;
 		}
@@ -440,17 +440,17 @@ namespace EvlaNia.Evaluate.Formats
 			{
 				return 0;
 			}
-			int num = 0;
-			while (num < maxLength && m_ValueIndex + num < m_Value.Length && char.IsDigit(m_Value[m_ValueIndex + num]))
+			int digitCount = 0;
+			while (digitCount < maxLength && m_ValueIndex + digitCount < m_Value.Length && char.IsDigit(m_Value[m_ValueIndex + digitCount]))
 			{
-				num++;
+				digitCount++;
 			}
-			if (minLength > num)
+			if (minLength > digitCount)
 			{
 				return 0;
 			}
-			int result = Math.Abs(Convert.ToInt32(m_Value.Substring(m_ValueIndex, num)));
-			m_ValueIndex += num;
+			int result = Math.Abs(Convert.ToInt32(m_Value.Substring(m_ValueIndex, digitCount)));
+			m_ValueIndex += digitCount;
 			m_LastChar = m_ValueIndex;
 			return result;
 		}
@@ -492,11 +492,11 @@ namespace EvlaNia.Evaluate.Formats
 			}
 			for (int i = 0; i < maxCount && i < names.Length; i++)
 			{
-				string text = names[i];
-				string text2 = m_Value.Substring(m_ValueIndex);
-				if (text.Length <= text2.Length && string.Compare(text, text2.Substring(0, text.Length), StringComparison.OrdinalIgnoreCase) == 0)
+				string name = names[i];
+				string rest = m_Value.Substring(m_ValueIndex);
+				if (name.Length <= rest.Length && string.Compare(name, rest.Substring(0, name.Length), StringComparison.OrdinalIgnoreCase) == 0)
 				{
-					m_ValueIndex += text.Length;
+					m_ValueIndex += name.Length;
 					m_LastChar = m_ValueIndex;
 					return i;
 				}
