@@ -8,9 +8,7 @@ using RaltaVik;
 using RaltaVik.Extensions;
 
 namespace EvlaNia.OcrLib {
-	// Token: 0x02000009 RID: 9
 	public class TextSettingsSetupDialog : DevExpress.XtraEditors.XtraForm {
-		// Token: 0x0600002D RID: 45 RVA: 0x00003190 File Offset: 0x00001390
 		public TextSettingsSetupDialog(RaltaVik.AppSettings appSettings, RaltaVik.TextSettings settings) {
 			this.InitializeComponent();
 			base.Opacity = 0.0;
@@ -21,14 +19,12 @@ namespace EvlaNia.OcrLib {
 			this.lstLocation.SelectedIndex = (int)this.m_Settings.Location;
 		}
 
-		// Token: 0x0600002E RID: 46 RVA: 0x00003118 File Offset: 0x00001318
 		private void TextSettingsSetupDialog_Load(object sender, EventArgs e) {
 			// Stored window settings are looked up by the form's Name, so renaming the form
 			// switches to a different stored entry.
 			this.AllowResize(this.m_AppSettings.WindowSettings(base.Name), XtraFormExtension.ResizeMode.None, -1, -1, true);
 		}
 
-		// Token: 0x0600002F RID: 47 RVA: 0x000031FC File Offset: 0x000013FC
 		private void btnOK_Click(object sender, EventArgs e) {
 			try {
 				// This is the reverse cast, so reordering or inserting list items changes which
@@ -42,10 +38,8 @@ namespace EvlaNia.OcrLib {
 
 		private readonly RaltaVik.AppSettings m_AppSettings;
 
-		// Token: 0x0400004C RID: 76
 		private readonly RaltaVik.TextSettings m_Settings;
 
-		// Token: 0x06000033 RID: 51 RVA: 0x00003396 File Offset: 0x00001596
 		protected override void Dispose(bool disposing) {
 			if (disposing && this.components != null) {
 				this.components.Dispose();
@@ -53,7 +47,6 @@ namespace EvlaNia.OcrLib {
 			base.Dispose(disposing);
 		}
 
-		// Token: 0x06000034 RID: 52 RVA: 0x00003470 File Offset: 0x00001670
 		private void InitializeComponent() {
 			this.lblLocation = new DevExpress.XtraEditors.LabelControl();
 			this.btnCancel = new DevExpress.XtraEditors.SimpleButton();
@@ -123,19 +116,14 @@ namespace EvlaNia.OcrLib {
 			base.PerformLayout();
 		}
 
-		// Token: 0x0400004B RID: 75
 		private System.ComponentModel.IContainer components;
 
-		// Token: 0x04000076 RID: 118
 		private LabelControl lblLocation;
 
-		// Token: 0x04000077 RID: 119
 		private SimpleButton btnCancel;
 
-		// Token: 0x04000078 RID: 120
 		private SimpleButton btnOK;
 
-		// Token: 0x04000079 RID: 121
 		private ComboBoxEdit lstLocation;
 	}
 }

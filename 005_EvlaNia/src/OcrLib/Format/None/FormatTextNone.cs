@@ -4,10 +4,7 @@ using RaltaVik;
 using MiroNor;
 
 namespace EvlaNia.OcrLib.Format.None {
-	// Token: 0x020000D2 RID: 210
 	public class FormatTextNone : EvlaNia.OcrLib.IFormatText, MiroNor.ISerializable {
-		// Token: 0x17000057 RID: 87
-		// (get) Token: 0x06000289 RID: 649 RVA: 0x0000E2C4 File Offset: 0x0000C4C4
 		public Guid TypeId {
 			get {
 				return new Guid("{5597D490-18E7-4CC0-9197-72CF855F0479}");
@@ -26,7 +23,6 @@ namespace EvlaNia.OcrLib.Format.None {
 			}
 		}
 
-		// Token: 0x06000293 RID: 659 RVA: 0x0000E33D File Offset: 0x0000C53D
 		public override string ToString() {
 			return this.Label;
 		}
