@@ -40,8 +40,8 @@ namespace EvlaNia.OcrLib.Format.Date {
 		public MiroNor.ISerializable Deserialize(TextDeserializer reader) {
 			// This is the layout version. Only 0 is understood, and any other number throws
 			// DeserializeException.
-			Int32 num = reader.ReadInt32();
-			if (num == 0) {
+			Int32 version = reader.ReadInt32();
+			if (version == 0) {
 				// Fields are read in exactly the order Serialize writes them: input formats,
 				// output formats, example.
 				return new FormatTextDate {
@@ -50,7 +50,7 @@ namespace EvlaNia.OcrLib.Format.Date {
 					Example = reader.ReadString()
 				};
 			}
-			throw new DeserializeException(this.GetType(), num);
+			throw new DeserializeException(this.GetType(), version);
 		}
 
 		public void Serialize(TextSerializer writer) {
