@@ -118,10 +118,10 @@ namespace EvlaNia.SharePoint.Modern
                     s.SetAttribute("ID", "{" + documentFieldInfo["Id"] + "}");
                     // TypeAsString is passed through unchanged as the Type attribute.
                     s.SetAttribute("Type", documentFieldInfo["TypeAsString"].ToString()); // compatible with DocuWare names                    
-                    var str = documentFieldInfo["MaxLength"];
-                    if (str != null)
+                    var maxLength = documentFieldInfo["MaxLength"];
+                    if (maxLength != null)
                     {
-                        s.SetAttribute("MaxLength", str.ToString());
+                        s.SetAttribute("MaxLength", maxLength.ToString());
                     }
                     ret.Add(documentFieldInfo["Title"].ToString(), new IndexField(s.Attributes)); // we use title because FileLeafRef used to be alwasy the filename
                 }
