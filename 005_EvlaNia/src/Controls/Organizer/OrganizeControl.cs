@@ -151,9 +151,9 @@ namespace EvlaNia.Controls.Organizer
                 {
                     // A non-empty server lookup replaces the document types passed in. An empty
                     // result keeps the caller's list.
-                    string[] array = this.DocumentTypes(serverInfo.Url, classifyLookup);
-                    if (array.Length != 0)
-                        documentTypes = array;
+                    string[] lookupDocumentTypes = this.DocumentTypes(serverInfo.Url, classifyLookup);
+                    if (lookupDocumentTypes.Length != 0)
+                        documentTypes = lookupDocumentTypes;
                     // With no matching workflow field, a placeholder labelled "Unknown" stands in,
                     // so the panel still gets a field to show.
                     this.panelClassify.InitializeFields(share, appSettings, serverInfo, workflowId, documentTypes, classifyAction ?? new Field()
