@@ -359,9 +359,9 @@ namespace EvlaNia.Controls.MainView
           // The stream is rewound before copying because the serializer leaves its position at the
           // end. Without the rewind, Read would copy nothing. The cast to int limits the payload
           // to 2 GB.
-          byte[] array = new byte[memoryStream.Length];
-          memoryStream.Read(array, 0, (int)memoryStream.Length);
-          return array;
+          byte[] buffer = new byte[memoryStream.Length];
+          memoryStream.Read(buffer, 0, (int)memoryStream.Length);
+          return buffer;
         }
       }
     }
