@@ -94,11 +94,11 @@ public class TextTypeVatFr : ITextType, ISerializable, IObjectTypeId
 		}
 		// Both conversions are safe because IsDigits has confirmed 11 digits. Nine digits fit
 		// comfortably in a long.
-		long num = Convert.ToInt64(value.Substring(2));
+		long lastNine = Convert.ToInt64(value.Substring(2));
 		// The first two digits are a key over the last nine: (12 + 3 * (last nine mod 97)) mod 97,
 		// ranging from 0 to 96. Example: 123456782 mod 97 is 32, and (12 + 96) mod 97 is 11, so
 		// "11123456782" passes.
-		if (Convert.ToInt32(value.Substring(0, 2)) != (12 + 3 * (num % 97)) % 97)
+		if (Convert.ToInt32(value.Substring(0, 2)) != (12 + 3 * (lastNine % 97)) % 97)
 		{
 			return false;
 		}
