@@ -1351,8 +1351,8 @@ namespace EvlaNia.Evaluate
 					{
 						foreach (WordGroup wordGroup in line.WordGroups)
 						{
-							string text2 = wordGroup.Text();
-							wordGroup.SetText(text2.Replace(mintag, "Base64"));
+							string wordGroupText = wordGroup.Text();
+							wordGroup.SetText(wordGroupText.Replace(mintag, "Base64"));
 						}
 					}
 				}
