@@ -526,7 +526,7 @@ namespace EvlaNia.Dialogs
 
         private void lstDocuments_CustomDrawColumnHeader(object sender, CustomDrawColumnHeaderEventArgs e)
         {
-            // Bug #5247 Header lost Filter image when mousedown. Needed to keep the funnel image visible
+            // The header lost its filter image on mouse down. Needed to keep the funnel image visible
             if (e.Column != null)
             {
                 if (e.ObjectArgs is ColumnInfo columnInfo)
