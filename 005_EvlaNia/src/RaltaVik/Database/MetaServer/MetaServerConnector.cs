@@ -84,7 +84,7 @@ namespace RaltaVik.Database.MetaServer
             // text.
             var fieldNames = Server.GetFieldNames(m_ServerUrl, m_DatabaseName);
 
-            m_Log.Write("GetSchema Columns " + label + " Reply", (IEnumerable<string>)fieldNames.Select(fieldName => "Field: " + fieldName).ToArray());
+            m_Log.Write("GetSchema Columns " + label + " Reply", fieldNames.Select(fieldName => "Field: " + fieldName).ToArray());
 
             return fieldNames.Select(fieldName => new DbField(fieldName)).ToArray();
         }
