@@ -82,9 +82,9 @@ namespace EvlaNia.Dialogs
 
 				timerVersion.Start();
 			}
-			catch (Exception ex3)
+			catch (Exception ex)
 			{
-				XtraMessageBox.Show(this, ex3.Message, Text);
+				XtraMessageBox.Show(this, ex.Message, Text);
 			}
 		}
 
