@@ -121,10 +121,10 @@ public class DocumentCountersDialog : XtraForm
 		{
 			node[this.colQueuesDocuments] = string.Empty;
 		}
-		foreach (TreeListNode node2 in this.lstWorkflows.Nodes)
+		foreach (TreeListNode node in this.lstWorkflows.Nodes)
 		{
-			node2[this.colWorkflowSets] = string.Empty;
-			node2[this.colWorkflowDocuments] = string.Empty;
+			node[this.colWorkflowSets] = string.Empty;
+			node[this.colWorkflowDocuments] = string.Empty;
 		}
 		try
 		{
@@ -306,9 +306,9 @@ public class DocumentCountersDialog : XtraForm
 		}
 		else if (this.lstWorkflows.FocusedNode?[this.colWorkflowId] != null)
 		{
-			using (QueueWorkflowDetailsDialog form2 = new QueueWorkflowDetailsDialog(this.m_AppSettings, this.m_ServerUrl, (Guid)this.lstWorkflows.FocusedNode[this.colWorkflowId], (string)this.lstWorkflows.FocusedNode[this.colWorkflowName], this.m_GroupNames, this.m_ProgramMode))
+			using (QueueWorkflowDetailsDialog form = new QueueWorkflowDetailsDialog(this.m_AppSettings, this.m_ServerUrl, (Guid)this.lstWorkflows.FocusedNode[this.colWorkflowId], (string)this.lstWorkflows.FocusedNode[this.colWorkflowName], this.m_GroupNames, this.m_ProgramMode))
 			{
-				form2.ShowDialog();
+				form.ShowDialog();
 			}
 		}
 	}
