@@ -317,10 +317,10 @@ namespace EvlaNia.Controls
                 }
             } while (found);
 
-            var node2 = list.AppendNode(null, -1, new Field() { Id = id });
-            node2[colText] = string.Empty;
-            node2[colShow] = false;
-            return node2;
+            var newNode = list.AppendNode(null, -1, new Field() { Id = id });
+            newNode[colText] = string.Empty;
+            newNode[colShow] = false;
+            return newNode;
         }
 
         private void btnDelete_Click(object sender, EventArgs e)
