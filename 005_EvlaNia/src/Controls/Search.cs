@@ -292,7 +292,7 @@ namespace EvlaNia.Controls
                     MoveSelection(-1);
                     break;
                 case Keys.PageUp:
-                    MoveSelection(-10);
+                    MoveSelection(-c_RecentCount);
                     break;
                 case Keys.Down:
                     MoveSelection(1);
