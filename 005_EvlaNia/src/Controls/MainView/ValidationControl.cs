@@ -1832,17 +1832,17 @@ namespace EvlaNia.Controls.MainView
                         f.Value = kvp.Value;
                     }
 
-                    var dictionary = new Dictionary<Guid, FieldValue>();
-                    f.Preprocess(m_Share, ServerInfo, FieldValues, dictionary);
+                    var preprocessedValues = new Dictionary<Guid, FieldValue>();
+                    f.Preprocess(m_Share, ServerInfo, FieldValues, preprocessedValues);
                     // When preprocessing produced nothing beyond the directly mapped ids, the
                     // field is marked valid despite multiple hits and no cascading happens.
-                    if (dictionary.Keys.All(mappedFieldId => mappedFieldId.Equals(field.FieldIds[0]) ||
+                    if (preprocessedValues.Keys.All(mappedFieldId => mappedFieldId.Equals(field.FieldIds[0]) ||
                         myMappedFieldIds.Contains(mappedFieldId)))
                     {
                         f.ValidIfMultipleHits(kvp.Value);
                         break;
                     }
-                    foreach (var subKvp in dictionary)
+                    foreach (var subKvp in preprocessedValues)
                     {
                         // fieldsSet makes sure each cascaded id is written once per call, even
                         // when several mapped fields produce it. The first value wins.
