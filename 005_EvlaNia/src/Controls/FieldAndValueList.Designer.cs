@@ -871,11 +871,11 @@ namespace EvlaNia.Controls {
         }
         if (!exists) { break; }
       } while (true);
-      var obj = new EvlaNia.Actions.FieldAndValue { Id = guid };
-      var node0 = list.AppendNode (null, -1, obj);
-      node0 [this.colText] = string.Empty;
-      node0 [this.colValue] = string.Empty;
-      return node0;
+      var fieldAndValue = new EvlaNia.Actions.FieldAndValue { Id = guid };
+      var newNode = list.AppendNode (null, -1, fieldAndValue);
+      newNode [this.colText] = string.Empty;
+      newNode [this.colValue] = string.Empty;
+      return newNode;
     }
 
     private void btnDelete_Click (object sender, System.EventArgs e) {
