@@ -355,12 +355,12 @@ namespace EvlaNia.SharePoint.Basic
                                                 "</Method>", strItmID, EscapeValue(contentType.Name ?? ""));
             m_Log.Write("SetContentType_Request", new List<(string, string)>() 
                 { ("File name", sharePointTarget), ("Request", xmlBatch.InnerXml) });
-            XmlNode result1 = m_Lists.UpdateListItems(library.Name, xmlBatch);
+            XmlNode updateReply = m_Lists.UpdateListItems(library.Name, xmlBatch);
             m_Log.Write("SetContentType_Reply", new List<(string, string)>()
                 {
                     ("File name", sharePointTarget),
                     ("Library", library.Name),
-                    ("Reply", result1.InnerXml)
+                    ("Reply", updateReply.InnerXml)
                 });
         }
 
