@@ -89,9 +89,9 @@ namespace EvlaNia.Actions.ExportToBox
       {
         try
         {
-          string str = HttpWrapper.Get("https://api.box.com/2.0" + url, connection.User.AccessToken);
-          connection.Log.Write($"Get{label}_Reply", str);
-          return str;
+          string reply = HttpWrapper.Get("https://api.box.com/2.0" + url, connection.User.AccessToken);
+          connection.Log.Write($"Get{label}_Reply", reply);
+          return reply;
         }
         catch (Exception ex)
         {
@@ -138,7 +138,7 @@ namespace EvlaNia.Actions.ExportToBox
 
     private static IDictionary<string, string> Upload(BoxConnection connection, string sourceFileName, string boxFolder, string boxFolderId, string boxFileName, string boxMimeType, string boxDescription, bool createSharedLink, bool open, bool canDownload, string password, int expiresInDays, string templateId, IndexField[] templateIndexFields, IDictionary<string, string> mappedValues, string[] dateFormat)
     {
-      IDictionary<string, string> dictionary = (IDictionary<string, string>) new Dictionary<string, string>();
+      IDictionary<string, string> result = (IDictionary<string, string>) new Dictionary<string, string>();
       // The tokens are refreshed before any call so that a long-idle connection does not start
       // with an expired token.
       RefreshTokens(connection);
@@ -146,10 +146,10 @@ namespace EvlaNia.Actions.ExportToBox
       // folder "/Scans/" and name "sub\inv.pdf" give "/Scans/sub/inv.pdf", fileName "inv.pdf" and
       // path "/Scans/sub".
       boxFileName = boxFileName.Trim().Replace('\\', '/');
-      string str1 = boxFolder.TrimEnd('/') + "/" + boxFileName.Trim();
-      string[] strArray = str1.Split('/');
-      string fileName = strArray[strArray.Length - 1];
-      string path = str1.Substring(0, str1.Length - fileName.Length - 1);
+      string fullFileName = boxFolder.TrimEnd('/') + "/" + boxFileName.Trim();
+      string[] segments = fullFileName.Split('/');
+      string fileName = segments[segments.Length - 1];
+      string path = fullFileName.Substring(0, fullFileName.Length - fileName.Length - 1);
       connection.Log.Write("FormatIndexFields", new List<(string, string)>()
       {
         ("Count", mappedValues.Count.ToString() ?? "")
@@ -163,27 +163,27 @@ namespace EvlaNia.Actions.ExportToBox
       });
       connection.Log.Write("UploadFile", new List<(string, string)>()
       {
-        ("Name", str1),
+        ("Name", fullFileName),
         ("Path", path),
         ("FileName", fileName),
         ("Folder", boxFolder),
         ("FolderId", boxFolderId)
       });
       bool updating;
-      string fileId = UploadDocument(connection, sourceFileName, str1, boxFolder, boxFolderId, path, fileName, boxMimeType, out updating);
+      string fileId = UploadDocument(connection, sourceFileName, fullFileName, boxFolder, boxFolderId, path, fileName, boxMimeType, out updating);
       // Returned keys are "link" always and "sharedLink" only when Box returned a URL.
-      dictionary.Add("link", "https://app.box.com/file/" + fileId + "?sb=/metadata");
+      result.Add("link", "https://app.box.com/file/" + fileId + "?sb=/metadata");
       connection.Log.Write("FileUploaded", new List<(string, string)>()
       {
-        ("Name", str1)
+        ("Name", fullFileName)
       });
 
       // The PUT is skipped entirely when there is neither a description nor a shared link to set.
       if (!string.IsNullOrEmpty(boxDescription) || createSharedLink)
       {
-        string str2 = UpdateDocument(connection, fileId, path, fileName, boxDescription, createSharedLink, open, canDownload, password, expiresInDays);
-        if (!string.IsNullOrEmpty(str2))
-          dictionary.Add("sharedLink", str2);
+        string sharedLink = UpdateDocument(connection, fileId, path, fileName, boxDescription, createSharedLink, open, canDownload, password, expiresInDays);
+        if (!string.IsNullOrEmpty(sharedLink))
+          result.Add("sharedLink", sharedLink);
       }
       // Metadata is written only when at least one mapped value survived formatting. Empty dates,
       // floats and enums are dropped.
@@ -191,14 +191,14 @@ namespace EvlaNia.Actions.ExportToBox
         UpdateMetadata(connection, fileId, path, fileName, updating, templateId, indexData);
       connection.Log.Write("UploadComplete", new List<(string, string)>()
       {
-        ("Name", str1)
+        ("Name", fullFileName)
       });
-      return dictionary;
+      return result;
     }
 
     private static IDictionary<string, string> FormattedIndexData(IndexField[] templateIndexFields, IDictionary<string, string> mappedValues, string[] dateFormat)
     {
-      IDictionary<string, string> dictionary = (IDictionary<string, string>) new Dictionary<string, string>();
+      IDictionary<string, string> indexData = (IDictionary<string, string>) new Dictionary<string, string>();
       foreach (KeyValuePair<string, string> kvp in (IEnumerable<KeyValuePair<string, string>>) mappedValues)
       {
         // Mapped keys that are not visible template fields of the supported types are ignored
@@ -219,7 +219,7 @@ namespace EvlaNia.Actions.ExportToBox
                   continue;
                 // The date is parsed with the configured formats and sent as a quoted ISO-8601
                 // string, already in JSON form.
-                dictionary.Add(kvp.Key, Quote(Escape(dateValue.ToDate(dateFormat).ToString("yyyy-MM-ddTHH:mm:ss.fffZ", CultureInfo.InvariantCulture))));
+                indexData.Add(kvp.Key, Quote(Escape(dateValue.ToDate(dateFormat).ToString("yyyy-MM-ddTHH:mm:ss.fffZ", CultureInfo.InvariantCulture))));
                 continue;
               case "enum":
                 enumValue = kvp.Value;
@@ -227,9 +227,9 @@ namespace EvlaNia.Actions.ExportToBox
                 {
                   found = false;
                   // Matching ignores case, but the template's own option spelling is stored.
-                  foreach (string str in ((IEnumerable<string>) indexField.Options).Where(option => string.Compare(option, kvp.Value, StringComparison.CurrentCultureIgnoreCase) == 0))
+                  foreach (string matchingOption in ((IEnumerable<string>) indexField.Options).Where(option => string.Compare(option, kvp.Value, StringComparison.CurrentCultureIgnoreCase) == 0))
                   {
-                    dictionary.Add(kvp.Key, Quote(Escape(str)));
+                    indexData.Add(kvp.Key, Quote(Escape(matchingOption)));
                     found = true;
                     break;
                   }
@@ -246,13 +246,13 @@ namespace EvlaNia.Actions.ExportToBox
                   // The value is parsed in the current culture and written with G17 in invariant
                   // culture, so it round-trips as a JSON number. For example, "1,5" under a
                   // comma-decimal culture becomes 1.5.
-                  dictionary.Add(kvp.Key, Convert.ToDouble(kvp.Value, (IFormatProvider) CultureInfo.CurrentCulture).ToString("G17", (IFormatProvider) CultureInfo.InvariantCulture));
+                  indexData.Add(kvp.Key, Convert.ToDouble(kvp.Value, (IFormatProvider) CultureInfo.CurrentCulture).ToString("G17", (IFormatProvider) CultureInfo.InvariantCulture));
                   continue;
                 }
                 continue;
               case "string":
                 // String fields are stored even when empty, unlike the other types.
-                dictionary.Add(kvp.Key, Quote(Escape(kvp.Value)));
+                indexData.Add(kvp.Key, Quote(Escape(kvp.Value)));
                 continue;
               default:
                 throw new Exception("Unexpected field type: " + indexField.Type);
@@ -266,7 +266,7 @@ namespace EvlaNia.Actions.ExportToBox
           }
         }
       }
-      return dictionary;
+      return indexData;
     }
 
     private static string UploadDocument(BoxConnection connection, string sourceFileName, string boxFullFileName, string boxFolder, string boxFolderId, string path, string fileName, string boxMimeType, out bool updating)
@@ -278,24 +278,24 @@ namespace EvlaNia.Actions.ExportToBox
         // cleared the cache.
         updating = false;
         string id = "";
-        JsonFolder folderItem1 = null;
-        string str1;
+        JsonFolder existingItem = null;
+        string reply;
         try
         {
           id = GetFolderId(connection, boxFolder, boxFolderId, path);
-          folderItem1 = GetJsonFolderItem(connection, id, fileName);
+          existingItem = GetJsonFolderItem(connection, id, fileName);
           connection.Log.Write("FolderId", new List<(string, string)>()
           {
             ("Folder Id", id)
           });
           // An existing item with the same name, matched without regard to case, turns the upload
           // into a new version of that file.
-          updating = folderItem1 != null;
-          if (updating && "file" != folderItem1.Type)
+          updating = existingItem != null;
+          if (updating && "file" != existingItem.Type)
             throw new Exception("Unable to create file " + fileName + ", the destination already contains an item with that name.");
           // The attributes JSON gives the name and parent folder id. New versions post to the
           // file's own content URL instead of the folder.
-          str1 = HttpWrapper.PostFile(updating ? "https://upload.box.com/api/2.0/files/" + folderItem1.Id + "/content" : "https://upload.box.com/api/2.0/files/content", connection.User.AccessToken, connection.TimeoutSeconds, "{" + Quote("name") + ":" + Quote(Escape(fileName)) + "," + Quote("parent") + ":{" + Quote("id") + ":" + Quote(id) + "}}", sourceFileName, Escape(fileName), boxMimeType);
+          reply = HttpWrapper.PostFile(updating ? "https://upload.box.com/api/2.0/files/" + existingItem.Id + "/content" : "https://upload.box.com/api/2.0/files/content", connection.User.AccessToken, connection.TimeoutSeconds, "{" + Quote("name") + ":" + Quote(Escape(fileName)) + "," + Quote("parent") + ":{" + Quote("id") + ":" + Quote(id) + "}}", sourceFileName, Escape(fileName), boxMimeType);
         }
         catch (Exception ex)
         {
@@ -318,7 +318,7 @@ namespace EvlaNia.Actions.ExportToBox
                 ("File name", fileName),
                 ("Updating", updating.ToString() ?? ""),
                 ("ItemId", id),
-                ("Folder item Id", folderItem1 == null ? "" : folderItem1.Id)
+                ("Folder item Id", existingItem == null ? "" : existingItem.Id)
               });
               throw;
             }
@@ -331,23 +331,23 @@ namespace EvlaNia.Actions.ExportToBox
           continue;
         }
         connection.Log.Write("UploadDocument_End", "");
-        string result = str1;
+        string result = reply;
         JObject jobject = JObject.Parse(result);
         // Only the first entry of the upload reply is read. Its id and Box's SHA-1 are checked
         // against a hash of the local file.
-        string str = Convert.ToString(jobject["entries"][0]["id"]);
-        string str2 = Convert.ToString(jobject["entries"][0]["sha1"]);
-        string str3 = Sha1(sourceFileName);
+        string uploadedFileId = Convert.ToString(jobject["entries"][0]["id"]);
+        string boxSha1 = Convert.ToString(jobject["entries"][0]["sha1"]);
+        string localSha1 = Sha1(sourceFileName);
         connection.Log.Write("VerifyHash", new List<(string, string)>()
         {
-          ("Sha1", str2),
-          ("Expected", str3)
+          ("Sha1", boxSha1),
+          ("Expected", localSha1)
         });
         // Box returns the SHA-1 as hex, and the comparison ignores case, so hex casing does not
         // matter.
-        if (string.Compare(str2, str3, StringComparison.InvariantCultureIgnoreCase) != 0)
+        if (string.Compare(boxSha1, localSha1, StringComparison.InvariantCultureIgnoreCase) != 0)
           throw new Exception("Uploaded file has an invalid hash: " + boxFullFileName);
-        return str;
+        return uploadedFileId;
       }
     }
 
@@ -356,21 +356,21 @@ namespace EvlaNia.Actions.ExportToBox
       // The walk starts from the main folder unless the configured folder id can be used as a
       // shorter starting point.
       string startFolderId = connection.MainFolder.Id;
-      string[] strArray = path.Split('/');
+      string[] segments = path.Split('/');
       // The first segment is what comes before the first slash, so for "/A/B" it is empty and the
       // walk begins at index 1.
-      string str1 = strArray[0];
+      string folderPath = segments[0];
       int index = 1;
       // The whole walk holds the cache lock, so two exports cannot create the same folder twice.
       lock (connection.User.FolderIds)
       {
         if (!string.IsNullOrEmpty(boxFolderId))
         {
-          string str2;
-          if (connection.User.FolderIds.TryGetValue(boxFolder, out str2))
+          string cachedFolderId;
+          if (connection.User.FolderIds.TryGetValue(boxFolder, out cachedFolderId))
           {
-            startFolderId = str2;
-            str1 = boxFolder;
+            startFolderId = cachedFolderId;
+            folderPath = boxFolder;
             // The walk resumes after the configured folder's segments. For example, boxFolder
             // "/A/B" splits into 3 parts, so path "/A/B/C" continues at "C".
             index = boxFolder.TrimEnd('/').Split('/').Length;
@@ -389,7 +389,7 @@ namespace EvlaNia.Actions.ExportToBox
                   connection.User.FolderIds.Add(keyValuePair.Key, keyValuePair.Value.Id);
               }
               startFolderId = boxFolderId;
-              str1 = boxFolder;
+              folderPath = boxFolder;
               index = boxFolder.TrimEnd('/').Split('/').Length;
             }
             catch (Exception ex)
@@ -401,27 +401,27 @@ namespace EvlaNia.Actions.ExportToBox
             }
           }
         }
-        while (index < strArray.Length)
+        while (index < segments.Length)
         {
-          string str2 = strArray[index].Trim();
-          if (0 < str2.Length)
+          string folderName = segments[index].Trim();
+          if (0 < folderName.Length)
           {
-            string previousFolderPath = str1;
-            str1 = str1 + "/" + str2;
-            string boxFolderId1;
+            string previousFolderPath = folderPath;
+            folderPath = folderPath + "/" + folderName;
+            string cachedFolderId;
             // Cache keys are full paths from the root, so the same folder name under different
             // parents does not collide.
-            if (connection.User.FolderIds.TryGetValue(str1, out boxFolderId1))
+            if (connection.User.FolderIds.TryGetValue(folderPath, out cachedFolderId))
             {
               connection.Log.Write("FoundInCache", new List<(string, string)>()
               {
-                ("FolderPath", str1),
-                ("FolderId", boxFolderId1)
+                ("FolderPath", folderPath),
+                ("FolderId", cachedFolderId)
               });
-              startFolderId = boxFolderId1;
+              startFolderId = cachedFolderId;
             }
             else
-              startFolderId = GetBoxFolderId(connection, startFolderId, previousFolderPath, str2);
+              startFolderId = GetBoxFolderId(connection, startFolderId, previousFolderPath, folderName);
           }
           ++index;
         }
@@ -431,12 +431,12 @@ namespace EvlaNia.Actions.ExportToBox
 
     private static string UpdateDocument(BoxConnection connection, string fileId, string path, string fileName, string boxDescription, bool createSharedLink, bool open, bool canDownload, string password, int expiresInDays)
     {
-      string str = string.Empty;
+      string sharedLink = string.Empty;
       int tryCount = 0;
 
       while (true)
       {
-        string str3 = string.Empty;
+        string json = string.Empty;
         try
         {
           List<string> stringList = new List<string>();
@@ -455,27 +455,27 @@ namespace EvlaNia.Actions.ExportToBox
             {
               DateTime now = DateTime.Now;
               now = now.AddDays((double) expiresInDays);
-              string str1 = now.ToString("yyyy-MM-dd", (IFormatProvider) CultureInfo.InvariantCulture);
-              s = s + "," + Quote("unshared_at") + ":" + Quote(str1);
+              string unsharedAt = now.ToString("yyyy-MM-dd", (IFormatProvider) CultureInfo.InvariantCulture);
+              s = s + "," + Quote("unshared_at") + ":" + Quote(unsharedAt);
             }
             string str2 = s + "}";
             stringList.Add(str2);
           }
-          str3 = "{" + string.Join(",", (IEnumerable<string>) stringList) + "}";
+          json = "{" + string.Join(",", (IEnumerable<string>) stringList) + "}";
           connection.Log.Write("UpdateDocument", new List<(string, string)>()
             {
-              ("Json", HidePassword(str3, password))
+              ("Json", HidePassword(json, password))
             });
-          JToken jtoken = (JToken) JObject.Parse(HttpWrapper.PutJson("https://api.box.com/2.0/files/" + fileId, connection.User.AccessToken, str3));
+          JToken jtoken = (JToken) JObject.Parse(HttpWrapper.PutJson("https://api.box.com/2.0/files/" + fileId, connection.User.AccessToken, json));
           if (createSharedLink)
           {
             JObject jobject = jtoken["shared_link"] as JObject;
             if (jobject == null)
               throw new Exception("Shared Link was not created.");
-            str = Convert.ToString((object) jobject["url"]);
+            sharedLink = Convert.ToString((object) jobject["url"]);
             break;
           }
-          str = string.Empty;
+          sharedLink = string.Empty;
           break;
         }
         catch (Exception ex)
@@ -489,7 +489,7 @@ namespace EvlaNia.Actions.ExportToBox
               ("User", connection.User.Name),
               ("Path", path),
               ("File name", fileName),
-              ("Json", HidePassword(str3, password))
+              ("Json", HidePassword(json, password))
             });
             throw;
           }
@@ -500,7 +500,7 @@ namespace EvlaNia.Actions.ExportToBox
           { connection.Log.Write("UpdateDescription_Retry", ""); }
         }
       }
-      return str;
+      return sharedLink;
     }
 
     private static string HidePassword(string json, string password)
@@ -512,7 +512,7 @@ namespace EvlaNia.Actions.ExportToBox
 
     private static void UpdateMetadata(BoxConnection connection, string fileId, string path, string fileName, bool updating, string templateId, IDictionary<string, string> indexData)
     {
-      bool flag = false;
+      bool hasInstance = false;
       // Only a file that already existed can already carry this template instance; a 404 on the
       // check means it does not.
       if (updating)
@@ -520,7 +520,7 @@ namespace EvlaNia.Actions.ExportToBox
         try
         {
           Get(connection, "/files/" + fileId + "/metadata/enterprise/" + templateId, "FileTemplate");
-          flag = true;
+          hasInstance = true;
         }
         catch (Exception ex)
         {
@@ -531,7 +531,7 @@ namespace EvlaNia.Actions.ExportToBox
       int tryCount = 0;
       while (true)
       {
-        string str1 = string.Empty;
+        string json = string.Empty;
         try
         {
           // With no template id, nothing is sent and the loop ends after one pass.
@@ -541,30 +541,30 @@ namespace EvlaNia.Actions.ExportToBox
             {
               ("Count", indexData.Count.ToString() ?? "")
             });
-            string str2 = "https://api.box.com/2.0/files/" + fileId + "/metadata/enterprise/" + templateId;
-            if (flag)
+            string url = "https://api.box.com/2.0/files/" + fileId + "/metadata/enterprise/" + templateId;
+            if (hasInstance)
             {
               // A file that already has the instance gets JSON Patch "add" operations via PUT. For
               // example, key "amount" and value 12.5 give
               // {"op":"add","path":"/amount","value":12.5}. Doubled braces are literal braces for
               // string.Format.
-              str1 = "[" + string.Join(",", FormatTemplateValues("{{" + Quote("op") + ":" + Quote("add") + "," + Quote("path") + ":" + Quote("/{0}") + "," + Quote("value") + ":{1}}}", (IEnumerable<KeyValuePair<string, string>>) indexData)) + "]";
+              json = "[" + string.Join(",", FormatTemplateValues("{{" + Quote("op") + ":" + Quote("add") + "," + Quote("path") + ":" + Quote("/{0}") + "," + Quote("value") + ":{1}}}", (IEnumerable<KeyValuePair<string, string>>) indexData)) + "]";
               connection.Log.Write("Template_Update", new List<(string, string)>()
              {
-                ("Json", str1)
+                ("Json", json)
               });
-              HttpWrapper.PutJson(str2, connection.User.AccessToken, str1);
+              HttpWrapper.PutJson(url, connection.User.AccessToken, json);
             }
             else
             {
               // A new instance is created with POST from a plain object. The values are already
               // JSON-encoded by FormattedIndexData.
-              str1 = "{" + string.Join(",", FormatTemplateValues(Quote("{0}") + ":{1}", (IEnumerable<KeyValuePair<string, string>>) indexData)) + "}";
+              json = "{" + string.Join(",", FormatTemplateValues(Quote("{0}") + ":{1}", (IEnumerable<KeyValuePair<string, string>>) indexData)) + "}";
               connection.Log.Write("Template_New", new List<(string, string)>() 
               {
-                ("Json", str1)
+                ("Json", json)
               });
-              HttpWrapper.PostJson(str2, connection.User.AccessToken, str1);
+              HttpWrapper.PostJson(url, connection.User.AccessToken, json);
             }
           }
         }
@@ -580,7 +580,7 @@ namespace EvlaNia.Actions.ExportToBox
                 ("User", connection.User.Name),
                 ("Path", path),
                 ("File name", fileName),
-                ("Json", str1)
+                ("Json", json)
               });
             throw;
           }
@@ -753,10 +753,10 @@ namespace EvlaNia.Actions.ExportToBox
       lock (connection.User)
       {
         NameValueCollection namevalueCollection = HttpUtility.ParseQueryString(query);
-        string str = namevalueCollection["code"];
+        string code = namevalueCollection["code"];
         // The query must carry the same state as ConnectState and a non-empty code; otherwise no
         // token request is made and false is returned.
-        return ConnectState == namevalueCollection["state"] && !string.IsNullOrEmpty(str) && ExtractTokens(connection, NewTokens(connection, (IDictionary<string, string>) new Dictionary<string, string>()
+        return ConnectState == namevalueCollection["state"] && !string.IsNullOrEmpty(code) && ExtractTokens(connection, NewTokens(connection, (IDictionary<string, string>) new Dictionary<string, string>()
         {
           {
             "grant_type",
@@ -764,7 +764,7 @@ namespace EvlaNia.Actions.ExportToBox
           },
           {
             "code",
-            str
+            code
           },
           {
             "client_id",
@@ -792,9 +792,9 @@ namespace EvlaNia.Actions.ExportToBox
       {
         try
         {
-          string str = HttpWrapper.NewTokens("https://www.box.com/api/oauth2/token", parameters);
+          string reply = HttpWrapper.NewTokens("https://www.box.com/api/oauth2/token", parameters);
           connection.Log.Write("NewTokens_Reply", "");
-          return str;
+          return reply;
         }
         catch (Exception ex)
         {
@@ -827,7 +827,7 @@ namespace EvlaNia.Actions.ExportToBox
         jobject = JObject.Parse(jsonReply);
         string accessToken = Convert.ToString((object) jobject["access_token"]);
         string refreshToken = Convert.ToString((object) jobject["refresh_token"]);
-        int num = Convert.ToInt32((object) jobject["expires_in"]);
+        int expiresIn = Convert.ToInt32((object) jobject["expires_in"]);
         // A reply without either token is treated like a parse failure, so the catch below logs it
         // and returns false.
         if (string.IsNullOrEmpty(accessToken) || string.IsNullOrEmpty(refreshToken))
@@ -836,7 +836,7 @@ namespace EvlaNia.Actions.ExportToBox
         // The expiry is moved 600 seconds earlier than Box reports. For example, expires_in 3600
         // gives an expiry 50 minutes after now, so RefreshTokens renews before requests start
         // failing.
-        user.NewTokens(accessToken, now, now.AddSeconds(num).AddSeconds(-600.0), refreshToken);
+        user.NewTokens(accessToken, now, now.AddSeconds(expiresIn).AddSeconds(-600.0), refreshToken);
         connection.Log.Write("NewTokens", new List<(string, string)>()
         {
           ("Delay", (user.AccessExpiration - user.AccessTime).TotalSeconds.ToString()),
@@ -885,18 +885,18 @@ namespace EvlaNia.Actions.ExportToBox
         ("FolderId", folderId)
       });
       IDictionary<string, JsonFolder> result = (IDictionary<string, JsonFolder>) new Dictionary<string, JsonFolder>();
-      int num1 = 0;
+      int offset = 0;
       int limit = 1000;
       // The loop pages with the limit Box returns and stops on a short page. For example, 2500
       // items take offsets 0, 1000 and 2000, and the last page of 500 ends it. Exactly 2000 items
       // needs one more, empty page.
       while (limit != 0)
       {
-        JObject jobject = JObject.Parse(Get(connection, string.Format("/folders/{0}/items?fields=id,type,name&limit={1}&offset={2}", (object) folderId, (object) limit, (object) num1), "Folders"));
+        JObject jobject = JObject.Parse(Get(connection, string.Format("/folders/{0}/items?fields=id,type,name&limit={1}&offset={2}", (object) folderId, (object) limit, (object) offset), "Folders"));
         JEnumerable<JToken> jenumerable = jobject["entries"].Children();
         limit = Convert.ToInt32((object) jobject["limit"]);
-        int num2 = jenumerable.Count<JToken>();
-        if (num2 < limit)
+        int entryCount = jenumerable.Count<JToken>();
+        if (entryCount < limit)
           limit = 0;
         foreach (JToken jtoken in (IEnumerable<JToken>) jenumerable)
         {
@@ -907,7 +907,7 @@ namespace EvlaNia.Actions.ExportToBox
           if (!result.ContainsKey(key))
             result.Add(key, jsonFolder);
         }
-        num1 += num2;
+        offset += entryCount;
       }
       connection.Log.Write("ListFolders_Reply", Convert.ToString(result.Count));
       return result;
@@ -925,15 +925,15 @@ namespace EvlaNia.Actions.ExportToBox
         ("FolderName", itemName != null ? itemName : "null")
       });
       List<JsonFolder> jsonFolderList = new List<JsonFolder>();
-      int num1 = 0;
+      int offset = 0;
       int limit = 1000;
       while (limit != 0)
       {
-        JObject jobject = JObject.Parse(Get(connection, string.Format("/folders/{0}/items?fields=id,type,name&limit={1}&offset={2}", (object) folderId, (object) limit, (object) num1), "FolderItems"));
+        JObject jobject = JObject.Parse(Get(connection, string.Format("/folders/{0}/items?fields=id,type,name&limit={1}&offset={2}", (object) folderId, (object) limit, (object) offset), "FolderItems"));
         JEnumerable<JToken> jenumerable = jobject["entries"].Children();
         limit = Convert.ToInt32((object) jobject["limit"]);
-        int num2 = jenumerable.Count<JToken>();
-        if (num2 < limit)
+        int entryCount = jenumerable.Count<JToken>();
+        if (entryCount < limit)
           limit = 0;
         foreach (JToken jtoken in (IEnumerable<JToken>) jenumerable)
         {
@@ -946,7 +946,7 @@ namespace EvlaNia.Actions.ExportToBox
               jsonFolder
             };
         }
-        num1 += num2;
+        offset += entryCount;
       }
       connection.Log.Write("GetFolders_Reply", "Folder", jsonFolderList.Select(folder => folder.Name));
       return (IEnumerable<JsonFolder>) jsonFolderList;
@@ -961,8 +961,8 @@ namespace EvlaNia.Actions.ExportToBox
         {
           using (SHA1Managed shA1Managed = new SHA1Managed())
           {
-            foreach (byte num in shA1Managed.ComputeHash((Stream) inputStream))
-              stringBuilder.AppendFormat("{0:x2}", (object) num);
+            foreach (byte hashByte in shA1Managed.ComputeHash((Stream) inputStream))
+              stringBuilder.AppendFormat("{0:x2}", (object) hashByte);
           }
         }
       }
