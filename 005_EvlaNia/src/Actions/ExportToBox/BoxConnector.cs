@@ -52,7 +52,7 @@ namespace EvlaNia.Actions.ExportToBox
     /// </summary>
     public static Template[] GetTemplates(BoxConnection connection)
     {
-      return ((JObject) JObject.Parse(Get(connection, "/metadata_templates/enterprise", "Templates"))).SelectToken("entries").Where((entry => !Convert.ToBoolean(entry["hidden"]))).Select(entry => new Template(Convert.ToString(entry["displayName"]), Convert.ToString(entry["templateKey"]))).OrderBy(template => template.Name).ToArray();
+      return JObject.Parse(Get(connection, "/metadata_templates/enterprise", "Templates")).SelectToken("entries").Where(entry => !Convert.ToBoolean(entry["hidden"])).Select(entry => new Template(Convert.ToString(entry["displayName"]), Convert.ToString(entry["templateKey"]))).OrderBy(template => template.Name).ToArray();
     }
 
     /// <summary>
@@ -61,7 +61,7 @@ namespace EvlaNia.Actions.ExportToBox
     /// </summary>
     public static IndexField[] GetIndexFields(BoxConnection connection, string templateId)
     {
-      return ((JObject) JObject.Parse(Get(connection, "/metadata_templates/enterprise/" + templateId + "/schema", "IndexFields"))).SelectToken("fields").Where((field => !Convert.ToBoolean(field["hidden"])))
+      return JObject.Parse(Get(connection, "/metadata_templates/enterprise/" + templateId + "/schema", "IndexFields")).SelectToken("fields").Where(field => !Convert.ToBoolean(field["hidden"]))
         .Select(field => new
         {
           field,
@@ -73,7 +73,7 @@ namespace EvlaNia.Actions.ExportToBox
 
     public static string[] GetValues(JToken options)
     {
-      return options.Children().Select((option => Convert.ToString(option["key"]))).ToArray();
+      return options.Children().Select(option => Convert.ToString(option["key"])).ToArray();
     }
 
     private static string Get(BoxConnection connection, string url, string label)
@@ -138,7 +138,7 @@ namespace EvlaNia.Actions.ExportToBox
 
     private static IDictionary<string, string> Upload(BoxConnection connection, string sourceFileName, string boxFolder, string boxFolderId, string boxFileName, string boxMimeType, string boxDescription, bool createSharedLink, bool open, bool canDownload, string password, int expiresInDays, string templateId, IndexField[] templateIndexFields, IDictionary<string, string> mappedValues, string[] dateFormat)
     {
-      IDictionary<string, string> result = (IDictionary<string, string>) new Dictionary<string, string>();
+      IDictionary<string, string> result = new Dictionary<string, string>();
       // The tokens are refreshed before any call so that a long-idle connection does not start
       // with an expired token.
       RefreshTokens(connection);
@@ -152,14 +152,14 @@ namespace EvlaNia.Actions.ExportToBox
       string path = fullFileName.Substring(0, fullFileName.Length - fileName.Length - 1);
       connection.Log.Write("FormatIndexFields", new List<(string, string)>()
       {
-        ("Count", mappedValues.Count.ToString() ?? "")
+        ("Count", mappedValues.Count.ToString())
       });
       // Values are formatted before the upload, so an invalid metadata value fails the export
       // before any file is sent.
       IDictionary<string, string> indexData = FormattedIndexData(templateIndexFields, mappedValues, dateFormat);
       connection.Log.Write("IndexFields", new List<(string, string)>()
       {
-        ("Count", indexData.Count.ToString() ?? "")
+        ("Count", indexData.Count.ToString())
       });
       connection.Log.Write("UploadFile", new List<(string, string)>()
       {
@@ -198,12 +198,12 @@ namespace EvlaNia.Actions.ExportToBox
 
     private static IDictionary<string, string> FormattedIndexData(IndexField[] templateIndexFields, IDictionary<string, string> mappedValues, string[] dateFormat)
     {
-      IDictionary<string, string> indexData = (IDictionary<string, string>) new Dictionary<string, string>();
-      foreach (KeyValuePair<string, string> kvp in (IEnumerable<KeyValuePair<string, string>>) mappedValues)
+      IDictionary<string, string> indexData = new Dictionary<string, string>();
+      foreach (KeyValuePair<string, string> kvp in mappedValues)
       {
         // Mapped keys that are not visible template fields of the supported types are ignored
         // silently.
-        IndexField indexField = ((IEnumerable<IndexField>) templateIndexFields).FirstOrDefault(templateIndexField => templateIndexField.Id == kvp.Key);
+        IndexField indexField = templateIndexFields.FirstOrDefault(templateIndexField => templateIndexField.Id == kvp.Key);
         if (indexField != null)
         {
           try
@@ -227,7 +227,7 @@ namespace EvlaNia.Actions.ExportToBox
                 {
                   found = false;
                   // Matching ignores case, but the template's own option spelling is stored.
-                  foreach (string matchingOption in ((IEnumerable<string>) indexField.Options).Where(option => string.Compare(option, kvp.Value, StringComparison.CurrentCultureIgnoreCase) == 0))
+                  foreach (string matchingOption in indexField.Options.Where(option => string.Compare(option, kvp.Value, StringComparison.CurrentCultureIgnoreCase) == 0))
                   {
                     indexData.Add(kvp.Key, Quote(Escape(matchingOption)));
                     found = true;
@@ -246,7 +246,7 @@ namespace EvlaNia.Actions.ExportToBox
                   // The value is parsed in the current culture and written with G17 in invariant
                   // culture, so it round-trips as a JSON number. For example, "1,5" under a
                   // comma-decimal culture becomes 1.5.
-                  indexData.Add(kvp.Key, Convert.ToDouble(kvp.Value, (IFormatProvider) CultureInfo.CurrentCulture).ToString("G17", (IFormatProvider) CultureInfo.InvariantCulture));
+                  indexData.Add(kvp.Key, Convert.ToDouble(kvp.Value, CultureInfo.CurrentCulture).ToString("G17", CultureInfo.InvariantCulture));
                   continue;
                 }
                 continue;
@@ -316,7 +316,7 @@ namespace EvlaNia.Actions.ExportToBox
                 ("User", connection.User.Name),
                 ("Path", path),
                 ("File name", fileName),
-                ("Updating", updating.ToString() ?? ""),
+                ("Updating", updating.ToString()),
                 ("ItemId", id),
                 ("Folder item Id", existingItem == null ? "" : existingItem.Id)
               });
@@ -331,8 +331,7 @@ namespace EvlaNia.Actions.ExportToBox
           continue;
         }
         connection.Log.Write("UploadDocument_End", "");
-        string result = reply;
-        JObject jobject = JObject.Parse(result);
+        JObject jobject = JObject.Parse(reply);
         // Only the first entry of the upload reply is read. Its id and Box's SHA-1 are checked
         // against a hash of the local file.
         string uploadedFileId = Convert.ToString(jobject["entries"][0]["id"]);
@@ -383,7 +382,7 @@ namespace EvlaNia.Actions.ExportToBox
               // with its subfolders.
               IDictionary<string, JsonFolder> source = ListFolders(connection, boxFolderId, boxFolder);
               connection.User.FolderIds.Add(boxFolder, boxFolderId);
-              foreach (KeyValuePair<string, JsonFolder> keyValuePair in (IEnumerable<KeyValuePair<string, JsonFolder>>) source)
+              foreach (KeyValuePair<string, JsonFolder> keyValuePair in source)
               {
                 if ("folder" == keyValuePair.Value.Type && !connection.User.FolderIds.ContainsKey(keyValuePair.Key))
                   connection.User.FolderIds.Add(keyValuePair.Key, keyValuePair.Value.Id);
@@ -454,25 +453,25 @@ namespace EvlaNia.Actions.ExportToBox
             if (0 < expiresInDays)
             {
               DateTime now = DateTime.Now;
-              now = now.AddDays((double) expiresInDays);
-              string unsharedAt = now.ToString("yyyy-MM-dd", (IFormatProvider) CultureInfo.InvariantCulture);
+              now = now.AddDays(expiresInDays);
+              string unsharedAt = now.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
               s = s + "," + Quote("unshared_at") + ":" + Quote(unsharedAt);
             }
             string str2 = s + "}";
             stringList.Add(str2);
           }
-          json = "{" + string.Join(",", (IEnumerable<string>) stringList) + "}";
+          json = "{" + string.Join(",", stringList) + "}";
           connection.Log.Write("UpdateDocument", new List<(string, string)>()
             {
               ("Json", HidePassword(json, password))
             });
-          JToken jtoken = (JToken) JObject.Parse(HttpWrapper.PutJson("https://api.box.com/2.0/files/" + fileId, connection.User.AccessToken, json));
+          JToken jtoken = JObject.Parse(HttpWrapper.PutJson("https://api.box.com/2.0/files/" + fileId, connection.User.AccessToken, json));
           if (createSharedLink)
           {
             JObject jobject = jtoken["shared_link"] as JObject;
             if (jobject == null)
               throw new Exception("Shared Link was not created.");
-            sharedLink = Convert.ToString((object) jobject["url"]);
+            sharedLink = Convert.ToString(jobject["url"]);
             break;
           }
           sharedLink = string.Empty;
@@ -539,7 +538,7 @@ namespace EvlaNia.Actions.ExportToBox
           {
             connection.Log.Write("UpdateMetadata", new List<(string, string)>()
             {
-              ("Count", indexData.Count.ToString() ?? "")
+              ("Count", indexData.Count.ToString())
             });
             string url = "https://api.box.com/2.0/files/" + fileId + "/metadata/enterprise/" + templateId;
             if (hasInstance)
@@ -548,7 +547,7 @@ namespace EvlaNia.Actions.ExportToBox
               // example, key "amount" and value 12.5 give
               // {"op":"add","path":"/amount","value":12.5}. Doubled braces are literal braces for
               // string.Format.
-              json = "[" + string.Join(",", FormatTemplateValues("{{" + Quote("op") + ":" + Quote("add") + "," + Quote("path") + ":" + Quote("/{0}") + "," + Quote("value") + ":{1}}}", (IEnumerable<KeyValuePair<string, string>>) indexData)) + "]";
+              json = "[" + string.Join(",", FormatTemplateValues("{{" + Quote("op") + ":" + Quote("add") + "," + Quote("path") + ":" + Quote("/{0}") + "," + Quote("value") + ":{1}}}", indexData)) + "]";
               connection.Log.Write("Template_Update", new List<(string, string)>()
              {
                 ("Json", json)
@@ -559,7 +558,7 @@ namespace EvlaNia.Actions.ExportToBox
             {
               // A new instance is created with POST from a plain object. The values are already
               // JSON-encoded by FormattedIndexData.
-              json = "{" + string.Join(",", FormatTemplateValues(Quote("{0}") + ":{1}", (IEnumerable<KeyValuePair<string, string>>) indexData)) + "}";
+              json = "{" + string.Join(",", FormatTemplateValues(Quote("{0}") + ":{1}", indexData)) + "}";
               connection.Log.Write("Template_New", new List<(string, string)>() 
               {
                 ("Json", json)
@@ -575,7 +574,7 @@ namespace EvlaNia.Actions.ExportToBox
           if (!ex.Message.Contains("(401)") && !ex.Message.Contains("(409)") && !ex.Message.Contains("(429)") && !ex.Message.Contains("(500)") && !ex.Message.Contains("(502)") && !ex.Message.Contains("(503)") && !ex.Message.Contains("(504)"))
           {
             DebugInfo.LogException.WriteException(connection.ModuleLabel, (List<string[]>) null,
-              nameof (BoxConnector), "UpdateMetadataException_" + (object) tryCount, ex, new List<(string, string)>()
+              nameof (BoxConnector), "UpdateMetadataException_" + tryCount, ex, new List<(string, string)>()
               {
                 ("User", connection.User.Name),
                 ("Path", path),
@@ -601,7 +600,7 @@ namespace EvlaNia.Actions.ExportToBox
       // All sibling folders are cached while listing, so later paths under the same parent need no
       // further calls.
       IDictionary<string, JsonFolder> source = ListFolders(connection, parentId, parentPath);
-      foreach (KeyValuePair<string, JsonFolder> keyValuePair in (IEnumerable<KeyValuePair<string, JsonFolder>>) source)
+      foreach (KeyValuePair<string, JsonFolder> keyValuePair in source)
       {
         if ("folder" == keyValuePair.Value.Type && !connection.User.FolderIds.ContainsKey(keyValuePair.Key))
           connection.User.FolderIds.Add(keyValuePair.Key, keyValuePair.Value.Id);
@@ -652,7 +651,7 @@ namespace EvlaNia.Actions.ExportToBox
 
     public static Folder GetFolder(BoxConnection connection, string folderId)
     {
-      JToken jtoken = (JToken) JObject.Parse(Get(connection, "/folders/" + folderId, "Folder"));
+      JToken jtoken = JObject.Parse(Get(connection, "/folders/" + folderId, "Folder"));
       return new Folder(Convert.ToString(jtoken["name"]), Convert.ToString(jtoken["id"]), string.Empty);
     }
 
@@ -669,15 +668,15 @@ namespace EvlaNia.Actions.ExportToBox
             ("FolderName", folderName)
           });
           string jsonReply = HttpWrapper.PostJson("https://api.box.com/2.0/folders", connection.User.AccessToken, "{" + Quote("name") + ":" + Quote(Escape(folderName)) + "," + Quote("parent") + ":{" + Quote("id") + ":" + Quote(parentId) + "}}");
-          return Convert.ToString((object) ((JToken) JObject.Parse(jsonReply))["id"]);
+          return Convert.ToString(JObject.Parse(jsonReply)["id"]);
         }
         catch (Exception ex)
         {
           ++tryCount;
-          connection.Log.Write(string.Format("CreateFolderException_{0}", (object) tryCount), ex);
+          connection.Log.Write(string.Format("CreateFolderException_{0}", tryCount), ex);
           if (!ex.Message.Contains("(401)") && !ex.Message.Contains("(409)") && !ex.Message.Contains("(429)") && !ex.Message.Contains("(500)") && !ex.Message.Contains("(502)") && !ex.Message.Contains("(503)") && !ex.Message.Contains("(504)"))
           {
-            DebugInfo.LogException.WriteException(connection.ModuleLabel, (List<string[]>) null, nameof (BoxConnector), string.Format("CreateFolder_{0}", (object) tryCount), ex, new List<(string, string)>()
+            DebugInfo.LogException.WriteException(connection.ModuleLabel, (List<string[]>) null, nameof (BoxConnector), string.Format("CreateFolder_{0}", tryCount), ex, new List<(string, string)>()
             {
               ("Parent Id", parentId),
               ("Folder name", folderName)
@@ -715,7 +714,7 @@ namespace EvlaNia.Actions.ExportToBox
             });
           // Refresh-token grant. ExtractTokens with refresh=true only stores the new tokens and
           // does not look up the user again.
-          if (!ExtractTokens(connection, NewTokens(connection, (IDictionary<string, string>) new Dictionary<string, string>()
+          if (!ExtractTokens(connection, NewTokens(connection, new Dictionary<string, string>()
           {
             {
               "grant_type",
@@ -756,7 +755,7 @@ namespace EvlaNia.Actions.ExportToBox
         string code = namevalueCollection["code"];
         // The query must carry the same state as ConnectState and a non-empty code; otherwise no
         // token request is made and false is returned.
-        return ConnectState == namevalueCollection["state"] && !string.IsNullOrEmpty(code) && ExtractTokens(connection, NewTokens(connection, (IDictionary<string, string>) new Dictionary<string, string>()
+        return ConnectState == namevalueCollection["state"] && !string.IsNullOrEmpty(code) && ExtractTokens(connection, NewTokens(connection, new Dictionary<string, string>()
         {
           {
             "grant_type",
@@ -825,9 +824,9 @@ namespace EvlaNia.Actions.ExportToBox
       try
       {
         jobject = JObject.Parse(jsonReply);
-        string accessToken = Convert.ToString((object) jobject["access_token"]);
-        string refreshToken = Convert.ToString((object) jobject["refresh_token"]);
-        int expiresIn = Convert.ToInt32((object) jobject["expires_in"]);
+        string accessToken = Convert.ToString(jobject["access_token"]);
+        string refreshToken = Convert.ToString(jobject["refresh_token"]);
+        int expiresIn = Convert.ToInt32(jobject["expires_in"]);
         // A reply without either token is treated like a parse failure, so the catch below logs it
         // and returns false.
         if (string.IsNullOrEmpty(accessToken) || string.IsNullOrEmpty(refreshToken))
@@ -865,8 +864,8 @@ namespace EvlaNia.Actions.ExportToBox
       if (!refresh)
       {
         connection.Log.Write("GetUser_Request", "");
-        JToken jtoken = (JToken) JObject.Parse(Get(connection, "/users/me", "User"));
-        user.Name = Convert.ToString((object) jtoken["login"]);
+        JToken jtoken = JObject.Parse(Get(connection, "/users/me", "User"));
+        user.Name = Convert.ToString(jtoken["login"]);
         BoxManager.Instance.SaveUser(user);
         connection.Log.Write("GetUser_Reply", user.Name);
       }
@@ -884,7 +883,7 @@ namespace EvlaNia.Actions.ExportToBox
       {
         ("FolderId", folderId)
       });
-      IDictionary<string, JsonFolder> result = (IDictionary<string, JsonFolder>) new Dictionary<string, JsonFolder>();
+      IDictionary<string, JsonFolder> result = new Dictionary<string, JsonFolder>();
       int offset = 0;
       int limit = 1000;
       // The loop pages with the limit Box returns and stops on a short page. For example, 2500
@@ -892,15 +891,15 @@ namespace EvlaNia.Actions.ExportToBox
       // needs one more, empty page.
       while (limit != 0)
       {
-        JObject jobject = JObject.Parse(Get(connection, string.Format("/folders/{0}/items?fields=id,type,name&limit={1}&offset={2}", (object) folderId, (object) limit, (object) offset), "Folders"));
+        JObject jobject = JObject.Parse(Get(connection, string.Format("/folders/{0}/items?fields=id,type,name&limit={1}&offset={2}", folderId, limit, offset), "Folders"));
         JEnumerable<JToken> jenumerable = jobject["entries"].Children();
-        limit = Convert.ToInt32((object) jobject["limit"]);
-        int entryCount = jenumerable.Count<JToken>();
+        limit = Convert.ToInt32(jobject["limit"]);
+        int entryCount = jenumerable.Count();
         if (entryCount < limit)
           limit = 0;
-        foreach (JToken jtoken in (IEnumerable<JToken>) jenumerable)
+        foreach (JToken jtoken in jenumerable)
         {
-          JsonFolder jsonFolder = JsonConvert.DeserializeObject<JsonFolder>(Convert.ToString((object) jtoken));
+          JsonFolder jsonFolder = JsonConvert.DeserializeObject<JsonFolder>(Convert.ToString(jtoken));
           // Keys are full paths. The first item with a given name wins and later duplicates are
           // skipped.
           string key = folderPath + "/" + jsonFolder.Name;
@@ -929,19 +928,19 @@ namespace EvlaNia.Actions.ExportToBox
       int limit = 1000;
       while (limit != 0)
       {
-        JObject jobject = JObject.Parse(Get(connection, string.Format("/folders/{0}/items?fields=id,type,name&limit={1}&offset={2}", (object) folderId, (object) limit, (object) offset), "FolderItems"));
+        JObject jobject = JObject.Parse(Get(connection, string.Format("/folders/{0}/items?fields=id,type,name&limit={1}&offset={2}", folderId, limit, offset), "FolderItems"));
         JEnumerable<JToken> jenumerable = jobject["entries"].Children();
-        limit = Convert.ToInt32((object) jobject["limit"]);
-        int entryCount = jenumerable.Count<JToken>();
+        limit = Convert.ToInt32(jobject["limit"]);
+        int entryCount = jenumerable.Count();
         if (entryCount < limit)
           limit = 0;
-        foreach (JToken jtoken in (IEnumerable<JToken>) jenumerable)
+        foreach (JToken jtoken in jenumerable)
         {
-          JsonFolder jsonFolder = JsonConvert.DeserializeObject<JsonFolder>(Convert.ToString((object) jtoken));
+          JsonFolder jsonFolder = JsonConvert.DeserializeObject<JsonFolder>(Convert.ToString(jtoken));
           if (itemName == null)
             jsonFolderList.Add(jsonFolder);
           else if (string.Compare(itemName, jsonFolder.Name, StringComparison.CurrentCultureIgnoreCase) == 0)
-            return (IEnumerable<JsonFolder>) new JsonFolder[1]
+            return new JsonFolder[1]
             {
               jsonFolder
             };
@@ -949,7 +948,7 @@ namespace EvlaNia.Actions.ExportToBox
         offset += entryCount;
       }
       connection.Log.Write("GetFolders_Reply", "Folder", jsonFolderList.Select(folder => folder.Name));
-      return (IEnumerable<JsonFolder>) jsonFolderList;
+      return jsonFolderList;
     }
 
     private static string Sha1(string fileName)
@@ -957,16 +956,16 @@ namespace EvlaNia.Actions.ExportToBox
       StringBuilder stringBuilder = new StringBuilder();
       using (FileStream fileStream = new FileStream(fileName, FileMode.Open, FileAccess.Read, FileShare.Read))
       {
-        using (BufferedStream inputStream = new BufferedStream((Stream) fileStream))
+        using (BufferedStream inputStream = new BufferedStream(fileStream))
         {
           using (SHA1Managed shA1Managed = new SHA1Managed())
           {
-            foreach (byte hashByte in shA1Managed.ComputeHash((Stream) inputStream))
-              stringBuilder.AppendFormat("{0:x2}", (object) hashByte);
+            foreach (byte hashByte in shA1Managed.ComputeHash(inputStream))
+              stringBuilder.AppendFormat("{0:x2}", hashByte);
           }
         }
       }
-      return Convert.ToString((object) stringBuilder);
+      return Convert.ToString(stringBuilder);
     }
 
     /// <summary>
@@ -975,7 +974,7 @@ namespace EvlaNia.Actions.ExportToBox
     /// </summary>
     private static string[] FormatTemplateValues(string format, IEnumerable<KeyValuePair<string, string>> indexData)
     {
-      return indexData.Select((Func<KeyValuePair<string, string>, string>) (kvp => string.Format(format, (object) kvp.Key, (object) kvp.Value))).ToArray<string>();
+      return indexData.Select(kvp => string.Format(format, kvp.Key, kvp.Value)).ToArray();
     }
 
     /// <summary>
