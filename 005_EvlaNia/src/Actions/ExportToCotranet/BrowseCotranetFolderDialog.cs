@@ -43,16 +43,16 @@ namespace EvlaNia.Actions.ExportToCotranet
                 // Locks the current size as the minimum so the form can only be enlarged.
                 this.MinimumSize = new System.Drawing.Size(this.Size.Width, this.Size.Height);
                 this.lstFolders.Nodes.Clear();
-                DevExpress.XtraTreeList.Nodes.TreeListNode treeListNode = this.lstFolders.AppendNode(new object[1]
+                DevExpress.XtraTreeList.Nodes.TreeListNode rootNode = this.lstFolders.AppendNode(new object[1]
                 {
             (object) CotranetConnector.RootFolder.Name
                 }, (int)this.lstFolders.RootValue, (object)CotranetConnector.RootFolder);
                 try
                 {
-                    if (this.m_Connector.GetFolders((Folder)treeListNode.Tag).Length != 0)
+                    if (this.m_Connector.GetFolders((Folder)rootNode.Tag).Length != 0)
                     {
-                        treeListNode.HasChildren = true;
-                        treeListNode.Expanded = true;
+                        rootNode.HasChildren = true;
+                        rootNode.Expanded = true;
                     }
                 }
                 catch (Exception ex)
@@ -61,34 +61,34 @@ namespace EvlaNia.Actions.ExportToCotranet
                     return;
                 }
                 DevExpress.XtraTreeList.Nodes.TreeListNode parent = (DevExpress.XtraTreeList.Nodes.TreeListNode)null;
-                string[] strArray = this.m_Folder.Split(new char[1]
+                string[] segments = this.m_Folder.Split(new char[1]
                 {
             '/'
                 });
                 // "/A/B" splits into ["", "A", "B"]. Index 1 ("A") maps to the root without
                 // comparing names, and "B" is matched among the root's children. The walk stops at
                 // the first name not found, leaving focus on the deepest match.
-                int index1 = 1;
-                while (index1 < strArray.Length)
+                int index = 1;
+                while (index < segments.Length)
                 {
                     if (parent == null)
                     {
-                        parent = treeListNode;
+                        parent = rootNode;
                     }
                     else
                     {
-                        bool flag = false;
-                        string strB = strArray[index1].Trim();
-                        foreach (DevExpress.XtraTreeList.Nodes.TreeListNode treeListNode2 in parent.Nodes)
+                        bool found = false;
+                        string folderName = segments[index].Trim();
+                        foreach (DevExpress.XtraTreeList.Nodes.TreeListNode childNode in parent.Nodes)
                         {
-                            if (((Folder)treeListNode2.Tag).Name == strB)
+                            if (((Folder)childNode.Tag).Name == folderName)
                             {
-                                parent = treeListNode2;
-                                flag = true;
+                                parent = childNode;
+                                found = true;
                                 break;
                             }
                         }
-                        if (!flag)
+                        if (!found)
                             break;
                     }
                     this.lstFolders.FocusedNode = parent;
@@ -96,7 +96,7 @@ namespace EvlaNia.Actions.ExportToCotranet
                     // Expanding fires lstFolders_BeforeExpand, which loads this node's children so
                     // the next segment can be searched in parent.Nodes.
                     parent.Expanded = true;
-                    ++index1;
+                    ++index;
                 }
             }
         }
