@@ -38,15 +38,15 @@ namespace EvlaNia.Actions.ExportToCotranet
         private void timerLoad_Tick(object sender, EventArgs e)
         {
             this.timerLoad.Enabled = false;
-            using (new WaitCursor((Control)this))
+            using (new WaitCursor(this))
             {
                 // Locks the current size as the minimum so the form can only be enlarged.
                 this.MinimumSize = new System.Drawing.Size(this.Size.Width, this.Size.Height);
                 this.lstFolders.Nodes.Clear();
                 DevExpress.XtraTreeList.Nodes.TreeListNode rootNode = this.lstFolders.AppendNode(new object[1]
                 {
-            (object) CotranetConnector.RootFolder.Name
-                }, (int)this.lstFolders.RootValue, (object)CotranetConnector.RootFolder);
+            CotranetConnector.RootFolder.Name
+                }, (int)this.lstFolders.RootValue, CotranetConnector.RootFolder);
                 try
                 {
                     if (this.m_Connector.GetFolders((Folder)rootNode.Tag).Length != 0)
@@ -57,10 +57,10 @@ namespace EvlaNia.Actions.ExportToCotranet
                 }
                 catch (Exception ex)
                 {
-                    XtraMessageBox.Show((IWin32Window)this, ex.Message, this.Text);
+                    XtraMessageBox.Show(this, ex.Message, this.Text);
                     return;
                 }
-                DevExpress.XtraTreeList.Nodes.TreeListNode parent = (DevExpress.XtraTreeList.Nodes.TreeListNode)null;
+                DevExpress.XtraTreeList.Nodes.TreeListNode parent = null;
                 string[] segments = this.m_Folder.Split(new char[1]
                 {
             '/'
@@ -108,22 +108,22 @@ namespace EvlaNia.Actions.ExportToCotranet
         /// </summary>
         private void lstFolders_BeforeExpand(object sender, DevExpress.XtraTreeList.BeforeExpandEventArgs e)
         {
-            using (new WaitCursor((Control)this))
+            using (new WaitCursor(this))
             {
-                ((DevExpress.XtraTreeList.NodeEventArgs)e).Node.Nodes.Clear();
+                e.Node.Nodes.Clear();
                 try
                 {
-                    foreach (Folder folder in this.m_Connector.GetFolders((Folder)((DevExpress.XtraTreeList.NodeEventArgs)e).Node.Tag))
+                    foreach (Folder folder in this.m_Connector.GetFolders((Folder)e.Node.Tag))
                     {
                         this.lstFolders.AppendNode(new object[1]
                         {
-                           (object) folder.Name
-                        }, ((DevExpress.XtraTreeList.NodeEventArgs)e).Node, (object)folder).HasChildren = true;
+                           folder.Name
+                        }, e.Node, folder).HasChildren = true;
                     }
                 }
                 catch (Exception ex)
                 {
-                    XtraMessageBox.Show((IWin32Window)this, ex.Message, this.Text);
+                    XtraMessageBox.Show(this, ex.Message, this.Text);
                 }
             }
         }
@@ -139,7 +139,7 @@ namespace EvlaNia.Actions.ExportToCotranet
             }
             catch (Exception ex)
             {
-                XtraMessageBox.Show((IWin32Window)this, ex.Message, this.Text);
+                XtraMessageBox.Show(this, ex.Message, this.Text);
             }
         }
 
