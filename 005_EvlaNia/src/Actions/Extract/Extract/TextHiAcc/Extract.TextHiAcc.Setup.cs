@@ -385,11 +385,11 @@ namespace EvlaNia.Actions.Extract.Extract.TextHiAcc
             // Both splitter positions are read before AllowResize and applied after it, so a
             // resize during AllowResize cannot override the stored positions. If nothing is
             // stored, the current designer positions are the defaults.
-            int num1 = window.ReadInt32("SplitterResult", this.splitResult.SplitterPosition);
-            int num2 = window.ReadInt32("SplitterSettings", this.splitSettings.SplitterPosition);
+            int splitterResult = window.ReadInt32("SplitterResult", this.splitResult.SplitterPosition);
+            int splitterSettings = window.ReadInt32("SplitterSettings", this.splitSettings.SplitterPosition);
             this.AllowResize(this.m_AppSettings.WindowSettings("SharedSetup"), XtraFormExtension.ResizeMode.WidthAndHeight, 1200, 800, false);
-            this.splitResult.SplitterPosition = num1;
-            this.splitSettings.SplitterPosition = num2;
+            this.splitResult.SplitterPosition = splitterResult;
+            this.splitSettings.SplitterPosition = splitterSettings;
         }
 
         private void ExtractRuleExtractTextHiAccSetupDialog_FormClosing(object sender, FormClosingEventArgs e)
@@ -510,7 +510,7 @@ namespace EvlaNia.Actions.Extract.Extract.TextHiAcc
             // large folders.
             this.Update();
             this.lstFile.Properties.Items.Clear();
-            bool flag = true;
+            bool noFiles = true;
             if (System.IO.Directory.Exists(directory))
             {
                 // The start offset skips the folder path plus one separator. For example, for
@@ -519,34 +519,34 @@ namespace EvlaNia.Actions.Extract.Extract.TextHiAcc
                 RaltaVik.Utilities.ListFiles(this.lstFile, 0, directory, directory.Length + 1);
                 if (0 < this.lstFile.Properties.Items.Count)
                 {
-                    EvlaNia.Dialogs.NumberedFileName numberedFileName1 = (EvlaNia.Dialogs.NumberedFileName)null;
-                    int index1 = -1;
+                    EvlaNia.Dialogs.NumberedFileName storedFile = (EvlaNia.Dialogs.NumberedFileName)null;
+                    int firstTopLevelIndex = -1;
                     string file = this.m_TestFolder.File;
-                    flag = false;
+                    noFiles = false;
                     this.lstFile.SelectedIndex = -1;
                     // The stored test file is matched by full path, ignoring case. If there is no
                     // match, the first file at the top level (no backslash in its relative name)
                     // is chosen. If there is no such file, the first entry is chosen.
-                    for (int index2 = 0; index2 < this.lstFile.Properties.Items.Count; ++index2)
+                    for (int index = 0; index < this.lstFile.Properties.Items.Count; ++index)
                     {
-                        EvlaNia.Dialogs.NumberedFileName numberedFileName2 = (EvlaNia.Dialogs.NumberedFileName)this.lstFile.Properties.Items[index2];
-                        if (string.Compare(numberedFileName2.FullFileName, file, StringComparison.CurrentCultureIgnoreCase) == 0)
+                        EvlaNia.Dialogs.NumberedFileName numberedFileName = (EvlaNia.Dialogs.NumberedFileName)this.lstFile.Properties.Items[index];
+                        if (string.Compare(numberedFileName.FullFileName, file, StringComparison.CurrentCultureIgnoreCase) == 0)
                         {
-                            numberedFileName1 = numberedFileName2;
+                            storedFile = numberedFileName;
                             break;
                         }
-                        if (-1 == numberedFileName2.FileName.IndexOf('\\') && -1 == index1)
-                            index1 = index2;
+                        if (-1 == numberedFileName.FileName.IndexOf('\\') && -1 == firstTopLevelIndex)
+                            firstTopLevelIndex = index;
                     }
-                    if (numberedFileName1 == null)
-                        this.lstFile.SelectedIndex = 0 <= index1 ? index1 : 0;
+                    if (storedFile == null)
+                        this.lstFile.SelectedIndex = 0 <= firstTopLevelIndex ? firstTopLevelIndex : 0;
                     else
-                        this.lstFile.SelectedItem = (object)numberedFileName1;
+                        this.lstFile.SelectedItem = (object)storedFile;
                 }
             }
-            // flag stays true only when the folder is missing or holds no files. In that case the
+            // noFiles stays true only when the folder is missing or holds no files. In that case the
             // stored file, the document buttons and the page are reset.
-            if (!flag)
+            if (!noFiles)
                 return;
             this.m_TestFolder.File = string.Empty;
             this.lstFile.SelectedIndex = -1;
