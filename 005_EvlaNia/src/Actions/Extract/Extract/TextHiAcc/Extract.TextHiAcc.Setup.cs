@@ -230,17 +230,13 @@ namespace EvlaNia.Actions.Extract.Extract.TextHiAcc
             RaltaVik.Mru.Initialize(this.btnDirectory, this.m_TestFolder.Directories);
             this.imgPage.ToolType = ToolType.SelectSetup;
             this.imgPage.RectangleChanged += new SelectionEventHandler(this.imgPage_RectangleChanged);
-            ComboBoxItemCollection items1 = this.lstField.Properties.Items;
-            object[] items2 = (object[])fields;
-            items1.AddRange(items2);
-            ComboBoxItemCollection items3 = this.lstLanguage.Properties.Items;
-            items2 = new object[3]
+            this.lstField.Properties.Items.AddRange((object[])fields);
+            this.lstLanguage.Properties.Items.AddRange(new object[3]
             {
-          (object) "English",
-          (object) "Tagalog",
-          (object) "Urdu"
-            };
-            items3.AddRange(items2);
+          "English",
+          "Tagalog",
+          "Urdu"
+            });
             this.Display(this.m_Settings);
             // Directories must hold at least one entry here, and Display must run first so the
             // selection buttons are set before a page loads.
@@ -502,7 +498,7 @@ namespace EvlaNia.Actions.Extract.Extract.TextHiAcc
             // current file list.
             if (string.IsNullOrEmpty(directory))
                 return;
-            this.Text = string.Format(string.IsNullOrEmpty(directory) ? "{0}" : "{0} - {1}", (object)this.m_Caption, (object)directory);
+            this.Text = string.Format(string.IsNullOrEmpty(directory) ? "{0}" : "{0} - {1}", this.m_Caption, directory);
             // The list returned by Mru.Refresh replaces the stored list, so later calls to
             // Directories[0] see the updated order.
             this.m_TestFolder.Directories = RaltaVik.Mru.Refresh(this.btnDirectory, this.m_TestFolder.Directories, directory);
@@ -519,7 +515,7 @@ namespace EvlaNia.Actions.Extract.Extract.TextHiAcc
                 RaltaVik.Utilities.ListFiles(this.lstFile, 0, directory, directory.Length + 1);
                 if (0 < this.lstFile.Properties.Items.Count)
                 {
-                    EvlaNia.Dialogs.NumberedFileName storedFile = (EvlaNia.Dialogs.NumberedFileName)null;
+                    EvlaNia.Dialogs.NumberedFileName storedFile = null;
                     int firstTopLevelIndex = -1;
                     string file = this.m_TestFolder.File;
                     noFiles = false;
@@ -541,7 +537,7 @@ namespace EvlaNia.Actions.Extract.Extract.TextHiAcc
                     if (storedFile == null)
                         this.lstFile.SelectedIndex = 0 <= firstTopLevelIndex ? firstTopLevelIndex : 0;
                     else
-                        this.lstFile.SelectedItem = (object)storedFile;
+                        this.lstFile.SelectedItem = storedFile;
                 }
             }
             // noFiles stays true only when the folder is missing or holds no files. In that case the
@@ -603,7 +599,7 @@ namespace EvlaNia.Actions.Extract.Extract.TextHiAcc
             this.txtResultDominantLanguage.Text = this.txtValue.Text = this.txtResultOcr.Text = this.txtResultConfidence.Text = this.txtResultFontSizeLow.Text = this.txtResultFontSizeHigh.Text = string.Empty;
             // A new empty Block replaces the tag, so later reads of txtValue.Tag do not see a
             // result from the previous page.
-            this.txtValue.Tag = (object)new Block();
+            this.txtValue.Tag = new Block();
         }
 
     }
