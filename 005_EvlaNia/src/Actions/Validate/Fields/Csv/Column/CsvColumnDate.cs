@@ -130,8 +130,8 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
       // so both keep the constructor defaults (InputManualNavigation and a new random Guid).
       // Version 1 adds View after Description, and version 2 adds FieldId after Name. Any other
       // number throws DeserializeException.
-      int num = reader.ReadInt32();
-      switch (num)
+      int version = reader.ReadInt32();
+      switch (version)
       {
         case 0:
           return (ISerializable) new CsvColumnDate()
@@ -212,7 +212,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
             CursorInfo = (FieldCursorInfo) reader.ReadInt32()
           };
         default:
-          throw new DeserializeException(GetType(), num);
+          throw new DeserializeException(GetType(), version);
       }
     }
 
@@ -292,24 +292,24 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
         // "12.03.2024xy" with 10 characters used reports "xy".
         if (charactersUsed < value.Length)
           return string.Format(Resources.Error_InvalidEndingCharacters, (object) value.Substring(charactersUsed));
-        DateTime dateTime1;
+        DateTime minimumDate;
         if (MinimumValue.StartsWith("{"))
         {
           System.Guid guid = new System.Guid(MinimumValue);
-          dateTime1 = new EvaluateExtractDate(null, EvaluateText.SyntaxType.Text).Evaluate(Format, fieldValues.GetValue(guid).Value.Text(true), out charactersUsed);
+          minimumDate = new EvaluateExtractDate(null, EvaluateText.SyntaxType.Text).Evaluate(Format, fieldValues.GetValue(guid).Value.Text(true), out charactersUsed);
         }
         else
         {
           switch (MinimumValue)
           {
             case "0":
-              dateTime1 = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
+              minimumDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
               break;
             case "1":
-              dateTime1 = new DateTime(1, 1, 1);
+              minimumDate = new DateTime(1, 1, 1);
               break;
             case "2":
-              dateTime1 = new DateTime(DateTime.Now.Year, 1, 1);
+              minimumDate = new DateTime(DateTime.Now.Year, 1, 1);
               break;
             // An unknown code throws, so the catch reports it as an invalid date.
             default:
@@ -319,41 +319,41 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
         // Shifting outside the DateTime range throws and ends in the invalid-date message.
         // Examples are 1 Jan 0001 minus any days, or 1 Jan 9999 plus more than 364 days.
         if (MinimumPlus)
-          dateTime1 += TimeSpan.FromDays(MinimumDays);
+          minimumDate += TimeSpan.FromDays(MinimumDays);
         else
-          dateTime1 -= TimeSpan.FromDays(MinimumDays);
-        DateTime dateTime3;
+          minimumDate -= TimeSpan.FromDays(MinimumDays);
+        DateTime maximumDate;
         if (MaximumValue.StartsWith("{"))
         {
           System.Guid guid = new System.Guid(MaximumValue);
-          dateTime3 = new EvaluateExtractDate(null, EvaluateText.SyntaxType.Text).Evaluate(Format, fieldValues.GetValue(guid).Value.Text(true), out charactersUsed);
+          maximumDate = new EvaluateExtractDate(null, EvaluateText.SyntaxType.Text).Evaluate(Format, fieldValues.GetValue(guid).Value.Text(true), out charactersUsed);
         }
         else
         {
           switch (MaximumValue)
           {
             case "0":
-              dateTime3 = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
+              maximumDate = new DateTime(DateTime.Now.Year, DateTime.Now.Month, DateTime.Now.Day);
               break;
             case "1":
-              dateTime3 = new DateTime(9999, 1, 1);
+              maximumDate = new DateTime(9999, 1, 1);
               break;
             case "2":
-              dateTime3 = new DateTime(DateTime.Now.Year, 12, 31);
+              maximumDate = new DateTime(DateTime.Now.Year, 12, 31);
               break;
             default:
               throw new Exception();
           }
         }
         if (MaximumPlus)
-          dateTime3 += TimeSpan.FromDays(MaximumDays);
+          maximumDate += TimeSpan.FromDays(MaximumDays);
         else
-          dateTime3 -= TimeSpan.FromDays(MaximumDays);
+          maximumDate -= TimeSpan.FromDays(MaximumDays);
         // The limit in the message is formatted with the same Format list used for parsing.
-        if (date < dateTime1)
-          return string.Format(Resources.Error_MayNotBeLowerThan, (object) new EvaluateFormatDateAndTime(null, EvaluateText.SyntaxType.Text).Evaluate(Format, dateTime1).Text(" ", "", " ", true));
-        if (date > dateTime3)
-          return string.Format(Resources.Error_MayNotBeGreaterThan, (object) new EvaluateFormatDateAndTime(null, EvaluateText.SyntaxType.Text).Evaluate(Format, dateTime3).Text(" ", "", " ", true));
+        if (date < minimumDate)
+          return string.Format(Resources.Error_MayNotBeLowerThan, (object) new EvaluateFormatDateAndTime(null, EvaluateText.SyntaxType.Text).Evaluate(Format, minimumDate).Text(" ", "", " ", true));
+        if (date > maximumDate)
+          return string.Format(Resources.Error_MayNotBeGreaterThan, (object) new EvaluateFormatDateAndTime(null, EvaluateText.SyntaxType.Text).Evaluate(Format, maximumDate).Text(" ", "", " ", true));
       }
       catch
       {

@@ -51,8 +51,8 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
       // Each version prefix fixes the field order. Version 0 has no View, version 2 adds
       // MinDecimals, and version 3 adds FieldId right after Name. Fields missing from older data
       // keep the constructor and initializer defaults, and FieldId gets a new Guid.
-      int num = reader.ReadInt32();
-      switch (num)
+      int version = reader.ReadInt32();
+      switch (version)
       {
         case 0:
           return new CsvColumnNumber()
@@ -151,7 +151,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
         default:
           // Unknown versions are rejected rather than guessed, since a wrong field order would
           // misread every following value.
-          throw new DeserializeException(this.GetType(), num);
+          throw new DeserializeException(this.GetType(), version);
       }
     }
 
@@ -267,10 +267,10 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
           return string.Format(MaxDecimals == 0 ? Resources.Error_MustBeNumeric : (MinDecimals == 0 ? Resources.Error_MustBeNumericWithDecimals : Resources.Error_MustBeNumericWithMinMaxDecimals), MaxDecimals, MinDecimals);
         // The regex check has already passed, so parsing normally succeeds; the catch still turns
         // any parse or format exception into the plain numeric error.
-        decimal num = ToDecimal(value, DecimalSeparator, MaxDecimals);
-        if (num < MinimumValue)
+        decimal number = ToDecimal(value, DecimalSeparator, MaxDecimals);
+        if (number < MinimumValue)
           return string.Format(Resources.Error_MayNotBeLowerThan, ToString(MinimumValue, DecimalSeparator, MaxDecimals));
-        if (num > MaximumValue)
+        if (number > MaximumValue)
           return string.Format(Resources.Error_MayNotBeGreaterThan, ToString(MaximumValue, DecimalSeparator, MaxDecimals));
       }
       catch
