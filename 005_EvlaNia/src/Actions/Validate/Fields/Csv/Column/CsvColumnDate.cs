@@ -121,7 +121,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
     /// </summary>
     public string Settings()
     {
-      return string.Join(", ", (IEnumerable<string>) new List<string>());
+      return string.Join(", ", new List<string>());
     }
 
     public ISerializable Deserialize(TextDeserializer reader)
@@ -134,7 +134,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
       switch (version)
       {
         case 0:
-          return (ISerializable) new CsvColumnDate()
+          return new CsvColumnDate()
           {
             Name = reader.ReadString(),
             Enabled = reader.ReadBoolean(),
@@ -159,7 +159,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
             CursorInfo = (FieldCursorInfo) reader.ReadInt32()
           };
         case 1:
-          return (ISerializable) new CsvColumnDate()
+          return new CsvColumnDate()
           {
             Name = reader.ReadString(),
             Enabled = reader.ReadBoolean(),
@@ -185,7 +185,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
             CursorInfo = (FieldCursorInfo) reader.ReadInt32()
           };
         case 2:
-          return (ISerializable) new CsvColumnDate()
+          return new CsvColumnDate()
           {
             Name = reader.ReadString(),
             FieldId = reader.ReadGuid(),
@@ -281,17 +281,17 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
       // Length is checked on the raw text before parsing and again on the characters the parser
       // consumed.
       if (value.Length < MinimumLength)
-        return string.Format(Resources.Error_ValueTooShort, (object) MinimumLength);
+        return string.Format(Resources.Error_ValueTooShort, MinimumLength);
       try
       {
         int charactersUsed;
         DateTime date = new EvaluateExtractDate(null, EvaluateText.SyntaxType.Text).Evaluate(Format, value, out charactersUsed);
         if (charactersUsed < MinimumLength)
-          return string.Format(Resources.Error_ValueTooShort, (object) MinimumLength);
+          return string.Format(Resources.Error_ValueTooShort, MinimumLength);
         // Text left after the parsed date is reported back as it stands. For example,
         // "12.03.2024xy" with 10 characters used reports "xy".
         if (charactersUsed < value.Length)
-          return string.Format(Resources.Error_InvalidEndingCharacters, (object) value.Substring(charactersUsed));
+          return string.Format(Resources.Error_InvalidEndingCharacters, value.Substring(charactersUsed));
         DateTime minimumDate;
         if (MinimumValue.StartsWith("{"))
         {
@@ -351,15 +351,15 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
           maximumDate -= TimeSpan.FromDays(MaximumDays);
         // The limit in the message is formatted with the same Format list used for parsing.
         if (date < minimumDate)
-          return string.Format(Resources.Error_MayNotBeLowerThan, (object) new EvaluateFormatDateAndTime(null, EvaluateText.SyntaxType.Text).Evaluate(Format, minimumDate).Text(" ", "", " ", true));
+          return string.Format(Resources.Error_MayNotBeLowerThan, new EvaluateFormatDateAndTime(null, EvaluateText.SyntaxType.Text).Evaluate(Format, minimumDate).Text(" ", "", " ", true));
         if (date > maximumDate)
-          return string.Format(Resources.Error_MayNotBeGreaterThan, (object) new EvaluateFormatDateAndTime(null, EvaluateText.SyntaxType.Text).Evaluate(Format, maximumDate).Text(" ", "", " ", true));
+          return string.Format(Resources.Error_MayNotBeGreaterThan, new EvaluateFormatDateAndTime(null, EvaluateText.SyntaxType.Text).Evaluate(Format, maximumDate).Text(" ", "", " ", true));
       }
       catch
       {
         // Any failure in parsing, field lookup or bound arithmetic lands here. The message lists
         // the accepted formats.
-        return string.Format(Resources.Error_InvalidDate, (object) new EvaluateExtractDate(null, EvaluateText.SyntaxType.Text).UiText(Format));
+        return string.Format(Resources.Error_InvalidDate, new EvaluateExtractDate(null, EvaluateText.SyntaxType.Text).UiText(Format));
       }
       return string.Empty;
     }

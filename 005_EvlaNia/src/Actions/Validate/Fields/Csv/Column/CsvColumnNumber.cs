@@ -225,7 +225,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
     {
       // The list is always empty, so this always returns an empty string.
       List<string> stringList = new List<string>();
-      return string.Join(", ", (IEnumerable<string>) stringList);
+      return string.Join(", ", stringList);
     }
 
     public bool Setup(
@@ -238,7 +238,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
     {
       // Returns true only when the dialog closes with OK. The dialog is disposed in either case.
       using (CsvColumnNumberSetupDialog columnNumberSetupDialog = new CsvColumnNumberSetupDialog(appSettings, this, serverInfo, columnNumber, fields, columns))
-        return DialogResult.OK == columnNumberSetupDialog.ShowDialog((IWin32Window) parent);
+        return DialogResult.OK == columnNumberSetupDialog.ShowDialog(parent);
     }
 
     public string Error(
@@ -263,7 +263,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
         // digits are optional, otherwise they are required. DecimalSeparator goes inside a
         // character class unescaped, so a multi-character separator matches any one of its
         // characters.
-        if (!Regex.IsMatch(value, string.Format("^[+-]?[0-9]+{0}$", MaxDecimals == 0 ? (object) string.Empty : (MinDecimals == 0 ? (object) string.Format("([{0}][0-9]{{{1},{2}}})?", DecimalSeparator, MinDecimals, MaxDecimals) : (object) string.Format("[{0}][0-9]{{{1},{2}}}", DecimalSeparator, MinDecimals, MaxDecimals)))))
+        if (!Regex.IsMatch(value, string.Format("^[+-]?[0-9]+{0}$", MaxDecimals == 0 ? string.Empty : (MinDecimals == 0 ? string.Format("([{0}][0-9]{{{1},{2}}})?", DecimalSeparator, MinDecimals, MaxDecimals) : string.Format("[{0}][0-9]{{{1},{2}}}", DecimalSeparator, MinDecimals, MaxDecimals)))))
           return string.Format(MaxDecimals == 0 ? Resources.Error_MustBeNumeric : (MinDecimals == 0 ? Resources.Error_MustBeNumericWithDecimals : Resources.Error_MustBeNumericWithMinMaxDecimals), MaxDecimals, MinDecimals);
         // The regex check has already passed, so parsing normally succeeds; the catch still turns
         // any parse or format exception into the plain numeric error.
@@ -292,7 +292,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
       // Clearing the group separator keeps a culture's thousands separator from matching the
       // configured decimal separator, for example "." in a culture that groups with ".".
       provider.NumberFormat.NumberGroupSeparator = string.Empty;
-      return Convert.ToDecimal(value, (IFormatProvider) provider);
+      return Convert.ToDecimal(value, provider);
     }
 
     public static string ToString(decimal value, string decimalSeparator, int decimals)
@@ -303,7 +303,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
       if (decimals != 0)
         provider.NumberFormat.NumberDecimalSeparator = decimalSeparator;
       provider.NumberFormat.NumberGroupSeparator = string.Empty;
-      return Convert.ToString(value, (IFormatProvider) provider);
+      return Convert.ToString(value, provider);
     }
 
     public void Preprocess(
