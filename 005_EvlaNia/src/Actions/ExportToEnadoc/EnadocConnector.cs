@@ -318,11 +318,11 @@ namespace EvlaNia.Actions.ExportToEnadoc
       var enadocUser = connection.User;
       try
       {
-        var obj = JObject.Parse(jsonReply);
+        var reply = JObject.Parse(jsonReply);
 
-        var accessToken = Convert.ToString(obj["access_token"]);
-        var refreshToken = Convert.ToString(obj["refresh_token"]);
-        var expiresIn = Convert.ToInt32(obj["expires_in"]);
+        var accessToken = Convert.ToString(reply["access_token"]);
+        var refreshToken = Convert.ToString(reply["refresh_token"]);
+        var expiresIn = Convert.ToInt32(reply["expires_in"]);
         // Missing tokens are treated as a parse failure so the caller sees false rather than a
         // half-set user.
         if (string.IsNullOrEmpty(accessToken) || string.IsNullOrEmpty(refreshToken))
