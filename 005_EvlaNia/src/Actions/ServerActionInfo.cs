@@ -60,10 +60,10 @@ namespace EvlaNia.Actions
       // cannot build a path.
       if (!File.Exists(filename))
         return;
-      string str = File.ReadAllText(filename);
+      string json = File.ReadAllText(filename);
       try
       {
-        m_Dictionary = JsonConvert.DeserializeObject<Dictionary<string, string>>(str);
+        m_Dictionary = JsonConvert.DeserializeObject<Dictionary<string, string>>(json);
       }
       catch
       {
