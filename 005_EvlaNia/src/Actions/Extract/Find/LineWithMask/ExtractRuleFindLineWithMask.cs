@@ -422,10 +422,10 @@ namespace EvlaNia.Actions.Extract.Find.LineWithMask
                 for (int start = index; start < value.Length; start++)
                     if (' ' != value[start])
                     {
-                        string str = value.Substring(start);
+                        string remainder = value.Substring(start);
                         foreach (string word in words)
                             if (start + word.Length <= value.Length &&
-                                string.Compare(str.Substring(0, word.Length), word, System.Globalization.CultureInfo.CurrentCulture, System.Globalization.CompareOptions.IgnoreNonSpace | ApplyComp) == 0)
+                                string.Compare(remainder.Substring(0, word.Length), word, System.Globalization.CultureInfo.CurrentCulture, System.Globalization.CompareOptions.IgnoreNonSpace | ApplyComp) == 0)
                             {
                                 int prevWordSeparator = 0;
                                 int length = word.Length;
@@ -443,12 +443,12 @@ namespace EvlaNia.Actions.Extract.Find.LineWithMask
                 foreach (int start in wordSeparators)
                     if (index <= start && start < value.Length && ' ' != value[start])
                     {
-                        string str = value.Substring(start);
+                        string remainder = value.Substring(start);
                         foreach (string word in words)
-                            if (str.Length >= word.Length &&
-                                string.Compare(str.Substring(0, word.Length), word, System.Globalization.CultureInfo.CurrentCulture, System.Globalization.CompareOptions.IgnoreNonSpace | ApplyComp) == 0 &&
+                            if (remainder.Length >= word.Length &&
+                                string.Compare(remainder.Substring(0, word.Length), word, System.Globalization.CultureInfo.CurrentCulture, System.Globalization.CompareOptions.IgnoreNonSpace | ApplyComp) == 0 &&
                                 wordSeparators.Contains(start + word.Length))
-                                return str.Substring(0, word.Length);
+                                return remainder.Substring(0, word.Length);
                     }
             return string.Empty;
         }

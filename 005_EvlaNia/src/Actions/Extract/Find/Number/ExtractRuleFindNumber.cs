@@ -292,13 +292,13 @@ namespace EvlaNia.Actions.Extract.Find.Number
                 // The value is computed before the range check. A match outside the range is
                 // skipped, but scanning still moves past it.
                 decimal value = Decimal(match.Value, other);
-                string str = match.Value.Trim();
+                string numberText = match.Value.Trim();
 
                 if (!Range || value.IsWithin(MinimumValue, MaximumValue))
                 {
                     var wg = wordGroup.DeepCopy();
 
-                    wg.SetText(str);
+                    wg.SetText(numberText);
 
                     switch (MatchType)
                     {

@@ -216,8 +216,8 @@ namespace EvlaNia.Actions.Extract.Find.WordWithMask
       // The column order of the requested result is: confidence, lookup field, then one column for
       // each field mapping. The line indexes used below depend on this order.
       List<string> words = new List<string>() { DbConnection.LookupFuzzyConfidence.Id, AcceptDatabase.LookupField };
-      foreach (string value2 in AcceptDatabase.FieldMapping.Values)
-        words.Add(DbConnection.LookupFuzzyLookupValue.Id == value2 ? AcceptDatabase.LookupField : value2);
+      foreach (string mappedField in AcceptDatabase.FieldMapping.Values)
+        words.Add(DbConnection.LookupFuzzyLookupValue.Id == mappedField ? AcceptDatabase.LookupField : mappedField);
       Block block = dbConnection.FuzzyValue(AcceptDatabase.Table, AcceptDatabase.LookupField, AcceptDatabase.ExactSearchFirst, 0 != AcceptDatabase.SelectWords, AcceptDatabase.MinWords, AcceptDatabase.MaxWords,
         value, words.ToArray(), new DbSearchSettings() { SearchMethod = DbSearchMethod.Fuzzy, MinFuzzy = AcceptDatabase.MinFuzzy, NormalizeFuzzy = AcceptDatabase.NormalizeFuzzy }, RejectWords);
       if (0 < block.LineCount) {
@@ -291,11 +291,11 @@ namespace EvlaNia.Actions.Extract.Find.WordWithMask
           wordNumber = 0;
         string word = now[wordNumber];
         int wordIndex = indexFound[wordNumber];
-        int index2 = 1 - wordNumber;
+        int otherWordNumber = 1 - wordNumber;
         // When both searches found a hit at the same position, the losing one is dropped too, so
         // it is looked up again from the new index instead of being reported a second time.
-        if (indexFound[wordNumber] == indexFound[index2])
-          now[index2] = null;
+        if (indexFound[wordNumber] == indexFound[otherWordNumber])
+          now[otherWordNumber] = null;
         now[wordNumber] = null;
         if (string.IsNullOrEmpty(RejectedMask(word, document.FieldValues)) && string.IsNullOrEmpty(RejectedWords(word))) {
           WordGroup previousWordGroup = null;
@@ -304,13 +304,13 @@ namespace EvlaNia.Actions.Extract.Find.WordWithMask
           // A match may cover several groups. Each group is given only its own share of the
           // matched characters, and that share is trimmed.
           for (int i = 0; i < word.Length; i++) {
-            int index3 = wordIndex + i;
-            if (!keepWordGroups.Contains(wordGroups[index3]))
-              keepWordGroups.Add(wordGroups[index3]);
-            if (!ReferenceEquals(previousWordGroup, wordGroups[index3])) {
+            int charIndex = wordIndex + i;
+            if (!keepWordGroups.Contains(wordGroups[charIndex]))
+              keepWordGroups.Add(wordGroups[charIndex]);
+            if (!ReferenceEquals(previousWordGroup, wordGroups[charIndex])) {
               previousWordGroup?.SetText(wordBuilder.ToString().Trim());
               wordBuilder = new StringBuilder();
-              previousWordGroup = wordGroups[index3];
+              previousWordGroup = wordGroups[charIndex];
             }
             wordBuilder.Append(word[i]);
           }
