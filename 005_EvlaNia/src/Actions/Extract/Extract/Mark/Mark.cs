@@ -17,7 +17,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
         /// The reads must match Serialize's order: value, then image selection.
         /// </summary>
         public ISerializable Deserialize(TextDeserializer reader)
-        { int num = reader.ReadInt32(); switch (num) { case 1: return new Mark { Value = reader.ReadString(), ImageSelection = reader.Read<EvlaNia.Controls.ImageSelection>() }; default: throw new DeserializeException(GetType(), num); } }
+        { int version = reader.ReadInt32(); switch (version) { case 1: return new Mark { Value = reader.ReadString(), ImageSelection = reader.Read<EvlaNia.Controls.ImageSelection>() }; default: throw new DeserializeException(GetType(), version); } }
         /// <summary>
         /// Writes version 1 ahead of the fields. Changing field order or adding fields needs a new
         /// version number and a matching Deserialize case.
