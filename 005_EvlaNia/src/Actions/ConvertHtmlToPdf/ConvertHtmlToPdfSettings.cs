@@ -499,10 +499,10 @@ namespace EvlaNia.Actions.ConvertHtmlToPdf
                             }
 
                             var bytes = memoryStream.ToArray();
-                            var value = "cid:" + resource.ContentId.Id;
-                            var value2 = "data:" + resource.MediaType + ";base64," + Convert.ToBase64String(bytes);
+                            var cidUri = "cid:" + resource.ContentId.Id;
+                            var dataUri = "data:" + resource.MediaType + ";base64," + Convert.ToBase64String(bytes);
 
-                            mailMessage.BodyHtml = mailMessage.BodyHtml.Replace(value, value2);
+                            mailMessage.BodyHtml = mailMessage.BodyHtml.Replace(cidUri, dataUri);
                         }
                     }
                 }

@@ -243,9 +243,9 @@ namespace EvlaNia.Actions.ExportToAlfresco
       r = HttpWrapper.Get(downLink, Authorization());
       m_Log.Write("GetTypeDescendants_Reply", r.InnerXml);
 
-      foreach (XmlNode node2 in r.SelectNodes(string.Format("//atom:entry{0}", typeQuery), n))
+      foreach (XmlNode descendantEntry in r.SelectNodes(string.Format("//atom:entry{0}", typeQuery), n))
       {
-        selfLink = node2.SelectSingleNode("atom:link[@rel='self']", n).Attributes["href"].Value;
+        selfLink = descendantEntry.SelectSingleNode("atom:link[@rel='self']", n).Attributes["href"].Value;
         m_Log.Write("GetTypeDefinition_Request", selfLink);
         r = HttpWrapper.Get(selfLink, Authorization());
         m_Log.Write("GetTypeDefinition_Reply", r.InnerXml);

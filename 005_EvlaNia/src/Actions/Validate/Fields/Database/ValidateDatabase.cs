@@ -950,15 +950,15 @@ namespace EvlaNia.Actions.Validate.Fields.Database
             if (!DoubleEntry)
                 return new List<Guid>();
 
-            var value1 = fieldValues.GetValue(DoubleEntryFieldId);
-            var value2 = fieldValues.GetValue(m_FieldId);
-            if (0 == string.Compare(value1.Value.Text(false), value2.Value.Text(false), StringComparison.CurrentCultureIgnoreCase))
+            var doubleEntryValue = fieldValues.GetValue(DoubleEntryFieldId);
+            var fieldValue = fieldValues.GetValue(m_FieldId);
+            if (0 == string.Compare(doubleEntryValue.Value.Text(false), fieldValue.Value.Text(false), StringComparison.CurrentCultureIgnoreCase))
                 return new List<Guid>(new[] { DoubleEntryFieldId });
 
             if (m_DocumentValidValue != null)
             {
                 var value = m_DocumentValidValue.Value.Text(false);
-                if (0 == string.Compare(value, value2.Value.Text(false), StringComparison.CurrentCultureIgnoreCase))
+                if (0 == string.Compare(value, fieldValue.Value.Text(false), StringComparison.CurrentCultureIgnoreCase))
                     return new List<Guid>();
             }
 
