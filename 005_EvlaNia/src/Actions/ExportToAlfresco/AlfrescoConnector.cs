@@ -972,8 +972,7 @@ namespace EvlaNia.Actions.ExportToAlfresco
         {
           throw new DeserializeException("AlfrescoConnector.ApplyPut", label, version);
         }
-        HttpStatusCode z = (HttpStatusCode)(readerCommand.ReadInt32());
-        return z;
+        return (HttpStatusCode)readerCommand.ReadInt32();
       }
     }
 
