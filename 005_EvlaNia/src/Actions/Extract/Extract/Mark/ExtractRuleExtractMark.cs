@@ -356,7 +356,7 @@ namespace EvlaNia.Actions.Extract.Extract.Mark
                 {
                     CalledFromSetup = setup,
                     PdfFileName = pdfFileName,
-                    TextToImageDpi = 300,
+                    TextToImageDpi = TextToImageDpi,
                     PageNumber = PageNumber,
                     Scale = scale,
                     AnchorFieldValue = anchorFieldValue,
