@@ -17,7 +17,7 @@ namespace EvlaNia.Actions.ImportEmail
         public string Description { get; set; } = string.Empty;
         public int HighlightColorIndex { get; set; } = 0;
 
-        public int Source = 0;
+        public int Source = AttachmentMode.Imap;
         public string WatchedDirectory = @"C:\META-IN\DEMO-EMAILS";
         public int ImportDelaySeconds = 2;
         /// <summary>
@@ -44,7 +44,7 @@ namespace EvlaNia.Actions.ImportEmail
         public MergeBodyMode MergeBodyPerAttach { get; set; } = MergeBodyMode.No;
         public MergeBodyMode MergeBody { get; set; } = MergeBodyMode.BeforeAttachments;
         public ConvertHtmlToPdfSettings ConvertBodySettings = new ConvertHtmlToPdfSettings();
-        public int FileTypes = 2;
+        public int FileTypes = AttachFile.Pdf;
 
         /// <summary>
         /// This is a write-only adapter so that version 17 can push its separately stored JPEG
