@@ -8,7 +8,7 @@ namespace EvlaNia.Actions.ExportToCotranet
 {
     partial class BrowseCotranetFolderDialog
     {
-        private IContainer components = (IContainer)null;
+        private IContainer components = null;
         private DevExpress.XtraTreeList.Columns.TreeListColumn colFolder;
         private SimpleButton btnOK;
         private DevExpress.XtraTreeList.TreeList lstFolders;
@@ -24,7 +24,7 @@ namespace EvlaNia.Actions.ExportToCotranet
 
         private void InitializeComponent()
         {
-            this.components = (IContainer)new Container();
+            this.components = new Container();
             this.colFolder = new DevExpress.XtraTreeList.Columns.TreeListColumn();
             this.btnOK = new DevExpress.XtraEditors.SimpleButton();
             this.lstFolders = new DevExpress.XtraTreeList.TreeList();
@@ -69,14 +69,14 @@ namespace EvlaNia.Actions.ExportToCotranet
             this.btnCancel.TabIndex = 2;
             this.btnCancel.Text = "Annuler";
             this.timerLoad.Tick += new EventHandler(this.timerLoad_Tick);
-            this.AcceptButton = (IButtonControl)this.btnOK;
+            this.AcceptButton = this.btnOK;
             this.AutoScaleDimensions = new SizeF(6f, 13f);
             this.AutoScaleMode = AutoScaleMode.Font;
-            this.CancelButton = (IButtonControl)this.btnCancel;
+            this.CancelButton = this.btnCancel;
             this.ClientSize = new Size(316, 420);
-            this.Controls.Add((Control)this.btnOK);
-            this.Controls.Add((Control)this.lstFolders);
-            this.Controls.Add((Control)this.btnCancel);
+            this.Controls.Add(this.btnOK);
+            this.Controls.Add(this.lstFolders);
+            this.Controls.Add(this.btnCancel);
             this.IconOptions.ShowIcon = false;
             this.MaximizeBox = false;
             this.MinimizeBox = false;
