@@ -102,7 +102,7 @@ namespace EvlaNia.Actions.ExportToBox
           // rethrown at once.
           if (!ex.Message.Contains("(401)") && !ex.Message.Contains("(409)") && !ex.Message.Contains("(429)") && !ex.Message.Contains("(500)") && !ex.Message.Contains("(502)") && !ex.Message.Contains("(503)") && !ex.Message.Contains("(504)"))
           {
-            DebugInfo.LogException.WriteException(connection.ModuleLabel, (List<string[]>) null, nameof (BoxConnector), $"Get{label}_{tryCount}", ex, new List<(string, string)>()
+            DebugInfo.LogException.WriteException(connection.ModuleLabel, null, nameof (BoxConnector), $"Get{label}_{tryCount}", ex, new List<(string, string)>()
             {
               ("Now", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")), ("Expiration", connection.User.AccessExpiration.ToString("yyyy-MM-dd HH:mm:ss.fff")),
               ("User", connection.User.Name), ("Url", url)
@@ -311,7 +311,7 @@ namespace EvlaNia.Actions.ExportToBox
           {
             if (!ex.Message.Contains("(401)") && !ex.Message.Contains("(409)") && !ex.Message.Contains("(429)") && !ex.Message.Contains("(500)") && !ex.Message.Contains("(502)") && !ex.Message.Contains("(503)") && !ex.Message.Contains("(504)"))
             {
-              DebugInfo.LogException.WriteException(connection.ModuleLabel, (List<string[]>) null, nameof (BoxConnector), "UploadDocumentException_" + tryCount.ToString(), ex, new List<(string, string)>()
+              DebugInfo.LogException.WriteException(connection.ModuleLabel, null, nameof (BoxConnector), "UploadDocumentException_" + tryCount.ToString(), ex, new List<(string, string)>()
               {
                 ("User", connection.User.Name),
                 ("Path", path),
@@ -483,7 +483,7 @@ namespace EvlaNia.Actions.ExportToBox
           connection.Log.Write("UpdateDescriptionException_" + tryCount.ToString(), ex);
           if (!ex.Message.Contains("(401)") && !ex.Message.Contains("(409)") && !ex.Message.Contains("(429)") && !ex.Message.Contains("(500)") && !ex.Message.Contains("(502)") && !ex.Message.Contains("(503)") && !ex.Message.Contains("(504)"))
           {
-            DebugInfo.LogException.WriteException(connection.ModuleLabel, (List<string[]>) null, nameof (BoxConnector), "UpdateDocumentException_" + tryCount.ToString(), ex, new List<(string, string)>()
+            DebugInfo.LogException.WriteException(connection.ModuleLabel, null, nameof (BoxConnector), "UpdateDocumentException_" + tryCount.ToString(), ex, new List<(string, string)>()
             {
               ("User", connection.User.Name),
               ("Path", path),
@@ -573,7 +573,7 @@ namespace EvlaNia.Actions.ExportToBox
           connection.Log.Write("UpdateMetadataException_" + tryCount.ToString(), ex);
           if (!ex.Message.Contains("(401)") && !ex.Message.Contains("(409)") && !ex.Message.Contains("(429)") && !ex.Message.Contains("(500)") && !ex.Message.Contains("(502)") && !ex.Message.Contains("(503)") && !ex.Message.Contains("(504)"))
           {
-            DebugInfo.LogException.WriteException(connection.ModuleLabel, (List<string[]>) null,
+            DebugInfo.LogException.WriteException(connection.ModuleLabel, null,
               nameof (BoxConnector), "UpdateMetadataException_" + tryCount, ex, new List<(string, string)>()
               {
                 ("User", connection.User.Name),
@@ -622,7 +622,7 @@ namespace EvlaNia.Actions.ExportToBox
           // this point.
           if (!ex.Message.Contains("(409)"))
           {
-            DebugInfo.LogException.WriteException(connection.ModuleLabel, (List<string[]>) null, nameof (BoxConnector), "CreateFolder", ex, new List<(string, string)>()
+            DebugInfo.LogException.WriteException(connection.ModuleLabel, null, nameof (BoxConnector), "CreateFolder", ex, new List<(string, string)>()
             {
               ("Parent Id", parentId),
               ("Folder name", folderName)
@@ -676,7 +676,7 @@ namespace EvlaNia.Actions.ExportToBox
           connection.Log.Write(string.Format("CreateFolderException_{0}", tryCount), ex);
           if (!ex.Message.Contains("(401)") && !ex.Message.Contains("(409)") && !ex.Message.Contains("(429)") && !ex.Message.Contains("(500)") && !ex.Message.Contains("(502)") && !ex.Message.Contains("(503)") && !ex.Message.Contains("(504)"))
           {
-            DebugInfo.LogException.WriteException(connection.ModuleLabel, (List<string[]>) null, nameof (BoxConnector), string.Format("CreateFolder_{0}", tryCount), ex, new List<(string, string)>()
+            DebugInfo.LogException.WriteException(connection.ModuleLabel, null, nameof (BoxConnector), string.Format("CreateFolder_{0}", tryCount), ex, new List<(string, string)>()
             {
               ("Parent Id", parentId),
               ("Folder name", folderName)
@@ -801,7 +801,7 @@ namespace EvlaNia.Actions.ExportToBox
           connection.Log.Write($"NewTokensException_{tryCount}", ex);
           if (!ex.Message.Contains("(401)") && !ex.Message.Contains("(409)") && !ex.Message.Contains("(429)") && !ex.Message.Contains("(500)") && !ex.Message.Contains("(502)") && !ex.Message.Contains("(503)") && !ex.Message.Contains("(504)"))
           {
-            DebugInfo.LogException.WriteException(connection.ModuleLabel, (List<string[]>) null, nameof (BoxConnector), "NewTokens", ex, new List<(string, string)>()
+            DebugInfo.LogException.WriteException(connection.ModuleLabel, null, nameof (BoxConnector), "NewTokens", ex, new List<(string, string)>()
             {
               ("Now", DateTime.Now.ToString("yyyy-MM-dd HH:mm:ss.fff")), ("Expiration", connection.User.AccessExpiration.ToString("yyyy-MM-dd HH:mm:ss.fff")),
               ("User", connection.User.Name)
@@ -849,7 +849,7 @@ namespace EvlaNia.Actions.ExportToBox
       }
       catch (Exception ex)
       {
-        DebugInfo.LogException.WriteException(connection.ModuleLabel, (List<string[]>) null, nameof (BoxConnector), "ExtractTokens", ex, new List<(string, string)>()
+        DebugInfo.LogException.WriteException(connection.ModuleLabel, null, nameof (BoxConnector), "ExtractTokens", ex, new List<(string, string)>()
         {
           ("User", connection.User.Name)
         });
