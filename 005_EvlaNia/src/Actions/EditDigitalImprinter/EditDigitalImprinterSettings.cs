@@ -197,7 +197,7 @@ namespace EvlaNia.Actions.EditDigitalImprinter
 						QrLeftMargin = reader.ReadString(),
 						QrBottomMargin = reader.ReadString(),
 						QrRightMargin = reader.ReadString(),
-						QrSize = (float)reader.ReadSingle(),
+						QrSize = reader.ReadSingle(),
 						QrColor = reader.ReadColor(),
 						NextActionOffsets = reader.ReadArrayArrayInt32s()
 					};

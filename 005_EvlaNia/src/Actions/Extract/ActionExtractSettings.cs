@@ -72,7 +72,7 @@ namespace EvlaNia.Actions.Extract
 			// Version 3 is the format Serialize writes; keep this branch matched to Serialize
 			// field for field.
 			if (3 == ExtractSettingsVersion)
-				return new ExtractSettings() { Description = reader.ReadString(), HighlightColorIndex = reader.ReadInt32(), Rules = DeserializeExtractRules(reader), SelectedFields = (SelectedFields)reader.Read<SelectedFields>(), NextActionOffsets = reader.ReadArrayArrayInt32s() };
+				return new ExtractSettings() { Description = reader.ReadString(), HighlightColorIndex = reader.ReadInt32(), Rules = DeserializeExtractRules(reader), SelectedFields = reader.Read<SelectedFields>(), NextActionOffsets = reader.ReadArrayArrayInt32s() };
 			throw new DeserializeException(GetType(), ExtractSettingsVersion);
 		}
 
@@ -209,7 +209,7 @@ namespace EvlaNia.Actions.Extract
 		{
 			int ExtractClipboardSettingsVersion = reader.ReadInt32();
 			if (0 == ExtractClipboardSettingsVersion)
-				return new ExtractClipboardSettings() { Fields = (Fields)reader.Read<Fields>(), ExtractSettings = (ExtractSettings)reader.Read<ExtractSettings>()  };
+				return new ExtractClipboardSettings() { Fields = reader.Read<Fields>(), ExtractSettings = reader.Read<ExtractSettings>()  };
 			throw new DeserializeException(GetType(), ExtractClipboardSettingsVersion);
 		}
 

@@ -186,7 +186,7 @@ namespace EvlaNia.Actions.ImportFromFolder
 
 		private void mnuPaste_ItemClick(object sender, DevExpress.XtraBars.ItemClickEventArgs e)
 		{
-			ImportFromFolderSettings settings = (ImportFromFolderSettings)ClipBoard.FromClipboard<ImportFromFolderSettings>();
+			ImportFromFolderSettings settings = ClipBoard.FromClipboard<ImportFromFolderSettings>();
 			if(null == settings)
                 return;
             // Pasting only refills the controls. m_Settings changes only when OK passes

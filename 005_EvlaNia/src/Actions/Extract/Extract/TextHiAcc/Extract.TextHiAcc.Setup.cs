@@ -299,12 +299,12 @@ namespace EvlaNia.Actions.Extract.Extract.TextHiAcc
             this.chkDeskew.Checked = settings.Deskew;
             this.chkAutoRotate.Checked = settings.AutoRotate;
             this.lstLanguage.Text = this.m_ExtractTextSettings.Language;
-            this.txtConfidence.Value = (Decimal)this.m_ExtractTextSettings.ConfidenceLevel;
+            this.txtConfidence.Value = this.m_ExtractTextSettings.ConfidenceLevel;
             // Index 0 stands for false and index 1 for true. Save treats any nonzero index as
             // true.
             this.lstFontSize.SelectedIndex = this.m_ExtractTextSettings.FontSize ? 1 : 0;
-            this.txtFontSizeLow.Value = (Decimal)this.m_ExtractTextSettings.FontSizeMinimum;
-            this.txtFontSizeHigh.Value = (Decimal)this.m_ExtractTextSettings.FontSizeMaximum;
+            this.txtFontSizeLow.Value = this.m_ExtractTextSettings.FontSizeMinimum;
+            this.txtFontSizeHigh.Value = this.m_ExtractTextSettings.FontSizeMaximum;
             // Same index-to-enum rule as the condition list: lstBetweenKeep items must follow the
             // order of ExtractPaddleTextSettings.Matching.
             this.lstBetweenKeep.SelectedIndex = (int)this.m_ExtractTextSettings.FontMatching;

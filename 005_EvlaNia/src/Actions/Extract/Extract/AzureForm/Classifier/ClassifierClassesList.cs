@@ -41,7 +41,7 @@ namespace EvlaNia.Actions.Extract.Extract.AzureForm.Classifier
                 throw new Exception($"{nameof(ClassifierClassesList)}: internal error: unexpected Classes in memory");
             }
 
-            IJEnumerable<JToken> classifierValueList = (IJEnumerable<JToken>)jObject["value"];
+            IJEnumerable<JToken> classifierValueList = jObject["value"];
             foreach (JToken classifier in classifierValueList)
             {
                 string classifierId = Convert.ToString(classifier["classifierId"]);

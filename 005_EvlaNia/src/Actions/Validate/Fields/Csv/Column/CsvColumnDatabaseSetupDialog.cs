@@ -175,7 +175,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
             // stored as 1, and index 1 ("Select Text") as 0. Save inverts it the same way, so both
             // lines must change together.
             this.lstDefaultTool.SelectedIndex = 1 - settings.DefaultTool;
-            m_ExtractTextSettings = (ExtractTextSettings)settings.ExtractTextSettings.DeepCopy();
+            m_ExtractTextSettings = settings.ExtractTextSettings.DeepCopy();
             this.chkAlwaysCheck.Checked = settings.AlwaysCheck;
             this.chkCheckMultipleHits.Checked = settings.CheckMultipleHits;
             this.chkDbMatchRequired.Checked = settings.DbMatchRequired;
@@ -186,10 +186,10 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
             this.chkCheckIfNotBlank.Checked = settings.CheckIfNotBlank;
             this.chkCheckIfNoMatch.Checked = settings.CheckFieldIfNoMatch;
             this.chkUppercase.Checked = settings.Uppercase;
-            this.m_TextTypesSettings = (IDictionary<Guid, byte[]>)settings.TextTypesSettings.DeepCopy();
+            this.m_TextTypesSettings = settings.TextTypesSettings.DeepCopy();
             this.lstTextType.SelectTypeId(settings.TextTypeId);
             this.lstCursor.SelectedIndex = (int)settings.CursorInfo;
-            this.m_Database = (DatabaseSettings)settings.Db.DeepCopy();
+            this.m_Database = settings.Db.DeepCopy();
             this.lstDbType.SelectTypeId(settings.Db.DbTypeId);
             this.txtServer.Text = settings.Db.ServerUrl;
             this.lstDbName.Text = settings.Db.DbName;
@@ -201,7 +201,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
             this.txtTimeout.Value = settings.Db.TimeoutSeconds;
             this.chkLog.Checked = settings.Db.Log;
             m_Table = settings.Db.Table;
-            m_FilterTable = (FilterTableSettings)settings.Db.FilterTable.DeepCopy();
+            m_FilterTable = settings.Db.FilterTable.DeepCopy();
             this.lstLookupField.Text = settings.Db.LookupField;
             var descriptions = new[] { this.lstDescription1, this.lstDescription2, this.lstDescription3 };
             // Up to three descriptions are shown. Boxes beyond the saved count are emptied, and
@@ -375,7 +375,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv.Column
         {
             // Copies from a deep copy of the original settings, so Save here cannot alter the
             // settings this dialog was opened with.
-            var settings = (CsvColumnDatabase)m_Settings.DeepCopy();
+            var settings = m_Settings.DeepCopy();
             try
             {
                 // A table must be chosen before settings can be copied. Otherwise the table tab is
