@@ -989,14 +989,14 @@ namespace EvlaNia.Actions.ExportToAlfresco
         // RetryException. The arguments are read in exactly the order that Put(documentStringId,
         // ...) wrote them after the version number: command, file, mime type, timeout,
         // authorization, noChunk, chunk size, log directory.
-        HttpStatusCode z =
+        HttpStatusCode statusCode =
           RaltaVik.Utilities.DoRetry<HttpStatusCode>(500, 2, 4, PutRetry, reader.ReadString(), reader.ReadString(), reader.ReadString(), reader.ReadInt32(), reader.ReadString(), reader.ReadBoolean(), reader.ReadInt32(), reader.ReadString());
 
         using (TextSerializer writer = new(Path.Combine(documentActionTempDirectory, "Results.CBMSOrganize")))
         {
           writer.Write("Processed");
           writer.Write(1);
-          writer.Write((int)z);
+          writer.Write((int)statusCode);
         }
       }
       else
