@@ -621,10 +621,10 @@ namespace EvlaNia.Actions.ExportToRestApi.Dialogs {
 
     void mnuCopy_ItemClick(object sender, ItemClickEventArgs e) {
       // A deep copy is filled so copying never changes the settings being edited.
-      var tmp = m_Settings.DeepCopy();
+      var copy = m_Settings.DeepCopy();
       try {
-        Save(tmp);
-        RaltaVik.Extensions.ClipBoard.ToClipboard(tmp);
+        Save(copy);
+        RaltaVik.Extensions.ClipBoard.ToClipboard(copy);
       }
       catch {
         XtraMessageBox.Show(this, "Unable to copy to clipboard.", Text);
