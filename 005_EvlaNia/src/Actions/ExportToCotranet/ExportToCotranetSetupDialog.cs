@@ -817,9 +817,9 @@ namespace EvlaNia.Actions.ExportToCotranet
     {
       if (null != m_PopupMenu)
       {
-        foreach (object obj in m_PopupMenu.ItemLinks)
+        foreach (object itemLink in m_PopupMenu.ItemLinks)
         {
-          DevExpress.XtraBars.BarButtonItemLink item = obj as DevExpress.XtraBars.BarButtonItemLink;
+          DevExpress.XtraBars.BarButtonItemLink item = itemLink as DevExpress.XtraBars.BarButtonItemLink;
           if (null != item)
           {
             item.Caption = new Block(item.Caption, null).Text(EvaluateText.SyntaxType.Text, "", "", "");
