@@ -23,7 +23,7 @@ namespace EvlaNia.Actions.OnHoldAction
         public ExportToEmailSettings ExportToEmail = new ExportToEmailSettings()
         {
             Enabled = false,
-            FileSource = 524288,
+            FileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ProcessedPdfOfSet,
             SmtpServer = new EvlaNia.Document.SmtpServer(0, "smtp.mailhost.example", 0, 587, "demo@mailhost.example", "<smtp-password>", 30, 0, true),
             From = "demo@mailhost.example",
             FromName = "MetaServer",
