@@ -37,9 +37,9 @@ namespace ArchiveLinkRFC
             int objectIdLen = 10;
             try
             {
-                // The padding width comes from the field metadata; if that lookup throws, the
-                // default of 10 stays in effect.
-                objectIdLen = fm.Metadata["OBJECT_ID"].NucLength;
+                // The padding width is the default of 10, cut to the field width from the metadata
+                // when that is narrower; if that lookup throws, the default of 10 stays in effect.
+                objectIdLen = Math.Min(objectIdLen, fm.Metadata["OBJECT_ID"].NucLength);
             }
             catch (Exception) { }
 

@@ -108,7 +108,7 @@ namespace Tests.ArchiveLink
                 ArchivId = "A1", ArcDocId = docId, ObjectId = "4711", SapObject = "BUS2012", ArObject = "ZINVOICE", FileName = "link.pdf", Descr = "order" });
 
             string row = f.Table("TOA01").Single(r => r.Contains(docId));
-            Assert.StartsWith("100\tBUS2012\t" + "4711".PadLeft(50, '0') + "\tA1\t" + docId + "\tZINVOICE\t", row);
+            Assert.StartsWith("100\tBUS2012\t0000004711\tA1\t" + docId + "\tZINVOICE\t", row);
             Assert.Throws<ArgumentException>(() => new ArchivConnectionInsert(connection).Insert(new ArchivConnectionData { ArchivId = "A1", ArcDocId = docId }));
         }
 
