@@ -2,7 +2,10 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Windows.Forms;
+using DevExpress.XtraEditors;
 using EvlaNia;
 using EvlaNia.Actions.ExportToDatabase;
 using EvlaNia.Document;
@@ -73,6 +76,63 @@ namespace Tests.Database
                 FieldId = Invoice, FieldMapping = new Dictionary<string, string[]> { { "vendor", new[] { "Acme NV" } } }
             };
             Assert.Equal("Data source not found: NoSuchDsn", Assert.ThrowsAny<Exception>(() => Export(settings, "INV-1", "1")).Message);
+        }
+
+        /// <summary>A database kind whose connection opens but cannot list its tables.</summary>
+        private class NoTablesDb : IDbType, IDbConnector
+        {
+            public Guid ObjectTypeId => Guid.NewGuid();
+            public string StringId => "NoTables";
+            public override string ToString() => StringId;
+            public string ServerLabel => "";
+            public string DatabaseLabel => "Database";
+            public string DatabaseToolTip => "";
+            public string UserNameLabel => "";
+            public string PasswordLabel => "";
+            public string ExtraLabel => "";
+            public string TableLabel => "Table";
+            public string[] GetDatabaseNames(string serverUrl, bool noSingletons) => null;
+            public IDbConnector Connect(string logDirectory, string serverUrl, EvlaNia.Dialogs.LicenseProxySettings proxy, string databaseName, string userName, string password, string extra, int timeoutSeconds) => this;
+            public bool Connected => true;
+            public void Disconnect() { }
+            public DbTableName[] GetTables(bool export) => throw new Exception("permission denied for schema public");
+            public void VerifyFields(DbTableName table, string[] fields) => throw new NotImplementedException();
+            public DbField[] GetQueryFields(DbTableName table) => throw new NotImplementedException();
+            public DbField[] GetMapFields(DbTableName table) => throw new NotImplementedException();
+            public DbField[] GetImageFields(DbTableName table) => throw new NotImplementedException();
+            public DbRecords FindAll(DbTableName table, DbField[] fields, bool hideDecimals, int digitsAfterDecimal) => throw new NotImplementedException();
+            public DbRecords Find(DbTableName table, bool filter, DbField[] filterFields, int[] filterTypes, string[] filterValues, DbField recordField, string recordFieldValue, DbSearchSettings searchSettings, FindCount count, DbField[] fields) => throw new NotImplementedException();
+            public void UpdateDb(DbTableName table, DbField recordField, string recordFieldValue, Dictionary<string, string> mappedValues, DbField imageField, string imageFileName, string[] dateFormat) => throw new NotImplementedException();
+        }
+
+        [Fact]
+        public void SetupShowsAFailedTableListAndStaysUnconnected()
+        {
+            using (var dialog = new ExportToDatabaseSetupDialog(new AppSettings("EvlaNia"), new ExportToDatabaseSettings(), "1", new ServerInfo(), new Field[0], false))
+            {
+                dialog.Show();
+                var controls = Tests.Exports.SetupScreenTests.All(dialog).ToList();
+                var type = controls.OfType<ComboBoxEdit>().Single(combo => "lstDbType" == combo.Name);
+                type.Properties.Items.Add(new NoTablesDb());
+                type.SelectedIndex = type.Properties.Items.Count - 1;
+                controls.OfType<ComboBoxEdit>().Single(combo => "lstDbName" == combo.Name).Text = "invoices";
+                string shown = null;
+                using (var timer = new Timer { Interval = 50 })
+                {
+                    timer.Tick += (sender, e) =>
+                    {
+                        foreach (var box in Application.OpenForms.Cast<Form>().Where(form => form != dialog).ToList())
+                        {
+                            shown = string.Join("|", Tests.Exports.SetupScreenTests.All(box).OfType<Label>().Select(label => label.Text));
+                            box.Close();
+                        }
+                    };
+                    timer.Start();
+                    controls.OfType<SimpleButton>().Single(button => "btnConnect" == button.Name).PerformClick();
+                }
+                Assert.Equal("permission denied for schema public", shown);
+                Assert.False(controls.Single(control => "btnOK" == control.Name).Enabled);
+            }
         }
     }
 }

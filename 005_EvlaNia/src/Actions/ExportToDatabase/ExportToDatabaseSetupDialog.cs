@@ -205,6 +205,7 @@ namespace EvlaNia.Actions.ExportToDatabase
                     // Set again after connecting, since the connect call may have reset the cursor
                     // while the WaitCursor scope is still open.
                     Cursor.Current = Cursors.WaitCursor;
+                    m_Tables = m_Db.GetTables(true);
                     canConnect = true;
                 } catch (Exception x)
                 {
@@ -213,7 +214,6 @@ namespace EvlaNia.Actions.ExportToDatabase
                 if(canConnect)
                 {
                     lstTable.Properties.Items.Clear();
-                    m_Tables = m_Db.GetTables(true);
                     lstTable.Properties.Items.AddRange(m_Tables);
                     SelectTable(lstTable, m_Table);
                     // Called directly because SelectTable may not change the selection, and the
