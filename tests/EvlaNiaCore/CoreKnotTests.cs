@@ -70,6 +70,26 @@ namespace Tests.EvlaNiaCore
         }
 
         [Fact]
+        public void DatabaseSearchReportsAFailedQueryInsteadOfNoMatch()
+        {
+            var db = CustomerDatabase();
+            try
+            {
+                Assert.Single(db.Find(false, null, new int[0], null, "Name", "Jones", new DbSearchSettings(), FindCount.Exact, new[] { "Name", "City" }));
+                // The table is rebuilt with another column while the search still knows City.
+                db.Disconnect();
+                string csv = Path.Combine(m_Directory, "Customers.csv");
+                File.WriteAllLines(csv, new[] { "Name;Town", "Jones;York" });
+                SqliteDatabase.ConvertCsv(csv);
+                Assert.ThrowsAny<Exception>(() => db.Find(false, null, new int[0], null, "Name", "Jones", new DbSearchSettings(), FindCount.Exact, new[] { "Name", "City" }));
+            }
+            finally
+            {
+                db.Disconnect();
+            }
+        }
+
+        [Fact]
         public void DoRetryRetriesFileErrorsAndGivesTheFirstOneWhenTheyLast()
         {
             int calls = 0;

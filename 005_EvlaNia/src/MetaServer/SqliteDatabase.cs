@@ -390,7 +390,7 @@ namespace EvlaNia.MetaServer
           results = results.Take(2).ToArray();
         }
       }
-      catch (Exception e)
+      catch (Exception e) when (SystemTable == table)
       {
         e.Message.ToString();
         results = Array.Empty<string[]>();
