@@ -1,6 +1,8 @@
 using System;
 using System.IO;
 using System.Linq;
+using System.Reflection;
+using System.Threading;
 using System.Threading.Tasks;
 using ArchiveLink;
 using ArchiveLinkBCR;
@@ -72,6 +74,16 @@ namespace Tests.ArchiveLink
             Assert.False(scanner.StartProfile("night"));
             Assert.False(scanner.IsRunning("night"));
             Assert.Throws<NullReferenceException>(() => scanner.StartProfile("no-such-profile"));
+        }
+
+        [Fact]
+        public async Task StoppedScanLoopClosesItsConnection()
+        {
+            var sap = new SAPOle();
+            Assert.Equal(0, sap.ConnectionOpen("100", "TESTER", "secret", "localhost", 0, "gw", "sapgw00", "EN"));
+            var loop = typeof(FileSystemScanner).GetMethod("ScanLoop", BindingFlags.NonPublic | BindingFlags.Instance);
+            await (Task)loop.Invoke(new FileSystemScanner(), new object[] { sap, new ScanProfile { Name = "night", WatchDirectory = f.Dir }, new CancellationToken(true) });
+            Assert.Null(typeof(SAPOle).GetField("rfcDestination", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(sap));
         }
     }
 }

@@ -122,6 +122,7 @@ namespace ArchiveLinkSCANNER
                 }
                 catch (OperationCanceledException) { break; }
             }
+            sapOleComponent.ConnectionClose();
             // Logged at error level so a stopped scanner shows up in error logs.
             logger.Error(string.Format("[{0}] Scanner stopped.", profile.Name));
         }
