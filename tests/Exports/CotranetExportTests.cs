@@ -2,8 +2,11 @@ using System;
 using System.Collections.Generic;
 using System.IO;
 using System.Linq;
+using System.Threading.Tasks;
 using EvlaNia.Actions.ExportToCotranet;
 using EvlaNia.DebugInfo;
+using MetaServer.Actions.Actions;
+using MetaServer.Managers;
 using Xunit;
 
 namespace Tests.Exports
@@ -13,6 +16,7 @@ namespace Tests.Exports
     /// the CotranetServer stand-in started here (folder profile FP1, document profile DP1 with the
     /// fields 11 Numero, 12 Date, 13 Montant).
     /// </summary>
+    [Collection("MetaServer")]
     public class CotranetExportTests : IDisposable
     {
         private readonly CotranetServer.CotranetServer m_Server = new CotranetServer.CotranetServer(EmailExportTests.FreePort(), "scan", "secret");
@@ -73,6 +77,23 @@ namespace Tests.Exports
                 connector.Close();
             }
             Assert.NotNull(m_Server.Find("/Racine/R&D/4711"));
+        }
+
+        [Fact]
+        public void CotranetStopsOnTwoFilesOfTheSameName()
+        {
+            var settings = new ExportToCotranetSettings
+            {
+                Url = m_Server.Url, UserName = "scan", Password = "secret", RetryDelaySeconds = 0, FolderPath = "/Racine", FileName = new[] { "Facture" }, DocumentTypeId = "DP1", FolderTypeId = "FP1",
+                FileSource = (int)(EvlaNia.Dialogs.FileSourceSettings.Enum.ImportedPdf | EvlaNia.Dialogs.FileSourceSettings.Enum.ProcessedPdf), NextActionOffsets = new[] { new int[0], new int[0] },
+            };
+            using (var run = new ServerRun(settings))
+            {
+                Task<int> export = Task.Run(() => run.RunQueueOnce(new ExportToCotranetAction(new EvlaNia.MetaServer.ServerInfo(), new QueueProgress(1), 50, new RefBoolean())));
+                Assert.True(export.Wait(60000), "The export did not end within a minute.");
+                Assert.Equal(0, export.Result);
+                Assert.Equal("Action #(1), Export to Cotranet: Tentative d'exportation de plusieurs fichiers portant le même nom: Facture.PDF", run.ErrorMessage);
+            }
         }
 
         [Fact]

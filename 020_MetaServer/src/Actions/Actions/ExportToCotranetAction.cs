@@ -162,16 +162,15 @@ namespace MetaServer.Actions.Actions
 
                 // Check for duplicate
                 string exportFileName = baseExportFileName + selectedFile.MimeTypeExtension;
-                // Only with a document name and a sequence tag in the name format does the index
-                // change the result, so only then can the loop move on to the next number.
+                // The same name twice in a row means the counter does not change the name, and
+                // without this check the loop would never end.
+                if (lastExportFileName == exportFileName) {
+                    throw new Exception("Tentative d'exportation de plusieurs fichiers portant le même nom: " + exportFileName);
+                }
+                lastExportFileName = exportFileName;
+                // Only with a document name and a sequence tag in the name format is the target
+                // asked whether the name is already taken.
                 if (! string.IsNullOrEmpty(documentName) && EvaluateText.ContainsTag(m_Settings.FileName, ["SeNu", "SNW0", "SNWS"])) {
-                    // The same name twice in a row means the counter does not change the name, and
-                    // without this check the loop would never end.
-                    if (lastExportFileName == exportFileName) {
-                        throw new Exception("Tentative d'exportation de plusieurs fichiers portant le même nom: " + exportFileName);
-                    }
-                    lastExportFileName = exportFileName;
-
                     // Skip file if just created or updated in this batch
                     if (connector.FileExists(folderPath, documentName, exportFileName)) {
                         continue;
