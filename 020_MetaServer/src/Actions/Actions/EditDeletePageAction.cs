@@ -127,8 +127,8 @@ namespace MetaServer.Actions.Actions
           return 2;
 
         pdfDocumentProcessor.SaveDocument(outputFile);
-        Utilities.CopyFile(outputFile, inputFile, true);
       }
+      Utilities.CopyFile(outputFile, inputFile, true);
       return 1;
     }
 
