@@ -78,5 +78,26 @@ namespace Tests.Exports
             Assert.Equal(0, Export());
             Assert.Equal("Action #(1), Export to Workflow: Unable to export to workflow 'Archive'.\r\n\r\nWorkflow is disabled.", m_Run.ErrorMessage);
         }
+
+        [Fact]
+        public void CopiedDocumentKeepsItsDocumentType()
+        {
+            string root = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "wf-copy-" + Guid.NewGuid().ToString("N"))).FullName;
+            try
+            {
+                string created = Directory.CreateDirectory(Path.Combine(root, "Created")).FullName, processed = Directory.CreateDirectory(Path.Combine(root, "Processed")).FullName;
+                File.WriteAllText(Path.Combine(created, "0.pdf"), "");
+                File.WriteAllText(Path.Combine(processed, "00.PDF"), "");
+                var original = new WfDocument(DateTime.Now);
+                original.DiskDocument.DocType = DiskDocument.DocumentType.Attachment;
+                original.DiskDocument.DiskFiles = new[] { new DiskFile { ImportedFileName = "0.pdf", ProcessedFileName = "00.PDF" } };
+                var copy = new DiskDocument(created, processed, original, Path.Combine(root, "CopyCreated"), Path.Combine(root, "CopyProcessed"));
+                Assert.Equal(DiskDocument.DocumentType.Attachment, copy.DocType);
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
     }
 }

@@ -85,6 +85,7 @@ namespace EvlaNia.Document
       WatchedDirectory = diskDocument.WatchedDirectory;
       SubDirectory = diskDocument.SubDirectory;
       MsgFileName = diskDocument.MsgFileName;
+      DocType = diskDocument.DocType;
       DiskFiles = diskDocument.DiskFiles.DeepCopy();
       Metadata = diskDocument.Metadata.DeepCopy();
 
