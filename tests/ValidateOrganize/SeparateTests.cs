@@ -124,5 +124,17 @@ namespace Tests.ValidateOrganize
             Assert.Equal(new[] { new[] { 1, 3 } }, Separate(settings, Blank(3), new[] { "invoice", "", "terms" }));
             Assert.Empty(Separate(settings, Blank(2), new[] { "", "" }));
         }
+
+        [Fact]
+        public void ANamedDocumentLeavesTheBatchNameAsItWas()
+        {
+            Tests.Server.ServerQueue.WriteOnePagePdf(Path.Combine(m_Directory, "0.pdf"));
+            var batch = new WfDocument(DateTime.Now);
+            batch.DiskDocument.DiskFiles = new[] { new DiskFile { ImportedFileName = "0.pdf", ProcessedFileName = "00.PDF", DisplayName = "Batch" } };
+            var document = new DiskDocument(batch, m_Directory, Path.Combine(m_Directory, "Created"), Path.Combine(m_Directory, "Processed"), m_Directory,
+                DiskDocument.DocumentType.Attachment, -1, "0.pdf", "Invoice");
+            Assert.Equal("Invoice", document.DiskFiles[0].DisplayName);
+            Assert.Equal("Batch", batch.DiskDocument.DiskFiles[0].DisplayName);
+        }
     }
 }

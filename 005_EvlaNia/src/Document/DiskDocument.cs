@@ -206,9 +206,8 @@ namespace EvlaNia.Document
       }
 
       string importedFileName = document.DiskDocument.DiskFiles[0].ImportedFileName;
-      // This is the parent's own DiskFile object, so setting DisplayName here changes the parent
-      // too.
-      DiskFile diskFile = document.DiskDocument.DiskFiles[0];
+      // A copy of the parent's DiskFile, so setting DisplayName here leaves the parent unchanged.
+      DiskFile diskFile = document.DiskDocument.DiskFiles[0].DeepCopy();
       if (!string.IsNullOrEmpty(displayName))
         diskFile.DisplayName = displayName;
 
