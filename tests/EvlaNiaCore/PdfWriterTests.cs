@@ -74,5 +74,31 @@ namespace Tests.EvlaNiaCore
                 File.Delete(pdfFileName);
             }
         }
+
+        [Fact]
+        public void MoreBookmarksThanPagesGiveOneBookmarkPerPage()
+        {
+            var tifFileName = Path.Combine(Path.GetTempPath(), Guid.NewGuid() + ".tif");
+            var pdfFileName = Path.ChangeExtension(tifFileName, ".pdf");
+            try
+            {
+                SaveTiff(tifFileName);
+
+                var bookmarks = new[] { new Bookmark(0, "Invoice"), new Bookmark(1, "Terms") };
+                using (var writer = new PdfWriter(pdfFileName, null, null, bookmarks))
+                {
+                    writer.WriteTiff(tifFileName);
+                }
+
+                var pdf = Encoding.ASCII.GetString(File.ReadAllBytes(pdfFileName));
+                Assert.Contains("/Title (Invoice)", pdf);
+                Assert.DoesNotContain("/Title (Terms)", pdf);
+            }
+            finally
+            {
+                File.Delete(tifFileName);
+                File.Delete(pdfFileName);
+            }
+        }
     }
 }

@@ -708,7 +708,7 @@ namespace EvlaNia.PdfLib
                 // so First, Last, Prev and Next can be found by arithmetic.
                 var firstBookmarkObjectNumber = NewObject();
                 var bookmarksCount = m_Bookmarks.Count;
-                if (bookmarksCount > m_PageObjectNumbers.Count) bookmarksCount = m_PageObjectNumbers.Count - 1;
+                if (bookmarksCount > m_PageObjectNumbers.Count) bookmarksCount = m_PageObjectNumbers.Count;
                 for (var i = 1; i < bookmarksCount; i++) NewObject();
 
                 WriteReference("First", firstBookmarkObjectNumber);
