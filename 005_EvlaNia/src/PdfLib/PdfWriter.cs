@@ -660,7 +660,7 @@ namespace EvlaNia.PdfLib
 
                 var xmpDate = now.ToString("yyyy-MM-ddTHH:mm:ss");
                 if (0 > zone.TotalMinutes)
-                    xmpDate += string.Format("-{0:D2}:{1:D2}", (int)zone.TotalHours, zone.Minutes);
+                    xmpDate += string.Format("-{0:D2}:{1:D2}", -(int)zone.TotalHours, -zone.Minutes);
                 else if (0 < zone.TotalMinutes)
                     xmpDate += string.Format("+{0:D2}:{1:D2}", (int)zone.TotalHours, zone.Minutes);
                 else
