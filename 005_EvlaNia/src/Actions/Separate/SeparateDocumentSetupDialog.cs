@@ -614,10 +614,7 @@ namespace EvlaNia.Actions.Separate
       else
       {
         IExtractRuleExtract extractRule = ExtractionRule();
-        // Only the current page index is ever offered, so for an extraction rule pages[0] equals
-        // m_PageIndex and the Contains test below is true; the page is reloaded only on a document
-        // change or a selection mismatch.
-        int[] pages = null == extractRule ? new int[0] : new int[] { m_PageIndex };
+        int[] pages = null == extractRule ? new int[0] : extractRule.PageIndexes(m_Browser.PageCount, Math.Max(m_PageIndex, 0));
         if (0 == pages.Length)
         {
           if (SetRulePageMode.DocumentChanged == mode)
@@ -631,7 +628,7 @@ namespace EvlaNia.Actions.Separate
         // selection differs, so the viewer matches the focused rule.
         if (SetRulePageMode.DocumentChanged == mode || !pages.Contains(m_PageIndex) || extractRule.ImageSelection.SelectionType != imgPage.SelectionTyp || (SelectionType.Lasso == extractRule.ImageSelection.SelectionType && extractRule.ImageSelection.SelectionCm != imgPage.SelectionCm))
         {
-          SetPage(pages[0], true);
+          SetPage(pages.Contains(m_PageIndex) ? m_PageIndex : pages[0], true);
         }
       }
     }
