@@ -96,6 +96,13 @@ namespace Tests.ValidateOrganize
             Assert.Equal(new[] { new[] { 0, 1 }, new[] { 2 } }, results.Results.Select(r => r.PageIndexes.ToArray()).ToArray());
             // Invoice: 3 of the 4 keywords on its pages; the delivery note only its own.
             Assert.Equal(new[] { 75, 100 }, results.Results.Select(r => r.Confidence).ToArray());
+
+            // As Apply gives them: each document its own type in the configured field, over the value the file already had.
+            settings.FieldId = Guid.NewGuid();
+            var file = new EvlaNia.Document.WfDocument(DateTime.Now);
+            file.FieldValues[settings.FieldId] = new EvlaNia.Document.FieldValue(new EvlaNia.Text.Block("Unsorted"));
+            EvlaNia.Document.SeparateDocument[] documents = settings.Apply(temp, null, true, file, pdfFile);
+            Assert.Equal(new[] { "Invoice", "DeliveryNote", "Unsorted" }, documents.Select(d => d.FieldValues[settings.FieldId]).Append(file.FieldValues[settings.FieldId]).Select(v => v.Value.Text()));
         }
     }
 }

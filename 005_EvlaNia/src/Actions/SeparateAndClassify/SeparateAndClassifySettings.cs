@@ -204,12 +204,11 @@ namespace EvlaNia.Actions.SeparateAndClassify
                     Confidence = confidenceLevel
                 });
             // The document's field values are copied, so the source dictionary is left unchanged.
-            // The FieldValue objects themselves are shared, though, so setting Value on an
-            // existing entry also shows in the original.
+            // The FieldValue objects themselves are shared, so the configured field gets a new one.
             IDictionary<System.Guid, FieldValue> fieldValues = new Dictionary<System.Guid, FieldValue>(document.FieldValues);
             if (true == fieldValues.TryGetValue(FieldId, out FieldValue fieldValue))
             {
-                fieldValue.Value = valueBlock;
+                fieldValues[FieldId] = new FieldValue(valueBlock);
             }
             else
             {
