@@ -209,5 +209,23 @@ namespace Tests.ValidateOrganize
             values[FieldId] = new FieldValue(new Block(new[] { "12.03.2024;", "01.04.2024;X" }));
             Assert.Equal(Validity.Invalid, Check(field, values));
         }
+
+        [Fact]
+        public void CsvFieldRebuildsItsValueWhenTheDatabaseEditorChangesALineWithACheckBox()
+        {
+            var field = new ValidateCsv(FieldId)
+            {
+                FieldLabel = "Items",
+                Columns = new ICsvColumn[] { new CsvColumnText { FieldId = Guid.NewGuid() }, new CsvColumnCheckBox { FieldId = Guid.NewGuid() } }
+            };
+            var values = Values("");
+            values[FieldId] = new FieldValue(new Block(new[] { "Widget,True" }));
+            using (var control = (FieldCsv)field.CreateField(new Dictionary<Guid, object>(), null, null, Guid.Empty, false, values, Validity.Valid, null, 0))
+            {
+                // As the database editor's ValueChanged calls it.
+                typeof(FieldCsv).GetMethod("columnEdit_ValueChanged", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, EventArgs.Empty });
+            }
+            Assert.Equal("Widget,True", values[FieldId].Value.Text());
+        }
     }
 }

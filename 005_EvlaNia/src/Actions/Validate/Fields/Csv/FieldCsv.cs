@@ -682,7 +682,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
                     var allCsvValues = new List<EvlaNia.MetaServer.CsvValue>();
                     for (var valueIndex = 0; valueIndex < txtValue.Columns.Count - 1; valueIndex++)
                     {
-                        allCsvValues.Add(new EvlaNia.MetaServer.CsvValue() { Value = (string)focusedNode[valueIndex + 1] });
+                        allCsvValues.Add(new EvlaNia.MetaServer.CsvValue() { Value = focusedNode[valueIndex + 1]?.ToString() });
                     }
 
                     var mappedValues2 = new Dictionary<Guid, FieldValue>();
@@ -928,7 +928,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
                 var textValues = new List<string>();
                 for (var valueIndex = 1; valueIndex < txtValue.Columns.Count; valueIndex++)
                 {
-                    var text = (string)node[valueIndex] ?? "";
+                    var text = node[valueIndex]?.ToString() ?? "";
 
                     string textValue = text;
                     textValues.Add(CsvText.Format(textValue, lineInfo.HasEqualSign[valueIndex - 1]));
