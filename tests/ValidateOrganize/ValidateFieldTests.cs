@@ -227,5 +227,13 @@ namespace Tests.ValidateOrganize
             }
             Assert.Equal("Widget,True", values[FieldId].Value.Text());
         }
+
+        [Fact]
+        public void TableFieldMakesItsControl()
+        {
+            var field = new EvlaNia.Actions.Validate.Fields.Table.ValidateTable { Fields = new IValidateField[] { new ValidateText(FieldId) } };
+            using (System.Windows.Forms.Control control = field.CreateField(new Dictionary<Guid, object>(), null, null, Guid.Empty, false, Values("Widget"), Validity.Valid, null, 0))
+                Assert.IsType<EvlaNia.Actions.Validate.Fields.Table.FieldTable>(control);
+        }
     }
 }

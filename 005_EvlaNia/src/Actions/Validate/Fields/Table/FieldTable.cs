@@ -140,7 +140,8 @@ namespace EvlaNia.Actions.Validate.Fields.Table
                 // Clearing the focus first makes the assignment below count as a change, so
                 // FocusedNodeChanged runs for the first line and fills in the line-number label.
                 lstLines.FocusedNode = null;
-                lstLines.FocusedNode = lstLines.Nodes[0];
+                if (0 < lstLines.Nodes.Count)
+                    lstLines.FocusedNode = lstLines.Nodes[0];
             }
 
             Controls.Add(lstLines);
