@@ -52,6 +52,31 @@ namespace Tests.Extract
             dialog.Close();
         }
 
+        /// <summary>Runs the step with every message box it raises answered with OK, as a person reading it does.</summary>
+        internal static void AnswerMessages(Action step)
+        {
+            EventHandler answer = (sender, e) => { foreach (Form box in Application.OpenForms.Cast<Form>().Where(form => form.Modal).ToList()) box.DialogResult = DialogResult.OK; };
+            Application.Idle += answer;
+            try { step(); }
+            finally { Application.Idle -= answer; }
+        }
+
+        [Fact]
+        public void PageRuleScreensKeepARuleWithoutAZone()
+        {
+            var target = new Field { Id = Guid.NewGuid(), FieldLabel = "Order" };
+            var barcode = new ExtractRuleExtractBarcode { FieldId = target.Id, ImageSelection = null, PageList = "2", Overwrite = false };
+            var text = new ExtractRuleExtractText { FieldId = target.Id, ImageSelection = null, Deskew = true, PageList = "2", Overwrite = false };
+            // The rule has no zone yet, so the whole page is chosen before OK.
+            foreach (var open in new Func<Form>[] { () => new ExtractRuleExtractBarcodeSetupDialog(new AppSettings("Tests"), barcode, "6", new ServerInfo(), Guid.NewGuid(), "Orders", new string[0], 0, "A4", 80, new[] { target }, true, 0), () => new ExtractRuleExtractTextSetupDialog(new AppSettings("Tests"), text, "8", new ServerInfo(), Guid.NewGuid(), new string[0], 0, "A4", 80, new[] { target }, true, 0) })
+                using (Form dialog = open())
+                {
+                    ((DevExpress.XtraBars.BarButtonItem)dialog.GetType().GetField("btnSelectionTypePage", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+                    AnswerMessages(() => ConfirmWithOk(dialog));
+                }
+            Assert.Equal("2 False | True 2 False", $"{barcode.PageList} {barcode.Overwrite} | {text.Deskew} {text.PageList} {text.Overwrite}");
+        }
+
         [Fact]
         public void SetupScreensKeepWhatIsSet()
         {

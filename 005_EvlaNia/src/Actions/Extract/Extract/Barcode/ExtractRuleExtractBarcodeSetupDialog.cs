@@ -204,9 +204,8 @@ namespace EvlaNia.Actions.Extract.Extract.Barcode
             txtDescription.Text = settings.Description;
             lstField.SelectTypeId(settings.FieldId);
 
-            // Every value below is loaded only when the settings carry an ImageSelection.
-            // Otherwise each control keeps its designer default, and m_AdvancedSettings stays
-            // unset.
+            // The zone is loaded only when the settings carry an ImageSelection. Otherwise the
+            // selection controls keep their designer defaults.
             if (null != settings.ImageSelection)
             {
                 switch (settings.ImageSelection.SelectionType)
@@ -250,7 +249,9 @@ namespace EvlaNia.Actions.Extract.Extract.Barcode
                 // Save writes a new ImageSelection built from these fields.
                 m_SelectionCm = settings.ImageSelection.SelectionCm.DeepCopy();
                 m_ImageSizeCm = settings.ImageSelection.ImageSizeCm.DeepCopy();
-
+            }
+            // The remaining settings are loaded whether or not a zone was stored.
+            {
                 m_ApplyCondition = settings.ApplyCondition.DeepCopy();
                 lstCondition.SelectedIndex = (int)m_ApplyCondition.Condition;
                 txtPages.Text = settings.PageList.Trim();

@@ -309,8 +309,7 @@ namespace EvlaNia.Actions.Extract.Extract.Text
             this.txtDescription.Text = settings.Description;
             this.lstField.SelectTypeId(settings.FieldId);
             ImageSelection is1 = settings.ImageSelection;
-            // With no saved image selection, every control keeps its designer default and the
-            // member copies keep their initial values.
+            // With no saved image selection, the selection controls keep their designer defaults.
             if (null != is1)
             {
                 switch (is1.SelectionType)
@@ -357,6 +356,9 @@ namespace EvlaNia.Actions.Extract.Extract.Text
                 // until Save runs.
                 this.m_SelectionCm   = is1.SelectionCm.DeepCopy();
                 this.m_ImageSizeCm   = is1.ImageSizeCm.DeepCopy();
+            }
+            // The remaining settings are loaded whether or not a zone was stored.
+            {
                 this.m_ApplyCondition = settings.ApplyCondition.DeepCopy();
                 // The enum value is used directly as the combo index, so the item order must match
                 // the enum order.
