@@ -78,6 +78,17 @@ namespace Tests.Extract
         }
 
         [Fact]
+        public void TextScreenKeepsTheAutomaticLexicon()
+        {
+            var target = new Field { Id = Guid.NewGuid(), FieldLabel = "Order" };
+            var text = new ExtractRuleExtractText { FieldId = target.Id };
+            text.ExtractTextSettings.LexType = EvlaNia.OcrLib.ExtractTextSettings.Lex.Auto;
+            using (Form dialog = new ExtractRuleExtractTextSetupDialog(new AppSettings("Tests"), text, "8", new ServerInfo(), Guid.NewGuid(), new string[0], 0, "A4", 80, new[] { target }, true, 0))
+                ConfirmWithOk(dialog);
+            Assert.Equal(EvlaNia.OcrLib.ExtractTextSettings.Lex.Auto, text.ExtractTextSettings.LexType);
+        }
+
+        [Fact]
         public void SetupScreensKeepWhatIsSet()
         {
             string testFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "extract-screens-" + Guid.NewGuid().ToString("N"))).FullName;

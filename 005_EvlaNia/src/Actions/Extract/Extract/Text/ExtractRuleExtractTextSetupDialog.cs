@@ -427,7 +427,8 @@ namespace EvlaNia.Actions.Extract.Extract.Text
             this.m_ExtractTextSettings.ThickeningHorizontal = this.lstThickeningHor.SelectedIndex;
             this.m_ExtractTextSettings.ThickeningVertical = this.lstThickeningVer.SelectedIndex;
             this.m_ExtractTextSettings.ConfidenceLevel   = (int)this.txtConfidence.Value;
-            this.m_ExtractTextSettings.LexType           = this.m_Lex ? ExtractTextSettings.Lex.On : ExtractTextSettings.Lex.Off;
+            // A lexicon left on keeps the mode it had (Auto or On).
+            this.m_ExtractTextSettings.LexType           = !this.m_Lex ? ExtractTextSettings.Lex.Off : ExtractTextSettings.Lex.Off == this.m_ExtractTextSettings.LexType ? ExtractTextSettings.Lex.On : this.m_ExtractTextSettings.LexType;
             this.m_ExtractTextSettings.FontSize          = (0 != this.lstFontSize.SelectedIndex);
             this.m_ExtractTextSettings.FontSizeMinimum   = (int)this.txtFontSizeLow.Value;
             this.m_ExtractTextSettings.FontSizeMaximum   = (int)this.txtFontSizeHigh.Value;
