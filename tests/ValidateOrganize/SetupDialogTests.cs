@@ -58,6 +58,18 @@ namespace Tests.ValidateOrganize
             }
         }
 
+        /// <summary>The number field's screen opened on a rule with no zone yet: with the whole page chosen, OK keeps its other values.</summary>
+        [Fact]
+        public void NumberScreenKeepsARuleWithoutAZone()
+        {
+            var fields = new[] { new Field { Id = Guid.NewGuid(), FieldLabel = "Total" } };
+            var amount = new EvlaNia.Actions.Validate.Fields.Number.ValidateNumber { Name = "Total", FieldLabel = "Total", m_FieldId = fields[0].Id, ImageSelection = null, MaxDecimals = 2, DecimalSeparator = ",", MaximumValue = 100 };
+            var dialog = new EvlaNia.Actions.Validate.Fields.Number.ValidateNumberSetupDialog(new global::RaltaVik.AppSettings("Test"), amount, "1", new EvlaNia.MetaServer.ServerInfo(), new TestFolderSettings(), new string[0], 0, "", 80, fields, fields);
+            ((DevExpress.XtraBars.BarButtonItem)dialog.GetType().GetField("btnSelectionTypePage", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).GetValue(dialog)).PerformClick();
+            Tests.Extract.ExtractSetupScreenTests.AnswerMessages(() => Confirm(dialog));
+            Assert.Equal(new object[] { 2, ",", 100m }, new object[] { amount.MaxDecimals, amount.DecimalSeparator, (decimal)amount.MaximumValue });
+        }
+
         /// <summary>
         /// This area's setup screens opened on settings already made: confirmed as they stand, they
         /// keep every value. The database screens (CSV database column, database field, database settings) connect to the PostgreSQL table through ODBC as they

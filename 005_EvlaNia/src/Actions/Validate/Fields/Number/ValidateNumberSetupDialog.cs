@@ -53,6 +53,9 @@ namespace EvlaNia.Actions.Validate.Fields.Number
 				Display(settings.ImageSelection);
 				m_SelectionCm = settings.ImageSelection.SelectionCm.DeepCopy();
 				m_ImageSizeCm = settings.ImageSelection.ImageSizeCm.DeepCopy();
+			}
+			// The remaining settings are shown whether or not a zone was stored.
+			{
 				txtLabel.Text = settings.FieldLabel;
 				lstView.SelectedIndex = (int)settings.View;
 				txtPage.Value = settings.PageNumber;
