@@ -89,6 +89,18 @@ namespace Tests.Extract
         }
 
         [Fact]
+        public void CustomCharacterScreenStaysOpenOnACharacterAlreadyListed()
+        {
+            using (var dialog = new EvlaNia.Dialogs.CustomCharacterSetupDialog(new AppSettings("Tests"), new[] { "a" }))
+            {
+                dialog.Show();
+                All(dialog).OfType<DevExpress.XtraEditors.TextEdit>().Single().Text = "A";
+                AnswerMessages(() => All(dialog).OfType<IButtonControl>().Single(button => "OK" == ((Control)button).Text).PerformClick());
+                Assert.NotEqual(DialogResult.OK, dialog.DialogResult);
+            }
+        }
+
+        [Fact]
         public void SetupScreensKeepWhatIsSet()
         {
             string testFolder = Directory.CreateDirectory(Path.Combine(Path.GetTempPath(), "extract-screens-" + Guid.NewGuid().ToString("N"))).FullName;

@@ -39,6 +39,9 @@ namespace EvlaNia.Dialogs
 
 		private void btnOK_Click(object sender, System.EventArgs e)
 		{
+			// btnOK also has DialogResult.OK, which would close the dialog; resetting to None
+			// keeps it open when a check fails.
+			DialogResult = DialogResult.None;
 			try
 			{
 				var text = txtCharacter.Text;
