@@ -421,43 +421,32 @@ namespace Tests.Designer
         /// </summary>
         private static void FocusSeparateRule(ServerAndDesigner side, string serverUrl, string root)
         {
-            Exception error = null;
-            var thread = new System.Threading.Thread(() =>
+            Tests.Server.ServerQueue.WithoutSynchronizationContext(() =>
             {
-                System.Windows.Forms.WindowsFormsSynchronizationContext.AutoInstall = false;
-                try
+                string folder = Directory.CreateDirectory(Path.Combine(root, "Test")).FullName;
+                using (var pdf = new DevExpress.Pdf.PdfDocumentProcessor())
                 {
-                    string folder = Directory.CreateDirectory(Path.Combine(root, "Test")).FullName;
-                    using (var pdf = new DevExpress.Pdf.PdfDocumentProcessor())
-                    {
-                        pdf.CreateEmptyDocument(Path.Combine(folder, "batch.pdf"));
-                        for (int page = 0; page < 3; page++)
-                            pdf.AddNewPage(new DevExpress.Pdf.PdfRectangle(0, 0, 595, 842));
-                        pdf.SaveDocument(Path.Combine(folder, "batch.pdf"));
-                    }
-                    var appSettings = new global::RaltaVik.AppSettings("Tests");
-                    Guid workflowId = Guid.NewGuid();
-                    appSettings.TestFolder(workflowId, folder);
-                    var settings = new EvlaNia.Actions.Separate.SeparateDocumentSettings { Rules = new EvlaNia.Actions.Extract.IExtractRule[]
-                        { new EvlaNia.Actions.Extract.Find.WithRegularExpression.ExtractRuleFindWithRegEx(), new EvlaNia.Actions.Extract.Extract.Text.ExtractRuleExtractText { PageList = "2" } } };
-                    using (var dialog = new EvlaNia.Actions.Separate.SeparateDocumentSetupDialog(appSettings, settings, "2", new EvlaNia.MetaServer.ServerInfo { Url = serverUrl },
-                        new string[0], workflowId, "Batches", new string[0], 0, "A4", 80, new EvlaNia.Actions.Fields(new EvlaNia.Actions.Field[0])))
-                    {
-                        T Control<T>(string name) => (T)typeof(EvlaNia.Actions.Separate.SeparateDocumentSetupDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
-                        var rules = Control<DevExpress.XtraTreeList.TreeList>("lstRules");
-                        rules.FocusedNode = rules.Nodes[0];
-                        Assert.Equal("Page 1 / 3", Control<System.Windows.Forms.Control>("grpPage").Text);
-                        rules.FocusedNode = rules.Nodes[1];
-                        Assert.Equal("Page 2 / 3", Control<System.Windows.Forms.Control>("grpPage").Text);
-                    }
+                    pdf.CreateEmptyDocument(Path.Combine(folder, "batch.pdf"));
+                    for (int page = 0; page < 3; page++)
+                        pdf.AddNewPage(new DevExpress.Pdf.PdfRectangle(0, 0, 595, 842));
+                    pdf.SaveDocument(Path.Combine(folder, "batch.pdf"));
                 }
-                catch (Exception e) { error = e; }
+                var appSettings = new global::RaltaVik.AppSettings("Tests");
+                Guid workflowId = Guid.NewGuid();
+                appSettings.TestFolder(workflowId, folder);
+                var settings = new EvlaNia.Actions.Separate.SeparateDocumentSettings { Rules = new EvlaNia.Actions.Extract.IExtractRule[]
+                    { new EvlaNia.Actions.Extract.Find.WithRegularExpression.ExtractRuleFindWithRegEx(), new EvlaNia.Actions.Extract.Extract.Text.ExtractRuleExtractText { PageList = "2" } } };
+                using (var dialog = new EvlaNia.Actions.Separate.SeparateDocumentSetupDialog(appSettings, settings, "2", new EvlaNia.MetaServer.ServerInfo { Url = serverUrl },
+                    new string[0], workflowId, "Batches", new string[0], 0, "A4", 80, new EvlaNia.Actions.Fields(new EvlaNia.Actions.Field[0])))
+                {
+                    T Control<T>(string name) => (T)typeof(EvlaNia.Actions.Separate.SeparateDocumentSetupDialog).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(dialog);
+                    var rules = Control<DevExpress.XtraTreeList.TreeList>("lstRules");
+                    rules.FocusedNode = rules.Nodes[0];
+                    Assert.Equal("Page 1 / 3", Control<System.Windows.Forms.Control>("grpPage").Text);
+                    rules.FocusedNode = rules.Nodes[1];
+                    Assert.Equal("Page 2 / 3", Control<System.Windows.Forms.Control>("grpPage").Text);
+                }
             });
-            thread.SetApartmentState(System.Threading.ApartmentState.STA);
-            thread.Start();
-            thread.Join();
-            if (null != error)
-                throw new InvalidOperationException(error.ToString());
         }
     }
 }
