@@ -8,6 +8,7 @@ using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using EvlaNia;
 using EvlaNia.Actions.ExportToDatabase;
+using EvlaNia.Actions.Extract.Find.LookupDatabase;
 using EvlaNia.Document;
 using EvlaNia.MetaServer;
 using EvlaNia.Text;
@@ -106,9 +107,15 @@ namespace Tests.Database
         }
 
         [Fact]
-        public void SetupShowsAFailedTableListAndStaysUnconnected()
+        public void SetupScreensShowAFailedTableListAndStayUnconnected()
         {
-            using (var dialog = new ExportToDatabaseSetupDialog(new AppSettings("EvlaNia"), new ExportToDatabaseSettings(), "1", new ServerInfo(), new Field[0], false))
+            var appSettings = new AppSettings("EvlaNia");
+            foreach (var open in new Func<Form>[]
+            {
+                () => new ExportToDatabaseSetupDialog(appSettings, new ExportToDatabaseSettings(), "1", new ServerInfo(), new Field[0], false),
+                () => new ExtractRuleLookupDatabaseSetupDialog(appSettings, new ExtractRuleLookupDatabase(), "1", new ServerInfo(), Guid.NewGuid(), "Orders", new Field[0]),
+            })
+            using (var dialog = open())
             {
                 dialog.Show();
                 var controls = Tests.Exports.SetupScreenTests.All(dialog).ToList();

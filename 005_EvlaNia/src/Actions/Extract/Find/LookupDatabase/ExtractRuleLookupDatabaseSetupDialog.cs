@@ -258,6 +258,7 @@ namespace EvlaNia.Actions.Extract.Find.LookupDatabase
                     m_Db = DbType.Connect(logDirectory, location, new Dialogs.LicenseProxySettings(), DbName, UserName, Password, Extra, TimeoutSeconds);
                     // Restores the wait cursor after the connect call.
                     Cursor.Current = Cursors.WaitCursor;
+                    m_Tables = m_Db.GetTables(false);
                     connected = true;
                 }
                 catch (Exception ex)
@@ -268,7 +269,6 @@ namespace EvlaNia.Actions.Extract.Find.LookupDatabase
                 if (connected)
                 {
                     lstTable.Properties.Items.Clear();
-                    m_Tables = m_Db.GetTables(false);
                     lstTable.Properties.Items.AddRange(m_Tables);
                     // Reselects the previously chosen table if it is still in the list.
                     ExportToDatabaseSetupDialog.SelectTable(lstTable, m_Table);
