@@ -229,6 +229,22 @@ namespace Tests.ValidateOrganize
         }
 
         [Fact]
+        public void CsvFieldFocusesADocumentsLineAfterALineAddedBeforeIt()
+        {
+            var field = new ValidateCsv(FieldId) { FieldLabel = "Pages", Columns = new ICsvColumn[] { new CsvColumnText { FieldId = Guid.NewGuid() } } };
+            var values = Values("");
+            values[FieldId] = new FieldValue(new Block(new[] { "1", "2" }));
+            using (var control = (FieldCsv)field.CreateField(new Dictionary<Guid, object>(), null, null, Guid.Empty, false, values, Validity.Valid, null, 0))
+            {
+                // The add-line button puts an empty line after the focused first line, before document 2's.
+                control.txtValue.SetFocusedNode(control.txtValue.Nodes[0]);
+                typeof(FieldCsv).GetMethod("btnCsvAddLine_Click", System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.NonPublic).Invoke(control, new object[] { null, EventArgs.Empty });
+                control.FocusDocument(1);
+                Assert.Equal("2", control.txtValue.FocusedNode[1]);
+            }
+        }
+
+        [Fact]
         public void TableFieldMakesItsControl()
         {
             var field = new EvlaNia.Actions.Validate.Fields.Table.ValidateTable { Fields = new IValidateField[] { new ValidateText(FieldId) } };

@@ -1177,7 +1177,7 @@ namespace EvlaNia.Actions.Validate.Fields.Csv
             var docIndex = (documentIndex + 1).ToString();
             foreach (TreeListNode node in txtValue.Nodes)
             {
-                if (docIndex == node[1].ToString())
+                if (docIndex == node[1]?.ToString())
                 {
                     if (node != txtValue.FocusedNode)
                     {
