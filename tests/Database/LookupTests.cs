@@ -9,6 +9,7 @@ using EvlaNia.Actions.Extract.Find.LookupDatabase;
 using EvlaNia.Document;
 using EvlaNia.Text;
 using RaltaVik.Database;
+using RaltaVik.Database.SqlFormats;
 using RaltaVik.Extensions;
 using Tests.Extract;
 using Xunit;
@@ -108,6 +109,16 @@ namespace Tests.Database
                 pg.Execute("INSERT INTO " + pg.Table + " VALUES (?, ?), (?, ?)", 1234567890, "Acme NV", 7, "Other BV");
                 Assert.Equal("Acme NV", Lookup(pg, "1234567890", "num"));
             }
+        }
+
+        [Fact]
+        public void FindString_RowNumEscapesOnlyTheStandardLikeWildcards()
+        {
+            var vat = new DbField("vat");
+            string Find(CountFormat countFormat) => new global::RaltaVik.Database.MetaServer.DataSource().FindString(new SqlFormat(BracketFormat.None, CaseFormat.Upper, QualifyFormat.Default, TerminatorFormat.None, countFormat),
+                                                                                                                     new DbTableName("t", "t", ""), false, null, null, null, vat, "A#1?_%", null, FindCount.Maxi, new[] { vat });
+            Assert.Contains("LIKE 'A#1?\\_\\%%'", Find(CountFormat.RowNum));
+            Assert.Contains("LIKE 'A\\#1\\?\\_\\%%'", Find(CountFormat.Limit));
         }
     }
 }

@@ -135,9 +135,10 @@ namespace RaltaVik.Database.MetaServer
 
             int maxiRecords = ((FindCount.Exact == count) ? MaxiRecords : ((FindCount.Multiple == count) ? 2 : ((FindCount.Maxi == count) ? MaxiRecords : 0)));
 
-            // Bracket and case settings are stored on the instance, so the helpers below depend on
-            // this being set first; one instance should not build two queries at once.
+            // Bracket, case and count settings are stored on the instance, so the helpers below
+            // depend on this being set first; one instance should not build two queries at once.
             m_CaseFormat = sqlFormat.CaseFormat;
+            m_CountFormat = sqlFormat.CountFormat;
             if (BracketFormat.Square == sqlFormat.BracketFormat)
             {
                 m_BracketIn = "[";
@@ -288,6 +289,7 @@ namespace RaltaVik.Database.MetaServer
         string m_BracketIn;
         string m_BracketOut;
         CaseFormat m_CaseFormat;
+        CountFormat m_CountFormat;
 
         /// <summary>
         /// Expects a non-null name; the quote pair is stripped only when the name is longer than
@@ -685,7 +687,7 @@ namespace RaltaVik.Database.MetaServer
             return Bracket(fieldName).Replace("[" + DbConnection.LookupFuzzyConfidence.Id + "]", "printf('%.2f', 100 * [" + DbConnection.LookupFuzzyConfidence.Id + "])");
         }
 
-        static string EscapeValue(DbField field, string value, SearchMode searchMode = SearchMode.Equals)
+        string EscapeValue(DbField field, string value, SearchMode searchMode = SearchMode.Equals)
         {
             string systemType = field.SystemType.ToString();
             if (systemType == "System.String" || systemType == "System.Guid" || systemType == "System.DateTime")
@@ -718,18 +720,20 @@ namespace RaltaVik.Database.MetaServer
         /// <summary>
         /// Escapes LIKE wildcards with a backslash, which must be replaced first so that the
         /// escapes added later are not escaped again. The pattern is used with ESCAPE '\'.
-        /// Characters from several dialects ('*', '?', '#', '[') are covered.
+        /// Characters from several dialects ('*', '?', '#', '[', '^') are covered, except in the
+        /// RowNum dialect, where escaping anything but '%', '_' and '\' is an error.
         /// </summary>
-        static string Like(string value)
+        string Like(string value)
         {
+            string escape = (CountFormat.RowNum == m_CountFormat) ? "" : "\\";
             return value.Replace("\\", "\\\\").
-                                Replace("[", "\\[").
-                                Replace("?", "\\?").
-                                Replace("^", "\\^").
-                                Replace("*", "\\*").
+                                Replace("[", escape + "[").
+                                Replace("?", escape + "?").
+                                Replace("^", escape + "^").
+                                Replace("*", escape + "*").
                                 Replace("_", "\\_").
                                 Replace("%", "\\%").
-                                Replace("#", "\\#") + "%";
+                                Replace("#", escape + "#") + "%";
         }
 
         enum SearchMode
