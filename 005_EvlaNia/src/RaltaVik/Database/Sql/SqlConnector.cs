@@ -910,7 +910,10 @@ Timeout: " + m_TimeoutSeconds);
             { @"tinyint", SqlDbType.TinyInt },
             { @"uniqueidentifier", SqlDbType.UniqueIdentifier },
             { @"varbinary", SqlDbType.VarBinary },
-            { @"varchar", SqlDbType.VarChar }
+            { @"varchar", SqlDbType.VarChar },
+            { @"bigint", SqlDbType.BigInt },
+            { @"date", SqlDbType.Date },
+            { @"datetime2", SqlDbType.DateTime2 }
         };
 
         /// <summary>
@@ -948,6 +951,9 @@ Timeout: " + m_TimeoutSeconds);
 			SqlDbType.UniqueIdentifier, // 26
 			SqlDbType.VarBinary,        // 27
 			SqlDbType.VarChar,          // 28
+			SqlDbType.BigInt,           // 29
+			SqlDbType.Date,             // 30
+			SqlDbType.DateTime2,        // 31
 		];
 
         private static readonly Dictionary<SqlDbType, Type> ToSystemType = new() {
@@ -987,7 +993,8 @@ Timeout: " + m_TimeoutSeconds);
         /// <summary>
         /// Reads the parameters of all procedures and keeps those whose name matches, ignoring
         /// case. A parameter whose type is not in the table, or whose column does not cast, is
-        /// skipped without notice. A non-integer maximum length becomes -1, meaning no size.
+        /// skipped without notice. A non-integer maximum length becomes -1, meaning no size. The
+        /// type is stored as its index in IntToSqlDbType.
         /// </summary>
         public ProcedureParameter[] GetProcedureParams(string procedureName)
         {
@@ -1014,7 +1021,7 @@ Timeout: " + m_TimeoutSeconds);
                               (string)paramRow[@"PARAMETER_NAME"],
                               (string)paramRow[@"PARAMETER_MODE"],
                               (int)paramRow[@"ORDINAL_POSITION"],
-                              (int)paramSqlDbType,
+                              StringToSqlDbType.Keys.ToList().IndexOf(paramTypeAsString),
                               ToSystemType[paramSqlDbType].ToString(),
                               (int)length));
                         }
