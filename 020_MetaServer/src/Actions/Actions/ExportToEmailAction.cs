@@ -56,103 +56,103 @@ namespace MetaServer.Actions.Actions
 
         MailMessage message = PrepareMessage();
 
-        if (0 == message.To.Count)
-          return 1;
-
-        if (m_Settings.SmtpServer.CheckInternet)
+        if (0 < message.To.Count)
         {
-          if (!Utilities.IsInternetAvailable(Label, new LicenseProxySettings { Type = ProxyType.DirectConnection }))
+          if (m_Settings.SmtpServer.CheckInternet)
           {
-            // The retry timer restarts only when a different document arrives, so the logged wait
-            // time keeps growing across repeated checks of the same document.
-            if (m_LastDocumentId != Document.StringId)
+            if (!Utilities.IsInternetAvailable(Label, new LicenseProxySettings { Type = ProxyType.DirectConnection }))
             {
-              m_LastDocumentId = Document.StringId;
-              m_TimeoutStart = DateTime.Now;
+              // The retry timer restarts only when a different document arrives, so the logged wait
+              // time keeps growing across repeated checks of the same document.
+              if (m_LastDocumentId != Document.StringId)
+              {
+                m_LastDocumentId = Document.StringId;
+                m_TimeoutStart = DateTime.Now;
+              }
+              // Returning -1 with a delay asks the queue to run this step again later; the status is
+              // logged as an auto-resume error rather than a failure.
+              delaySeconds = RetryCheckTimeoutSeconds;
+              SkipLogQueueStatus = true;
+              LogQueueStatus(Utilities.FormatTimeout("No internet connection", DateTime.Now - m_TimeoutStart), QueueProgress.QueueStatus.AutoResumeError, "");
+              return -1;
             }
-            // Returning -1 with a delay asks the queue to run this step again later; the status is
-            // logged as an auto-resume error rather than a failure.
-            delaySeconds = RetryCheckTimeoutSeconds;
-            SkipLogQueueStatus = true;
-            LogQueueStatus(Utilities.FormatTimeout("No internet connection", DateTime.Now - m_TimeoutStart), QueueProgress.QueueStatus.AutoResumeError, "");
-            return -1;
           }
-        }
-        // Clearing the id makes the next missing-connection wait for this document start a fresh
-        // timer.
-        m_LastDocumentId = "";
+          // Clearing the id makes the next missing-connection wait for this document start a fresh
+          // timer.
+          m_LastDocumentId = "";
 
-        // Work on a copy so that the resolved user name and password never overwrite the stored
-        // settings.
-        SmtpServer smtpServer = m_Settings.SmtpServer.DeepCopy();
-        try
-        {
-          smtpServer.UserName = TagToValue(smtpServer.UserName);
-          smtpServer.Password = TagToValue(smtpServer.Password);
-
-          // With no body at all, the message is rebuilt as a bare multipart/mixed MIME message
-          // holding only the attachments, each saved to a numbered temp file first.
-          if (string.IsNullOrEmpty(message.BodyText) && string.IsNullOrEmpty(message.BodyHtml))
+          // Work on a copy so that the resolved user name and password never overwrite the stored
+          // settings.
+          SmtpServer smtpServer = m_Settings.SmtpServer.DeepCopy();
+          try
           {
-            Rebex.Mime.MimeMessage mimeMessage = new Rebex.Mime.MimeMessage { From = message.From, To = message.To, CC = message.CC, Subject = message.Subject, ContentType = new Rebex.Mime.Headers.ContentType("multipart/mixed") };
-            if (m_Settings.ReadReceipt)
-              mimeMessage.Headers.Add("Disposition-Notification-To", TagToValue(m_Settings.From));
+            smtpServer.UserName = TagToValue(smtpServer.UserName);
+            smtpServer.Password = TagToValue(smtpServer.Password);
 
-            for (int i = 0; i < message.Attachments.Count; i++)
+            // With no body at all, the message is rebuilt as a bare multipart/mixed MIME message
+            // holding only the attachments, each saved to a numbered temp file first.
+            if (string.IsNullOrEmpty(message.BodyText) && string.IsNullOrEmpty(message.BodyHtml))
             {
-              Rebex.Mail.Attachment attachment = message.Attachments[i];
-              string fileName = System.IO.Path.Combine(DocumentActionTempDirectory, i + ".tmp");
-              attachment.Save(fileName);
-              Rebex.Mime.MimeEntity mimeEntity = new Rebex.Mime.MimeEntity { ContentDisposition = new Rebex.Mime.Headers.ContentDisposition("attachment") };
-              mimeEntity.SetContentFromFile(fileName, attachment.DisplayName, attachment.MediaType);
-              mimeMessage.Parts.Add(mimeEntity);
+              Rebex.Mime.MimeMessage mimeMessage = new Rebex.Mime.MimeMessage { From = message.From, To = message.To, CC = message.CC, Subject = message.Subject, ContentType = new Rebex.Mime.Headers.ContentType("multipart/mixed") };
+              if (m_Settings.ReadReceipt)
+                mimeMessage.Headers.Add("Disposition-Notification-To", TagToValue(m_Settings.From));
+
+              for (int i = 0; i < message.Attachments.Count; i++)
+              {
+                Rebex.Mail.Attachment attachment = message.Attachments[i];
+                string fileName = System.IO.Path.Combine(DocumentActionTempDirectory, i + ".tmp");
+                attachment.Save(fileName);
+                Rebex.Mime.MimeEntity mimeEntity = new Rebex.Mime.MimeEntity { ContentDisposition = new Rebex.Mime.Headers.ContentDisposition("attachment") };
+                mimeEntity.SetContentFromFile(fileName, attachment.DisplayName, attachment.MediaType);
+                mimeMessage.Parts.Add(mimeEntity);
+              }
+
+              RebexExt.Smtp.SendMessage(Label, smtpServer, Document.WorkflowDefinition.LogEmail, "MetaServer", GetType().Name, mimeMessage);
             }
-
-            RebexExt.Smtp.SendMessage(Label, smtpServer, Document.WorkflowDefinition.LogEmail, "MetaServer", GetType().Name, mimeMessage);
-          }
-          else
-            RebexExt.Smtp.SendMessage(Label, smtpServer, Document.WorkflowDefinition.LogEmail, "MetaServer", GetType().Name, message);
-        }
-        catch (Exception ex)
-        {
-          bool resent = false;
-
-          // A rejected recipient triggers one resend: the message is rebuilt as an error notice
-          // and addressed back to the sender. Only when that resend succeeds does the step count
-          // as done.
-          if (-1 != ex.Message.IndexOf("One or more recipients rejected.", StringComparison.CurrentCultureIgnoreCase))
-          {
-            try
-            {
-              message = PrepareMessage(message);
+            else
               RebexExt.Smtp.SendMessage(Label, smtpServer, Document.WorkflowDefinition.LogEmail, "MetaServer", GetType().Name, message);
-              resent = true;
-            }
-            catch (Exception resendException)
-            {
-              // If the notice also fails, its error replaces the first one, and that error decides
-              // between retrying and rethrowing.
-              ex = resendException;
-            }
           }
-
-          if (!resent)
+          catch (Exception ex)
           {
-            // Non-retriable errors are rethrown with the original stack; retriable ones wait five
-            // minutes before the step runs again.
-            if (!RebexExt.Smtp.RetriableError(ex.Message))
-              throw;
+            bool resent = false;
 
-            delaySeconds = (RetrySendTimeoutMinutes * 60);
-            SkipLogQueueStatus = true;
-            LogQueueStatus(ex.Message, QueueProgress.QueueStatus.AutoResumeError, "");
-            return -1;
+            // A rejected recipient triggers one resend: the message is rebuilt as an error notice
+            // and addressed back to the sender. Only when that resend succeeds does the step count
+            // as done.
+            if (-1 != ex.Message.IndexOf("One or more recipients rejected.", StringComparison.CurrentCultureIgnoreCase))
+            {
+              try
+              {
+                message = PrepareMessage(message);
+                RebexExt.Smtp.SendMessage(Label, smtpServer, Document.WorkflowDefinition.LogEmail, "MetaServer", GetType().Name, message);
+                resent = true;
+              }
+              catch (Exception resendException)
+              {
+                // If the notice also fails, its error replaces the first one, and that error decides
+                // between retrying and rethrowing.
+                ex = resendException;
+              }
+            }
+
+            if (!resent)
+            {
+              // Non-retriable errors are rethrown with the original stack; retriable ones wait five
+              // minutes before the step runs again.
+              if (!RebexExt.Smtp.RetriableError(ex.Message))
+                throw;
+
+              delaySeconds = (RetrySendTimeoutMinutes * 60);
+              SkipLogQueueStatus = true;
+              LogQueueStatus(ex.Message, QueueProgress.QueueStatus.AutoResumeError, "");
+              return -1;
+            }
           }
         }
       }
 
-      // The disk index is written even when e-mail is disabled, and it is written after a
-      // successful send.
+      // The disk index is written even when e-mail is disabled or there is no recipient, and it
+      // is written after a successful send.
       if (m_Settings.FileCreateIndex)
       {
         int fileSource = (int)EvlaNia.Dialogs.FileSourceSettings.Enum.ProcessedPdfOfSet;
